@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using Calmeto.Bill;
+
+namespace Calmeto
+{
+}

@@ -1,0 +1,11 @@
+using AlgoLayoutPanel;
+using AlgoMaskedTextBox;
+using AlgoPictureBox;
+using System.Windows.Forms;
+namespace Calmeto
+{
+    public partial class frmEinlagerung : AlgoForm
+    {
+        private delegate void LoadContensOfComboBoxesDelegate();
+    }
+}
