@@ -496,11 +496,13 @@ namespace Calmeto
             if (m.Msg == WM_NCPAINT || m.Msg == WM_ERASEBKGND || m.Msg == WM_PAINT)
             {
                 // The region argument of 1 together with flags 0x21 requests a device context for
-                // the whole window, including the non-client border.
-                IntPtr cb = GetDCEx(m.HWnd, (IntPtr)1, 0x21);
+                // the whole window, including the non-client border. Outside Windows there is no
+                // user32.dll: there the control's own Graphics is used and no DC is taken.
+                bool onWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+                IntPtr cb = onWindows ? GetDCEx(m.HWnd, (IntPtr)1, 0x21) : m.HWnd;
                 if (cb != IntPtr.Zero)
                 {
-                    System.Drawing.Graphics g = System.Drawing.Graphics.FromHdc(cb);
+                    System.Drawing.Graphics g = onWindows ? System.Drawing.Graphics.FromHdc(cb) : this.CreateGraphics();
                     System.Drawing.Color br;
 
                     // _error selects the red border colour, set by a rejected key or a failed
@@ -513,7 +515,7 @@ namespace Calmeto
                     m.Result = (IntPtr)1;
 
                     // The DC is released before the Graphics object built on it is disposed.
-                    ReleaseDC(m.HWnd, cb);
+                    if (onWindows) ReleaseDC(m.HWnd, cb);
                     g.Dispose();
                 }
             }

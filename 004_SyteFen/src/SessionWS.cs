@@ -59,12 +59,15 @@ namespace SyteFen
                 if (File.Exists(finanzamtZertifikatPath) == true)
                 {
                     // Transport mode puts the calls on HTTPS, matching the https scheme of the
-                    // fixed endpoint address below.
+                    // endpoint address below. The setting FinanzOnlineEndpoint may name a plain
+                    // http address on this machine instead, which is called without it.
                     System.ServiceModel.BasicHttpBinding myBinding = new System.ServiceModel.BasicHttpBinding();
                     myBinding.Name = "basicHttpBinding";
                     myBinding.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
                     System.ServiceModel.EndpointAddress endpointAddress = new System.ServiceModel.EndpointAddress(
-                                  "https://finanzonline.bmf.gv.at:443/fonws/ws/regKasseService");
+                                  System.Configuration.ConfigurationManager.AppSettings["FinanzOnlineEndpoint"] ?? "https://finanzonline.bmf.gv.at:443/fonws/ws/regKasseService");
+                    if (endpointAddress.Uri.Scheme == Uri.UriSchemeHttp)
+                        myBinding.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.None;
                     sessionServicePortClnt = new sessionServicePortClient(myBinding, endpointAddress);
 
                     // A missing file is handled by the else branch, but an unreadable or malformed

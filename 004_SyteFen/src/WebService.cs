@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using SyteFen.RK_WebService;
+using SyteFen.ServiceReferenceRk;
 using SyteFen;
 using SyteFen.Container;
 

@@ -29,10 +29,13 @@ namespace Calmeto
 
             try
             {
-                // StartupPath is the folder of the executable, so both paths sit next to it
+                // The settings file goes where Verlog reads it: <ApplicationData>\VerlogNet\verlog.exe.config.
+                // StartupPath is the folder of the executable, so the database path sits next to it
                 // whatever the working directory is.
                 string sAppPath = Application.StartupPath;
-                string configFilePath = Path.Combine(sAppPath, "Verlog.EXE.config");
+                string configFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VerlogNet");
+                Directory.CreateDirectory(configFolder);
+                string configFilePath = Path.Combine(configFolder, "verlog.exe.config");
                 string databaseFilePath = Path.Combine(sAppPath, "verlog.mdb");
 
                 // create the xml settings file

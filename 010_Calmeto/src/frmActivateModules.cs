@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Drawing;
 using System.IO;
 using System.Threading;

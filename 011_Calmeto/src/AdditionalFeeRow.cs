@@ -25,7 +25,7 @@ namespace Calmeto
         /// while the outer reader is still open. Listing N rows therefore runs N extra detail
         /// lookups.
         /// </summary>
-        public AdditionalFeeRow(System.Data.OleDb.OleDbDataReader sqlReader)
+        public AdditionalFeeRow(JetOleDb.OleDbDataReader sqlReader)
         {
             try
             {
@@ -56,15 +56,15 @@ namespace Calmeto
         public bool Save(string connectionString)
         {
             bool status = false;
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
             try
             {
                 // The parameters are added in the same order as the column list. OleDb matches
                 // them by position, so swapping the two Add calls would swap the stored values.
                 string query = "INSERT INTO T_AdditionalFeeRows (additionalFeeNr, additionalFeeDetailNr) VALUES (@additionalFeeNr, @additionalFeeDetailNr)";
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetail.AdditionalFeeDetailNr));
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetail.AdditionalFeeDetailNr));
                 // The method returns true only when the insert affected at least one row. Any
                 // exception is logged and gives false.
                 if (cmd.ExecuteNonQuery() > 0)
@@ -89,15 +89,15 @@ namespace Calmeto
             // rejected here, and no query is run.
             if (additionalFeeNr > 0)
             {
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 try
                 {
                     // The SET value comes before the WHERE value in this text, so its parameter is
                     // added first. The order here is the reverse of the order in Save.
                     string query = "UPDATE T_AdditionalFeeRows SET additionalFeeDetailNr = @additionalFeeDetailNr WHERE additionalFeeNr = @additionalFeeNr";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetail.AdditionalFeeDetailNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetail.AdditionalFeeDetailNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
                     if (cmd.ExecuteNonQuery() > 0)
                         status = true;
                     cmd.Dispose();
@@ -124,7 +124,7 @@ namespace Calmeto
         public bool Delete(int additionalFeeNr, int additionalFeeDetailNr, string connectionString)
         {
             bool status = false;
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
             // Both keys must be positive before anything is deleted. Zero or negative values only
             // log an error and return false.
             if (additionalFeeNr > 0 && additionalFeeDetailNr > 0)
@@ -132,9 +132,9 @@ namespace Calmeto
                 try
                 {
                     string query = "DELETE FROM T_AdditionalFeeRows WHERE additionalFeeNr = @additionalFeeNr AND additionalFeeDetailNr = @additionalFeeDetailNr";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetailNr));
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetailNr));
                     if (cmd.ExecuteNonQuery() > 0)
                         status = true;
                     cmd.Dispose();
@@ -162,12 +162,12 @@ namespace Calmeto
                 {
                     // Unlike Save, Update and Delete, the existence checks always use the
                     // configured global connection string and take no connection string argument.
-                    System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                    JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
                     string query = "SELECT * FROM T_AdditionalFeeRows WHERE additionalFeeNr=@additionalFeeNr AND additionalFeeDetailNr = @additionalFeeDetailNr";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetailNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetailNr));
+                    JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                     // The loop only sets a flag on the first row it reads. The status check makes
                     // it stop after one read, so duplicate rows do not change the result.
                     while (sqlReader.Read() && status == false)
@@ -204,12 +204,12 @@ namespace Calmeto
             {
                 if (additionalFeeNr > 0 && additionalFeeDetail.AdditionalFeeDetailNr > 0)
                 {
-                    System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                    JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
                     string query = "SELECT * FROM T_AdditionalFeeRows WHERE additionalFeeNr=@additionalFeeNr AND additionalFeeDetailNr = @additionalFeeDetailNr";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetail.AdditionalFeeDetailNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeDetailNr", additionalFeeDetail.AdditionalFeeDetailNr));
+                    JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                     while (sqlReader.Read() && status == false)
                     {
                         status = true;
@@ -237,10 +237,10 @@ namespace Calmeto
             List<AdditionalFeeRow> data = new List<AdditionalFeeRow>();
             try
             {
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 string query = "SELECT * FROM T_AdditionalFeeRows";
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                 while(sqlReader.Read())
                 {
                     // Each row is built from the reader's current record. The constructor reads
@@ -274,11 +274,11 @@ namespace Calmeto
             List<AdditionalFeeRow> data = new List<AdditionalFeeRow>();
             try
             {
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 string query = "SELECT * FROM T_AdditionalFeeRows WHERE additionalFeeNr=@additionalFeeNr";
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                 while (sqlReader.Read())
                 {
                     AdditionalFeeRow dat = new AdditionalFeeRow(sqlReader);
@@ -305,15 +305,15 @@ namespace Calmeto
             double percentValue = 0.0;
             try
             {
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 // OleDb binds parameters by their position, not by their name. The order of the
                 // Add calls must follow the order of the placeholders in this text: fee number
                 // first, then day number.
                 string query = "SELECT percentValue FROM T_AdditionalFeeRows, T_AdditionalFeeDetail WHERE T_AdditionalFeeRows.additionalFeeNr=@additionalFeeNr AND T_AdditionalFeeRows.additionalFeeDetailNr=T_AdditionalFeeDetail.additionalFeeDetailNr AND T_AdditionalFeeDetail.dayNumber=@dayNumber";
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dayNumber", dayNr));
-                System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@dayNumber", dayNr));
+                JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                 while (sqlReader.Read())
                 {
                     // A NULL percentage reads as 0.0. The caller therefore cannot tell a NULL
@@ -343,7 +343,7 @@ namespace Calmeto
             return percentValue;
         }
 
-        public double GetAdditionalFeePercentValue(int additionalFeeNr, int dayNr, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public double GetAdditionalFeePercentValue(int additionalFeeNr, int dayNr, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             double percentValue = 0.0;
             try
@@ -352,14 +352,14 @@ namespace Calmeto
                 // transaction. The connection is never closed here, so the caller keeps ownership
                 // of both.
                 string query = "SELECT percentValue FROM T_AdditionalFeeRows, T_AdditionalFeeDetail WHERE T_AdditionalFeeRows.additionalFeeNr=@additionalFeeNr AND T_AdditionalFeeRows.additionalFeeDetailNr=T_AdditionalFeeDetail.additionalFeeDetailNr AND T_AdditionalFeeDetail.dayNumber=@dayNumber";
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(query, conn);
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(query, conn);
                 // The command has to be enlisted in the caller's transaction. OleDb refuses to run
                 // a command on a connection with a pending transaction unless the command's
                 // Transaction is set.
                 cmd.Transaction = trans;
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@dayNumber", dayNr));
-                System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@additionalFeeNr", additionalFeeNr));
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@dayNumber", dayNr));
+                JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                 while (sqlReader.Read())
                 {
                     if (sqlReader["percentValue"] != DBNull.Value)

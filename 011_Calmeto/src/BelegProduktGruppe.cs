@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 
 namespace Calmeto
@@ -59,7 +59,7 @@ namespace Calmeto
             try
             {
                 string strCmd = "SELECT * FROM T_TagesbelegProduktGruppen WHERE tagesBelegUniqueNr=@tagesBelegUniqueNr";
-                OleDbCommand selCmd = new System.Data.OleDb.OleDbCommand(strCmd, conn);
+                OleDbCommand selCmd = new JetOleDb.OleDbCommand(strCmd, conn);
                 selCmd.Parameters.Add(new OleDbParameter("@tagesBelegUniqueNr", tagesBelegUniqueNr));
                 OleDbDataReader dataReader = selCmd.ExecuteReader();
                 BelegProduktGruppe belegProduktGruppe;
@@ -94,7 +94,7 @@ namespace Calmeto
             try
             {
                 string strCmd = "SELECT * FROM T_TagesbelegProduktGruppen WHERE tagesBelegUniqueNr=@tagesBelegUniqueNr";
-                OleDbCommand selCmd = new System.Data.OleDb.OleDbCommand(strCmd, conn);
+                OleDbCommand selCmd = new JetOleDb.OleDbCommand(strCmd, conn);
                 selCmd.Transaction = transaction;
                 selCmd.Parameters.Add(new OleDbParameter("@tagesBelegUniqueNr", tagesBelegUniqueNr));
                 OleDbDataReader dataReader = selCmd.ExecuteReader();
@@ -131,7 +131,7 @@ namespace Calmeto
                 if (conn != null)
                 {
                     string strCmd = "SELECT * FROM T_TagesbelegProduktGruppen WHERE tagesBelegUniqueNr=@tagesBelegUniqueNr AND produktGruppe=@produktGruppe";
-                    OleDbCommand selCmd = new System.Data.OleDb.OleDbCommand(strCmd, conn);
+                    OleDbCommand selCmd = new JetOleDb.OleDbCommand(strCmd, conn);
                     selCmd.Transaction = transaction;
                     selCmd.Parameters.Add(new OleDbParameter("@tagesBelegUniqueNr", BelegUniqueNr));
                     selCmd.Parameters.Add(new OleDbParameter("@produktGruppe", ProduktGruppe));
@@ -169,7 +169,7 @@ namespace Calmeto
             {
                 // ProduktGruppeNr is not inserted; the database generates it.
                 string strCmd = "INSERT INTO T_TagesbelegProduktGruppen(tagesBelegUniqueNr, produktGruppe) VALUES(@tagesBelegUniqueNr, @produktGruppe)";
-                OleDbCommand insCmd = new System.Data.OleDb.OleDbCommand(strCmd, conn);
+                OleDbCommand insCmd = new JetOleDb.OleDbCommand(strCmd, conn);
                 insCmd.Transaction = transaction;
                 insCmd.Parameters.Add(new OleDbParameter("@tagesBelegUniqueNr", BelegUniqueNr));
                 insCmd.Parameters.Add(new OleDbParameter("@produktGruppe", ProduktGruppe));

@@ -149,7 +149,7 @@ namespace Calmeto
             alertCompletedDate = DateTime.MinValue;
         }
 
-        public Car(System.Data.OleDb.OleDbConnection conn)
+        public Car(JetOleDb.OleDbConnection conn)
         {
             lfdNr = -1;
             customer = new ClsCustomer(conn);
@@ -210,7 +210,7 @@ namespace Calmeto
             alertCompletedDate = DateTime.MinValue;
         }
 
-        public Car(System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public Car(JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             lfdNr = -1;
             customer = new ClsCustomer(conn, trans);
@@ -275,7 +275,7 @@ namespace Calmeto
         /// Loads one car by number on the caller's connection; a number of zero or less leaves
         /// every field at its default and ExistingCar false.
         /// </summary>
-        public Car(long autoCarNr, System.Data.OleDb.OleDbConnection conn)
+        public Car(long autoCarNr, JetOleDb.OleDbConnection conn)
         {
             try
             {
@@ -284,9 +284,9 @@ namespace Calmeto
                     {
                         string strSql;
                         strSql = "SELECT * FROM T_Fahrzeuge WHERE lfdNr=@lfdNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", autoCarNr));
-                        System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", autoCarNr));
+                        JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                         // The return value of Read is not checked; when no row matches, reading
                         // columns throws and is logged, leaving the car partly filled.
                         sqlReader.Read();
@@ -314,14 +314,14 @@ namespace Calmeto
                 if (autoCarNr > 0)
                 {
                     //open connection to database
-                    System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                    JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                     if (conn != null)
                     {
                         string strSql;
                         strSql = "SELECT * FROM T_Fahrzeuge WHERE lfdNr=@lfdNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", autoCarNr));
-                        System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", autoCarNr));
+                        JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                         sqlReader.Read();
                         GetCarValues(sqlReader, conn);
                         sqlReader.Close();
@@ -346,7 +346,7 @@ namespace Calmeto
         /// <summary>
         /// Loads the car and its customer inside the caller's transaction.
         /// </summary>
-        public Car(long autoCarNr, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public Car(long autoCarNr, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             try
             {
@@ -355,10 +355,10 @@ namespace Calmeto
                     {
                         string strSql;
                         strSql = "SELECT * FROM T_Fahrzeuge WHERE lfdNr=@lfdNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                         sqlCommand.Transaction = trans;
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", autoCarNr));
-                        System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", autoCarNr));
+                        JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                         sqlReader.Read();
                         SetProperties(sqlReader, conn, trans);
                         sqlReader.Close();
@@ -452,7 +452,7 @@ namespace Calmeto
             }
         }
 
-        public Car(System.Data.OleDb.OleDbDataReader sqlReader, System.Data.OleDb.OleDbConnection conn, bool queryCarContractData)
+        public Car(JetOleDb.OleDbDataReader sqlReader, JetOleDb.OleDbConnection conn, bool queryCarContractData)
         {
             try
             {
@@ -464,7 +464,7 @@ namespace Calmeto
             }
         }
 
-        public Car(System.Data.OleDb.OleDbDataReader sqlReader, bool allData)
+        public Car(JetOleDb.OleDbDataReader sqlReader, bool allData)
         {
             try
             {
@@ -485,7 +485,7 @@ namespace Calmeto
         /// </summary>
         /// <param name="sqlReader"></param>
         /// <param name="allData"></param>
-        private void SetProperties(System.Data.OleDb.OleDbDataReader sqlReader, bool allData)
+        private void SetProperties(JetOleDb.OleDbDataReader sqlReader, bool allData)
         {
             try
             {
@@ -546,7 +546,7 @@ namespace Calmeto
         /// Reads all car columns from the current row; the customer is built from the same row, so
         /// the query must join the customer table.
         /// </summary>
-        private void SetProperties(System.Data.OleDb.OleDbDataReader sqlReader, System.Data.OleDb.OleDbConnection conn, bool queryCarContractData)
+        private void SetProperties(JetOleDb.OleDbDataReader sqlReader, JetOleDb.OleDbConnection conn, bool queryCarContractData)
         {
             try
             {
@@ -864,7 +864,7 @@ namespace Calmeto
         /// Like SetProperties, but loads the customer separately by kundenNr on the given
         /// connection and reads endDate unconditionally, falling back to MinValue.
         /// </summary>
-        private void GetCarValues(System.Data.OleDb.OleDbDataReader sqlReader, System.Data.OleDb.OleDbConnection conn)
+        private void GetCarValues(JetOleDb.OleDbDataReader sqlReader, JetOleDb.OleDbConnection conn)
         {
             try
             {
@@ -1154,7 +1154,7 @@ namespace Calmeto
         /// Transaction variant: lfdNr and kundenNr are required here, and the customer is loaded
         /// within the same transaction.
         /// </summary>
-        private void SetProperties(System.Data.OleDb.OleDbDataReader sqlReader, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        private void SetProperties(JetOleDb.OleDbDataReader sqlReader, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             try
             {
@@ -1815,14 +1815,14 @@ namespace Calmeto
         {
             long nextNr = -1;
 
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
             if (conn != null)
             {
                 string strSql;
                 strSql = "SELECT MAX(lfdNr) FROM T_Fahrzeuge";
                 try
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     sqlCommand.CommandTimeout = 0;
                     ClsUtil util = new ClsUtil();
                     // The scalar is executed twice; the second call supplies the value used.
@@ -1858,7 +1858,7 @@ namespace Calmeto
         /// Runs inside the caller's transaction and leaves the connection open; a null connection
         /// returns -1.
         /// </summary>
-        public long GetNextPrimaryKeyNumber(System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public long GetNextPrimaryKeyNumber(JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             long nextNr = -1;
 
@@ -1868,7 +1868,7 @@ namespace Calmeto
                 strSql = "SELECT MAX(lfdNr) FROM T_Fahrzeuge";
                 try
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     sqlCommand.Transaction = transaction;
                     sqlCommand.CommandTimeout = 0;
                     ClsUtil util = new ClsUtil();
@@ -1897,15 +1897,15 @@ namespace Calmeto
             bool success = false;
             try
             {
-                System.Data.OleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
                 if (sqlConn != null)
                 {
                     if (lfdNr > 0)
                     {
                         string strSql = "";
                         strSql = "DELETE FROM T_Fahrzeuge WHERE lfdNr = @lfdNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, sqlConn);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("lfdNr", lfdNr));
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, sqlConn);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("lfdNr", lfdNr));
                         sqlCommand.ExecuteNonQuery();
 
                         success = true;
@@ -1944,12 +1944,12 @@ namespace Calmeto
             }
             if (!Exist(lfdNr, connectionString))
             {
-                System.Data.OleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
                 if (sqlConn != null)
                 {
                     // The insert runs in its own transaction and is committed only when a row was
                     // written.
-                    System.Data.OleDb.OleDbTransaction transaction = sqlConn.BeginTransaction();
+                    JetOleDb.OleDbTransaction transaction = sqlConn.BeginTransaction();
                     try
                     {
                         string strSql = "INSERT INTO T_Fahrzeuge (lfdNr, kundenNr, firmenbuchNr, " +
@@ -1975,124 +1975,124 @@ namespace Calmeto
                         "@nextAuDate, @baujahr, @lastLaermzertifikatCheck, @lastTachoCheck, @nextBatteryService, " +
                         "@batteryElectricityPower, @batteryElectricalVoltage, @batteryType)";
 
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, sqlConn);
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, sqlConn);
                         sqlCommand.Transaction = transaction;
 
                         //general
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", CarNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customer.CustomerNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@firmenbuchNr", commercialRegisterNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", CarNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customer.CustomerNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@firmenbuchNr", commercialRegisterNr));
                         // A blank or whitespace-only registration is written as "-"; the readers
                         // turn "-" back into an empty string.
                         if (registrationNumber.Trim().Length > 0)
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", registrationNumber));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", registrationNumber));
                         else
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", "-"));
-                        System.Data.OleDb.OleDbParameter para;
-                        para = new System.Data.OleDb.OleDbParameter("@km_stand", System.Data.OleDb.OleDbType.Double);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", "-"));
+                        JetOleDb.OleDbParameter para;
+                        para = new JetOleDb.OleDbParameter("@km_stand", JetOleDb.OleDbType.Double);
                         para.Value = kilometresMileage;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@zugelassenAm", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@zugelassenAm", JetOleDb.OleDbType.Date);
                         para.Value = allowedDate;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@identNr", identificationNr));
-                        para = new System.Data.OleDb.OleDbParameter("@erstmaligeZulassung", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@identNr", identificationNr));
+                        para = new JetOleDb.OleDbParameter("@erstmaligeZulassung", JetOleDb.OleDbType.Date);
                         para.Value = firstTimeAllowance;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@genehmigungsgrundlage", approvalBasis));
-                        para = new System.Data.OleDb.OleDbParameter("@datumGenehmigung", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@genehmigungsgrundlage", approvalBasis));
+                        para = new JetOleDb.OleDbParameter("@datumGenehmigung", JetOleDb.OleDbType.Date);
                         para.Value = approvalDate;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@genehmigungNr", approvalNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@nationalerCode", nationalerCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fahrzeugArt", kindOfCar));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@handelsbezeichnung", tradeName));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fahrzeugType", typeOfCar));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@farbe", colorOfCar));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@farbeNr", colorNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@sitzplaetze", seatsAvailable));
-                        para = new System.Data.OleDb.OleDbParameter("@eigengewicht", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@genehmigungNr", approvalNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@nationalerCode", nationalerCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fahrzeugArt", kindOfCar));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@handelsbezeichnung", tradeName));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fahrzeugType", typeOfCar));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@farbe", colorOfCar));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@farbeNr", colorNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@sitzplaetze", seatsAvailable));
+                        para = new JetOleDb.OleDbParameter("@eigengewicht", JetOleDb.OleDbType.Double);
                         para.Value = emptyWeight;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@gesamtgewicht", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@gesamtgewicht", JetOleDb.OleDbType.Double);
                         para.Value = grossWeight;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenDimension", tyreDimension));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@motornummer", engineIdentificationNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
-                        para = new System.Data.OleDb.OleDbParameter("@hoechstgeschwind", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenDimension", tyreDimension));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@motornummer", engineIdentificationNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
+                        para = new JetOleDb.OleDbParameter("@hoechstgeschwind", JetOleDb.OleDbType.Double);
                         para.Value = maximumSpeed;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@hubraum", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@hubraum", JetOleDb.OleDbType.Double);
                         para.Value = sweptVolume;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@leistungKw", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@leistungKw", JetOleDb.OleDbType.Double);
                         para.Value = enginePowerKw;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@kraftstoffverbrauchGesamt", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@kraftstoffverbrauchGesamt", JetOleDb.OleDbType.Double);
                         para.Value = totalFuelConsumption;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@co2Ausstoss_g_km", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@co2Ausstoss_g_km", JetOleDb.OleDbType.Double);
                         para.Value = co2Emission_g_km;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@plaketteArt", kindOfSticker));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@securityCode", securityCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@radioCode", radioCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@schluesselNr", keyNr));
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesJahresService", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@plaketteArt", kindOfSticker));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@securityCode", securityCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@radioCode", radioCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@schluesselNr", keyNr));
+                        para = new JetOleDb.OleDbParameter("@naechstesJahresService", JetOleDb.OleDbType.Date);
                         para.Value = nextYearService;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesKlimaService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@naechstesKlimaService", JetOleDb.OleDbType.Date);
                         para.Value = nextKlimaService;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenEinlagerung", enclosureTyre));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenAuslagerung", tyreStockRemoval));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@truebungszahl", truebungszahl));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenEinlagerung", enclosureTyre));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenAuslagerung", tyreStockRemoval));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@truebungszahl", truebungszahl));
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@mast", mast));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@cabin", cabin));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice", notice));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice_2", notice_2));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@carLocation", carLocation));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@staplerId", staplerId));
-                        para = new System.Data.OleDb.OleDbParameter("@nextPickerlDate", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@mast", mast));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@cabin", cabin));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice", notice));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice_2", notice_2));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@carLocation", carLocation));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@staplerId", staplerId));
+                        para = new JetOleDb.OleDbParameter("@nextPickerlDate", JetOleDb.OleDbType.Date);
                         para.Value = nextPickerlDate;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@nextAuDate", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextAuDate", JetOleDb.OleDbType.Date);
                         para.Value = nextAuDate;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@baujahr", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@baujahr", JetOleDb.OleDbType.Date);
                         para.Value = baujahr;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@lastLaermzertifikatCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastLaermzertifikatCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastLaermzertifikatCheck;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@lastTachoCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastTachoCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastTachoCheck;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@nextBatteryService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextBatteryService", JetOleDb.OleDbType.Date);
                         para.Value = nextBatteryService;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryType", batteryType));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryType", batteryType));
 
                         if (sqlCommand.ExecuteNonQuery() > 0)
                         {
@@ -2131,7 +2131,7 @@ namespace Calmeto
         /// Uses the caller's connection and transaction; nothing is committed or rolled back here,
         /// so the caller decides the outcome.
         /// </summary>
-        public bool Save(System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public bool Save(JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             bool success = false;
             if (lfdNr <= 0)
@@ -2170,122 +2170,122 @@ namespace Calmeto
                             "@nextPickerlDate, @nextAuDate, @baujahr, @lastLaermzertifikatCheck, @lastTachoCheck, @nextBatteryService, " +
                             "@batteryElectricityPower, @batteryElectricalVoltage, @batteryType)";
 
-                            System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                            JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                             sqlCommand.Transaction = transaction;
 
                             //general
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", CarNr));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customer.CustomerNr));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@firmenbuchNr", commercialRegisterNr));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", CarNr));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customer.CustomerNr));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@firmenbuchNr", commercialRegisterNr));
                             if (registrationNumber.Trim().Length > 0)
-                                sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", registrationNumber));
+                                sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", registrationNumber));
                             else
-                                sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", "-"));
-                            System.Data.OleDb.OleDbParameter para;
-                            para = new System.Data.OleDb.OleDbParameter("@km_stand", System.Data.OleDb.OleDbType.Double);
+                                sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", "-"));
+                            JetOleDb.OleDbParameter para;
+                            para = new JetOleDb.OleDbParameter("@km_stand", JetOleDb.OleDbType.Double);
                             para.Value = kilometresMileage;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@zugelassenAm", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@zugelassenAm", JetOleDb.OleDbType.Date);
                             para.Value = allowedDate;
                             sqlCommand.Parameters.Add(para);
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@identNr", identificationNr));
-                            para = new System.Data.OleDb.OleDbParameter("@erstmaligeZulassung", System.Data.OleDb.OleDbType.Date);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@identNr", identificationNr));
+                            para = new JetOleDb.OleDbParameter("@erstmaligeZulassung", JetOleDb.OleDbType.Date);
                             para.Value = firstTimeAllowance;
                             sqlCommand.Parameters.Add(para);
 
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@genehmigungsgrundlage", approvalBasis));
-                            para = new System.Data.OleDb.OleDbParameter("@datumGenehmigung", System.Data.OleDb.OleDbType.Date);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@genehmigungsgrundlage", approvalBasis));
+                            para = new JetOleDb.OleDbParameter("@datumGenehmigung", JetOleDb.OleDbType.Date);
                             para.Value = approvalDate;
                             sqlCommand.Parameters.Add(para);
 
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@genehmigungNr", approvalNr));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@nationalerCode", nationalerCode));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fahrzeugArt", kindOfCar));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@handelsbezeichnung", tradeName));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fahrzeugType", typeOfCar));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@farbe", colorOfCar));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@farbeNr", colorNr));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@sitzplaetze", seatsAvailable));
-                            para = new System.Data.OleDb.OleDbParameter("@eigengewicht", System.Data.OleDb.OleDbType.Double);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@genehmigungNr", approvalNr));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@nationalerCode", nationalerCode));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fahrzeugArt", kindOfCar));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@handelsbezeichnung", tradeName));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fahrzeugType", typeOfCar));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@farbe", colorOfCar));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@farbeNr", colorNr));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@sitzplaetze", seatsAvailable));
+                            para = new JetOleDb.OleDbParameter("@eigengewicht", JetOleDb.OleDbType.Double);
                             para.Value = emptyWeight;
                             sqlCommand.Parameters.Add(para);
-                            para = new System.Data.OleDb.OleDbParameter("@gesamtgewicht", System.Data.OleDb.OleDbType.Double);
+                            para = new JetOleDb.OleDbParameter("@gesamtgewicht", JetOleDb.OleDbType.Double);
                             para.Value = grossWeight;
                             sqlCommand.Parameters.Add(para);
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenDimension", tyreDimension));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@motornummer", engineIdentificationNr));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
-                            para = new System.Data.OleDb.OleDbParameter("@hoechstgeschwind", System.Data.OleDb.OleDbType.Double);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenDimension", tyreDimension));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@motornummer", engineIdentificationNr));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
+                            para = new JetOleDb.OleDbParameter("@hoechstgeschwind", JetOleDb.OleDbType.Double);
                             para.Value = maximumSpeed;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@hubraum", System.Data.OleDb.OleDbType.Double);
+                            para = new JetOleDb.OleDbParameter("@hubraum", JetOleDb.OleDbType.Double);
                             para.Value = sweptVolume;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@leistungKw", System.Data.OleDb.OleDbType.Double);
+                            para = new JetOleDb.OleDbParameter("@leistungKw", JetOleDb.OleDbType.Double);
                             para.Value = enginePowerKw;
                             sqlCommand.Parameters.Add(para);
-                            para = new System.Data.OleDb.OleDbParameter("@kraftstoffverbrauchGesamt", System.Data.OleDb.OleDbType.Double);
+                            para = new JetOleDb.OleDbParameter("@kraftstoffverbrauchGesamt", JetOleDb.OleDbType.Double);
                             para.Value = totalFuelConsumption;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@co2Ausstoss_g_km", System.Data.OleDb.OleDbType.Double);
+                            para = new JetOleDb.OleDbParameter("@co2Ausstoss_g_km", JetOleDb.OleDbType.Double);
                             para.Value = co2Emission_g_km;
                             sqlCommand.Parameters.Add(para);
 
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@plaketteArt", kindOfSticker));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@securityCode", securityCode));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@radioCode", radioCode));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@schluesselNr", keyNr));
-                            para = new System.Data.OleDb.OleDbParameter("@naechstesJahresService", System.Data.OleDb.OleDbType.Date);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@plaketteArt", kindOfSticker));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@securityCode", securityCode));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@radioCode", radioCode));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@schluesselNr", keyNr));
+                            para = new JetOleDb.OleDbParameter("@naechstesJahresService", JetOleDb.OleDbType.Date);
                             para.Value = nextYearService;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@naechstesKlimaService", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@naechstesKlimaService", JetOleDb.OleDbType.Date);
                             para.Value = nextKlimaService;
                             sqlCommand.Parameters.Add(para);
 
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenEinlagerung", enclosureTyre));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenAuslagerung", tyreStockRemoval));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@truebungszahl", truebungszahl));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenEinlagerung", enclosureTyre));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenAuslagerung", tyreStockRemoval));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@truebungszahl", truebungszahl));
 
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@mast", mast));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@cabin", cabin));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice", notice));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice_2", notice_2));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@carLocation", carLocation));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@staplerId", staplerId));
-                            para = new System.Data.OleDb.OleDbParameter("@nextPickerlDate", System.Data.OleDb.OleDbType.Date);
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@mast", mast));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@cabin", cabin));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice", notice));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice_2", notice_2));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@carLocation", carLocation));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@staplerId", staplerId));
+                            para = new JetOleDb.OleDbParameter("@nextPickerlDate", JetOleDb.OleDbType.Date);
                             para.Value = nextPickerlDate;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@nextAuDate", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@nextAuDate", JetOleDb.OleDbType.Date);
                             para.Value = nextAuDate;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@baujahr", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@baujahr", JetOleDb.OleDbType.Date);
                             para.Value = baujahr;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@lastLaermzertifikatCheck", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@lastLaermzertifikatCheck", JetOleDb.OleDbType.Date);
                             para.Value = lastLaermzertifikatCheck;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@lastTachoCheck", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@lastTachoCheck", JetOleDb.OleDbType.Date);
                             para.Value = lastTachoCheck;
                             sqlCommand.Parameters.Add(para);
 
-                            para = new System.Data.OleDb.OleDbParameter("@nextBatteryService", System.Data.OleDb.OleDbType.Date);
+                            para = new JetOleDb.OleDbParameter("@nextBatteryService", JetOleDb.OleDbType.Date);
                             para.Value = nextBatteryService;
                             sqlCommand.Parameters.Add(para);
 
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
-                            sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryType", batteryType));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
+                            sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryType", batteryType));
 
                             if (sqlCommand.ExecuteNonQuery() > 0)
                             {
@@ -2327,10 +2327,10 @@ namespace Calmeto
             try
             {
                 //open connection to database
-                System.Data.OleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
                 if (sqlConn != null)
                 {
-                    System.Data.OleDb.OleDbTransaction transaction = sqlConn.BeginTransaction();
+                    JetOleDb.OleDbTransaction transaction = sqlConn.BeginTransaction();
                     if (lfdNr > 0)
                     {
                         string strSql = "";
@@ -2350,114 +2350,114 @@ namespace Calmeto
                         "lastLaermzertifikatCheck = @lastLaermzertifikatCheck, lastTachoCheck = @lastTachoCheck, " +
                         "nextBatteryService=@nextBatteryService, batteryElectricityPower=@batteryElectricityPower, batteryElectricalVoltage=@batteryElectricalVoltage, batteryType=@batteryType " +
                         "WHERE lfdNr = @lfdNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, sqlConn);
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, sqlConn);
                         sqlCommand.Transaction = transaction;
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customer.CustomerNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@firmenbuchNr", commercialRegisterNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customer.CustomerNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@firmenbuchNr", commercialRegisterNr));
                         // Unlike the insert, this update writes an empty registration as an empty
                         // string, not "-".
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", registrationNumber));
-                        System.Data.OleDb.OleDbParameter para;
-                        para = new System.Data.OleDb.OleDbParameter("@km_stand", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", registrationNumber));
+                        JetOleDb.OleDbParameter para;
+                        para = new JetOleDb.OleDbParameter("@km_stand", JetOleDb.OleDbType.Double);
                         para.Value = kilometresMileage;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@zugelassenAm", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@zugelassenAm", JetOleDb.OleDbType.Date);
                         para.Value = allowedDate;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@identNr", identificationNr));
-                        para = new System.Data.OleDb.OleDbParameter("@erstmaligeZulassung", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@identNr", identificationNr));
+                        para = new JetOleDb.OleDbParameter("@erstmaligeZulassung", JetOleDb.OleDbType.Date);
                         para.Value = firstTimeAllowance;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@genehmigungsgrundlage", approvalBasis));
-                        para = new System.Data.OleDb.OleDbParameter("@datumGenehmigung", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@genehmigungsgrundlage", approvalBasis));
+                        para = new JetOleDb.OleDbParameter("@datumGenehmigung", JetOleDb.OleDbType.Date);
                         para.Value = approvalDate;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@genehmigungNr", approvalNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@nationalerCode", nationalerCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fahrzeugArt", kindOfCar));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@handelsbezeichnung", tradeName));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fahrzeugType", typeOfCar));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@farbe", colorOfCar));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@farbeNr", colorNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@sitzplaetze", seatsAvailable));
-                        para = new System.Data.OleDb.OleDbParameter("@eigengewicht", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@genehmigungNr", approvalNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@nationalerCode", nationalerCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fahrzeugArt", kindOfCar));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@handelsbezeichnung", tradeName));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fahrzeugType", typeOfCar));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@farbe", colorOfCar));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@farbeNr", colorNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@sitzplaetze", seatsAvailable));
+                        para = new JetOleDb.OleDbParameter("@eigengewicht", JetOleDb.OleDbType.Double);
                         para.Value = emptyWeight;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@gesamtgewicht", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@gesamtgewicht", JetOleDb.OleDbType.Double);
                         para.Value = grossWeight;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenDimension", tyreDimension));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@motornummer", engineIdentificationNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
-                        para = new System.Data.OleDb.OleDbParameter("@hoechstgeschwind", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenDimension", tyreDimension));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@motornummer", engineIdentificationNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
+                        para = new JetOleDb.OleDbParameter("@hoechstgeschwind", JetOleDb.OleDbType.Double);
                         para.Value = maximumSpeed;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@hubraum", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@hubraum", JetOleDb.OleDbType.Double);
                         para.Value = sweptVolume;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@leistungKw", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@leistungKw", JetOleDb.OleDbType.Double);
                         para.Value = enginePowerKw;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@kraftstoffverbrauchGesamt", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@kraftstoffverbrauchGesamt", JetOleDb.OleDbType.Double);
                         para.Value = totalFuelConsumption;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@co2Ausstoss_g_km", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@co2Ausstoss_g_km", JetOleDb.OleDbType.Double);
                         para.Value = co2Emission_g_km;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@plaketteArt", kindOfSticker));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@securityCode", securityCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@radioCode", radioCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@schluesselNr", keyNr));
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesJahresService", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@plaketteArt", kindOfSticker));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@securityCode", securityCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@radioCode", radioCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@schluesselNr", keyNr));
+                        para = new JetOleDb.OleDbParameter("@naechstesJahresService", JetOleDb.OleDbType.Date);
                         para.Value = nextYearService;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesKlimaService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@naechstesKlimaService", JetOleDb.OleDbType.Date);
                         para.Value = nextKlimaService;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenEinlagerung", enclosureTyre));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@reifenAuslagerung", tyreStockRemoval));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@truebungszahl", truebungszahl));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@mast", mast));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@cabin", cabin));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice", notice));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice_2", notice_2));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@carLocation", carLocation));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@staplerId", staplerId));
-                        para = new System.Data.OleDb.OleDbParameter("@nextPickerlDate", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenEinlagerung", enclosureTyre));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@reifenAuslagerung", tyreStockRemoval));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@truebungszahl", truebungszahl));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@mast", mast));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@cabin", cabin));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice", notice));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice_2", notice_2));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@carLocation", carLocation));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@staplerId", staplerId));
+                        para = new JetOleDb.OleDbParameter("@nextPickerlDate", JetOleDb.OleDbType.Date);
                         para.Value = nextPickerlDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@nextAuDate", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextAuDate", JetOleDb.OleDbType.Date);
                         para.Value = nextAuDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@baujahr", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@baujahr", JetOleDb.OleDbType.Date);
                         para.Value = baujahr;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@lastLaermzertifikatCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastLaermzertifikatCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastLaermzertifikatCheck;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@lastTachoCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastTachoCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastTachoCheck;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@nextBatteryService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextBatteryService", JetOleDb.OleDbType.Date);
                         para.Value = nextBatteryService;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryType", batteryType));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryType", batteryType));
 
                         // OLE DB binds parameters by position, so @lfdNr must be added last to
                         // match the WHERE clause; the order of all Add calls must follow the
                         // placeholders in the SQL.
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", CarNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", CarNr));
 
                         // The row update and the service contract write share one transaction; the
                         // contract is updated if it exists, otherwise saved, and both are
@@ -2515,7 +2515,7 @@ namespace Calmeto
                 if (lfdNr > 0 && customerNr > 0)
                 {
                     //open connection to database
-                    System.Data.OleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
+                    JetOleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
                     if (sqlConn != null)
                     {
                         string strSql = "UPDATE T_Fahrzeuge SET " +
@@ -2530,86 +2530,86 @@ namespace Calmeto
                         "baujahr = @baujahr, lastLaermzertifikatCheck = @lastLaermzertifikatCheck, lastTachoCheck = @lastTachoCheck, zugelassenAm=@zugelassenAm, nextBatteryService=@nextBatteryService, " +
                         "batteryElectricityPower=@batteryElectricityPower, batteryElectricalVoltage=@batteryElectricalVoltage, batteryType=@batteryType " +
                         "WHERE lfdNr = @lfdNr AND kundenNr=@kundenNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, sqlConn);
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, sqlConn);
 
                         // An empty registration becomes "-" on this object as well as in the
                         // database, so the in-memory value changes after the call.
                         if (!(registrationNumber.Length > 0))
                             registrationNumber = "-";
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", registrationNumber));
-                        System.Data.OleDb.OleDbParameter para;
-                        para = new System.Data.OleDb.OleDbParameter("@km_stand", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", registrationNumber));
+                        JetOleDb.OleDbParameter para;
+                        para = new JetOleDb.OleDbParameter("@km_stand", JetOleDb.OleDbType.Double);
                         para.Value = kilometresMileage;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@erstmaligeZulassung", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@erstmaligeZulassung", JetOleDb.OleDbType.Date);
                         para.Value = firstTimeAllowance;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@identNr", identificationNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@nationalerCode", nationalerCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@handelsbezeichnung", tradeName));
-                        para = new System.Data.OleDb.OleDbParameter("@eigengewicht", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@identNr", identificationNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@nationalerCode", nationalerCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@handelsbezeichnung", tradeName));
+                        para = new JetOleDb.OleDbParameter("@eigengewicht", JetOleDb.OleDbType.Double);
                         para.Value = emptyWeight;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@gesamtgewicht", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@gesamtgewicht", JetOleDb.OleDbType.Double);
                         para.Value = grossWeight;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@motornummer", engineIdentificationNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
-                        para = new System.Data.OleDb.OleDbParameter("@hubraum", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@motornummer", engineIdentificationNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
+                        para = new JetOleDb.OleDbParameter("@hubraum", JetOleDb.OleDbType.Double);
                         para.Value = sweptVolume;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@leistungKw", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@leistungKw", JetOleDb.OleDbType.Double);
                         para.Value = enginePowerKw;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@securityCode", securityCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@radioCode", radioCode));
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesJahresService", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@securityCode", securityCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@radioCode", radioCode));
+                        para = new JetOleDb.OleDbParameter("@naechstesJahresService", JetOleDb.OleDbType.Date);
                         para.Value = nextYearService;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesKlimaService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@naechstesKlimaService", JetOleDb.OleDbType.Date);
                         para.Value = nextKlimaService;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@truebungszahl", truebungszahl));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@mast", mast));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@cabin", cabin));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice", notice));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@carLocation", carLocation));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@staplerId", staplerId));
-                        para = new System.Data.OleDb.OleDbParameter("@nextPickerlDate", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@truebungszahl", truebungszahl));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@mast", mast));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@cabin", cabin));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice", notice));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@carLocation", carLocation));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@staplerId", staplerId));
+                        para = new JetOleDb.OleDbParameter("@nextPickerlDate", JetOleDb.OleDbType.Date);
                         para.Value = nextPickerlDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@nextAuDate", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextAuDate", JetOleDb.OleDbType.Date);
                         para.Value = nextAuDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@baujahr", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@baujahr", JetOleDb.OleDbType.Date);
                         para.Value = baujahr;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@lastLaermzertifikatCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastLaermzertifikatCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastLaermzertifikatCheck;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@lastTachoCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastTachoCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastTachoCheck;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@zugelassenAm", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@zugelassenAm", JetOleDb.OleDbType.Date);
                         para.Value = allowedDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@nextBatteryService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextBatteryService", JetOleDb.OleDbType.Date);
                         para.Value = nextBatteryService;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryType", batteryType));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryType", batteryType));
 
                         // The two key parameters come last because OLE DB matches parameters by
                         // position to the WHERE clause.
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customerNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customerNr));
 
                         if (sqlCommand.ExecuteNonQuery() > 0)
                         {
@@ -2643,7 +2643,7 @@ namespace Calmeto
         /// Uses the caller's connection and transaction without committing; a null connection is
         /// logged and thrown, then caught and logged again, returning false.
         /// </summary>
-        public bool UpdateCarDataFromDocument(long customerNr, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public bool UpdateCarDataFromDocument(long customerNr, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             bool success = false;
 
@@ -2665,83 +2665,83 @@ namespace Calmeto
                         "baujahr = @baujahr, lastLaermzertifikatCheck = @lastLaermzertifikatCheck, lastTachoCheck = @lastTachoCheck, zugelassenAm=@zugelassenAm, nextBatteryService=@nextBatteryService, " +
                         "batteryElectricityPower=@batteryElectricityPower, batteryElectricalVoltage=@batteryElectricalVoltage, batteryType=@batteryType " +
                         "WHERE lfdNr = @lfdNr AND kundenNr=@kundenNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                         sqlCommand.Transaction = transaction;
 
                         if (!(registrationNumber.Length > 0))
                             registrationNumber = "-";
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kennzeichen", registrationNumber));
-                        System.Data.OleDb.OleDbParameter para;
-                        para = new System.Data.OleDb.OleDbParameter("@km_stand", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kennzeichen", registrationNumber));
+                        JetOleDb.OleDbParameter para;
+                        para = new JetOleDb.OleDbParameter("@km_stand", JetOleDb.OleDbType.Double);
                         para.Value = kilometresMileage;
                         sqlCommand.Parameters.Add(para);
 
-                        para = new System.Data.OleDb.OleDbParameter("@erstmaligeZulassung", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@erstmaligeZulassung", JetOleDb.OleDbType.Date);
                         para.Value = firstTimeAllowance;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@identNr", identificationNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@nationalerCode", nationalerCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@handelsbezeichnung", tradeName));
-                        para = new System.Data.OleDb.OleDbParameter("@eigengewicht", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@identNr", identificationNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@nationalerCode", nationalerCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", manufacturerTradeMark.TradeMark));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@handelsbezeichnung", tradeName));
+                        para = new JetOleDb.OleDbParameter("@eigengewicht", JetOleDb.OleDbType.Double);
                         para.Value = emptyWeight;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@gesamtgewicht", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@gesamtgewicht", JetOleDb.OleDbType.Double);
                         para.Value = grossWeight;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@motornummer", engineIdentificationNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
-                        para = new System.Data.OleDb.OleDbParameter("@hubraum", System.Data.OleDb.OleDbType.Double);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@motornummer", engineIdentificationNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@antriebsart", typeOfDrive.TypeOfDrive));
+                        para = new JetOleDb.OleDbParameter("@hubraum", JetOleDb.OleDbType.Double);
                         para.Value = sweptVolume;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@leistungKw", System.Data.OleDb.OleDbType.Double);
+                        para = new JetOleDb.OleDbParameter("@leistungKw", JetOleDb.OleDbType.Double);
                         para.Value = enginePowerKw;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@securityCode", securityCode));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@radioCode", radioCode));
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesJahresService", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@getriebeArt", kindOfGearUnit.GearUnit));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@securityCode", securityCode));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@radioCode", radioCode));
+                        para = new JetOleDb.OleDbParameter("@naechstesJahresService", JetOleDb.OleDbType.Date);
                         para.Value = nextYearService;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@naechstesKlimaService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@naechstesKlimaService", JetOleDb.OleDbType.Date);
                         para.Value = nextKlimaService;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@truebungszahl", truebungszahl));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@mast", mast));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@cabin", cabin));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@notice", notice));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@carLocation", carLocation));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@staplerId", staplerId));
-                        para = new System.Data.OleDb.OleDbParameter("@nextPickerlDate", System.Data.OleDb.OleDbType.Date);
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@truebungszahl", truebungszahl));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@mast", mast));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@cabin", cabin));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@notice", notice));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@carLocation", carLocation));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@staplerId", staplerId));
+                        para = new JetOleDb.OleDbParameter("@nextPickerlDate", JetOleDb.OleDbType.Date);
                         para.Value = nextPickerlDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@nextAuDate", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextAuDate", JetOleDb.OleDbType.Date);
                         para.Value = nextAuDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@baujahr", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@baujahr", JetOleDb.OleDbType.Date);
                         para.Value = baujahr;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@lastLaermzertifikatCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastLaermzertifikatCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastLaermzertifikatCheck;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@lastTachoCheck", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@lastTachoCheck", JetOleDb.OleDbType.Date);
                         para.Value = lastTachoCheck;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@zugelassenAm", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@zugelassenAm", JetOleDb.OleDbType.Date);
                         para.Value = allowedDate;
                         sqlCommand.Parameters.Add(para);
-                        para = new System.Data.OleDb.OleDbParameter("@nextBatteryService", System.Data.OleDb.OleDbType.Date);
+                        para = new JetOleDb.OleDbParameter("@nextBatteryService", JetOleDb.OleDbType.Date);
                         para.Value = nextBatteryService;
                         sqlCommand.Parameters.Add(para);
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@batteryType", batteryType));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricityPower", batteryElectricityPower));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryElectricalVoltage", batteryElectricalVoltage));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@batteryType", batteryType));
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customerNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customerNr));
 
                         if (sqlCommand.ExecuteNonQuery() > 0)
                         {
@@ -2781,14 +2781,14 @@ namespace Calmeto
             {
                 if (uniqueNumber > 0)
                 {
-                    System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                    JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                     string strSql;
                     strSql = "SELECT lfdNr FROM T_Fahrzeuge WHERE lfdNr = @lfdNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     // The query binds the field lfdNr, not uniqueNumber; uniqueNumber only decides
                     // whether the check runs.
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         exist = true;
@@ -2821,13 +2821,13 @@ namespace Calmeto
             {
                 if (uniqueCarNumber > 0)
                 {
-                    System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                    JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                     string strSql;
                     strSql = "SELECT lfdNr FROM T_Fahrzeuge WHERE lfdNr = @lfdNr AND kundenNr=@kundenNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", uniqueCarNumber));
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customerNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", uniqueCarNumber));
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customerNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         exist = true;
@@ -2854,8 +2854,8 @@ namespace Calmeto
         /// <param name="customerNr">Eindeutige Kunden-Nr.</param>
         /// <param name="conn">Database instance.</param>        
         /// <returns>true = Fahrzeug existiert bereits</returns>
-        public bool Exist(long uniqueCarNumber, long customerNr, System.Data.OleDb.OleDbConnection conn,
-            System.Data.OleDb.OleDbTransaction transaction)
+        public bool Exist(long uniqueCarNumber, long customerNr, JetOleDb.OleDbConnection conn,
+            JetOleDb.OleDbTransaction transaction)
         {
             bool exist = false;
             // No try/catch here: a null connection throws to the caller after logging.
@@ -2865,11 +2865,11 @@ namespace Calmeto
                 {
                     string strSql;
                     strSql = "SELECT lfdNr FROM T_Fahrzeuge WHERE lfdNr = @lfdNr AND kundenNr=@kundenNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     sqlCommand.Transaction = transaction;
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", uniqueCarNumber));
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customerNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", uniqueCarNumber));
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customerNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     while (sqlReader.Read())
                         exist = true;
 
@@ -2892,7 +2892,7 @@ namespace Calmeto
         /// </summary>
         /// <param name="conn">Database instance.</param>
         /// <returns>true = Fahrzeug existiert bereits</returns>
-        public bool Exist(long uniqueNumber, System.Data.OleDb.OleDbConnection conn)
+        public bool Exist(long uniqueNumber, JetOleDb.OleDbConnection conn)
         {
             bool exist = false;
             try
@@ -2901,11 +2901,11 @@ namespace Calmeto
                 {
                     string strSql;
                     strSql = "SELECT lfdNr FROM T_Fahrzeuge WHERE lfdNr = @lfdNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     // Binds the current lfdNr field, not the argument; the argument only gates the
                     // check.
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         exist = true;
@@ -2923,7 +2923,7 @@ namespace Calmeto
             return exist;
         }
 
-        public bool Exist(long uniqueNumber, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public bool Exist(long uniqueNumber, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             bool exist = false;
             try
@@ -2932,12 +2932,12 @@ namespace Calmeto
                 {
                     string strSql;
                     strSql = "SELECT lfdNr FROM T_Fahrzeuge WHERE lfdNr = @lfdNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     sqlCommand.Transaction = trans;
                     // Binds the current lfdNr field, not the argument, within the caller's
                     // transaction.
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         exist = true;
@@ -2966,11 +2966,11 @@ namespace Calmeto
 
             try
             {
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(sqlString, conn);
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(sqlString, conn);
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     Boolean queryCarContractData = false;
                     while (sqlReader.Read())
                     {
@@ -3011,11 +3011,11 @@ namespace Calmeto
 
             try
             {
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(sqlString, conn);
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(sqlString, conn);
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
 
                     while (sqlReader.Read())
                     {
@@ -3151,12 +3151,12 @@ namespace Calmeto
                 // Joins cars with their customer so the reader also carries the customer columns
                 // the Car constructor expects.
                 strSql = "SELECT * FROM T_Fahrzeuge, T_Kunden WHERE T_Kunden.kundenNr = @kundenNr AND T_Fahrzeuge.kundenNr=T_Kunden.kundenNr";
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kundenNr", customerNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@kundenNr", customerNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
 
                     DateTime sta;
                     TimeSpan ts;
@@ -3201,12 +3201,12 @@ namespace Calmeto
             try
             {
                 //open connection to database
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
-                    sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
+                    sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     DateTime dtmMinValue = DateTime.Today.AddYears(-100);
                     while (sqlReader.Read())
                     {
@@ -3276,21 +3276,21 @@ namespace Calmeto
                     "ORDER BY kundenname";
                 }
 
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     if (ClsGlobal.cConfig.AlertsOnlyForThisCarTradeMark.Trim().Length > 0)
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", ClsGlobal.cConfig.AlertsOnlyForThisCarTradeMark));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", ClsGlobal.cConfig.AlertsOnlyForThisCarTradeMark));
 
-                    System.Data.OleDb.OleDbParameter para;
-                    para = new System.Data.OleDb.OleDbParameter("@startDate", System.Data.OleDb.OleDbType.Date);
+                    JetOleDb.OleDbParameter para;
+                    para = new JetOleDb.OleDbParameter("@startDate", JetOleDb.OleDbType.Date);
                     para.Value = start;
                     sqlCommand.Parameters.Add(para);
-                    para = new System.Data.OleDb.OleDbParameter("@endDate", System.Data.OleDb.OleDbType.Date);
+                    para = new JetOleDb.OleDbParameter("@endDate", JetOleDb.OleDbType.Date);
                     para.Value = end;
                     sqlCommand.Parameters.Add(para);
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     string strInactiveCustomerNotice = ClsGlobal.cLanguage.Read("generally_inactiveCustomerStr");
                     Boolean queryCarContractData = false;
                     while (sqlReader.Read())
@@ -3369,14 +3369,14 @@ namespace Calmeto
                     "ON T_Kunden.kundenNr = T_Fahrzeuge.kundenNr ORDER BY kundenname";
                 }
 
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
                     if (ClsGlobal.cConfig.AlertsOnlyForThisCarTradeMark.Trim().Length > 0)
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@fabrikmarke", ClsGlobal.cConfig.AlertsOnlyForThisCarTradeMark));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@fabrikmarke", ClsGlobal.cConfig.AlertsOnlyForThisCarTradeMark));
 
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     DateTime sta;
                     TimeSpan ts;
                     string strPickerlAlertCaption = ClsGlobal.cLanguage.Read("generally_pickerlAlertStr");
@@ -3697,17 +3697,17 @@ namespace Calmeto
                 if (lfdNr > 0)
                 {
                     //open connection to database
-                    System.Data.OleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
+                    JetOleDb.OleDbConnection sqlConn = ClsSqlConnection.GetConnection(connectionString);
                     if (sqlConn != null)
                     {
                         string strSql = "UPDATE T_Fahrzeuge SET alertCompletedDate=@alertCompletedDate WHERE lfdNr = @lfdNr";
-                        System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, sqlConn);
-                        System.Data.OleDb.OleDbParameter para;
-                        para = new System.Data.OleDb.OleDbParameter("@alertCompletedDate", System.Data.OleDb.OleDbType.Date);
+                        JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, sqlConn);
+                        JetOleDb.OleDbParameter para;
+                        para = new JetOleDb.OleDbParameter("@alertCompletedDate", JetOleDb.OleDbType.Date);
                         para.Value = dtm;
                         sqlCommand.Parameters.Add(para);
 
-                        sqlCommand.Parameters.Add(new System.Data.OleDb.OleDbParameter("@lfdNr", lfdNr));
+                        sqlCommand.Parameters.Add(new JetOleDb.OleDbParameter("@lfdNr", lfdNr));
 
                         if (sqlCommand.ExecuteNonQuery() > 0)
                             success = true;
@@ -3742,11 +3742,11 @@ namespace Calmeto
             {
                 string strSql = "SELECT * FROM T_Kunden LEFT OUTER JOIN T_Fahrzeuge ON T_Kunden.kundenNr = T_Fahrzeuge.kundenNr ORDER BY kundenname";
 
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbCommand sqlCommand = new System.Data.OleDb.OleDbCommand(strSql, conn);
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand = new JetOleDb.OleDbCommand(strSql, conn);
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand.ExecuteReader();
                     Boolean stackerKfz = ClsGlobal.cConfig.StackerKfzActivated;
                     Boolean truckService = ClsGlobal.cConfig.TruckServiceActive;
                     Boolean isGermany = (ClsGlobal.cConfig.Country.ToLower().Equals("germany") || ClsGlobal.cConfig.Country.ToLower().Equals("deutschland"));

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

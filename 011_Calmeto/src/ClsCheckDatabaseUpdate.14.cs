@@ -1,7 +1,7 @@
 using System;
 
 using System.Windows.Forms;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.OleDb;
-using ClsLog;
+using JetOleDb;
 
 namespace Calmeto
 {
@@ -22,7 +21,7 @@ namespace Calmeto
 
             try
             {
-                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "started...", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "started...", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                 // The command must be enlisted in the caller's transaction. OLE DB refuses to run
                 // a command on a connection with a pending transaction unless Transaction is set.
@@ -36,32 +35,32 @@ namespace Calmeto
                 cmdSQLString = "ALTER TABLE T_Konfiguration ADD COLUMN cashRegisterAesKey TEXT(255);";
                 if (ExecuteQuery(cmd, cmdSQLString) == true)
                 {
-                    ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column '**************' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                    ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column '**************' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                     cmdSQLString = "ALTER TABLE T_Konfiguration ADD COLUMN taxNormal SINGLE;";
                     if (ExecuteQuery(cmd, cmdSQLString) == true)
                     {
-                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxNormal' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxNormal' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                         cmdSQLString = "ALTER TABLE T_Konfiguration ADD COLUMN taxReduced_1 SINGLE;";
                         if (ExecuteQuery(cmd, cmdSQLString) == true)
                         {
-                            ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxReduced_1' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                            ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxReduced_1' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                             cmdSQLString = "ALTER TABLE T_Konfiguration ADD COLUMN taxReduced_2 SINGLE;";
                             if (ExecuteQuery(cmd, cmdSQLString) == true)
                             {
-                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxReduced_2' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxReduced_2' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                 cmdSQLString = "ALTER TABLE T_Konfiguration ADD COLUMN taxNull SINGLE;";
                                 if (ExecuteQuery(cmd, cmdSQLString) == true)
                                 {
-                                    ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxNull' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                    ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxNull' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                     cmdSQLString = "ALTER TABLE T_Konfiguration ADD COLUMN taxExtra SINGLE;";
                                     if (ExecuteQuery(cmd, cmdSQLString) == true)
                                     {
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxExtra' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the new column 'taxExtra' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                         // There is no WHERE clause, so every row of
                                         // T_Konfiguration gets the same values. An empty table
@@ -137,32 +136,32 @@ namespace Calmeto
                                         // returned. Either all six fields are logged as set, or an
                                         // exception skips every one of them.
                                         cmd.ExecuteNonQuery();
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field '*************' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxNormal' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxReduced_1' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxReduced_2' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxNull' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxExtra' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field '*************' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxNormal' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxReduced_1' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxReduced_2' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxNull' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Konfiguration' the values of new field 'taxExtra' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                         ret = true;
                                     }
                                     else
-                                        ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxExtra' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxExtra' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                 }
                                 else
-                                    ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxNull' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                    ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxNull' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                             }
                             else
-                                ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxReduced_2' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxReduced_2' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                         }
                         else
-                            ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxReduced_1' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                            ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxReduced_1' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                     }
                     else
-                        ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxNormal' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                        ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'taxNormal' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                 }
                 else
-                    ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column '*************' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                    ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "Column '*************' could not be created in the table T_Konfiguration!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                 // cmd is disposed here only on success. The error paths and the catch block leave
                 // it to the garbage collector.
@@ -174,12 +173,12 @@ namespace Calmeto
                         cmd = null;
                     }
                 }
-                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "end.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction)::" + "end.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
             }
             catch (Exception e)
             {
                 ret = false;
-                ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction):\n" + Calmeto.ClsGlobal.ExpToString(e), Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction):\n" + Calmeto.ClsGlobal.ExpToString(e), Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                 MessageBox.Show("ClsCheckDatabaseUpdate::HandleTableConfigurationUpd33(OleDbConnection, OleDbTransaction):\n" + e.Message);
             }
             return (ret);
@@ -198,7 +197,7 @@ namespace Calmeto
 
             try
             {
-                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "started...", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "started...", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                 // Must use the caller's transaction, so that these schema changes and the default
                 // values are committed or rolled back together with the rest of the update.
@@ -209,62 +208,62 @@ namespace Calmeto
                 cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN rksvTypeOfReceipt INTEGER;";
                 if (ExecuteQuery(cmd, cmdSQLString) == true)
                 {
-                    ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'rksvTypeOfReceipt' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                    ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'rksvTypeOfReceipt' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                     cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN betragSatzNormal CURRENCY;";
                     if (ExecuteQuery(cmd, cmdSQLString) == true)
                     {
-                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzNormal' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzNormal' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                         cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN betragSatzErmaessigt_1 CURRENCY;";
                         if (ExecuteQuery(cmd, cmdSQLString) == true)
                         {
-                            ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzErmaessigt_1' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                            ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzErmaessigt_1' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                             cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN betragSatzErmaessigt_2 CURRENCY;";
                             if (ExecuteQuery(cmd, cmdSQLString) == true)
                             {
-                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzErmaessigt_2' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzErmaessigt_2' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                 cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN betragSatzNull CURRENCY;";
                                 if (ExecuteQuery(cmd, cmdSQLString) == true)
                                 {
-                                    ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzNull' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                    ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzNull' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                     cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN betragSatzExtra CURRENCY;";
                                     if (ExecuteQuery(cmd, cmdSQLString) == true)
                                     {
-                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzExtra' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'betragSatzExtra' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                         cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN cashRegisterAesKey TEXT(255);";
                                         if (ExecuteQuery(cmd, cmdSQLString) == true)
                                         {
-                                            ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'cashRegisterAesKey' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                            ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'cashRegisterAesKey' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                             cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN signatureValuePreviousReceiptUtf8 TEXT(50);";
                                             if (ExecuteQuery(cmd, cmdSQLString) == true)
                                             {
-                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'signatureValuePreviousReceiptUtf8' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'signatureValuePreviousReceiptUtf8' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                 cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN receiptNr LONG;";
                                                 if (ExecuteQuery(cmd, cmdSQLString) == true)
                                                 {
-                                                    ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'receiptNr' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                    ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'receiptNr' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                     cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN isTraining YESNO;";
                                                     if (ExecuteQuery(cmd, cmdSQLString) == true)
                                                     {
-                                                        ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'isTraining' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                        ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'isTraining' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                         cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN isCanceled YESNO;";
                                                         if (ExecuteQuery(cmd, cmdSQLString) == true)
                                                         {
-                                                            ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'isCanceled' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                            ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'isCanceled' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                             cmdSQLString = "ALTER TABLE T_Rechnungsbuchungen ADD COLUMN billDuplicateNotice TEXT(50);";
                                                             if (ExecuteQuery(cmd, cmdSQLString) == true)
                                                             {
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'billDuplicateNotice' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the new column 'billDuplicateNotice' successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                                 // There is no WHERE clause, so every existing
                                                                 // receipt row gets the same default values. An empty
@@ -308,18 +307,18 @@ namespace Calmeto
                                                                 cmd.Parameters.Add(new OleDbParameter("@isCanceled", false));
                                                                 cmd.Parameters.Add(new OleDbParameter("@billDuplicateNotice", ""));
                                                                 cmd.ExecuteNonQuery();
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'rksvTypeOfReceipt' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzNormal' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzErmaessigt_1' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzErmaessigt_2' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzNull' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzExtra' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'cashRegisterAesKey' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'signatureValuePreviousReceiptUtf8' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'receiptNr' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'isTraining' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'isCanceled' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'billDuplicateNotice' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'rksvTypeOfReceipt' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzNormal' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzErmaessigt_1' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzErmaessigt_2' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzNull' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'betragSatzExtra' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'cashRegisterAesKey' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'signatureValuePreviousReceiptUtf8' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'receiptNr' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'isTraining' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'isCanceled' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "In the Table 'T_Rechnungsbuchungen' the values of new fields 'billDuplicateNotice' successfully set to default value.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                                 // The indexes are created only after the columns
                                                                 // exist and hold values, because
@@ -331,56 +330,56 @@ namespace Calmeto
                                                                 // block and returns false.
                                                                 cmd.CommandText = "CREATE INDEX datum_IDX ON T_Rechnungsbuchungen (datum)";
                                                                 cmd.ExecuteNonQuery();
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'datum_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'datum_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                                                 cmd.CommandText = "CREATE INDEX kassenIdentNr_IDX ON T_Rechnungsbuchungen (kassenIdentNr)";
                                                                 cmd.ExecuteNonQuery();
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'kassenIdentNr_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'kassenIdentNr_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                                                 cmd.CommandText = "CREATE INDEX rksvTypeOfReceipt_IDX ON T_Rechnungsbuchungen (rksvTypeOfReceipt)";
                                                                 cmd.ExecuteNonQuery();
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'rksvTypeOfReceipt_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'rksvTypeOfReceipt_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                                                 cmd.CommandText = "CREATE INDEX receiptNr_IDX ON T_Rechnungsbuchungen (receiptNr)";
                                                                 cmd.ExecuteNonQuery();
-                                                                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'receiptNr_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33()::Index 'receiptNr_IDX' in the table T_Rechnungsbuchungen successfully created.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                                                                 // Reached only when every column, the UPDATE and all
                                                                 // four indexes have succeeded.
                                                                 ret = true;
                                                             }
                                                             else
-                                                                ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'billDuplicateNotice' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                                ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'billDuplicateNotice' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                                         }
                                                         else
-                                                            ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'isCanceled' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                            ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'isCanceled' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                                     }
                                                     else
-                                                        ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'isTraining' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                        ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'isTraining' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                                 }
                                                 else
-                                                    ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'receiptNr' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                    ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'receiptNr' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                             }
                                             else
-                                                ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'signatureValuePreviousReceiptUtf8' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                                ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'signatureValuePreviousReceiptUtf8' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                         }
                                         else
-                                            ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'cashRegisterAesKey' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                            ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'cashRegisterAesKey' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                     }
                                     else
-                                        ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzExtra' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                        ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzExtra' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                                 }
                                 else
-                                    ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzNull' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                    ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzNull' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                             }
                             else
-                                ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzErmaessigt_2' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                                ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzErmaessigt_2' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                         }
                         else
-                            ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzErmaessigt_1' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                            ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzErmaessigt_1' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                     }
                     else
-                        ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzNormal' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                        ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'betragSatzNormal' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                 }
                 else
-                    ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'rksvTypeOfReceipt' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                    ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "Column 'rksvTypeOfReceipt' could not be created in the table T_Rechnungsbuchungen!", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
 
                 // cmd is disposed here only on success. Failed paths leave it undisposed.
                 if (ret == true)
@@ -391,12 +390,12 @@ namespace Calmeto
                         cmd = null;
                     }
                 }
-                ClsLog.ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "end.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction)::" + "end.", Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
             }
             catch (Exception e)
             {
                 ret = false;
-                ClsLog.ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction):\n" + Calmeto.ClsGlobal.ExpToString(e), Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
+                ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction):\n" + Calmeto.ClsGlobal.ExpToString(e), Calmeto.ClsGlobal.COMPONENT_VERLOG_LIB);
                 MessageBox.Show("ClsCheckDatabaseUpdate::HandleTableRechnungsBuchungenUpd33(OleDbConnection, OleDbTransaction):\n" + e.Message);
             }
             return (ret);

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 
 namespace Calmeto
@@ -47,7 +47,7 @@ namespace Calmeto
                         // below then overwrites only the rows it selects, so this blanket UPDATE
                         // must run first.
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET kassenIdentNr=@kassenIdentNr";
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kassenIdentNr", -1));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kassenIdentNr", -1));
                         cmd.ExecuteNonQuery();
 
                         // Register numbers are assigned only when the cash register module is
@@ -61,8 +61,8 @@ namespace Calmeto
                             // then datum.
                             cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET kassenIdentNr=@kassenIdentNr WHERE datum >= @datum";
                             cmd.Parameters.Clear();
-                            cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kassenIdentNr", ClsGlobal.cConfig.CashRegisterUniqueNr));
-                            System.Data.OleDb.OleDbParameter datumParam = new System.Data.OleDb.OleDbParameter("@datum", System.Data.OleDb.OleDbType.Date);
+                            cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kassenIdentNr", ClsGlobal.cConfig.CashRegisterUniqueNr));
+                            JetOleDb.OleDbParameter datumParam = new JetOleDb.OleDbParameter("@datum", JetOleDb.OleDbType.Date);
                             // Only bookings of the current calendar year get this register's
                             // number. When run during 2024, for example, the cutoff is 2024-01-01
                             // 00:00:00, so a booking dated 2023-12-31 keeps -1 and one dated
@@ -78,7 +78,7 @@ namespace Calmeto
                         // not in the list below stays at -1 afterwards.
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", -1));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", -1));
                         cmd.ExecuteNonQuery();
 
                         // Each payment_type text is matched exactly, and each match overwrites
@@ -90,80 +90,80 @@ namespace Calmeto
                         cmd.Parameters.Clear();
                         // The enum value is passed as the parameter value. The stored integer is
                         // whatever OLE DB makes of that enum.
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.None));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Überweisung"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.None));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Überweisung"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.None));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Zahlschein"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.None));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Zahlschein"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.None));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Erlagschein"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.None));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Erlagschein"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Bar"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Bar"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Bargeld"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Bargeld"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Karten));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Bankomat"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Karten));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Bankomat"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Karten));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Kreditkarte"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Karten));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Kreditkarte"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Karten));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Kontokarte"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Karten));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Kontokarte"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Gutschrift"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Gutschrift"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Check"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Check"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Gutschein"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Gutschein"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Barcheck"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Barcheck"));
                         cmd.ExecuteNonQuery();
 
                         cmd.CommandText = "UPDATE T_Rechnungsbuchungen SET barType=@barType WHERE payment_type=@payment_type";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Online));
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "PayPal"));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Online));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "PayPal"));
                         cmd.ExecuteNonQuery();
 
                         ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleTableBillBookingsUpd23(OleDbConnection, OleDbTransaction)::In the Table 'T_Rechnungsbuchungen' the value of new field 'barType' successfully set to default value.", ClsGlobal.COMPONENT_VERLOG_LIB);
@@ -232,101 +232,101 @@ namespace Calmeto
                     // keep -1.
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", -1));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", -1));
                     cmd.ExecuteNonQuery();
 
                     // The three transfer and payment slip types get None regardless of
                     // useForCashTrans.
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.None));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Überweisung"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.None));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Überweisung"));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.None));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Zahlschein"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.None));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Zahlschein"));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.None));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Erlagschein"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.None));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Erlagschein"));
                     cmd.ExecuteNonQuery();
 
                     // From here on, a category is set only where useForCashTrans is true. Rows
                     // with the same name but useForCashTrans false keep -1.
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Bar"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Bar"));
                     // Positional binding again: barType, payment_type and useForCashTrans must be
                     // added in the order their placeholders appear.
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Bargeld"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Bargeld));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Bargeld"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Karten));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Bankomat"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Karten));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Bankomat"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Karten));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Kreditkarte"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Karten));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Kreditkarte"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Karten));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Kontokarte"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Karten));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Kontokarte"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Gutschrift"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Gutschrift"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Check"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Check"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Gutschein"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Gutschein"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Andere));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "Barcheck"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Andere));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "Barcheck"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     cmd.CommandText = "UPDATE T_PaymentTypes SET barType=@barType WHERE payment_type=@payment_type AND useForCashTrans=@useForCashTrans";
                     cmd.Parameters.Clear();
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barType", BarPaymentType.Online));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@payment_type", "PayPal"));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@useForCashTrans", true));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barType", BarPaymentType.Online));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@payment_type", "PayPal"));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@useForCashTrans", true));
                     cmd.ExecuteNonQuery();
 
                     // Reached only when every statement above ran without throwing.
@@ -384,7 +384,7 @@ namespace Calmeto
                     // All credit notes start at -1. The filtered UPDATE below narrows which ones
                     // get a register number, so this one must run first.
                     cmd.CommandText = "UPDATE T_CreditNote SET kassenIdentNr=@kassenIdentNr";
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kassenIdentNr", -1));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kassenIdentNr", -1));
                     cmd.ExecuteNonQuery();
 
                     // Without an active cash register module, every credit note keeps -1.
@@ -397,11 +397,11 @@ namespace Calmeto
                         // -1.
                         cmd.CommandText = "UPDATE T_CreditNote SET kassenIdentNr=@kassenIdentNr WHERE isBar=@isBar AND creationDate >= @creationDate";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kassenIdentNr", ClsGlobal.cConfig.CashRegisterUniqueNr));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kassenIdentNr", ClsGlobal.cConfig.CashRegisterUniqueNr));
                         // The parameter order kassenIdentNr, isBar, creationDate must follow the
                         // placeholder order, because OLE DB ignores the names.
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@isBar", true));
-                        System.Data.OleDb.OleDbParameter datumParam = new System.Data.OleDb.OleDbParameter("@creationDate", System.Data.OleDb.OleDbType.Date);
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@isBar", true));
+                        JetOleDb.OleDbParameter datumParam = new JetOleDb.OleDbParameter("@creationDate", JetOleDb.OleDbType.Date);
                         // Example: when run in 2024, the cutoff is 2024-01-01 00:00:00 and is
                         // compared with creationDate.
                         datumParam.Value = new DateTime(DateTime.Today.Year, 1, 1, 0, 0, 0); // use the first day of the current year, e.g. 01.01.2023 00:00:00
@@ -463,7 +463,7 @@ namespace Calmeto
                     // All invoices start at -1, so only the UPDATE below can give an invoice a
                     // real register number.
                     cmd.CommandText = "UPDATE T_Rechnung SET kassenIdentNr=@kassenIdentNr";
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kassenIdentNr", -1));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kassenIdentNr", -1));
                     cmd.ExecuteNonQuery();
 
                     bool moduModuleStatusCashRegister = ClsGlobal.cConfig.GetModuleStatusFromModuleActivationStatusList(ClsGlobal.cConfig.ModuleNameCashRegister);
@@ -475,11 +475,11 @@ namespace Calmeto
                         // inactive, every invoice keeps -1.
                         cmd.CommandText = "UPDATE T_Rechnung SET kassenIdentNr=@kassenIdentNr WHERE barBill=@barBill AND datum >= @datum";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kassenIdentNr", ClsGlobal.cConfig.CashRegisterUniqueNr));
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kassenIdentNr", ClsGlobal.cConfig.CashRegisterUniqueNr));
                         // The Add order kassenIdentNr, barBill, datum matches the placeholder
                         // order, which positional binding requires.
-                        cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@barBill", true));
-                        System.Data.OleDb.OleDbParameter datumParam = new System.Data.OleDb.OleDbParameter("@datum", System.Data.OleDb.OleDbType.Date);
+                        cmd.Parameters.Add(new JetOleDb.OleDbParameter("@barBill", true));
+                        JetOleDb.OleDbParameter datumParam = new JetOleDb.OleDbParameter("@datum", JetOleDb.OleDbType.Date);
                         datumParam.Value = new DateTime(DateTime.Today.Year, 1, 1, 0, 0, 0); // use the first day of the current year, e.g. 01.01.2023 00:00:00
                         cmd.Parameters.Add(datumParam);
                         cmd.ExecuteNonQuery();

@@ -1,6 +1,6 @@
 using Registrierkasse;
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 

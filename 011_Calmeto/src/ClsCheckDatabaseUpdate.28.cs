@@ -1,8 +1,7 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
-using Interop.LicProtector;
 
 namespace Calmeto
 {
@@ -467,13 +466,13 @@ namespace Calmeto
                                     OleDbParameter param_betrag;
                                     // An explicit Currency type makes the integer 0 bind as a
                                     // CURRENCY value, so all three rates start at 0.
-                                    param_betrag = new OleDbParameter("@stundensatz", System.Data.OleDb.OleDbType.Currency);
+                                    param_betrag = new OleDbParameter("@stundensatz", JetOleDb.OleDbType.Currency);
                                     param_betrag.Value = 0;
                                     dbCommand.Parameters.Add(param_betrag);
-                                    param_betrag = new OleDbParameter("@stundensatzWartung", System.Data.OleDb.OleDbType.Currency);
+                                    param_betrag = new OleDbParameter("@stundensatzWartung", JetOleDb.OleDbType.Currency);
                                     param_betrag.Value = 0;
                                     dbCommand.Parameters.Add(param_betrag);
-                                    param_betrag = new OleDbParameter("@anreiseKosten", System.Data.OleDb.OleDbType.Currency);
+                                    param_betrag = new OleDbParameter("@anreiseKosten", JetOleDb.OleDbType.Currency);
                                     param_betrag.Value = 0;
                                     dbCommand.Parameters.Add(param_betrag);
 

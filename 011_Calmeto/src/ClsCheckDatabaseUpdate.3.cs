@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 namespace Calmeto
 {
@@ -206,19 +206,19 @@ namespace Calmeto
                                             // The type is set to Boolean explicitly so false is
                                             // sent as a YESNO value and not inferred from the CLR
                                             // type.
-                                            OleDbParameter p = new OleDbParameter("@prefixContainsYear", System.Data.OleDb.OleDbType.Boolean);
+                                            OleDbParameter p = new OleDbParameter("@prefixContainsYear", JetOleDb.OleDbType.Boolean);
                                             p.Value = false;
                                             cmdAuftragSetNewCols.Parameters.Add(p);
-                                            p = new OleDbParameter("@prefixContainsMonth", System.Data.OleDb.OleDbType.Boolean);
+                                            p = new OleDbParameter("@prefixContainsMonth", JetOleDb.OleDbType.Boolean);
                                             p.Value = false;
                                             cmdAuftragSetNewCols.Parameters.Add(p);
                                             // An empty string is written instead of leaving NULL,
                                             // so existing rows start with empty text in the new
                                             // columns.
-                                            cmdAuftragSetNewCols.Parameters.Add(new System.Data.OleDb.OleDbParameter("@separator", ""));
-                                            cmdAuftragSetNewCols.Parameters.Add(new System.Data.OleDb.OleDbParameter("@subject", ""));
-                                            cmdAuftragSetNewCols.Parameters.Add(new System.Data.OleDb.OleDbParameter("@paymentTerms", ""));
-                                            cmdAuftragSetNewCols.Parameters.Add(new System.Data.OleDb.OleDbParameter("@footer", ""));
+                                            cmdAuftragSetNewCols.Parameters.Add(new JetOleDb.OleDbParameter("@separator", ""));
+                                            cmdAuftragSetNewCols.Parameters.Add(new JetOleDb.OleDbParameter("@subject", ""));
+                                            cmdAuftragSetNewCols.Parameters.Add(new JetOleDb.OleDbParameter("@paymentTerms", ""));
+                                            cmdAuftragSetNewCols.Parameters.Add(new JetOleDb.OleDbParameter("@footer", ""));
                                             // There is no WHERE clause, so every existing order
                                             // row gets the same defaults.
                                             cmdAuftragSetNewCols.ExecuteNonQuery();
@@ -246,7 +246,7 @@ namespace Calmeto
                                             // the document kind as a number.
                                             cmdUpdtCols.Parameters.Add(new OleDbParameter("@kindOfDocument", (int)cycle.KindOfDocument));
                                             cmdUpdtCols.Parameters.Add(new OleDbParameter("@reportDescJob", cycle.NameKindOfDocument));
-                                            cmdUpdtCols.Parameters.Add(new System.Data.OleDb.OleDbParameter("@suffix", ""));
+                                            cmdUpdtCols.Parameters.Add(new JetOleDb.OleDbParameter("@suffix", ""));
                                             cmdUpdtCols.ExecuteNonQuery();
                                             cmdUpdtCols.Dispose();
                                             cmdUpdtCols = new OleDbCommand();
@@ -255,7 +255,7 @@ namespace Calmeto
                                             // existing orders keep calculating tax after the
                                             // upgrade.
                                             cmdUpdtCols.CommandText = "UPDATE T_Auftrag SET calculateTax=@calculateTax;";
-                                            p = new OleDbParameter("@calculateTax", System.Data.OleDb.OleDbType.Boolean);
+                                            p = new OleDbParameter("@calculateTax", JetOleDb.OleDbType.Boolean);
                                             p.Value = true;
                                             cmdUpdtCols.Parameters.Add(p);
                                             cmdUpdtCols.ExecuteNonQuery();
@@ -390,10 +390,10 @@ namespace Calmeto
                                                                     + "prefixContainsMonth=@prefixContainsMonth, "
                                                                     + "separator=@separator WHERE pauschalAngebot=@pauschalAngebot";
                                                             cmdAngebot.Parameters.Add(new OleDbParameter("@suffix", ""));
-                                                            OleDbParameter p = new OleDbParameter("@prefixContainsYear", System.Data.OleDb.OleDbType.Boolean);
+                                                            OleDbParameter p = new OleDbParameter("@prefixContainsYear", JetOleDb.OleDbType.Boolean);
                                                             p.Value = false;
                                                             cmdAngebot.Parameters.Add(p);
-                                                            p = new OleDbParameter("@prefixContainsMonth", System.Data.OleDb.OleDbType.Boolean);
+                                                            p = new OleDbParameter("@prefixContainsMonth", JetOleDb.OleDbType.Boolean);
                                                             p.Value = false;
                                                             cmdAngebot.Parameters.Add(p);
                                                             cmdAngebot.Parameters.Add(new OleDbParameter("@separator", ""));
@@ -539,10 +539,10 @@ namespace Calmeto
                                                             + "prefixContainsYear=@prefixContainsYear, "
                                                             + "prefixContainsMonth=@prefixContainsMonth, " + "separator=@separator;";
                                                     cmdRechnung.Parameters.Add(new OleDbParameter("@suffix", ""));
-                                                    OleDbParameter p = new OleDbParameter("@prefixContainsYear", System.Data.OleDb.OleDbType.Boolean);
+                                                    OleDbParameter p = new OleDbParameter("@prefixContainsYear", JetOleDb.OleDbType.Boolean);
                                                     p.Value = false;
                                                     cmdRechnung.Parameters.Add(p);
-                                                    p = new OleDbParameter("@prefixContainsMonth", System.Data.OleDb.OleDbType.Boolean);
+                                                    p = new OleDbParameter("@prefixContainsMonth", JetOleDb.OleDbType.Boolean);
                                                     p.Value = false;
                                                     cmdRechnung.Parameters.Add(p);
                                                     cmdRechnung.Parameters.Add(new OleDbParameter("@separator", ""));

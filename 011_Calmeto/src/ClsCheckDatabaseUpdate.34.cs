@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using JetOleDb;
 using Registrierkasse;
 
 
 namespace Calmeto
 {
-    public class ClsCheckDatabaseUpdate
+    public partial class ClsCheckDatabaseUpdate
     {
         /// <summary>
         /// Adds the forklift and inspection columns to T_Fahrzeuge inside the caller's transaction.

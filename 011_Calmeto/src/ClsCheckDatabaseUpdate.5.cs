@@ -1,8 +1,7 @@
 using System;
-using Registrierkasse.Interfaces;
 using Registrierkasse;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

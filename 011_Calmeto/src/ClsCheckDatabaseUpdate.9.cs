@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 
 namespace Calmeto

@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Data;
-using System.Data.OleDb;
+using JetOleDb;
 using System.IO;
 using System;
 using System.Configuration;
@@ -4746,7 +4746,7 @@ namespace Calmeto
                 string sqlCommand = "UPDATE T_Konfiguration SET lastDBBackupDate = @lastDBBackupDate WHERE konfigNr = @konfigNr";
 
                 OleDbCommand cmd = new OleDbCommand(sqlCommand, conn);
-                OleDbParameter param = new OleDbParameter("@lastDBBackupDate", System.Data.OleDb.OleDbType.Date);
+                OleDbParameter param = new OleDbParameter("@lastDBBackupDate", JetOleDb.OleDbType.Date);
                 param.Value = System.DateTime.Today;
                 cmd.Parameters.Add(param);
                 cmd.Parameters.Add(new OleDbParameter("@konfigNr", 1));
@@ -5719,16 +5719,16 @@ namespace Calmeto
                     string sqlCommand = "SELECT * FROM T_Termin WHERE termin_start >= @start AND termin_start <= @end AND closed=@closed";
                     OleDbCommand cmd = new OleDbCommand(sqlCommand, conn);
 
-                    OleDbParameter paramStart = new OleDbParameter("@start", System.Data.OleDb.OleDbType.Date);
+                    OleDbParameter paramStart = new OleDbParameter("@start", JetOleDb.OleDbType.Date);
                     paramStart.Value = System.DateTime.Today;
                     cmd.Parameters.Add(paramStart);
 
-                    OleDbParameter paramEnd = new OleDbParameter("@end", System.Data.OleDb.OleDbType.Date);
+                    OleDbParameter paramEnd = new OleDbParameter("@end", JetOleDb.OleDbType.Date);
                     DateTime dt = System.DateTime.Today.AddDays(1);
                     paramEnd.Value = new DateTime(dt.Year, dt.Month, dt.Day, 23, 23, 59);
                     cmd.Parameters.Add(paramEnd);
 
-                    OleDbParameter paramClosed = new OleDbParameter("@closed", System.Data.OleDb.OleDbType.Boolean);
+                    OleDbParameter paramClosed = new OleDbParameter("@closed", JetOleDb.OleDbType.Boolean);
                     paramClosed.Value = false;
                     cmd.Parameters.Add(paramClosed);
 

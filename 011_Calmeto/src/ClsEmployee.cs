@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

@@ -46,16 +46,16 @@ namespace Calmeto
                 if (employeeNr_ > 0)
                 {
                     //get connection object
-                    System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                    JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
                     //build sql string
                     string sqlstring_ = "SELECT * FROM T_PersonalQualifikationen WHERE qualifikationNr = @qualifikationNr AND personalNr = @personalNr";
                     // OleDb binds by position, so qualifikationNr must be added before personalNr
                     // to match the WHERE clause.
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@qualifikationNr", qualificationNr_));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", employeeNr_));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@qualifikationNr", qualificationNr_));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", employeeNr_));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
                     // If no row matches, Read returns false and the first column access below
                     // throws. The exception is logged and the fields keep the defaults noted
                     // above.
@@ -84,7 +84,7 @@ namespace Calmeto
         /// CTOR that builds an instance with a OleDbDataReader.
         /// </summary>
         /// <param name="sqlReader">OleDbReader</param>
-        public ClsEmployeeQualification(System.Data.OleDb.OleDbDataReader sqlReader)
+        public ClsEmployeeQualification(JetOleDb.OleDbDataReader sqlReader)
         {
             // Reads the reader's current row, so the caller must have called Read and got true.
             // The reader is neither advanced nor closed here.
@@ -164,7 +164,7 @@ namespace Calmeto
             if (_employeeNr > 0)
             {
                 //get connection object
-                System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
                 //build sql string
                 try
@@ -172,13 +172,13 @@ namespace Calmeto
                     string sqlstring_ = "INSERT INTO T_PersonalQualifikationen (qualifikationNr, personalNr, bezeichnung, kuerzel, anmerkung) VALUES (@qualifikationNr, @personalNr, @bezeichnung, @kuerzel, @anmerkung)";
                     // OleDb binds parameters by position, not by name, so the Add calls must keep
                     // the order of the placeholders in the SQL string.
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@qualifikationNr", _qualifikationNr));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", _employeeNr));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@bezeichnung", _qualification_name));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kuerzel", _code));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@anmerkung", _comment));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@qualifikationNr", _qualifikationNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", _employeeNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@bezeichnung", _qualification_name));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@kuerzel", _code));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@anmerkung", _comment));
                     //execute sql string
                     if (sqlCommand_.ExecuteNonQuery() > 0) returnValue_ = true;
                     //close and dispose connection
@@ -211,7 +211,7 @@ namespace Calmeto
             if (_employeeNr > 0)
             {
                 //get connection object
-                System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
                 //build sql string
                 try
@@ -219,13 +219,13 @@ namespace Calmeto
                     // Returns through the same false path as Save on a rejected id or an
                     // exception.
                     string sqlstring_ = "UPDATE T_PersonalQualifikationen SET qualifikationNr = @qualifikationNr, personalNr = @personalNr, bezeichnung = @bezeichnung, kuerzel = @kuerzel, anmerkung = @anmerkung WHERE personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@qualifikationNr", _qualifikationNr));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", _employeeNr));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@bezeichnung", _qualification_name));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kuerzel", _code));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@anmerkung", _comment));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@qualifikationNr", _qualifikationNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", _employeeNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@bezeichnung", _qualification_name));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@kuerzel", _code));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@anmerkung", _comment));
                     //execute sql string
                     if (sqlCommand_.ExecuteNonQuery() > 0) returnValue_ = true;
                     //close and dispose connection
@@ -257,7 +257,7 @@ namespace Calmeto
             // row.
             bool returnValue_ = false;
             //get connection object
-            System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (qualificationNr_ > 0 && employeeNr_ > 0)
             {
@@ -267,10 +267,10 @@ namespace Calmeto
                     // Both ids must match, so at most the rows of one qualification of one
                     // employee are removed.
                     string sqlstring_ = "DELETE FROM T_PersonalQualifikationen WHERE qualifikationNr = @qualifikationNr AND personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@qualifikationNr", qualificationNr_));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", employeeNr_));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@qualifikationNr", qualificationNr_));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", employeeNr_));
                     //execute sql string
                     if (sqlCommand_.ExecuteNonQuery() > 0) returnValue_ = true;
                     //dispose command
@@ -303,7 +303,7 @@ namespace Calmeto
             // parameterless constructor has -1 in both and is rejected without running the delete.
             bool returnValue_ = false;
             //get connection object
-            System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (_qualifikationNr > 0 && _employeeNr > 0)
             {
@@ -311,10 +311,10 @@ namespace Calmeto
                 try
                 {
                     string sqlstring_ = "DELETE FROM T_PersonalQualifikationen WHERE qualifikationNr = @qualifikationNr AND personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@qualifikationNr", _qualifikationNr));
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", _employeeNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@qualifikationNr", _qualifikationNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", _employeeNr));
                     //execute sql string
                     if (sqlCommand_.ExecuteNonQuery() > 0) returnValue_ = true;
                     //dispose command
@@ -348,7 +348,7 @@ namespace Calmeto
             // with no rows gives false.
             bool returnValue_ = false;
             //get connection object
-            System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(connectionString);
+            JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(connectionString);
 
             if (employeeNr > 0)
             {
@@ -356,9 +356,9 @@ namespace Calmeto
                 try
                 {
                     string sqlstring_ = "DELETE FROM T_PersonalQualifikationen WHERE personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", employeeNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", employeeNr));
                     //execute sql string
                     if (sqlCommand_.ExecuteNonQuery() > 0) returnValue_ = true;
                     //dispose command
@@ -391,7 +391,7 @@ namespace Calmeto
             // employee goes.
             bool returnValue_ = false;
             //get connection object
-            System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (_employeeNr > 0)
             {
@@ -399,9 +399,9 @@ namespace Calmeto
                 try
                 {
                     string sqlstring_ = "DELETE FROM T_PersonalQualifikationen WHERE personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
                     //build parameters
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", _employeeNr));
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", _employeeNr));
                     //execute sql string
                     if (sqlCommand_.ExecuteNonQuery() > 0) returnValue_ = true;
                     //dispose command
@@ -440,15 +440,15 @@ namespace Calmeto
                 if (employeeNr_ > 0)
                 {
                     //get connection object
-                    System.Data.OleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                    JetOleDb.OleDbConnection conn_ = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
                     //build sql string
                     string sqlstring_ = "SELECT * FROM T_PersonalQualifikationen WHERE personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn_);
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", employeeNr_));
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn_);
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", employeeNr_));
                     // The command needs an open connection from GetConnection. The reader is
                     // closed before the connection, because the connection cannot be closed
                     // cleanly while it is still in use.
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
                     // Each row is built by the reader constructor, which logs and swallows its own
                     // parse errors. A bad row is therefore still added, with 0 or null fields, and
                     // does not end the loop or make the method return null.
@@ -488,7 +488,7 @@ namespace Calmeto
         /// <param name="conn">OleDbConnection</param>
         /// <returns>list of qualifications</returns>
         #pragma warning disable CS0168
-        public System.Collections.Generic.List<ClsEmployeeQualification> GetAllEmployeeQualifications(long employeeNr_, System.Data.OleDb.OleDbConnection conn)
+        public System.Collections.Generic.List<ClsEmployeeQualification> GetAllEmployeeQualifications(long employeeNr_, JetOleDb.OleDbConnection conn)
         {
             // The connection belongs to the caller and must already be open for ExecuteReader.
             // Only the reader and command are disposed here, so the connection stays open for
@@ -500,9 +500,9 @@ namespace Calmeto
                 {
                     //build sql string
                     string sqlstring_ = "SELECT * FROM T_PersonalQualifikationen WHERE personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn);
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", employeeNr_));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn);
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", employeeNr_));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         ClsEmployeeQualification model_ = new ClsEmployeeQualification(sqlReader);
@@ -538,7 +538,7 @@ namespace Calmeto
         /// <param name="trans">OleDbTransaction</param>
         /// <returns>list of qualifications</returns>
         #pragma warning disable CS0168
-        public System.Collections.Generic.List<ClsEmployeeQualification> GetAllEmployeeQualifications(long employeeNr_, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public System.Collections.Generic.List<ClsEmployeeQualification> GetAllEmployeeQualifications(long employeeNr_, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             // Same rules as the overload above. The caller also owns the transaction and decides
             // on commit or rollback.
@@ -549,13 +549,13 @@ namespace Calmeto
                 {
                     //build sql string
                     string sqlstring_ = "SELECT * FROM T_PersonalQualifikationen WHERE personalNr = @personalNr";
-                    System.Data.OleDb.OleDbCommand sqlCommand_ = new System.Data.OleDb.OleDbCommand(sqlstring_, conn);
+                    JetOleDb.OleDbCommand sqlCommand_ = new JetOleDb.OleDbCommand(sqlstring_, conn);
                     // A command on a connection with a pending local transaction must be given
                     // that transaction, or ExecuteReader throws. This overload lets the read run
                     // inside the caller's transaction, which stays open here.
                     sqlCommand_.Transaction = trans;
-                    sqlCommand_.Parameters.Add(new System.Data.OleDb.OleDbParameter("@personalNr", employeeNr_));
-                    System.Data.OleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
+                    sqlCommand_.Parameters.Add(new JetOleDb.OleDbParameter("@personalNr", employeeNr_));
+                    JetOleDb.OleDbDataReader sqlReader = sqlCommand_.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         ClsEmployeeQualification model_ = new ClsEmployeeQualification(sqlReader);

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

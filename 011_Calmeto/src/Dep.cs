@@ -1,8 +1,7 @@
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Collections.Generic;
 using System.Linq;
-using registrierkasse;
 using System.Windows.Forms;
 
 namespace Calmeto

@@ -1,7 +1,6 @@
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
-using Verlog.Registrierkasse;
 
 namespace Calmeto
 {

@@ -2,7 +2,7 @@ namespace Calmeto
 {
     using System;
     using System.Collections.Generic;
-    using System.Data.OleDb;
+    using JetOleDb;
     using System.Windows.Forms;
     using System.Xml.Schema;
 

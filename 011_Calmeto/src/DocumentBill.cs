@@ -1,7 +1,7 @@
 using Calmeto.Bill;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 
 

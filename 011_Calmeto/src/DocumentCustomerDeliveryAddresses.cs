@@ -39,7 +39,7 @@ namespace Calmeto
         /// Builds the object from the reader's current row; the caller must already have called
         /// Read.
         /// </summary>
-        public DocumentCustomerDeliveryAddresses(System.Data.OleDb.OleDbDataReader sqlReader)
+        public DocumentCustomerDeliveryAddresses(JetOleDb.OleDbDataReader sqlReader)
         {
             try
             {
@@ -57,7 +57,7 @@ namespace Calmeto
         /// logged and stops the assignments there, leaving earlier fields set and later ones at
         /// their defaults.
         /// </summary>
-        private void SetProperties(System.Data.OleDb.OleDbDataReader sqlReader)
+        private void SetProperties(JetOleDb.OleDbDataReader sqlReader)
         {
             try
             {
@@ -147,7 +147,7 @@ namespace Calmeto
         /// refused before the database is touched. kindOfDocument is not checked here, so -1 from
         /// the default constructor is stored as is.
         /// </summary>
-        public bool Save(System.Data.OleDb.OleDbConnection conn)
+        public bool Save(JetOleDb.OleDbConnection conn)
         {
             bool success = false;
 
@@ -162,19 +162,19 @@ namespace Calmeto
 
                     // OleDb binds parameters by position, not by name, so the order of the Add
                     // calls must match the order of the placeholders in the VALUES list.
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
 
                     // A duplicate key or any other database error lands in the catch below, so a
                     // second Save for the same document yields false rather than an exception.
@@ -203,7 +203,7 @@ namespace Calmeto
         /// Same as Save(conn) but enlisted in the caller's transaction; committing or rolling back
         /// stays with the caller.
         /// </summary>
-        public bool Save(System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public bool Save(JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             bool success = false;
 
@@ -216,22 +216,22 @@ namespace Calmeto
                         "VALUES (@uniqueDocumentNr, @kindOfDocument, @customerNr, @companyName, @address, @zip, @place, @country, @contactPerson, " +
                         "@positionInCompany, @contactPhone, @contactMail)";
 
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
                     // A command on a connection with an open transaction must carry that
                     // transaction, otherwise OleDb refuses to execute it.
                     cmd.Transaction = trans;
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
 
                     if (cmd.ExecuteNonQuery() > 0)
                         success = true;
@@ -257,7 +257,7 @@ namespace Calmeto
         /// false when no row matched, so it cannot be used to create a missing row; call Save for
         /// that.
         /// </summary>
-        public bool Update(System.Data.OleDb.OleDbConnection conn)
+        public bool Update(JetOleDb.OleDbConnection conn)
         {
             bool success = false;
 
@@ -270,22 +270,22 @@ namespace Calmeto
                         "contactPhone=@contactPhone, contactMail=@contactMail " +
                         "WHERE uniqueDocumentNr=@uniqueDocumentNr AND kindOfDocument=@kindOfDocument";
 
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
                     // Positional binding again: the SET parameters come first and the two WHERE
                     // keys last, exactly as they appear in the statement. Moving the key
                     // parameters to the front would write the keys into the address columns.
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
 
                     if (cmd.ExecuteNonQuery() > 0)
                         success = true;
@@ -310,7 +310,7 @@ namespace Calmeto
         /// <summary>
         /// Transactional variant of Update; identical statement and parameter order.
         /// </summary>
-        public bool Update(System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public bool Update(JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             bool success = false;
 
@@ -323,20 +323,20 @@ namespace Calmeto
                         "contactPhone=@contactPhone, contactMail=@contactMail " +
                         "WHERE uniqueDocumentNr=@uniqueDocumentNr AND kindOfDocument=@kindOfDocument";
 
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
                     cmd.Transaction = trans;
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@customerNr", customerDeliveryAddress.CustomerNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@companyName", customerDeliveryAddress.CompanyName));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@address", customerDeliveryAddress.Address));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@zip", customerDeliveryAddress.Zip));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@place", customerDeliveryAddress.Place));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@country", customerDeliveryAddress.Country));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPerson", customerDeliveryAddress.ContactPerson));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@positionInCompany", customerDeliveryAddress.PositionInCompany));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactPhone", customerDeliveryAddress.ContactPhone));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@contactMail", customerDeliveryAddress.ContactMail));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", uniqueDocumentNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
 
                     if (cmd.ExecuteNonQuery() > 0)
                         success = true;
@@ -363,7 +363,7 @@ namespace Calmeto
         /// document number and the kind must be positive; otherwise false is returned without
         /// querying.
         /// </summary>
-        public bool Exist(long documentUniqueNr, int kindOfDocument, System.Data.OleDb.OleDbConnection conn)
+        public bool Exist(long documentUniqueNr, int kindOfDocument, JetOleDb.OleDbConnection conn)
         {
             bool exist = false;
             
@@ -372,11 +372,11 @@ namespace Calmeto
                 if (documentUniqueNr > 0 && kindOfDocument > 0)
                 {
                     String strCommand = "SELECT * FROM T_DocumentDeliveryAddress WHERE uniqueDocumentNr=@uniqueDocumentNr AND kindOfDocument=@kindOfDocument";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
 
-                    System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                    JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                     // The loop only needs one row; reading on simply drains the reader before it
                     // is closed.
                     while (sqlReader.Read())
@@ -406,7 +406,7 @@ namespace Calmeto
         /// Transactional variant of Exist, so rows inserted earlier in the same uncommitted
         /// transaction are seen.
         /// </summary>
-        public bool Exist(long documentUniqueNr, int kindOfDocument, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        public bool Exist(long documentUniqueNr, int kindOfDocument, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             bool exist = false;
 
@@ -415,12 +415,12 @@ namespace Calmeto
                 if (documentUniqueNr > 0 && kindOfDocument > 0)
                 {
                     String strCommand = "SELECT * FROM T_DocumentDeliveryAddress WHERE uniqueDocumentNr=@uniqueDocumentNr AND kindOfDocument=@kindOfDocument";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
                     cmd.Transaction = trans;
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
 
-                    System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                    JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
                     while (sqlReader.Read())
                     {
                         exist = true;
@@ -454,16 +454,16 @@ namespace Calmeto
 
             // The connection is closed and disposed at the end whatever the outcome, including
             // when the arguments are rejected.
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
 
             if (documentUniqueNr > 0 && kindOfDocument > 0)
             {
                 try
                 {
                     String strCommand = "DELETE FROM T_DocumentDeliveryAddress WHERE uniqueDocumentNr=@documentUniqueNr AND kindOfDocument=@kindOfDocument";
-                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@documentUniqueNr", documentUniqueNr));
-                    cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                    JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@documentUniqueNr", documentUniqueNr));
+                    cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
 
                     if (cmd.ExecuteNonQuery() > 0)
                         success = true;
@@ -491,7 +491,7 @@ namespace Calmeto
         /// Returns null when no row matches or on error, so callers must check for null. If several
         /// rows match, the last one read wins. The arguments are not range-checked here.
         /// </summary>
-        public DocumentCustomerDeliveryAddresses GetDocumentCustomerDeliveryAddress(long documentUniqueNr, int kindOfDocument, System.Data.OleDb.OleDbConnection conn)
+        public DocumentCustomerDeliveryAddresses GetDocumentCustomerDeliveryAddress(long documentUniqueNr, int kindOfDocument, JetOleDb.OleDbConnection conn)
         {
             DocumentCustomerDeliveryAddresses result = new DocumentCustomerDeliveryAddresses();
 
@@ -499,10 +499,10 @@ namespace Calmeto
             {
                 String strCommand = "SELECT * FROM T_DocumentDeliveryAddress WHERE uniqueDocumentNr=@uniqueDocumentNr AND kindOfDocument=@kindOfDocument";
 
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
-                System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
 
                 bool ok = false;
                 while (sqlReader.Read())
@@ -536,8 +536,8 @@ namespace Calmeto
         /// <summary>
         /// Transactional variant of the lookup with the same null and last-row rules.
         /// </summary>
-        public DocumentCustomerDeliveryAddresses GetDocumentCustomerDeliveryAddress(long documentUniqueNr, int kindOfDocument, System.Data.OleDb.OleDbConnection conn,
-            System.Data.OleDb.OleDbTransaction trans)
+        public DocumentCustomerDeliveryAddresses GetDocumentCustomerDeliveryAddress(long documentUniqueNr, int kindOfDocument, JetOleDb.OleDbConnection conn,
+            JetOleDb.OleDbTransaction trans)
         {
             DocumentCustomerDeliveryAddresses result = new DocumentCustomerDeliveryAddresses();
 
@@ -545,11 +545,11 @@ namespace Calmeto
             {
                 String strCommand = "SELECT * FROM T_DocumentDeliveryAddress WHERE uniqueDocumentNr=@uniqueDocumentNr AND kindOfDocument=@kindOfDocument";
 
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(strCommand, conn);
+                JetOleDb.OleDbCommand cmd = new JetOleDb.OleDbCommand(strCommand, conn);
                 cmd.Transaction = trans;
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
-                cmd.Parameters.Add(new System.Data.OleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
-                System.Data.OleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@uniqueDocumentNr", documentUniqueNr));
+                cmd.Parameters.Add(new JetOleDb.OleDbParameter("@kindOfDocument", kindOfDocument));
+                JetOleDb.OleDbDataReader sqlReader = cmd.ExecuteReader();
 
                 bool ok = false;
                 while (sqlReader.Read())

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.OleDb;
-using CalmeTo.Resources;
-using Calmeto.Resources;
-using CalmeTo;
+using JetOleDb;
 using System.Windows.Forms;
 
 namespace Calmeto

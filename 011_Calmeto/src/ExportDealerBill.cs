@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
-using Databases;
+using JetOleDb;
 
 namespace Calmeto
 {

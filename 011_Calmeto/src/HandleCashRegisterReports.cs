@@ -1,7 +1,7 @@
 using Registrierkasse;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Linq;
 
 namespace Calmeto

@@ -2,7 +2,7 @@ using combit.ListLabel23;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Data.OleDb;
+using JetOleDb;
 using System.IO;
 using System.Linq;
 using System.Text;

@@ -1,9 +1,7 @@
-using CSLib.Net;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using combit.ListLabel23;
-using ApplicationPrintReportsValues;
 
 namespace Calmeto
 {

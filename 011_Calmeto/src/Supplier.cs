@@ -1,7 +1,7 @@
 using Calmeto;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 using System.Security.AccessControl;
 using System.Data.SqlClient;
@@ -7,7 +7,6 @@ using System.Net.Mail;
 using System.Net.Sockets;
 using Calmeto;
 using Newtonsoft.Json.Linq;
-using Combit.ListLabel23;
 using ClosedXML.Excel;
 
 namespace Calmeto

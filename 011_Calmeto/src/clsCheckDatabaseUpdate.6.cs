@@ -1,6 +1,6 @@
 using ClosedXML.Excel;
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

@@ -1,8 +1,5 @@
-using AlgoMaskedTextBox;
-using AlgoPictureBox;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
-using Registrierkassen.BusinessObjects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,69 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AlgoMaskedTextBox;
-using AlgoLayoutTable;
 
 namespace Calmeto
 {
     public partial class frmCarDetails : AlgoForm
     {
-        // Controls
-        private Label lblAllowedDate;
-        private Label lblNationalerCode;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtKilometresMileage;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtEnginePowerPs;
-        private Label lblFirstTimeAllowance;
-        private Label lblKilometresMileage;
-        private Label lblRegistrationNumber;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtRegistrationNumber;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtSweptVolume;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtNationalerCode;
-        private Label lblSweptVolume;
-        private DateTimePicker txtNextKlimaService;
-        private Label lblNextKlimaService;
-        private DateTimePicker txtAllowedDate;
-        private Label lblEnginePowerPs;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtColorOfCar;
-        private Label lblColorOfCar;
-        private Label lblTyreDimension;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtTyreDimension;
-        private Label lblKindOfGearUnit;
-        private ComboBox cmbKindOfGearUnit;
-        private DateTimePicker txtFirstTimeAllowance;
-        private Button cmdMast;
-        private ComboBox cmbMast;
-        private Label lblMast;
-        private Label lblCabin;
-        private Button cmdCabin;
-        private ComboBox cmbCabin;
-        private Label lblNextAuDate;
-        private DateTimePicker txtNextAuDate;
-        private Label lblCarLocation;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtStaplerId;
-        private Label lblStaplerId;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtCarLocation;
-        private Label lblBaujahr;
-        private DateTimePicker txtBaujahr;
-        private DateTimePicker txtLastTachoCheck;
-        private DateTimePicker txtLastLaermarmzertifikatCheck;
-        private Label lblLastTachoCheck;
-        private Label lblLastLaermarmzertifikatCheck;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtKindOfCar;
-        private Label lblKindOfCar;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtBatteryType;
-        private Label lblBatteryType;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtBatteryElectricalVoltage;
-        private Label lblBatteryElectricalVoltage;
-        private AlgoMaskedTextBox.AlgoMaskedTextBox txtBatteryElectricityPower;
-        private Label lblBatteryElectricityPower;
-        private DateTimePicker txtNextBatteryService;
-        private Label lblNextBatteryService;
-        private TabControl tabCarData;
-        private AlgoLayoutTable.AlgoLayoutTable algoLayoutTableMain;
-        private TabPage tpExtended;
-        private AlgoLayoutTable.AlgoLayoutTable algoLayoutTable1;
-        private Car currentCar;
 
         /// <summary>
         /// Moves the vehicle fields between the main layout table and algoLayoutTable1, places each

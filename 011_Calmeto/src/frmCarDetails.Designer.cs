@@ -140,7 +140,7 @@ namespace Calmeto
             this.cmdCreateNewTemplate = new System.Windows.Forms.Button();
             this.cmdDeleteTemplate = new System.Windows.Forms.Button();
             this.cmbChooseTextTemplate = new System.Windows.Forms.ComboBox();
-            this.txtServiceContractText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtServiceContractText = new AlgoRichTextBox();
             this.txtEndDate = new System.Windows.Forms.DateTimePicker();
             this.lblEndDate = new System.Windows.Forms.Label();
             this.lblLinkedProductNrSmallService = new System.Windows.Forms.Label();

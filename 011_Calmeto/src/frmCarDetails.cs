@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
-using AlgoLayoutPanel;
-using AlgoMaskedTextBox;
 using combit.ListLabel23;
 
 namespace Calmeto
@@ -150,7 +148,7 @@ namespace Calmeto
         private Label lblStartDate;
         private Button cmdChooseProductsServiceKlein;
         private Button cmdChooseProductsServiceGross;
-        private AlgoRichTextBox.AlgoRichTextBox txtServiceContractText;
+        private AlgoRichTextBox txtServiceContractText;
         private ContextMenuStrip contextMenuServiceContract;
         private ToolStripMenuItem toolStripCarData;
         private ToolStripMenuItem toolStripServiceContract;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using AlgoLayoutPanel;
 using Registrierkasse;
 namespace Calmeto
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;

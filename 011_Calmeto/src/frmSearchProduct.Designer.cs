@@ -1,4 +1,3 @@
-using AlgoBase;
 using System;
 using System.Collections;
 using System.ComponentModel;

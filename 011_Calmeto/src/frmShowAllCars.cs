@@ -7,7 +7,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
-using Calmeto.Module.Kfz.DetailScreen;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
 

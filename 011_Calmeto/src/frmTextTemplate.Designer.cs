@@ -19,7 +19,7 @@ namespace Calmeto
             this.algoPictureBox2 = new AlgoPictureBox();
             this.cmdSave = new System.Windows.Forms.Button();
             this.cmdClose = new System.Windows.Forms.Button();
-            this.artbText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.artbText = new AlgoRichTextBox();
             this.lblTemplateName = new System.Windows.Forms.Label();
             this.txtTemplateName = new System.Windows.Forms.TextBox();
             this.tableLayoutPanelFirst = new System.Windows.Forms.TableLayoutPanel();
@@ -325,7 +325,7 @@ namespace Calmeto
         private System.Windows.Forms.Button cmdClose;
         private System.Windows.Forms.Label lblTemplateName;
         private System.Windows.Forms.TextBox txtTemplateName;
-        private AlgoRichTextBox.AlgoRichTextBox artbText;
+        private AlgoRichTextBox artbText;
         private System.Windows.Forms.Button cmdSave;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFirst;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelKopf;

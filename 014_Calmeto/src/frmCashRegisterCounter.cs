@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;

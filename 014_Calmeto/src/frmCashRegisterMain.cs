@@ -361,12 +361,12 @@ namespace Calmeto
 				}
 				if (frmCashRegisterDayEndClosing == null)
 				{
-					global::System.Data.OleDb.OleDbConnection connection = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+					global::JetOleDb.OleDbConnection connection = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 					if (connection != null)
 					{
 						// The same connection and transaction go to both the constructor and the
 						// check, so both run in one transaction scope.
-						global::System.Data.OleDb.OleDbTransaction trans = connection.BeginTransaction();
+						global::JetOleDb.OleDbTransaction trans = connection.BeginTransaction();
 						CashRegisterDayEndClosing cashRegisterDayEndClosing = new CashRegisterDayEndClosing(connection, trans);
 						// The opening amount is asked for only when no closing data exists yet for
 						// this register number, which marks the first closing. In every other case

@@ -2,7 +2,7 @@ using BrightIdeasSoftware;
 using Verlog.Reports.CashRegister.Receipt;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;

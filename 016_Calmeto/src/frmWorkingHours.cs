@@ -882,7 +882,7 @@ namespace Calmeto
             DateTime endDate = new DateTime((int)this.txtYear.Value.Year, (int)this.txtYear.Value.Month, System.DateTime.DaysInMonth((int)this.txtYear.Value.Year, (int)this.txtYear.Value.Month), 23, 59, 59);
 
             // One connection is shared by all per-day queries and is closed once after the loop.
-            System.Data.OleDb.OleDbConnection con2 = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection con2 = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (con2 != null)
             {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.IO;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Verlog_Lib;

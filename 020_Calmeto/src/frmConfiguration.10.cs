@@ -187,10 +187,10 @@ namespace Calmeto
             try
             {
                 //----create database connection and transaction
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
                 // Both the DEP action and the journal row share this one transaction, so a false
                 // return from SaveCashRegisterFinanzamtAction leaves no partial entry behind.
-                System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
 
                 // GtSpeicherstand is built with the current register number and AES key, so this
                 // method must run after activation has written them to the configuration, both on

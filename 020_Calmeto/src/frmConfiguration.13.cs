@@ -2,7 +2,7 @@ using System;
 using SyteFen;
 using SyteFen.Container;
 using Calmeto.Rksv;
-using System.Data.OleDb;
+using JetOleDb;
 using System.IO;
 using System.Windows.Forms;
 

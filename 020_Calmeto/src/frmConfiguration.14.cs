@@ -4,7 +4,7 @@ using SyteFen;
 using Verlog.webcontrol;
 using Calmeto.Rksv;
 using SyteFen.Container;
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto
 {

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 using Verlog_Lib;
 using SyteFen;
-using System.Data.OleDb;
+using JetOleDb;
 using AlgoPictureBox;
 using AlgoLayoutPanel;
 

@@ -2,7 +2,7 @@ using AlgoLib;
 using SyteFen;
 using Verlog_Lib;
 using System;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;

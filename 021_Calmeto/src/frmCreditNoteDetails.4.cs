@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 using System.IO;
 using AlgoLayoutPanel;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing;
-using System.Data.OleDb;
+using JetOleDb;
 using Verlog_DLL;
 using Verlog_MailDLL;
 using Verlog_DocumentSearchDLL;

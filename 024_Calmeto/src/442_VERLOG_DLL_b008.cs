@@ -1377,7 +1377,7 @@ namespace Calmeto
 
                 // One connection is opened for the whole loop and handed to every DocumentBill
                 // load, instead of one connection per booking.
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(strConnection);   
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(strConnection);   
                 foreach (BillBookings cBooking in cBookingsList)
                 {
                     // Training bookings never appear in the booking list or in any of its totals.

@@ -4,7 +4,7 @@ using AlgoDb;
 using AlgoReportListLabel;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Windows.Forms;
 
 namespace Calmeto

@@ -1,4 +1,4 @@
-namespace SyteFen.RK_WebService {
+namespace SyteFen.ServiceReferenceRk {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;

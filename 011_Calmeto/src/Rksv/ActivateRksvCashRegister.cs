@@ -2,7 +2,7 @@ using Calmeto.Reports;
 using combit.ListLabel23;
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.IO;
 using System.Windows.Forms;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Linq;
 
 namespace Calmeto.Rksv
@@ -231,7 +231,7 @@ namespace Calmeto.Rksv
                         cmd.Parameters.Add(new OleDbParameter("@isAesKeyInUse", this.IsAesKeyInUse));
                         // Typed as OleDbType.Date explicitly so the DateTime is not bound as some
                         // other type.
-                        OleDbParameter param = new OleDbParameter("@inUSeSinceDate", System.Data.OleDb.OleDbType.Date);
+                        OleDbParameter param = new OleDbParameter("@inUSeSinceDate", JetOleDb.OleDbType.Date);
                         param.Value = this.InUSeSinceDate;
                         cmd.Parameters.Add(param);
                         cmd.Parameters.Add(new OleDbParameter("@kassenIdentNr", this.kassenIdentNr));

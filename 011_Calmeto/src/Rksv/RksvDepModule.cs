@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using JetOleDb;
 using System.Linq;
 
 using Org.BouncyCastle.Crypto;

@@ -44,13 +44,13 @@ namespace Calmeto.Rksv
 
             RksvDepModule depModule = new RksvDepModule();
 
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (conn != null)
             {
                 // The transaction is used only to read. It is rolled back below so the check never
                 // changes the database.
-                System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
 
                 bool checkSammelBeleg = depModule.IsNextToLastReceiptCreatedWithDemagedSecurityDevice(ClsGlobal.cConfig.CashRegisterUniqueNr, ClsGlobal.cConfig.AesKeyBase64, out errorOccured, conn, trans);
 
@@ -170,10 +170,10 @@ namespace Calmeto.Rksv
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleDepSicherung) + $"()::Parameters are valid. afterMonthReceipt: {afterMonthReceipt}, choosedDirectory: {choosedDirectory}, CashRegisterUniqueNr: {cashRegisterUniqueNr}, base64AesKey: *****", ClsGlobal.COMPONENT_VERLOG_LIB);
             }
 
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
             if (conn != null)
             {
-                System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleDepSicherung) + $"()::Database connection is created.", ClsGlobal.COMPONENT_VERLOG_LIB);
                 
                 RksvDepModule depModule = new RksvDepModule();
@@ -383,7 +383,7 @@ namespace Calmeto.Rksv
         }
 
         //Erstellen eines RKSV Standard Beleges
-        public bool HandleRksvStandardBeleg(DocumentBill rksvStandardBill, BillBookings rksvBooking, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public bool HandleRksvStandardBeleg(DocumentBill rksvStandardBill, BillBookings rksvBooking, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             // Creates a standard receipt for a cash sale. The receipt number and turnover counter
             // are updated first, then the receipt is signed and stored. Everything runs in the
@@ -554,7 +554,7 @@ namespace Calmeto.Rksv
         }
 
         //Erstellen eines RKSV Buchungsbeleges
-        public bool HandleRksvBookingBeleg(DocumentBill rksvStandardBill, BillBookings rksvBooking, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public bool HandleRksvBookingBeleg(DocumentBill rksvStandardBill, BillBookings rksvBooking, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             // Creates a receipt for a cash booking that has no bill of its own. The receipt and
             // booking are signed and logged, but the DocumentBill passed in is not saved again.
@@ -723,7 +723,7 @@ namespace Calmeto.Rksv
         }
 
         //Erstellen eines RKSV Storno-Beleges
-        public bool HandleRksvStornoBeleg(DocumentBill rksvStornoBill, BillBookings rksvBooking, string cancelReason, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public bool HandleRksvStornoBeleg(DocumentBill rksvStornoBill, BillBookings rksvBooking, string cancelReason, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             // Creates a cancellation receipt. The sums are stored negated and the turnover field
             // carries the cancellation marker. The bill's tax split is taken as positive amounts,
@@ -924,11 +924,11 @@ namespace Calmeto.Rksv
 
             ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvMonatsBeleg) + $"()::Parameters are valid. CurrentDate: {currentDate.ToString()}, CashRegisterUniqueNr: {cashRegisterUniqueNr.ToString()}, base64AesKey: *****", ClsGlobal.COMPONENT_VERLOG_LIB);
 
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
 
             if (conn != null)
             {
-                System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvMonatsBeleg) + $"()::Database connection is created.", ClsGlobal.COMPONENT_VERLOG_LIB);
                 
                 RksvDepModule depModule = new RksvDepModule();
@@ -1181,11 +1181,11 @@ namespace Calmeto.Rksv
             {
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvJahresBeleg) + $"()::Security device is ready.", ClsGlobal.COMPONENT_VERLOG_LIB);
 
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
 
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                    JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
                     ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvJahresBeleg) + $"()::Database connection is created.", ClsGlobal.COMPONENT_VERLOG_LIB);
 
                     RksvDepModule depModule = new RksvDepModule();
@@ -1380,7 +1380,7 @@ namespace Calmeto.Rksv
         }
 
         //Erstellen eines RKSV Trainingbeleges
-        public bool HandleRksvTrainingBeleg(DocumentBill rksvTrainingBill, BillBookings rksvBooking, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        public bool HandleRksvTrainingBeleg(DocumentBill rksvTrainingBill, BillBookings rksvBooking, int cashRegisterUniqueNr, string base64AesKey, RksvResultInfo rksvResultInfo, CashRegisterPaymentType paymentType, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             // Creates a training receipt. It is chained and signed like any other receipt but
             // carries the training marker instead of the turnover counter. Only the receipt number
@@ -1552,11 +1552,11 @@ namespace Calmeto.Rksv
 
             // The connection string comes from the global configuration here. The monthly and
             // yearly receipts use the argument instead.
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (conn != null)
             {
-                System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvNullBeleg) + $"()::Database connection is created.", ClsGlobal.COMPONENT_VERLOG_LIB);
 
                 GtSpeicherstand s = new GtSpeicherstand(cashRegisterUniqueNr, base64AesKey, conn, trans);
@@ -1706,11 +1706,11 @@ namespace Calmeto.Rksv
 
             ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvEndBeleg) + $"()::Parameters are valid. CashRegisterUniqueNr: {cashRegisterUniqueNr.ToString()}, base64AesKey: *****", ClsGlobal.COMPONENT_VERLOG_LIB);
 
-            System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
             if (conn != null)
             {
-                System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvEndBeleg) + $"()::Database connection is created.", ClsGlobal.COMPONENT_VERLOG_LIB);
 
                 GtSpeicherstand s = new GtSpeicherstand(cashRegisterUniqueNr, base64AesKey, conn, trans);
@@ -1861,11 +1861,11 @@ namespace Calmeto.Rksv
             {
                 ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvSammelBeleg) + $"()::Security device is ready.", ClsGlobal.COMPONENT_VERLOG_LIB);
 
-                System.Data.OleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+                JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
 
                 if (conn != null)
                 {
-                    System.Data.OleDb.OleDbTransaction trans = conn.BeginTransaction();
+                    JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
                     ClsLog.Instance.LOG_1(nameof(RksvSpecialBills) + "::" + nameof(HandleRksvSammelBeleg) + $"()::Database connection is created.", ClsGlobal.COMPONENT_VERLOG_LIB);
 
                     GtSpeicherstand s = new GtSpeicherstand(cashRegisterUniqueNr, base64AesKey, conn, trans);
@@ -2004,7 +2004,7 @@ namespace Calmeto.Rksv
         }
 
         //Erstellen eines RKSV Startbeleges
-        public bool HandleRksvStartBeleg(int cashRegisterUniqueNr, DateTime datumInbetriebnahme, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction, RksvResultInfo rksvResultInfo)
+        public bool HandleRksvStartBeleg(int cashRegisterUniqueNr, DateTime datumInbetriebnahme, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction, RksvResultInfo rksvResultInfo)
         {
             // Creates receipt number 1, the first entry of the chain. It is signed with no
             // previous receipt, in the caller's transaction, and requires a working security
@@ -2167,7 +2167,7 @@ namespace Calmeto.Rksv
         #region private functions
 
         //Die aktuelle Buchung verschlüsseln
-        private bool RksvEncryptionOperations(DocumentBill rksvBill, BillBookings rksvBooking, CashRegisterPaymentType barPaymentType, int cashRegisterUniqueNr, string base64AesKey, long speicherstandCent, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction, RksvResultInfo rksvResultInfo)
+        private bool RksvEncryptionOperations(DocumentBill rksvBill, BillBookings rksvBooking, CashRegisterPaymentType barPaymentType, int cashRegisterUniqueNr, string base64AesKey, long speicherstandCent, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction, RksvResultInfo rksvResultInfo)
         {
             // Encrypts or marks the turnover, chains to the previous receipt, signs with the
             // security device, then saves the bill, journal entry, booking and log entry in the
@@ -2686,7 +2686,7 @@ namespace Calmeto.Rksv
         }
 
         //vordefiniertes Rechnungsobjekt zu erstellen für einen Sammelbeleg
-        private static DocumentBill GetSammelBillObject(int kassenIdentNr, string aesKey, RksvResultInfo rksvResultInfo, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans)
+        private static DocumentBill GetSammelBillObject(int kassenIdentNr, string aesKey, RksvResultInfo rksvResultInfo, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans)
         {
             // Template for the collective receipt. Its single position has quantity 1 and price 0,
             // and the description text lists the failed receipts.
@@ -2754,7 +2754,7 @@ namespace Calmeto.Rksv
         }
 
         //Handelsübliche Bezeichnung für einen Sammelbeleg zu generieren
-        private static bool GetSammelBelegHandelsueblicheBezeichnung(int kassenIdentNr, string aesKey, RksvResultInfo rksvResultInfo, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction trans, out string handelsueblicheBezeichnung)
+        private static bool GetSammelBelegHandelsueblicheBezeichnung(int kassenIdentNr, string aesKey, RksvResultInfo rksvResultInfo, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction trans, out string handelsueblicheBezeichnung)
         {
             // Builds the collective receipt description from the receipts made while the device
             // had failed. Format: "Sammelbeleg: <first nr> - <last nr>( <total N2> ), Startdatum:
@@ -3114,7 +3114,7 @@ namespace Calmeto.Rksv
         }
 
         //Einen DEP-Eintrag erstellen
-        private static RksvReceiptPackage HandleRksvDEP(int cashRegisterUniqueNr, DocumentBill rksvBill, BillBookings rksvBooking, CashRegisterPaymentType barPaymentType, long summenSpeicherStandInCent, ClsCustomer customer, string signMachineCodeRepOfReceipt, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        private static RksvReceiptPackage HandleRksvDEP(int cashRegisterUniqueNr, DocumentBill rksvBill, BillBookings rksvBooking, CashRegisterPaymentType barPaymentType, long summenSpeicherStandInCent, ClsCustomer customer, string signMachineCodeRepOfReceipt, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             // Builds the log entry for the receipt and stores it in the given transaction. Returns
             // null on any failure, including exceptions, and the caller then rolls everything
@@ -3175,7 +3175,7 @@ namespace Calmeto.Rksv
         }
 
         //liefert die zusammengesetzte Signatur des vorigen Beleges für den vorliegenden Buchungstyp.
-        private bool GetPreviousReceiptJWSRepresentation(int cashRegisterUniqueNr, string base64AesKey, RksvTypeOfReceipt rksvTypeOfReceipt, out string previousReceiptJWSRepresentation, System.Data.OleDb.OleDbConnection conn, System.Data.OleDb.OleDbTransaction transaction)
+        private bool GetPreviousReceiptJWSRepresentation(int cashRegisterUniqueNr, string base64AesKey, RksvTypeOfReceipt rksvTypeOfReceipt, out string previousReceiptJWSRepresentation, JetOleDb.OleDbConnection conn, JetOleDb.OleDbTransaction transaction)
         {
             // Gives the JWS of the receipt to chain to. The start receipt gets null, and every
             // other listed type gets the last stored receipt's JWS. An unlisted type returns

@@ -2,7 +2,7 @@ namespace Calmeto.Reifenlager
 {
     using System;
     using System.Collections.Generic;
-    using System.Data.OleDb;
+    using JetOleDb;
 
     /// <summary>
     /// Database class for the 'ReifenEinlagerung' class
@@ -149,11 +149,11 @@ namespace Calmeto.Reifenlager
 
                     // The start date is bound as OleDbType.Date. It must be added before @endDate
                     // because the parameters are positional.
-                    OleDbParameter selSqlArg = new OleDbParameter("@startDate", System.Data.OleDb.OleDbType.Date);
+                    OleDbParameter selSqlArg = new OleDbParameter("@startDate", JetOleDb.OleDbType.Date);
                     selSqlArg.Value = startEinlagerungDate;
                     selSqlCmd.Parameters.Add(selSqlArg);
 
-                    selSqlArg = new OleDbParameter("@endDate", System.Data.OleDb.OleDbType.Date);
+                    selSqlArg = new OleDbParameter("@endDate", JetOleDb.OleDbType.Date);
                     selSqlArg.Value = endEinlagerungDate;
                     selSqlCmd.Parameters.Add(selSqlArg);
 
@@ -251,11 +251,11 @@ namespace Calmeto.Reifenlager
                     OleDbCommand selSqlCmd = new OleDbCommand(sql, conn);
                     selSqlCmd.Transaction = trans;
 
-                    OleDbParameter selSqlArg = new OleDbParameter("@startDate", System.Data.OleDb.OleDbType.Date);
+                    OleDbParameter selSqlArg = new OleDbParameter("@startDate", JetOleDb.OleDbType.Date);
                     selSqlArg.Value = startEinlagerungDate;
                     selSqlCmd.Parameters.Add(selSqlArg);
 
-                    selSqlArg = new OleDbParameter("@endDate", System.Data.OleDb.OleDbType.Date);
+                    selSqlArg = new OleDbParameter("@endDate", JetOleDb.OleDbType.Date);
                     selSqlArg.Value = endEinlagerungDate;
                     selSqlCmd.Parameters.Add(selSqlArg);
 
@@ -265,7 +265,7 @@ namespace Calmeto.Reifenlager
                     // because its placeholders follow @startDate and @endDate in that query.
                     if (kindOfTireStorage == KindOfTireStorage.ProfilKleinerAls)
                     {
-                        selSqlArg = new OleDbParameter("@profileKleinerAls", System.Data.OleDb.OleDbType.Double);
+                        selSqlArg = new OleDbParameter("@profileKleinerAls", JetOleDb.OleDbType.Double);
                         // ProfileKleinerAls is a decimal but the columns are compared as Double,
                         // so the value is converted here. Callers must set the property before
                         // asking for the low-tread list; otherwise its default of 0 is used and
@@ -376,11 +376,11 @@ namespace Calmeto.Reifenlager
                     // Depot, Customer and Fahrzeug must all be set before saving.
                     insSqlCmd.Parameters.Add(new OleDbParameter("@fahrzeugNr", reifenEinlagerung.Fahrzeug.CarNr));
 
-                    OleDbParameter insSqlArg = new OleDbParameter("@einlagerungDatum", System.Data.OleDb.OleDbType.Date);
+                    OleDbParameter insSqlArg = new OleDbParameter("@einlagerungDatum", JetOleDb.OleDbType.Date);
                     insSqlArg.Value = reifenEinlagerung.EinlagerungDatum;
                     insSqlCmd.Parameters.Add(insSqlArg);
 
-                    insSqlArg = new OleDbParameter("@auslagerungDatum", System.Data.OleDb.OleDbType.Date);
+                    insSqlArg = new OleDbParameter("@auslagerungDatum", JetOleDb.OleDbType.Date);
                     insSqlArg.Value = reifenEinlagerung.AuslagerungDatum;
                     insSqlCmd.Parameters.Add(insSqlArg);
 
@@ -410,45 +410,45 @@ namespace Calmeto.Reifenlager
                     // these columns.
                     if (reifenEinlagerung.IsSommerReifenInUse)
                     {
-                        insSqlArg = new OleDbParameter("@anzahlReifenGesamt", System.Data.OleDb.OleDbType.Integer);
+                        insSqlArg = new OleDbParameter("@anzahlReifenGesamt", JetOleDb.OleDbType.Integer);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.AnzahlReifenGesamt;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeVorneLinks", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeVorneLinks", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeVorneLinks;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeVorneRechts", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeVorneRechts", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeVorneRechts;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeHintenLinks", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeHintenLinks", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeHintenLinks;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeHintenRechts", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeHintenRechts", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeHintenRechts;
                         insSqlCmd.Parameters.Add(insSqlArg);
                     }
                     else
                     {
-                        insSqlArg = new OleDbParameter("@anzahlReifenGesamt", System.Data.OleDb.OleDbType.Integer);
+                        insSqlArg = new OleDbParameter("@anzahlReifenGesamt", JetOleDb.OleDbType.Integer);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.AnzahlReifenGesamt;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeVorneLinks", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeVorneLinks", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeVorneLinks;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeVorneRechts", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeVorneRechts", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeVorneRechts;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeHintenLinks", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeHintenLinks", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeHintenLinks;
                         insSqlCmd.Parameters.Add(insSqlArg);
 
-                        insSqlArg = new OleDbParameter("@profilTiefeHintenRechts", System.Data.OleDb.OleDbType.Double);
+                        insSqlArg = new OleDbParameter("@profilTiefeHintenRechts", JetOleDb.OleDbType.Double);
                         insSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeHintenRechts;
                         insSqlCmd.Parameters.Add(insSqlArg);
                     }
@@ -582,11 +582,11 @@ namespace Calmeto.Reifenlager
                         updateSqlCmd.Parameters.Add(new OleDbParameter("@customerNr", reifenEinlagerung.Customer.CustomerNr));
                         updateSqlCmd.Parameters.Add(new OleDbParameter("@fahrzeugNr", reifenEinlagerung.Fahrzeug.CarNr));
 
-                        OleDbParameter updateSqlArg = new OleDbParameter("@einlagerungDatum", System.Data.OleDb.OleDbType.Date);
+                        OleDbParameter updateSqlArg = new OleDbParameter("@einlagerungDatum", JetOleDb.OleDbType.Date);
                         updateSqlArg.Value = reifenEinlagerung.EinlagerungDatum;
                         updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                        updateSqlArg = new OleDbParameter("@auslagerungDatum", System.Data.OleDb.OleDbType.Date);
+                        updateSqlArg = new OleDbParameter("@auslagerungDatum", JetOleDb.OleDbType.Date);
                         updateSqlArg.Value = reifenEinlagerung.AuslagerungDatum;
                         updateSqlCmd.Parameters.Add(updateSqlArg);
 
@@ -609,46 +609,46 @@ namespace Calmeto.Reifenlager
                         if (reifenEinlagerung.IsSommerReifenInUse)
                         {
                             updateSqlCmd.Parameters.Add(new OleDbParameter("@reifenHerstellerName", reifenEinlagerung.ReifenInfosSommer.Hersteller.Name));
-                            updateSqlArg = new OleDbParameter("@anzahlReifenGesamt", System.Data.OleDb.OleDbType.Integer);
+                            updateSqlArg = new OleDbParameter("@anzahlReifenGesamt", JetOleDb.OleDbType.Integer);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.AnzahlReifenGesamt;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeVorneLinks", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeVorneLinks", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeVorneLinks;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeVorneRechts", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeVorneRechts", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeVorneRechts;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeHintenLinks", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeHintenLinks", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeHintenLinks;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeHintenRechts", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeHintenRechts", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosSommer.ProfilTiefeHintenRechts;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
                         }
                         else
                         {
                             updateSqlCmd.Parameters.Add(new OleDbParameter("@reifenHerstellerName", reifenEinlagerung.ReifenInfosWinter.Hersteller.Name));
-                            updateSqlArg = new OleDbParameter("@anzahlReifenGesamt", System.Data.OleDb.OleDbType.Integer);
+                            updateSqlArg = new OleDbParameter("@anzahlReifenGesamt", JetOleDb.OleDbType.Integer);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.AnzahlReifenGesamt;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeVorneLinks", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeVorneLinks", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeVorneLinks;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeVorneRechts", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeVorneRechts", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeVorneRechts;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeHintenLinks", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeHintenLinks", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeHintenLinks;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
 
-                            updateSqlArg = new OleDbParameter("@profilTiefeHintenRechts", System.Data.OleDb.OleDbType.Double);
+                            updateSqlArg = new OleDbParameter("@profilTiefeHintenRechts", JetOleDb.OleDbType.Double);
                             updateSqlArg.Value = reifenEinlagerung.ReifenInfosWinter.ProfilTiefeHintenRechts;
                             updateSqlCmd.Parameters.Add(updateSqlArg);
                         }

@@ -1,4 +1,4 @@
-using System.Data.OleDb;
+using JetOleDb;
 
 namespace Calmeto.Reifenlager
 {

@@ -1,0 +1,271 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+
+namespace Calmeto
+{
+    partial class frmManufacturerTradeMark
+    {
+        private IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanelFirst = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.lblScreenDescription = new System.Windows.Forms.Label();
+            this.lblTradeMark = new System.Windows.Forms.Label();
+            this.txtTradeMark = new AlgoMaskedTextBox();
+            this.lvTradeMarks = new BrightIdeasSoftware.FastObjectListView();
+            this.colTradeMark = new BrightIdeasSoftware.OLVColumn();
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.cmdNew = new System.Windows.Forms.Button();
+            this.cmdSave = new System.Windows.Forms.Button();
+            this.cmdDelete = new System.Windows.Forms.Button();
+            this.cmdClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.lvTradeMarks)).BeginInit();
+            this.tableLayoutPanelFirst.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.tableLayoutPanel5.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanelFirst
+            // 
+            this.tableLayoutPanelFirst.ColumnCount = 2;
+            this.tableLayoutPanelFirst.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelFirst.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
+            this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanel2, 0, 0);
+            this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanel5, 1, 0);
+            this.tableLayoutPanelFirst.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelFirst.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanelFirst.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanelFirst.Name = "tableLayoutPanelFirst";
+            this.tableLayoutPanelFirst.RowCount = 1;
+            this.tableLayoutPanelFirst.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelFirst.Size = new System.Drawing.Size(620, 420);
+            this.tableLayoutPanelFirst.TabIndex = 0;
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.BackColor = System.Drawing.Color.White;
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Controls.Add(this.lblScreenDescription, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblTradeMark, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.txtTradeMark, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.lvTradeMarks, 0, 2);
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.Padding = new System.Windows.Forms.Padding(10);
+            this.tableLayoutPanel2.RowCount = 3;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 35F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(450, 420);
+            this.tableLayoutPanel2.TabIndex = 0;
+            // 
+            // lblScreenDescription
+            // 
+            this.lblScreenDescription.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblScreenDescription.AutoSize = true;
+            this.tableLayoutPanel2.SetColumnSpan(this.lblScreenDescription, 2);
+            this.lblScreenDescription.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.lblScreenDescription.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(117)))), ((int)(((byte)(131)))), ((int)(((byte)(154)))));
+            this.lblScreenDescription.Name = "lblScreenDescription";
+            this.lblScreenDescription.TabIndex = 100;
+            this.lblScreenDescription.Text = "Fabrikmarken";
+            // 
+            // lblTradeMark
+            // 
+            this.lblTradeMark.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblTradeMark.AutoSize = true;
+            this.lblTradeMark.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.lblTradeMark.ForeColor = System.Drawing.Color.Black;
+            this.lblTradeMark.Name = "lblTradeMark";
+            this.lblTradeMark.TabIndex = 101;
+            this.lblTradeMark.Text = "Fabrikmarke";
+            // 
+            // txtTradeMark
+            // 
+            this.txtTradeMark.AlgoIsInputRequired = false;
+            this.txtTradeMark.AlgoMasked = Mask.None;
+            this.txtTradeMark.AlgoToolTipTitle = "Verlog";
+            this.txtTradeMark.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtTradeMark.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.txtTradeMark.MaxLength = 50;
+            this.txtTradeMark.Name = "txtTradeMark";
+            this.txtTradeMark.TabIndex = 2;
+            // 
+            // lvTradeMarks
+            // 
+            this.lvTradeMarks.AllColumns.Add(this.colTradeMark);
+            this.lvTradeMarks.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.colTradeMark});
+            this.tableLayoutPanel2.SetColumnSpan(this.lvTradeMarks, 2);
+            this.lvTradeMarks.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvTradeMarks.EmptyListMsg = "Keine Einträge vorhanden";
+            this.lvTradeMarks.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.lvTradeMarks.FullRowSelect = true;
+            this.lvTradeMarks.GridLines = true;
+            this.lvTradeMarks.HideSelection = false;
+            this.lvTradeMarks.MultiSelect = false;
+            this.lvTradeMarks.Name = "lvTradeMarks";
+            this.lvTradeMarks.ShowGroups = false;
+            this.lvTradeMarks.TabIndex = 3;
+            this.lvTradeMarks.UseCompatibleStateImageBehavior = false;
+            this.lvTradeMarks.View = System.Windows.Forms.View.Details;
+            this.lvTradeMarks.VirtualMode = true;
+            this.lvTradeMarks.SelectedIndexChanged += new System.EventHandler(this.lvTradeMarks_SelectedIndexChanged);
+            // 
+            // colTradeMark
+            // 
+            this.colTradeMark.FillsFreeSpace = true;
+            this.colTradeMark.IsEditable = false;
+            this.colTradeMark.Tag = "colTradeMark";
+            this.colTradeMark.Text = "Fabrikmarke";
+            this.colTradeMark.Width = 300;
+            // 
+            // tableLayoutPanel5
+            // 
+            this.tableLayoutPanel5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(58)))), ((int)(((byte)(69)))), ((int)(((byte)(88)))));
+            this.tableLayoutPanel5.ColumnCount = 1;
+            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel5.Controls.Add(this.cmdNew, 0, 1);
+            this.tableLayoutPanel5.Controls.Add(this.cmdSave, 0, 2);
+            this.tableLayoutPanel5.Controls.Add(this.cmdDelete, 0, 3);
+            this.tableLayoutPanel5.Controls.Add(this.cmdClose, 0, 4);
+            this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel5.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+            this.tableLayoutPanel5.RowCount = 6;
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 50F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 45F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 45F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 45F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 45F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel5.TabIndex = 1;
+            // 
+            // cmdNew
+            // 
+            this.cmdNew.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(135)))), ((int)(((byte)(193)))));
+            this.cmdNew.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdNew.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdNew.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.cmdNew.ForeColor = System.Drawing.Color.White;
+            this.cmdNew.Image = global::Calmeto.Properties.Resources.new_doc_24_24;
+            this.cmdNew.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cmdNew.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
+            this.cmdNew.Name = "cmdNew";
+            this.cmdNew.TabIndex = 4;
+            this.cmdNew.Text = "Neu";
+            this.cmdNew.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.cmdNew.UseVisualStyleBackColor = false;
+            this.cmdNew.Click += new System.EventHandler(this.cmdNew_Click);
+            // 
+            // cmdSave
+            // 
+            this.cmdSave.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(135)))), ((int)(((byte)(193)))));
+            this.cmdSave.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdSave.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.cmdSave.ForeColor = System.Drawing.Color.White;
+            this.cmdSave.Image = global::Calmeto.Properties.Resources.save_24_24;
+            this.cmdSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cmdSave.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
+            this.cmdSave.Name = "cmdSave";
+            this.cmdSave.TabIndex = 5;
+            this.cmdSave.Text = "Speichern";
+            this.cmdSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.cmdSave.UseVisualStyleBackColor = false;
+            this.cmdSave.Click += new System.EventHandler(this.cmdSave_Click);
+            // 
+            // cmdDelete
+            // 
+            this.cmdDelete.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(135)))), ((int)(((byte)(193)))));
+            this.cmdDelete.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdDelete.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.cmdDelete.ForeColor = System.Drawing.Color.White;
+            this.cmdDelete.Image = global::Calmeto.Properties.Resources.delete_doc_24_24;
+            this.cmdDelete.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cmdDelete.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
+            this.cmdDelete.Name = "cmdDelete";
+            this.cmdDelete.TabIndex = 6;
+            this.cmdDelete.Text = "Löschen";
+            this.cmdDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.cmdDelete.UseVisualStyleBackColor = false;
+            this.cmdDelete.Click += new System.EventHandler(this.cmdDelete_Click);
+            // 
+            // cmdClose
+            // 
+            this.cmdClose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(135)))), ((int)(((byte)(193)))));
+            this.cmdClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cmdClose.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdClose.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.cmdClose.ForeColor = System.Drawing.Color.White;
+            this.cmdClose.Image = global::Calmeto.Properties.Resources.close_24_24;
+            this.cmdClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cmdClose.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
+            this.cmdClose.Name = "cmdClose";
+            this.cmdClose.TabIndex = 7;
+            this.cmdClose.Text = "Schließen";
+            this.cmdClose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.cmdClose.UseVisualStyleBackColor = false;
+            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
+            // 
+            // frmManufacturerTradeMark
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.cmdClose;
+            this.ClientSize = new System.Drawing.Size(620, 420);
+            this.Controls.Add(this.tableLayoutPanelFirst);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmManufacturerTradeMark";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Fabrikmarken";
+            this.Load += new System.EventHandler(this.frmManufacturerTradeMark_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.lvTradeMarks)).EndInit();
+            this.tableLayoutPanelFirst.ResumeLayout(false);
+            this.tableLayoutPanel2.ResumeLayout(false);
+            this.tableLayoutPanel2.PerformLayout();
+            this.tableLayoutPanel5.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private TableLayoutPanel tableLayoutPanelFirst;
+        private TableLayoutPanel tableLayoutPanel2;
+        private Label lblScreenDescription;
+        private Label lblTradeMark;
+        private AlgoMaskedTextBox txtTradeMark;
+        private FastObjectListView lvTradeMarks;
+        private OLVColumn colTradeMark;
+        private TableLayoutPanel tableLayoutPanel5;
+        private Button cmdNew;
+        private Button cmdSave;
+        private Button cmdDelete;
+        private Button cmdClose;
+    }
+}

@@ -1,0 +1,297 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
+
+namespace Calmeto
+{
+    partial class frmSearchCustomerCar
+    {
+        private IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanelFirst = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
+            this.lblScreenDescription = new System.Windows.Forms.Label();
+            this.lblSearchItem = new System.Windows.Forms.Label();
+            this.txtSearchItem = new AlgoMaskedTextBox();
+            this.lvCars = new BrightIdeasSoftware.FastObjectListView();
+            this.colCarRegistrationNumber = new BrightIdeasSoftware.OLVColumn();
+            this.colTradeMark = new BrightIdeasSoftware.OLVColumn();
+            this.colTradeName = new BrightIdeasSoftware.OLVColumn();
+            this.colIdentificationNr = new BrightIdeasSoftware.OLVColumn();
+            this.colCustomerNr = new BrightIdeasSoftware.OLVColumn();
+            this.colCustomerName = new BrightIdeasSoftware.OLVColumn();
+            this.colPlace = new BrightIdeasSoftware.OLVColumn();
+            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
+            this.cmdChoose = new System.Windows.Forms.Button();
+            this.cmdAbort = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.lvCars)).BeginInit();
+            this.tableLayoutPanelFirst.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.tableLayoutPanel5.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanelFirst
+            // 
+            this.tableLayoutPanelFirst.ColumnCount = 2;
+            this.tableLayoutPanelFirst.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelFirst.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
+            this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanel2, 0, 0);
+            this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanel5, 1, 0);
+            this.tableLayoutPanelFirst.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelFirst.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanelFirst.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanelFirst.Name = "tableLayoutPanelFirst";
+            this.tableLayoutPanelFirst.RowCount = 1;
+            this.tableLayoutPanelFirst.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelFirst.Size = new System.Drawing.Size(1060, 520);
+            this.tableLayoutPanelFirst.TabIndex = 0;
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.BackColor = System.Drawing.Color.White;
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Controls.Add(this.lblScreenDescription, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lblSearchItem, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.txtSearchItem, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.lvCars, 0, 2);
+            this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.Padding = new System.Windows.Forms.Padding(10);
+            this.tableLayoutPanel2.RowCount = 3;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 35F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(890, 520);
+            this.tableLayoutPanel2.TabIndex = 0;
+            // 
+            // lblScreenDescription
+            // 
+            this.lblScreenDescription.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblScreenDescription.AutoSize = true;
+            this.tableLayoutPanel2.SetColumnSpan(this.lblScreenDescription, 2);
+            this.lblScreenDescription.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.lblScreenDescription.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(117)))), ((int)(((byte)(131)))), ((int)(((byte)(154)))));
+            this.lblScreenDescription.Name = "lblScreenDescription";
+            this.lblScreenDescription.TabIndex = 100;
+            this.lblScreenDescription.Text = "Fahrzeug / Kunde suchen";
+            // 
+            // lblSearchItem
+            // 
+            this.lblSearchItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.lblSearchItem.AutoSize = true;
+            this.lblSearchItem.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.lblSearchItem.ForeColor = System.Drawing.Color.Black;
+            this.lblSearchItem.Name = "lblSearchItem";
+            this.lblSearchItem.TabIndex = 101;
+            this.lblSearchItem.Text = "Suchbegriff";
+            // 
+            // txtSearchItem
+            // 
+            this.txtSearchItem.AlgoIsInputRequired = false;
+            this.txtSearchItem.AlgoMasked = Mask.None;
+            this.txtSearchItem.AlgoToolTipTitle = "Verlog";
+            this.txtSearchItem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtSearchItem.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.txtSearchItem.Name = "txtSearchItem";
+            this.txtSearchItem.TabIndex = 2;
+            this.txtSearchItem.TextChanged += new System.EventHandler(this.txtSearchItem_TextChanged);
+            // 
+            // lvCars
+            // 
+            this.lvCars.AllColumns.Add(this.colCarRegistrationNumber);
+            this.lvCars.AllColumns.Add(this.colTradeMark);
+            this.lvCars.AllColumns.Add(this.colTradeName);
+            this.lvCars.AllColumns.Add(this.colIdentificationNr);
+            this.lvCars.AllColumns.Add(this.colCustomerNr);
+            this.lvCars.AllColumns.Add(this.colCustomerName);
+            this.lvCars.AllColumns.Add(this.colPlace);
+            this.lvCars.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.colCarRegistrationNumber,
+            this.colTradeMark,
+            this.colTradeName,
+            this.colIdentificationNr,
+            this.colCustomerNr,
+            this.colCustomerName,
+            this.colPlace});
+            this.tableLayoutPanel2.SetColumnSpan(this.lvCars, 2);
+            this.lvCars.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvCars.EmptyListMsg = "Keine Einträge vorhanden";
+            this.lvCars.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.lvCars.FullRowSelect = true;
+            this.lvCars.GridLines = true;
+            this.lvCars.HideSelection = false;
+            this.lvCars.MultiSelect = false;
+            this.lvCars.Name = "lvCars";
+            this.lvCars.ShowGroups = false;
+            this.lvCars.TabIndex = 3;
+            this.lvCars.UseFiltering = true;
+            this.lvCars.UseCompatibleStateImageBehavior = false;
+            this.lvCars.View = System.Windows.Forms.View.Details;
+            this.lvCars.VirtualMode = true;
+            this.lvCars.DoubleClick += new System.EventHandler(this.lvCars_DoubleClick);
+            this.lvCars.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvCars_KeyDown);
+            // 
+            // colCarRegistrationNumber
+            // 
+            this.colCarRegistrationNumber.IsEditable = false;
+            this.colCarRegistrationNumber.Tag = "colCarRegistrationNumber";
+            this.colCarRegistrationNumber.Text = "Kennzeichen";
+            this.colCarRegistrationNumber.Width = 110;
+            // 
+            // colTradeMark
+            // 
+            this.colTradeMark.IsEditable = false;
+            this.colTradeMark.Tag = "colTradeMark";
+            this.colTradeMark.Text = "Fabrikmarke";
+            this.colTradeMark.Width = 120;
+            // 
+            // colTradeName
+            // 
+            this.colTradeName.IsEditable = false;
+            this.colTradeName.Tag = "colTradeName";
+            this.colTradeName.Text = "Handelsbezeichnung";
+            this.colTradeName.Width = 140;
+            // 
+            // colIdentificationNr
+            // 
+            this.colIdentificationNr.IsEditable = false;
+            this.colIdentificationNr.Tag = "colIdentificationNr";
+            this.colIdentificationNr.Text = "Fahrgestellnr.";
+            this.colIdentificationNr.Width = 140;
+            // 
+            // colCustomerNr
+            // 
+            this.colCustomerNr.IsEditable = false;
+            this.colCustomerNr.Tag = "colCustomerNr";
+            this.colCustomerNr.Text = "Kundennr.";
+            this.colCustomerNr.Width = 80;
+            // 
+            // colCustomerName
+            // 
+            this.colCustomerName.FillsFreeSpace = true;
+            this.colCustomerName.IsEditable = false;
+            this.colCustomerName.Tag = "colCustomerName";
+            this.colCustomerName.Text = "Kunde";
+            this.colCustomerName.Width = 200;
+            // 
+            // colPlace
+            // 
+            this.colPlace.IsEditable = false;
+            this.colPlace.Tag = "colPlace";
+            this.colPlace.Text = "Ort";
+            this.colPlace.Width = 120;
+            // 
+            // tableLayoutPanel5
+            // 
+            this.tableLayoutPanel5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(58)))), ((int)(((byte)(69)))), ((int)(((byte)(88)))));
+            this.tableLayoutPanel5.ColumnCount = 1;
+            this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel5.Controls.Add(this.cmdChoose, 0, 1);
+            this.tableLayoutPanel5.Controls.Add(this.cmdAbort, 0, 2);
+            this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel5.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanel5.Name = "tableLayoutPanel5";
+            this.tableLayoutPanel5.RowCount = 4;
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 50F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 45F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 45F));
+            this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel5.TabIndex = 1;
+            // 
+            // cmdChoose
+            // 
+            this.cmdChoose.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(135)))), ((int)(((byte)(193)))));
+            this.cmdChoose.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdChoose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdChoose.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.cmdChoose.ForeColor = System.Drawing.Color.White;
+            this.cmdChoose.Image = global::Calmeto.Properties.Resources.ok_24_24;
+            this.cmdChoose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cmdChoose.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
+            this.cmdChoose.Name = "cmdChoose";
+            this.cmdChoose.TabIndex = 4;
+            this.cmdChoose.Text = "Auswählen";
+            this.cmdChoose.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.cmdChoose.UseVisualStyleBackColor = false;
+            this.cmdChoose.Click += new System.EventHandler(this.cmdChoose_Click);
+            // 
+            // cmdAbort
+            // 
+            this.cmdAbort.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(135)))), ((int)(((byte)(193)))));
+            this.cmdAbort.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cmdAbort.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cmdAbort.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cmdAbort.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.cmdAbort.ForeColor = System.Drawing.Color.White;
+            this.cmdAbort.Image = global::Calmeto.Properties.Resources.close_24_24;
+            this.cmdAbort.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cmdAbort.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
+            this.cmdAbort.Name = "cmdAbort";
+            this.cmdAbort.TabIndex = 5;
+            this.cmdAbort.Text = "Abbrechen";
+            this.cmdAbort.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.cmdAbort.UseVisualStyleBackColor = false;
+            this.cmdAbort.Click += new System.EventHandler(this.cmdAbort_Click);
+            // 
+            // frmSearchCustomerCar
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.cmdAbort;
+            this.ClientSize = new System.Drawing.Size(1060, 520);
+            this.Controls.Add(this.tableLayoutPanelFirst);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
+            this.MinimumSize = new System.Drawing.Size(700, 320);
+            this.MinimizeBox = false;
+            this.Name = "frmSearchCustomerCar";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Fahrzeug / Kunde suchen";
+            this.Load += new System.EventHandler(this.frmSearchCustomerCar_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.lvCars)).EndInit();
+            this.tableLayoutPanelFirst.ResumeLayout(false);
+            this.tableLayoutPanel2.ResumeLayout(false);
+            this.tableLayoutPanel2.PerformLayout();
+            this.tableLayoutPanel5.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private TableLayoutPanel tableLayoutPanelFirst;
+        private TableLayoutPanel tableLayoutPanel2;
+        private Label lblScreenDescription;
+        private Label lblSearchItem;
+        private AlgoMaskedTextBox txtSearchItem;
+        private FastObjectListView lvCars;
+        private OLVColumn colCarRegistrationNumber;
+        private OLVColumn colTradeMark;
+        private OLVColumn colTradeName;
+        private OLVColumn colIdentificationNr;
+        private OLVColumn colCustomerNr;
+        private OLVColumn colCustomerName;
+        private OLVColumn colPlace;
+        private TableLayoutPanel tableLayoutPanel5;
+        private Button cmdChoose;
+        private Button cmdAbort;
+    }
+}
