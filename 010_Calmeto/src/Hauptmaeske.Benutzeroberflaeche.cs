@@ -7,12 +7,6 @@ using System.Reflection;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using AlgoFormControls;
-using AlgoPictureBox;
-using AlgoBlinkImage;
-using VerlogBusiness;
-using AlgoBluetoohConnection;
-using AlgoComService;
 
 using System.Xml.Serialization;
 
@@ -117,7 +111,7 @@ namespace Calmeto
                 DocumentProductOrder objProductOrder = new DocumentProductOrder();
 
                 //Get Start Number of Number Cycle
-                objProductOrder.NumberCycle = new ClsNumberCycles(Documents.ProductOrder);
+                objProductOrder.NumberCycle = new ClsNumberCycles(Documents.Bestellung);
 
                 //Get Next Primary Key from DB
                 long lNextPrimaryKey = objProductOrder.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
@@ -127,7 +121,7 @@ namespace Calmeto
                     objProductOrder.NumberCycle.StartNr = lNextPrimaryKey;
 
                 //Get Text Blocks for ProductOrder
-                objProductOrder.TextBlock = new ClsTextBlocks(Documents.ProductOrder);
+                objProductOrder.TextBlock = new ClsTextBlocks(Documents.Bestellung);
 
                 // The number cycle and text blocks must be set before the form is shown, because
                 // the new document opens with them already filled in.

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Calmeto.Rksv;
 using Microsoft.Win32;
-using Verlog_Lib;
 
 namespace Calmeto
 {
@@ -520,7 +519,7 @@ namespace Calmeto
                     {
                         // Only an uninitialised register takes the start receipt path. Otherwise
                         // the company name is asked for, and only if it is still empty.
-                        if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.Uninitialised)
+                        if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_NOT_ACTIV)
                         {
                             //Neue Version der RegKasse 22.09.2016
                             HandleRegKasse2016();

@@ -186,11 +186,11 @@ namespace Calmeto
             // exists, txtStartBillNr stays empty and CheckData refuses to save.
             foreach (ClsNumberCycles cycle in ClsGlobal.cConfig.NumberCyclesArray)
             {
-                if (cycle.KindOfDocument == Documents.BILL)
+                if (cycle.KindOfDocument == Documents.Rechnung)
                     txtStartBillNr.Text = cycle.StartNr.ToString();
-                if (cycle.KindOfDocument == Documents.CUSTOMER)
+                if (cycle.KindOfDocument == Documents.Kunden)
                     txtStartCustomerNr.Text = cycle.StartNr.ToString();
-                if (cycle.KindOfDocument == Documents.PRODUCT)
+                if (cycle.KindOfDocument == Documents.Artikel)
                     txtStartProductNr.Text = cycle.StartNr.ToString();
             }
 
@@ -198,17 +198,17 @@ namespace Calmeto
             // ORDER and OFFER. If a kind occurs more than once, the last entry wins.
             foreach (ClsTextBlocks text in ClsGlobal.cConfig.TextBlocksArray)
             {
-                if (text.KindOfDocument == Documents.BILL)
+                if (text.KindOfDocument == Documents.Rechnung)
                 {
                     txtSubjectBill.Text = text.Subject;
                     txtPaymentTermBill.Text = text.PaymentTerms;
                 }
-                if (text.KindOfDocument == Documents.ORDER)
+                if (text.KindOfDocument == Documents.Auftrag)
                 {
                     txtSubjectOffer.Text = text.Subject;
                     txtPaymentTermOffer.Text = text.PaymentTerms;
                 }
-                if (text.KindOfDocument == Documents.CREDIT)
+                if (text.KindOfDocument == Documents.Gutschrift)
                 {
                     txtSubjectGutschrift.Text = text.Subject;
                     txtPaymentTermGutschrift.Text = text.PaymentTerms;
@@ -524,7 +524,7 @@ namespace Calmeto
                 //update number cycles
                 foreach (ClsNumberCycles cycle in ClsGlobal.cConfig.NumberCyclesArray)
                 {
-                    if (cycle.KindOfDocument == Documents.BILL)
+                    if (cycle.KindOfDocument == Documents.Rechnung)
                     {
                         // No check of its own here, because CheckData has already required this
                         // field to pass IsNumeric. Customer and product numbers are optional and
@@ -532,13 +532,13 @@ namespace Calmeto
                         cycle.StartNr = long.Parse(txtStartBillNr.Text);
                     }
 
-                    if (cycle.KindOfDocument == Documents.CUSTOMER)
+                    if (cycle.KindOfDocument == Documents.Kunden)
                     {
                         if (Util.IsNumeric(txtStartCustomerNr.Text))
                             cycle.StartNr = long.Parse(txtStartCustomerNr.Text);
                     }
 
-                    if (cycle.KindOfDocument == Documents.PRODUCT)
+                    if (cycle.KindOfDocument == Documents.Artikel)
                     {
                         if (Util.IsNumeric(txtStartProductNr.Text))
                             cycle.StartNr = long.Parse(txtStartProductNr.Text);
@@ -551,7 +551,7 @@ namespace Calmeto
                 //update text blocks
                 foreach (ClsTextBlocks text in ClsGlobal.cConfig.TextBlocksArray)
                 {
-                    if (text.KindOfDocument == Documents.BILL)
+                    if (text.KindOfDocument == Documents.Rechnung)
                     {
                         text.Subject = txtSubjectBill.Text;
                         text.PaymentTerms = txtPaymentTermBill.Text;
@@ -570,7 +570,7 @@ namespace Calmeto
                     }
 
                     // ORDER and OFFER both receive the offer subject and payment terms.
-                    if (text.KindOfDocument == Documents.ORDER)
+                    if (text.KindOfDocument == Documents.Auftrag)
                     {
                         text.Subject = txtSubjectOffer.Text;
                         text.PaymentTerms = txtPaymentTermOffer.Text;
@@ -583,7 +583,7 @@ namespace Calmeto
                             text.Footer += "; Ust-Nr.: " + txtUstId.Text;
                     }
 
-                    if (text.KindOfDocument == Documents.OFFER)
+                    if (text.KindOfDocument == Documents.Angebot)
                     {
                         text.Subject = txtSubjectOffer.Text;
                         text.PaymentTerms = txtPaymentTermOffer.Text;
@@ -598,7 +598,7 @@ namespace Calmeto
 
                     // Delivery notes and the two split layouts get only the footer. Their subject
                     // and payment terms stay as they were.
-                    if (text.KindOfDocument == Documents.DELIVERY_NOTE)
+                    if (text.KindOfDocument == Documents.Lieferschein)
                     {
                         text.Footer = "Bankverbindung: " + txtBankName.Text +
                             "; IBAN: " + txtIBAN.Text +
@@ -631,7 +631,7 @@ namespace Calmeto
                             text.Footer += "; Ust-Nr.: " + txtUstId.Text;
                     }
 
-                    if (text.KindOfDocument == Documents.CREDIT)
+                    if (text.KindOfDocument == Documents.Gutschrift)
                     {
                         text.Subject = txtSubjectGutschrift.Text;
                         text.PaymentTerms = txtPaymentTermGutschrift.Text;

@@ -2,12 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Printing;
 using System.IO;
-using System.Windows;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Media;
-using AlgoBlinkImage;
+using static Calmeto.AlgoBlinkImage;
 
 namespace Calmeto
 {
@@ -57,8 +56,8 @@ namespace Calmeto
                     if (ClsGlobal.cConfig.IsPrinterAvailable == true)
                     {
                         tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterPrinterIsOk");
-                        algoBlinkImagePrinter.AlgoBlinking = BlinkingStatus.Yes;
-                        algoBlinkImagePrinter.AlgoShownControlStatus = ShownStatus.Visible;
+                        algoBlinkImagePrinter.AlgoBlinking = BlinkingStatus.Blink;
+                        algoBlinkImagePrinter.AlgoShownControlStatus = ShownStatus.ShowOK;
                         algoBlinkImagePrinter.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                         algoToolTip.SetToolTip(lblInfoCenterPrinter, tooltipp);
                         algoBlinkImagePrinter.AlgoStart();
@@ -66,8 +65,8 @@ namespace Calmeto
                     else
                     {
                         tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterPrinterIsNok");
-                        algoBlinkImagePrinter.AlgoBlinking = BlinkingStatus.No;
-                        algoBlinkImagePrinter.AlgoShownControlStatus = ShownStatus.Hiden;
+                        algoBlinkImagePrinter.AlgoBlinking = BlinkingStatus.NeverBlink;
+                        algoBlinkImagePrinter.AlgoShownControlStatus = ShownStatus.ShowError;
                         algoBlinkImagePrinter.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                         algoToolTip.SetToolTip(lblInfoCenterPrinter, tooltipp);
                         algoBlinkImagePrinter.AlgoStart();
@@ -90,12 +89,12 @@ namespace Calmeto
                             if (nextBackup < DateTime.Today)
                             {
                                 tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterDbBackupIsRequired");
-                                // Across the info panel, an alarm uses BlinkingStatus.No with
-                                // HighLighted, and the normal state uses BlinkingStatus.Yes with
-                                // Visible. The images follow this pairing, not the literal meaning
+                                // Across the info panel, an alarm uses BlinkingStatus.NeverBlink with
+                                // ShowWarning, and the normal state uses BlinkingStatus.Blink with
+                                // ShowOK. The images follow this pairing, not the literal meaning
                                 // of the names.
-                                algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.No;
-                                algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.HighLighted;
+                                algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.NeverBlink;
+                                algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.ShowWarning;
                                 algoBlinkImageDBBackup.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                                 algoToolTip.SetToolTip(lblInfoCenterDBBackup, tooltipp);
                                 algoBlinkImageDBBackup.AlgoStart();
@@ -122,8 +121,8 @@ namespace Calmeto
                             else
                             {
                                 tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterDbBackupNotRequired");
-                                algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.Yes;
-                                algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.Visible;
+                                algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.Blink;
+                                algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.ShowOK;
                                 algoBlinkImageDBBackup.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                                 algoToolTip.SetToolTip(lblInfoCenterDBBackup, tooltipp);
                                 algoBlinkImageDBBackup.AlgoStart();
@@ -132,8 +131,8 @@ namespace Calmeto
                         else
                         {
                             tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterDbBackupNotActivated");
-                            algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.Yes;
-                            algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.Visible;
+                            algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.Blink;
+                            algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.ShowOK;
                             algoBlinkImageDBBackup.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                             algoToolTip.SetToolTip(lblInfoCenterDBBackup, tooltipp);
                             algoBlinkImageDBBackup.AlgoStart();
@@ -143,8 +142,8 @@ namespace Calmeto
                     {
                         // Without the configuration component, no backup state can be read. The
                         // image and label are disabled, with an empty tooltip.
-                        algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.Yes;
-                        algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.Visible;
+                        algoBlinkImageDBBackup.AlgoBlinking = BlinkingStatus.Blink;
+                        algoBlinkImageDBBackup.AlgoShownControlStatus = ShownStatus.ShowOK;
                         algoBlinkImageDBBackup.AlgoSetToolTipp("", "Verlog", ToolTipIcon.Info);
                         algoBlinkImageDBBackup.Enabled = false;
                         lblInfoCenterDBBackup.Enabled = false;
@@ -159,8 +158,8 @@ namespace Calmeto
                         DocumentBill outstandingBills = new DocumentBill();
                         if (outstandingBills.ExistOutstandingBills(ClsGlobal.cConfig.ConnectionString) == true)
                         {
-                            algoBlinkImageReminder.AlgoBlinking = BlinkingStatus.No;
-                            algoBlinkImageReminder.AlgoShownControlStatus = ShownStatus.HighLighted;
+                            algoBlinkImageReminder.AlgoBlinking = BlinkingStatus.NeverBlink;
+                            algoBlinkImageReminder.AlgoShownControlStatus = ShownStatus.ShowWarning;
                             algoBlinkImageReminder.AlgoInterval = 250;
                             string tooltiptp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenteRemindersAlarm");
 							algoBlinkImageReminder.AlgoSetToolTipp(tooltiptp, "Verlog", ToolTipIcon.Info);
@@ -169,8 +168,8 @@ namespace Calmeto
                         }
                         else
                         {
-                            algoBlinkImageReminder.AlgoBlinking = BlinkingStatus.Yes;
-                            algoBlinkImageReminder.AlgoShownControlStatus = ShownStatus.Visible;
+                            algoBlinkImageReminder.AlgoBlinking = BlinkingStatus.Blink;
+                            algoBlinkImageReminder.AlgoShownControlStatus = ShownStatus.ShowOK;
                             algoBlinkImageReminder.AlgoInterval = 250;
                             string tooltiptp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenteRemindersOK");
 							algoBlinkImageReminder.AlgoSetToolTipp(tooltiptp, "Verlog", ToolTipIcon.Info);
@@ -182,8 +181,8 @@ namespace Calmeto
                     {
                         // Without the reminders component, the image shows the normal state with
                         // no tooltip, and the label stays enabled.
-                        algoBlinkImageReminder.AlgoBlinking = BlinkingStatus.Yes;
-                        algoBlinkImageReminder.AlgoShownControlStatus = ShownStatus.Visible;
+                        algoBlinkImageReminder.AlgoBlinking = BlinkingStatus.Blink;
+                        algoBlinkImageReminder.AlgoShownControlStatus = ShownStatus.ShowOK;
                         algoBlinkImageReminder.AlgoSetToolTipp("", "Verlog", ToolTipIcon.Info);
                         algoBlinkImageReminder.AlgoStart();
                     }
@@ -206,8 +205,8 @@ namespace Calmeto
                             if (openBillsCount > ClsGlobal.cConfig.MinCountOfOpenBillsForInfoCenter)
                             {
                                 tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterOpenBillsReminderAlarm");
-                                algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.No;
-                                algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.HighLighted;
+                                algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.NeverBlink;
+                                algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.ShowWarning;
                                 algoBlinkImageOpenBillsReminder.AlgoInterval = 250;
                                 algoBlinkImageOpenBillsReminder.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                                 algoToolTip.SetToolTip(lblInfoCenterOpenBillsReminder, tooltipp);
@@ -216,8 +215,8 @@ namespace Calmeto
                             else
                             {
                                 tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterOpenBillsReminderOK");
-                                algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.Yes;
-                                algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.Visible;
+                                algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.Blink;
+                                algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.ShowOK;
                                 algoBlinkImageOpenBillsReminder.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                                 algoToolTip.SetToolTip(lblInfoCenterOpenBillsReminder, tooltipp);
                                 algoBlinkImageOpenBillsReminder.AlgoStart();
@@ -226,8 +225,8 @@ namespace Calmeto
                         else
                         {
                             tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterOpenBillsReminderFailed");
-                            algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.No;
-                            algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.Hiden;
+                            algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.NeverBlink;
+                            algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.ShowError;
                             algoBlinkImageOpenBillsReminder.AlgoInterval = 250;
                             algoBlinkImageOpenBillsReminder.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                             algoToolTip.SetToolTip(lblInfoCenterOpenBillsReminder, tooltipp);
@@ -238,8 +237,8 @@ namespace Calmeto
                     {
                         // Without the open-bills component, the image shows the normal state with
                         // an empty tooltip.
-                        algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.Yes;
-                        algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.Visible;
+                        algoBlinkImageOpenBillsReminder.AlgoBlinking = BlinkingStatus.Blink;
+                        algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = ShownStatus.ShowOK;
                         algoBlinkImageOpenBillsReminder.AlgoSetToolTipp("", "Verlog", ToolTipIcon.Info);
                         algoBlinkImageOpenBillsReminder.AlgoStart();
                     }
@@ -251,8 +250,8 @@ namespace Calmeto
                         if (ClsGlobal.cConfig.IsAppointmentAvailable() == true)
                         {
                             tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenteAppointmentsAlarm");
-                            algoBlinkImageTermine.AlgoBlinking = BlinkingStatus.No;
-                            algoBlinkImageTermine.AlgoShownControlStatus = ShownStatus.HighLighted;
+                            algoBlinkImageTermine.AlgoBlinking = BlinkingStatus.NeverBlink;
+                            algoBlinkImageTermine.AlgoShownControlStatus = ShownStatus.ShowWarning;
                             algoBlinkImageTermine.AlgoInterval = 250;
                             algoBlinkImageTermine.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                             algoToolTip.SetToolTip(lblInfoCenterAppointments, tooltipp);
@@ -261,8 +260,8 @@ namespace Calmeto
                         else
                         {
                             tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenteAppointmentsOK");
-                            algoBlinkImageTermine.AlgoBlinking = BlinkingStatus.Yes;
-                            algoBlinkImageTermine.AlgoShownControlStatus = ShownStatus.Visible;
+                            algoBlinkImageTermine.AlgoBlinking = BlinkingStatus.Blink;
+                            algoBlinkImageTermine.AlgoShownControlStatus = ShownStatus.ShowOK;
                             algoBlinkImageTermine.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                             algoToolTip.SetToolTip(lblInfoCenterAppointments, tooltipp);
                             algoBlinkImageTermine.AlgoStart();
@@ -273,8 +272,8 @@ namespace Calmeto
                         // When appointments are not activated, the image is stopped and both the
                         // label and the image are hidden.
                         tooltipp = "";
-                        algoBlinkImageTermine.AlgoBlinking = BlinkingStatus.Yes;
-                        algoBlinkImageTermine.AlgoShownControlStatus = ShownStatus.Visible;
+                        algoBlinkImageTermine.AlgoBlinking = BlinkingStatus.Blink;
+                        algoBlinkImageTermine.AlgoShownControlStatus = ShownStatus.ShowOK;
                         algoBlinkImageTermine.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                         algoBlinkImageTermine.AlgoStop();
                         lblInfoCenterAppointments.Visible = false;
@@ -304,8 +303,8 @@ namespace Calmeto
                         if (car.IsAlertAvailable(ClsGlobal.cConfig.ConnectionString) == true)
                         {
                             tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenteAlertAlarm");
-                            algoBlinkImageAlerts.AlgoBlinking = BlinkingStatus.No;
-                            algoBlinkImageAlerts.AlgoShownControlStatus = ShownStatus.HighLighted;
+                            algoBlinkImageAlerts.AlgoBlinking = BlinkingStatus.NeverBlink;
+                            algoBlinkImageAlerts.AlgoShownControlStatus = ShownStatus.ShowWarning;
                             algoBlinkImageAlerts.AlgoInterval = 250;
                             algoBlinkImageAlerts.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                             algoToolTip.SetToolTip(lblInfoCenterAlerts, tooltipp);
@@ -314,8 +313,8 @@ namespace Calmeto
                         else
                         {
                             tooltipp = ClsGlobal.cLanguage.Read("frmMain_msgInfoCenterAlertsOK");
-                            algoBlinkImageAlerts.AlgoBlinking = BlinkingStatus.Yes;
-                            algoBlinkImageAlerts.AlgoShownControlStatus = ShownStatus.Visible;
+                            algoBlinkImageAlerts.AlgoBlinking = BlinkingStatus.Blink;
+                            algoBlinkImageAlerts.AlgoShownControlStatus = ShownStatus.ShowOK;
                             algoBlinkImageAlerts.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                             algoToolTip.SetToolTip(lblInfoCenterAlerts, tooltipp);
                             algoBlinkImageAlerts.AlgoStart();
@@ -326,8 +325,8 @@ namespace Calmeto
                         // When the KFZ module is not activated, the alert image is stopped and
                         // both the alert label and image are hidden.
                         tooltipp = "";
-                        algoBlinkImageAlerts.AlgoBlinking = BlinkingStatus.Yes;
-                        algoBlinkImageAlerts.AlgoShownControlStatus = ShownStatus.Visible;
+                        algoBlinkImageAlerts.AlgoBlinking = BlinkingStatus.Blink;
+                        algoBlinkImageAlerts.AlgoShownControlStatus = ShownStatus.ShowOK;
                         algoBlinkImageAlerts.AlgoSetToolTipp(tooltipp, "Verlog", ToolTipIcon.Info);
                         algoBlinkImageAlerts.AlgoStop();
                         lblInfoCenterAlerts.Visible = false;

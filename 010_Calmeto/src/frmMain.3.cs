@@ -269,21 +269,21 @@ namespace Calmeto
         {
             try
             {
-                if (e.StateInfo == ClsDllEventArgs.DllEventState.LanguageHasChanged)
+                if (e.StateInfo == ClsDllEventArgs.DllEventState.LanguageChanged)
                 {
                     ClsLog.Instance.LOG_1("frmMain::dllInObj_DLLEvent(): language changed: " + e.StateInfo.ToString() + " Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);
                 }
-                if (e.StateInfo == ClsDllEventArgs.DllEventState.ActiveClaimChanged)
+                if (e.StateInfo == ClsDllEventArgs.DllEventState.ActivateDbBackupChanged)
                 {
                     InitInfoCenter();
                     ClsLog.Instance.LOG_1("frmMain::dllInObj_DLLEvent(): the option 'activateDbBackup' is changed: " + e.StateInfo.ToString() + " Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);
                 }
-                if (e.StateInfo == ClsDllEventArgs.DllEventState.NoteHasChanged)
+                if (e.StateInfo == ClsDllEventArgs.DllEventState.OpenBillsChanged)
                 {
                     InitInfoCenter();
                     ClsLog.Instance.LOG_1("frmMain::dllInObj_DLLEvent()::StateInfo: " + e.StateInfo.ToString() + " Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);
                 }
-                if (e.StateInfo == ClsDllEventArgs.DllEventState.ProductSearchQueryIsAvailable)
+                if (e.StateInfo == ClsDllEventArgs.DllEventState.RefreshInfoCenter)
                 {
                     InitInfoCenter();
                     ClsLog.Instance.LOG_1("frmMain::dllInObj_DLLEvent()::StateInfo: " + e.StateInfo.ToString() + " Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);
@@ -309,15 +309,15 @@ namespace Calmeto
                 Type typeObjSender = sender.GetType();
                 if (typeObjSender.BaseType.Name == "VerlogModule")
                 {
-                    if (e.StateInfo == ClsModuleEventArgs.ModuleEventState.ModuleIsNotActivated)
+                    if (e.StateInfo == ClsModuleEventArgs.ModuleEventState.NotLicenced)
                     {
                         ClsLog.Instance.LOG_1("frmMain::moduleObj_VerlogModuleEvent()::Module is not activated! Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);
                     }
-                    else if (e.StateInfo == ClsModuleEventArgs.ModuleEventState.LicenseIsPassed)
+                    else if (e.StateInfo == ClsModuleEventArgs.ModuleEventState.LicencePassed)
                     {
                         ClsLog.Instance.LOG_1("frmMain::moduleObj_VerlogModuleEvent()::License for this module is passed! Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);
                     }
-                    if (e.StateInfo == ClsModuleEventArgs.ModuleEventState.ModuleEvent)
+                    if (e.StateInfo == ClsModuleEventArgs.ModuleEventState.RefreshInfoCenter)
                     {
                         InitInfoCenter();
                         ClsLog.Instance.LOG_1("frmMain::moduleObj_VerlogModuleEvent()::StateInfo: " + e.StateInfo.ToString() + " Message: " + e.Message, ClsGlobal.COMPONENT_VERLOG);

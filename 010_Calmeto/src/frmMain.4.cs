@@ -759,10 +759,10 @@ private void cmdCreditNotes_Click(object sender, EventArgs e)
 
         //  Handle all closing operations here!!
         ClsLog.Instance.LOG_1("frmMain::" + "cmdClose_Click()::Verlog will be closed...", ClsGlobal.COMPONENT_VERLOG);
-        // The crypto library of the signing unit is unloaded unless the register status is
-        // REGKASSEN_CLOSED. The null check covers a status that is not closed while no smart-card
+        // The crypto library of the signing unit is unloaded unless RKSV is not active
+        // (RKSV_NOT_ACTIV). The null check covers an active status while no smart-card
         // object was ever created.
-        if (ClsGlobal.cConfig.RegKasseStatus != ClsGlobal.ERRORTYPES.REGKASSEN_CLOSED)
+        if (ClsGlobal.cConfig.RegKasseStatus != Rksv.KasseStatus.RKSV_NOT_ACTIV)
         {
             //  Kasse Signatureinheit is open
             ClsLog.Instance.LOG_1("frmMain::" + "cmdClose_Click()::RksvSmartCardObject will be unloaded...", ClsGlobal.COMPONENT_VERLOG);
@@ -823,7 +823,7 @@ private void cmdNewOrder_Click(object sender, EventArgs e)
 
                 //  For ClsNumberCycle for documentNumber at new document
                 DocumentJob doc = new DocumentJob();
-                doc.NumberCycle = new ClsNumberCycles(Documents.JOB);
+                doc.NumberCycle = new ClsNumberCycles(Documents.Auftrag);
                 // The next key from the database becomes the start of the number cycle only when
                 // it is above 1. A result of 1 or less keeps the StartNr that ClsNumberCycles
                 // already holds.
@@ -831,7 +831,7 @@ private void cmdNewOrder_Click(object sender, EventArgs e)
                 if (takeOverNr > 1)
                     doc.NumberCycle.StartNr = takeOverNr;
 
-                doc.TextBlock = new ClsTextBlocks(Documents.JOB);
+                doc.TextBlock = new ClsTextBlocks(Documents.Auftrag);
 
                 //  Show screen in new doc mode without takeover, The modal screen will be opened but the call returns directly
                 //  so oVerlogDLL.ShowDialog() returns too early (before documents is closed)!  Therefore handling of oldDocNr has

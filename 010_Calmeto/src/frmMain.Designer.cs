@@ -333,12 +333,12 @@ namespace Calmeto
 			// 
 			// algoBlinkImageAlerts
 			// 
-			algoBlinkImageAlerts.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.Stop;
+			algoBlinkImageAlerts.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.NeverBlink;
 			algoBlinkImageAlerts.AlgoInterval = 500;
 			algoBlinkImageAlerts.AlgoSetErrorImage = null;
 			algoBlinkImageAlerts.AlgoSetOKImage = null;
 			algoBlinkImageAlerts.AlgoSetWarningImage = null;
-			algoBlinkImageAlerts.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.None;
+			algoBlinkImageAlerts.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.ShowOK;
 			algoBlinkImageAlerts.Dock = System.Windows.Forms.DockStyle.Fill;
 			algoBlinkImageAlerts.Location = new System.Drawing.Point(173, 238);
 			algoBlinkImageAlerts.Name = "algoBlinkImageAlerts";
@@ -363,12 +363,12 @@ namespace Calmeto
 			// 
 			// algoBlinkImageOpenBillsReminder
 			// 
-			algoBlinkImageOpenBillsReminder.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.Stop;
+			algoBlinkImageOpenBillsReminder.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.NeverBlink;
 			algoBlinkImageOpenBillsReminder.AlgoInterval = 500;
 			algoBlinkImageOpenBillsReminder.AlgoSetErrorImage = null;
 			algoBlinkImageOpenBillsReminder.AlgoSetOKImage = null;
 			algoBlinkImageOpenBillsReminder.AlgoSetWarningImage = null;
-			algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.None;
+			algoBlinkImageOpenBillsReminder.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.ShowOK;
 			algoBlinkImageOpenBillsReminder.Dock = System.Windows.Forms.DockStyle.Fill;
 			algoBlinkImageOpenBillsReminder.Location = new System.Drawing.Point(173, 178);
 			algoBlinkImageOpenBillsReminder.Name = "algoBlinkImageOpenBillsReminder";
@@ -393,12 +393,12 @@ namespace Calmeto
 			// 
 			// algoBlinkImageTermine
 			// 
-			algoBlinkImageTermine.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.Stop;
+			algoBlinkImageTermine.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.NeverBlink;
 			algoBlinkImageTermine.AlgoInterval = 500;
 			algoBlinkImageTermine.AlgoSetErrorImage = null;
 			algoBlinkImageTermine.AlgoSetOKImage = null;
 			algoBlinkImageTermine.AlgoSetWarningImage = null;
-			algoBlinkImageTermine.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.None;
+			algoBlinkImageTermine.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.ShowOK;
 			algoBlinkImageTermine.Dock = System.Windows.Forms.DockStyle.Fill;
 			algoBlinkImageTermine.Location = new System.Drawing.Point(173, 208);
 			algoBlinkImageTermine.Name = "algoBlinkImageTermine";
@@ -423,12 +423,12 @@ namespace Calmeto
 			// 
 			// algoBlinkImageReminder
 			// 
-			algoBlinkImageReminder.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.Stop;
+			algoBlinkImageReminder.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.NeverBlink;
 			algoBlinkImageReminder.AlgoInterval = 500;
 			algoBlinkImageReminder.AlgoSetErrorImage = null;
 			algoBlinkImageReminder.AlgoSetOKImage = null;
 			algoBlinkImageReminder.AlgoSetWarningImage = null;
-			algoBlinkImageReminder.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.None;
+			algoBlinkImageReminder.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.ShowOK;
 			algoBlinkImageReminder.Dock = System.Windows.Forms.DockStyle.Fill;
 			algoBlinkImageReminder.Location = new System.Drawing.Point(173, 148);
 			algoBlinkImageReminder.Name = "algoBlinkImageReminder";
@@ -452,12 +452,12 @@ namespace Calmeto
 			// 
 			// algoBlinkImageDBBackup
 			// 
-			algoBlinkImageDBBackup.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.Stop;
+			algoBlinkImageDBBackup.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.NeverBlink;
 			algoBlinkImageDBBackup.AlgoInterval = 500;
 			algoBlinkImageDBBackup.AlgoSetErrorImage = null;
 			algoBlinkImageDBBackup.AlgoSetOKImage = null;
 			algoBlinkImageDBBackup.AlgoSetWarningImage = null;
-			algoBlinkImageDBBackup.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.None;
+			algoBlinkImageDBBackup.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.ShowOK;
 			algoBlinkImageDBBackup.Dock = System.Windows.Forms.DockStyle.Fill;
 			algoBlinkImageDBBackup.Location = new System.Drawing.Point(173, 118);
 			algoBlinkImageDBBackup.Name = "algoBlinkImageDBBackup";
@@ -483,12 +483,12 @@ namespace Calmeto
 			// 
 			// algoBlinkImagePrinter
 			// 
-			algoBlinkImagePrinter.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.Stop;
+			algoBlinkImagePrinter.AlgoBlinking = AlgoBlinkImage.BlinkingStatus.NeverBlink;
 			algoBlinkImagePrinter.AlgoInterval = 500;
 			algoBlinkImagePrinter.AlgoSetErrorImage = null;
 			algoBlinkImagePrinter.AlgoSetOKImage = null;
 			algoBlinkImagePrinter.AlgoSetWarningImage = null;
-			algoBlinkImagePrinter.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.None;
+			algoBlinkImagePrinter.AlgoShownControlStatus = AlgoBlinkImage.ShownStatus.ShowOK;
 			algoBlinkImagePrinter.Dock = System.Windows.Forms.DockStyle.Fill;
 			algoBlinkImagePrinter.Location = new System.Drawing.Point(173, 88);
 			algoBlinkImagePrinter.Name = "algoBlinkImagePrinter";
@@ -2090,5 +2090,144 @@ namespace Calmeto
 			tableLayoutPanelInfoCenter.PerformLayout();
 			ResumeLayout(false);
 		}
+			private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.LinkLabel lblSupportAddress;
+		private System.Windows.Forms.LinkLabel lnkHelpFile;
+		private System.Windows.Forms.LinkLabel lnkCheckForUpdates;
+		private System.Windows.Forms.ProgressBar prgDownloadProgress;
+		private System.Windows.Forms.LinkLabel lnkActivateVerlogModules;
+		private System.Windows.Forms.Label lblCompressDbMessage;
+		private AlgoPictureBox algoPictureBox1;
+		private System.Windows.Forms.Button cmdClose;
+		private System.Windows.Forms.Button cmdBackup;
+		private System.Windows.Forms.Button cmdInfo;
+		private System.Windows.Forms.Button cmdConfiguration;
+		private AlgoBlinkImage algoBlinkImageAlerts;
+		private System.Windows.Forms.Label lblInfoCenterAlerts;
+		private AlgoBlinkImage algoBlinkImageOpenBillsReminder;
+		private System.Windows.Forms.Label lblInfoCenterOpenBillsReminder;
+		private AlgoBlinkImage algoBlinkImageTermine;
+		private System.Windows.Forms.Label lblInfoCenterAppointments;
+		private AlgoBlinkImage algoBlinkImageReminder;
+		private System.Windows.Forms.Label lblInfoCenter;
+		private AlgoBlinkImage algoBlinkImageDBBackup;
+		private System.Windows.Forms.Label lblInfoCenterReminder;
+		private AlgoBlinkImage algoBlinkImagePrinter;
+		private System.Windows.Forms.Label lblInfoCenterDBBackup;
+		private System.Windows.Forms.Label lblInfoCenterPrinter;
+		private System.Windows.Forms.Button cmdCallTeamViewer;
+		private System.Windows.Forms.Button cmdNewBill;
+		private System.Windows.Forms.Button cmdNewOffer;
+		private System.Windows.Forms.Button cmdNewCreditNote;
+		private System.Windows.Forms.Button cmdNewOrder;
+		private System.Windows.Forms.Label lblRegistrierkasseNotRegisteredByFon;
+		private System.Windows.Forms.Label lblSecurityDeviceNotRegisteredByFon;
+		private System.Windows.Forms.Label lblSecurityDeviceNok;
+		private System.Windows.Forms.Label lblBasicItems;
+		private System.Windows.Forms.Label lblJobProcessing;
+		private System.Windows.Forms.Label lblFinance;
+		private System.Windows.Forms.Button cmdOpenBills;
+		private System.Windows.Forms.Button cmdReminders;
+		private System.Windows.Forms.Button cmdStatistics;
+		private System.Windows.Forms.Button cmdCashRegister;
+		private System.Windows.Forms.Button cmdCustomerAdministration;
+		private System.Windows.Forms.Button cmdProductAdministration;
+		private System.Windows.Forms.Button cmdEmployees;
+		private System.Windows.Forms.Button cmdCars;
+		private System.Windows.Forms.Button cmdReifenLager;
+		private System.Windows.Forms.Button cmdOffers;
+		private System.Windows.Forms.Button cmdOrders;
+		private System.Windows.Forms.Button cmdDeliveryNotes;
+		private System.Windows.Forms.Button cmdBills;
+		private System.Windows.Forms.Button cmdCreditNotes;
+		private System.Windows.Forms.Button cmdAppointments;
+		private System.Windows.Forms.Button cmdRegieBerichte;
+		private System.Windows.Forms.Button cmdAlerts;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
+		private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel4;
+		private System.Windows.Forms.NotifyIcon notifyIconVerlogUpdate;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFirst;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelKopf;
+		private System.Windows.Forms.Label lblScreenDescription;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
+		private System.Windows.Forms.Panel panel1;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelStammdaten;
+		private System.Windows.Forms.Label lblReifenLager;
+		private System.Windows.Forms.Label lblCars;
+		private System.Windows.Forms.Label lblProducts;
+		private System.Windows.Forms.Label lblCustomers;
+		private System.Windows.Forms.Label lblEmployees;
+		private System.Windows.Forms.Panel panel2;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelAuftragsabwicklung;
+		private System.Windows.Forms.Label lblAlerts;
+		private System.Windows.Forms.Label lblRegieBeichte;
+		private System.Windows.Forms.Label lblAppointments;
+		private System.Windows.Forms.Label lblCreditNotes;
+		private System.Windows.Forms.Label lblBills;
+		private System.Windows.Forms.Label lblDeliveryNote;
+		private System.Windows.Forms.Label lblOrders;
+		private System.Windows.Forms.Label lblOffer;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelErrorMessages;
+		private System.Windows.Forms.Panel panelErrorMessages;
+		private System.Windows.Forms.Label lblErrorMessage;
+		private System.Windows.Forms.Button cmdCloseErrorMessagePanel;
+		private System.Windows.Forms.Button cmdProductOrders;
+		private System.Windows.Forms.Label lblProductOrders;
+		private System.Windows.Forms.Panel panel3;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFinanzen;
+		private System.Windows.Forms.Label lblOpenBills;
+		private System.Windows.Forms.Label lblReminders;
+		private System.Windows.Forms.Label lblStatistics;
+		private System.Windows.Forms.Label lblCashRegister;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSchnellleiste;
+		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Panel panelSchnellleiste;
+		private System.Windows.Forms.Button cmdNewProductOrder;
+		private System.Windows.Forms.TableLayoutPanel tableLayoutPanelInfoCenter;
+		private System.Windows.Forms.Label label24;
+		private System.Windows.Forms.Label label14;
+		private System.Windows.Forms.Label lblConfiguration;
+		private System.Windows.Forms.Label lblBackup;
+		private System.Windows.Forms.Label lblTeamViewer;
+		private System.Windows.Forms.Label lblInfo;
+		private System.Windows.Forms.Label lblExit;
+		private System.Windows.Forms.Button cmdRunUpdate;
+		private updateSystemDotNet.updateController verlogUpdateController;
+		private System.Windows.Forms.Timer splashScreenTimer;
+		private System.Windows.Forms.Timer cashRegisterTimer;
+		private System.ComponentModel.BackgroundWorker applicationDataWorker;
+		private bool isApplicationUpToDate = false;
+		private bool bSplashScreenTimerOccured = false;
+		private bool messageShown = false;
+		private bool manuellCheckForUpdates = false;
+		private bool updateProcessIsRunning = false;
+		private string messageOnTop = "";
+		private string messageTextBox = "";
+		private string messageInstallQuestion = "";
+
+		private delegate void SetTextsDelegate();
+		private delegate void InitInfoCenterDelegate();
+		private delegate void InitMainFormButtonsDelegate();
+		private delegate void CheckForServerUpdatesDelegate();
+		private delegate void ShowScreenUpdateAvailableDelegate(string messageOnTop, string messageTextBox, string messageInstallQuestion);
+
+		public event UpdateAvailableEventHandler UpdateAvailable;
+
+		protected void FireUpdateAvailableEvent(UpdateAvailableEventArgs e)
+		{
+			if (UpdateAvailable != null)
+				UpdateAvailable(this, e);
+		}
+
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		private static extern IntPtr GetProcessHeap();
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		private static extern uint HeapCompact(IntPtr hHeap, int dwFlags);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		private static extern bool HeapLock(IntPtr hHeap);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		private static extern bool HeapUnlock(IntPtr hHeap);
+		[System.Runtime.InteropServices.DllImport("kernel32.dll")]
+		private static extern bool SetProcessWorkingSetSize(IntPtr hProcess, UIntPtr dwMinimumWorkingSetSize, UIntPtr dwMaximumWorkingSetSize);
 	}
 }

@@ -6,6 +6,66 @@ namespace Calmeto
 {
     public partial class frmMain : AlgoForm
     {
+        /// <summary>
+        /// True when the configuration could not be read; Program.Main then does not run the form.
+        /// </summary>
+        public bool StartupError { get; private set; }
+
+        public frmMain()
+        {
+            // The splash form runs its own message loop, so it is shown from its own thread.
+            Thread splashThread = new Thread(new ThreadStart(ClsSplashScreen.ShowSplashScreen));
+            splashThread.IsBackground = true;
+            splashThread.SetApartmentState(ApartmentState.STA);
+            splashThread.Start();
+
+            InitializeComponent();
+
+            // The splash stays at least until this timer has fired once.
+            splashScreenTimer = new System.Windows.Forms.Timer(components);
+            splashScreenTimer.Interval = 2000;
+            splashScreenTimer.Tick += new EventHandler(OnSplashScreenTimerEvent);
+            splashScreenTimer.Enabled = true;
+
+            // Must be set before the first access to ClsConfiguration.Instance.
+            ClsGlobal._tmpApplicationPath = Application.StartupPath;
+            ClsGlobal.LoadedVerlogDLLs = new System.Collections.ArrayList();
+            ClsGlobal.LoadedVerlogModules = new System.Collections.ArrayList();
+
+            if (!LoadConfig())
+            {
+                StartupError = true;
+            }
+            else
+            {
+                ClsSplashScreen.UdpateStatusText("Check database version...");
+                ClsCheckDatabaseUpdate checkDatabaseUpdate = new ClsCheckDatabaseUpdate(ClsGlobal.cConfig.DatabasePath);
+                checkDatabaseUpdate.CheckForUpdates();
+                isApplicationUpToDate = checkDatabaseUpdate.IsApplicationUpToDate;
+
+                ClsSplashScreen.UdpateStatusText("Load Verlog functions...");
+                LoadVerlogDLLs();
+                LoadVerlogModules();
+
+                // Only a running cash register needs the receipt check; HandleButtonCloseApplication
+                // stops the timer when it exists.
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister))
+                {
+                    cashRegisterTimer = new System.Windows.Forms.Timer(components);
+                    cashRegisterTimer.Interval = 60000;
+                    cashRegisterTimer.Tick += new EventHandler(CashRegisterTimer_Tick);
+                    cashRegisterTimer.Start();
+                }
+
+                while (!bSplashScreenTimerOccured)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+            ClsSplashScreen.CloseSplashScreen();
+        }
+
         private void frmMain_Load(
             object sender,
             EventArgs e)
@@ -98,7 +158,7 @@ namespace Calmeto
 
                     // RKSV
                     if (ClsGlobal.cConfig.RegKasseStatus !=
-                        ClsConfigStatus.NONE)
+                        Rksv.KasseStatus.RKSV_NOT_ACTIV)
                     {
                         // Sicherheitseinrichtung checken
                         ClsGlobal.cConfig.CheckSicherheitseinrichtung();

@@ -760,7 +760,7 @@ namespace Calmeto
 
 
                 // Every language other than German is reported to the template as "EN".
-                if (this.ReportLanguage == ReportLanguages.German)
+                if (this.ReportLanguage == ReportLanguages.Deutsch)
                     listLabel.Variables.Add("Data.CustomerReportLanguage", "DE");
                 else
                     listLabel.Variables.Add("Data.CustomerReportLanguage", "EN");

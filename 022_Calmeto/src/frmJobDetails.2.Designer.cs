@@ -671,45 +671,5 @@ namespace Calmeto
             this.ResumeLayout(false);
 
         }
-
-        private System.Windows.Forms.Button cmdEmployeeActivities;
-        private System.Windows.Forms.Button cmdSearchChoosedDeliveryAddress;
-        private System.Windows.Forms.Label lblEmployeeActivities;
-        private System.Windows.Forms.Label lblUseDeliveryAddress;
-        private System.Windows.Forms.CheckBox chkUseDeliveryAddress;
-        private System.Windows.Forms.Button cmdMassCalculation;
-        private System.Windows.Forms.Button cmdKleinMaterialKostenBerechnen;
-        private System.Windows.Forms.Button cmdAmountInCategories;
-        private System.Windows.Forms.Label lblScreenDescription;
-        private System.Windows.Forms.ContextMenuStrip contextMenuCustomerFunctions;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenNewCustomer;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditCustomer;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenCustomerEditor;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenNewCar;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditCar;
-        private System.Windows.Forms.ContextMenuStrip contextMenuProductFunctions;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenNewProduct;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditProduct;
-        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditProductData;
-        private combit.ListLabel23.ListLabel LL;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFirst;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelKopf;
-        private AlgoPictureBox algoPictureBox1;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelBody;
-        private System.Windows.Forms.Panel panel14;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        public System.Windows.Forms.Button cmdShowPositions;
-        public System.Windows.Forms.Button cmdHidePositions;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSteuerung;
-        private System.Windows.Forms.Button cmdSave;
-        private System.Windows.Forms.Button cmdCreateDeliveryNote;
-        private System.Windows.Forms.Button cmdCreatePdf;
-        private System.Windows.Forms.Button cmdClose;
-        private System.Windows.Forms.Button cmdSendMail;
-        private System.Windows.Forms.Button cmdCreateBill;
-        private System.Windows.Forms.Button cmdPreview;
-        private System.Windows.Forms.Button cmdPrint;
-        private System.Windows.Forms.Button cmdPreviewProForma;
-        private System.Windows.Forms.Button cmdPrintProForma;
     }
 }

@@ -31,7 +31,7 @@ namespace Calmeto
 						if (_formLoaded == false)
 							this.LoadContensOfComboBoxes();
 
-						if (e.StateInfo == ClsGlobal.ObjectEventState.ShowObjectInChangemode)
+						if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
 						{
 							//remark: a copy of the job document is show in change mode
 							currentJobObject = new DocumentJob((DocumentJob)e.Object);
@@ -54,11 +54,11 @@ namespace Calmeto
 							currentJobObject.ExistingDocument = true;
 							this.ShowExistingJob(currentJobObject);
 						}
-						else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowObjectInAddmode)
+						else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
 						{
 							//remark: a new empty job document is show in add mode
 							currentJobObject = new DocumentJob();
-							currentJobObject.NumberCycle = new ClsNumberCycles(Documents.DOC_JOB);
+							currentJobObject.NumberCycle = new ClsNumberCycles(Documents.Auftrag);
 							// Ask the database for the next free job number.
 							long nextFreeJobNr = currentJobObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
 							// The value is taken only when it is greater than 1. A result of 42
@@ -67,7 +67,7 @@ namespace Calmeto
 							if (nextFreeJobNr > 1)
 								currentJobObject.NumberCycle.StartNr = nextFreeJobNr;
 
-							currentJobObject.TextBlock = new ClsTextBlocks(Documents.DOC_JOB);
+							currentJobObject.TextBlock = new ClsTextBlocks(Documents.Auftrag);
 							currentJobObject.DocumentPositionChangedEvent += OnDocumentPositionChanged;
 							currentJobObject.DocumentNumberCycleChangedEvent += OnDocumentNumberCycleChanged;
 							currentJobObject.DocumentCustomerChangedEvent += OnDocumentCustomerChanged;
@@ -91,7 +91,7 @@ namespace Calmeto
 
 						// This is a separate if, not part of the chain above. The three states are
 						// different values, so still only one branch runs.
-						if (e.StateInfo == ClsGlobal.ObjectEventState.CreateNewObjectBasedOnAnExistingObject)
+						if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForCopy)
 						{
 							//remark: a copy of the job document is show 
 							currentJobObject = new DocumentJob((DocumentJob)e.Object);
@@ -121,7 +121,7 @@ namespace Calmeto
 							currentJobObject.IsBillCreated = false;
 							currentJobObject.IsCopyOfDocument = false;
 							currentJobObject.JobName = "";
-							currentJobObject.JobStatus = StateTypes.StateOpen;
+							currentJobObject.JobStatus = StateTypes.Open;
 							currentJobObject.MehrArbeitenBisEur = 0;
 							currentJobObject.MehrArbeitenDurchfuehren = false;
 							// The copy always starts with further work only after consultation,
@@ -133,7 +133,7 @@ namespace Calmeto
 							currentJobObject.IsCopyOfDocument = false;
 							// The copy gets a fresh number cycle. Unlike add mode, the database
 							// number is taken here even when it is 1 or less.
-							currentJobObject.NumberCycle = new ClsNumberCycles(Documents.DOC_JOB);
+							currentJobObject.NumberCycle = new ClsNumberCycles(Documents.Auftrag);
 							currentJobObject.NumberCycle.StartNr = currentJobObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
 							// Set to -1 so the copy does not keep the source job's unique number.
 							currentJobObject.UniqueNr = -1;
@@ -480,10 +480,10 @@ namespace Calmeto
 				cmbJobStatus.Items.Clear();
 				// Status entries are added in a fixed order, each with a localized text and its
 				// StateTypes value behind it.
-				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_open"), StateTypes.StateOpen));
-				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_in_work"), StateTypes.StateInWork));
-				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_canceled"), StateTypes.StateCanceled));
-				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_finished"), StateTypes.StateFinished));
+				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_open"), StateTypes.Open));
+				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_in_work"), StateTypes.InWork));
+				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_canceled"), StateTypes.Canceled));
+				cmbJobStatus.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_status_finished"), StateTypes.Finished));
 			}
 			catch (Exception ex)
 			{

@@ -43,15 +43,15 @@ namespace Calmeto
                         {
                             if (currentJobObject.JobStatus != StateTypes.Canceled)
                             {
-                                currentJobObject.JobStatus = StateTypes.Calculated;
+                                currentJobObject.JobStatus = StateTypes.Finished;
                                 //Set the state of the job in the combobox
                                 for (int x = 0; x < cmbJobStatus.Items.Count; x++)
                                 {
                                     StateTypes currentItem = (StateTypes)((ClsComboBoxItem)cmbJobStatus.Items[x]).Tag;
-                                    if (currentItem == StateTypes.Calculated) cmbJobStatus.SelectedIndex = x;
+                                    if (currentItem == StateTypes.Finished) cmbJobStatus.SelectedIndex = x;
                                 }
 
-                                if (currentJobObject.JobStatus == StateTypes.Calculated)
+                                if (currentJobObject.JobStatus == StateTypes.Finished)
                                 {
                                     //Set one time the bill type and use it for all products. This is ok, because the bill type
                                     //can not be changed. That means e.g. if the Low 19% is chosen, then this type is taken for all products.
@@ -59,7 +59,7 @@ namespace Calmeto
 
                                     //Before the bill is created, the UIDNumber of the choosen customer has to be checked.
                                     //If the UIDNr is not defined, then the bill can not be created as Low 19%.
-                                    if (billType == BillType.Low19Prozent && ((ClsCustomer)currentJobObject.Receiver).UIDNumber.Length <= 0)
+                                    if (billType == BillType.Low19Bill && ((ClsCustomer)currentJobObject.Receiver).UIDNumber.Length <= 0)
                                     {
                                         // A Low 19% bill requires the customer's VAT ID. An empty
                                         // UIDNumber stops the creation before any bill object is
@@ -83,7 +83,7 @@ namespace Calmeto
                                             bill.Receiver = new ClsCustomer((ClsCustomer)currentJobObject.Receiver);
 
                                             //Set parameters for calculation
-                                            if (billType == BillType.Normal)
+                                            if (billType == BillType.Brutto)
                                             {
                                                 bill.CalculateTaxActiv = true;
                                                 bill.IsLow19Activated = false;
@@ -91,18 +91,18 @@ namespace Calmeto
                                                 // When the small-company rule is active, every bill
                                                 // type becomes NormalBill. Only the tax flags differ
                                                 // between the types.
-                                                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse) bill.KindOfBill = ClsGlobal.KindOfBill.NormalBill;
-                                                else bill.KindOfBill = ClsGlobal.KindOfBill.NormalCompanyBill;
+                                                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse) bill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;
+                                                else bill.KindOfBill = ClsGlobal.KindOfBill.BruttoBill;
                                             }
-                                            else if (billType == BillType.Bar)
+                                            else if (billType == BillType.Netto)
                                             {
                                                 bill.CalculateTaxActiv = false;
                                                 bill.IsLow19Activated = false;
                                                 ((ClsCustomer)bill.Receiver).CalculateTax = false;
-                                                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse) bill.KindOfBill = ClsGlobal.KindOfBill.NormalBill;
-                                                else bill.KindOfBill = ClsGlobal.KindOfBill.CashSale;
+                                                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse) bill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;
+                                                else bill.KindOfBill = ClsGlobal.KindOfBill.NettoBill;
                                             }
-                                            else if (billType == BillType.Low19Prozent)
+                                            else if (billType == BillType.Low19Bill)
                                             {
                                                 bill.CalculateTaxActiv = false;
                                                 bill.IsLow19Activated = true;
@@ -110,8 +110,8 @@ namespace Calmeto
                                                 bill.ShowLow19TextInReport = true;
                                                 ((ClsCustomer)bill.Receiver).CalculateTax = false;
                                                 ((ClsCustomer)bill.Receiver).UIDText = ((ClsCustomer)bill.Receiver).GetUidTextOfCustomers(((ClsCustomer)bill.Receiver).CustomerNr, ClsGlobal.cConfig.ConnectionString, true);
-                                                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse) bill.KindOfBill = ClsGlobal.KindOfBill.NormalBill;
-                                                else bill.KindOfBill = ClsGlobal.KindOfBill.IntraCommunitySupply;
+                                                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse) bill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;
+                                                else bill.KindOfBill = ClsGlobal.KindOfBill.Low19Bill;
                                             }
 
                                             bill.AllowReminder = ((ClsCustomer)currentJobObject.Receiver).AllowReminder;
@@ -121,7 +121,7 @@ namespace Calmeto
                                             bill.ExternalOrderNumber = currentJobObject.NumberCycle.ToString();//Jobnumber
                                             bill.IsCanceled = false;
                                             bill.IsCopyOfDocument = false;
-                                            if (billType == BillType.Low19Prozent) bill.IsLow19Activated = true;
+                                            if (billType == BillType.Low19Bill) bill.IsLow19Activated = true;
                                             else bill.IsLow19Activated = false;
                                             // ShortDescription holds at most 30 characters. For
                                             // example, a 45-character job name keeps only its
@@ -132,7 +132,7 @@ namespace Calmeto
                                                 bill.ShortDescription = currentJobObject.JobName;
 
                                             bill.IsPaid = false;
-                                            bill.TextBlock = new ClsTextBlocks(Documents.bill);//Get Standardtextblock
+                                            bill.TextBlock = new ClsTextBlocks(Documents.Rechnung);//Get Standardtextblock
                                             bill.UseCustomerBillAddress = currentJobObject.UseCustomerBillAddress;
                                             bill.UseCustomerRebatte = currentJobObject.UseCustomerRebatte;
                                             bill.UseProductRebatte = currentJobObject.UseProductRebatte;
@@ -367,7 +367,7 @@ namespace Calmeto
                 // Runs when the bill DLL reports back. It marks the job as billed and raises the
                 // job-changed event so the job table can refresh.
                 currentJobObject.IsBillCreated = true;
-                ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ModifiedDocument,
+                ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated,
                   "Bill created on the base of the job. Table with all jobs has to be updated",
                   currentJobObject);
                 FireJobChangedEvent(this, args);

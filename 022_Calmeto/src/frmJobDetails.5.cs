@@ -2,21 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AlgoLibrary;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
 using System.ComponentModel;
-using AlgoAccessLayer.Helper;
-using AlgoAccessLayer.Enums;
-using static AlgoAccessLayer.Enums.DocumentEnums;
-using AlgoAccessLayer.Data;
-using AlgoAccessLayer.Data.Car;
-using AlgoAccessLayer.Data.DocumentHelper;
-using AlgoAccessLayer.Data.Documents;
-using AlgoAccessLayer.Data.Masterrecords;
-using AlgoAccessLayer.Helper.Events;
-using AlgoAccessLayer.Data.Payroll;
-using AlgoUIElements;
 
 
 namespace Calmeto
@@ -140,7 +128,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.EvOK)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -499,7 +487,7 @@ namespace Calmeto
         {
             // After a new product is saved, the data screen is closed by this form, and the
             // product is added and selected here. An update reloads the whole list instead.
-            if (e.StateInfo == ClsGlobal.ObjectEventState.EvAdd)
+            if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
             {
                 if (frmProductDataScreen != null)
                 {
@@ -514,7 +502,7 @@ namespace Calmeto
                 cmbProduct.SelectedIndex = cmbProduct.Items.Count - 1;
                 SetValuesToProductFields((ClsProduct)e.Object);
             }
-            else if (e.StateInfo == ClsGlobal.ObjectEventState.EvUpdate)
+            else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
             {
                 LoadProductsToComboBox();
             }
@@ -558,7 +546,7 @@ namespace Calmeto
 
         private void OnNewCustomerCreated(object sender, ClsObjectEventArgs e)
         {
-            if (e.StateInfo == ClsGlobal.ObjectEventState.EvAdd)
+            if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
             {
                 if (frmCustomerDataScreen != null)
                 {
@@ -572,7 +560,7 @@ namespace Calmeto
                 cmbCustomer.SelectedIndex = cmbCustomer.Items.Count - 1;
                 SetValuesToCustomerFields((ClsCustomer)e.Object);
             }
-            else if (e.StateInfo == ClsGlobal.ObjectEventState.EvUpdate)
+            else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
             {
                 if (frmCustomerDataScreen != null)
                 {
@@ -633,7 +621,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.EvOK)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -728,7 +716,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.EvOK)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -781,7 +769,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.EvOK)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {

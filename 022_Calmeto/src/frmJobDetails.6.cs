@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Calmeto.cntRibbon;
-using static Calmeto.ClsDbUtil;
 using static Calmeto.ClsGlobal;
 
 namespace Calmeto
@@ -325,7 +323,7 @@ namespace Calmeto
                                 {
                                     goahead = true;
                                     // Sending the change to other parts of the programm:
-                                    ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.jobChanged, "Job row is deleted", currentJobObject);
+                                    ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Job row is deleted", currentJobObject);
                                     // Other modules are notified only when a stored row was
                                     // deleted. A row that was never saved is removed without any
                                     // event.
@@ -509,7 +507,7 @@ namespace Calmeto
                                             MessageBox.Show(cLanguage.Read("frmJobDetails_msgJobSuccessfullyChanged"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                                             // Sending the change to other parts of the programm:
-                                            ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.jobChanged, "Existing table job changed", currentJobObject);
+                                            ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Existing table job changed", currentJobObject);
                                             FireJobChangedEvent(this, e);
                                         }
                                         else
@@ -586,11 +584,11 @@ namespace Calmeto
                                         }
 
                                         // Sending the change to other parts of the programm:
-                                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.JobCreated, "New job saved", currentJobObject);
+                                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New job saved", currentJobObject);
                                         // Both events fire after a successful insert, whether or
                                         // not the job was printed.
                                         FireJobChangedEvent(this, e);
-                                        FireJobCreatedFromOtherDocumentEvent(this, new ClsDllEventArgs(ClsDllEventArgs.DllEventState.JobCreatedFromOtherDocument, "New job on the base of offer is created"));
+                                        FireJobCreatedFromOtherDocumentEvent(this, new ClsDllEventArgs(ClsDllEventArgs.DllEventState.DataChanged, "New job on the base of offer is created"));
                                         // The form closes automatically only when the job was
                                         // actually printed and the configuration asks for it.
                                         if (ClsGlobal.cConfig.CloseScreensAfterPrint)

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using AlgoLayoutPanel;
-using AlgoInterfaces;
-using AlgoMaskedTextBox;
-using AlgoPictureBox;
-using Quavefen.Calmeto.DocComponents;
 using System.ComponentModel;
 using AlgoRichTextBox;
 
@@ -403,7 +398,7 @@ namespace Calmeto
                 // be recorded.
                 if (currentJobObject.UniqueNr > 0)
                 {
-                    if (currentJobObject.JobStatus == StateTypes.Offen || currentJobObject.JobStatus == StateTypes.InBearbeitung)
+                    if (currentJobObject.JobStatus == StateTypes.Open || currentJobObject.JobStatus == StateTypes.InWork)
                     {
                         ClsEmployee employee;
                         // Index 0 counts as no selection, and a new ClsEmployee stands in for the
@@ -449,15 +444,15 @@ namespace Calmeto
                                 // status combo and in the database. Setting SelectedIndex raises
                                 // the combo's change events. A job already InBearbeitung is left
                                 // as it is.
-                                if (currentJobObject.JobStatus == StateTypes.Offen)
+                                if (currentJobObject.JobStatus == StateTypes.Open)
                                 {
                                     for (int i = 0; i < cmbJobStatus.Items.Count; i++)
                                     {
                                         StateTypes st = (StateTypes)((ClsComboBoxItem)cmbJobStatus.Items[i]).Tag;
-                                        if (st == StateTypes.InBearbeitung)
+                                        if (st == StateTypes.InWork)
                                         {
                                             cmbJobStatus.SelectedIndex = i;
-                                            currentJobObject.SaveStatus(currentJobObject.UniqueNr, StateTypes.InBearbeitung, ClsGlobal.cConfig.ConnectionString);
+                                            currentJobObject.SaveStatus(currentJobObject.UniqueNr, StateTypes.InWork, ClsGlobal.cConfig.ConnectionString);
                                         }
                                     }
                                 }
@@ -470,11 +465,11 @@ namespace Calmeto
                             }
                         }
                     }
-                    else if (currentJobObject.JobStatus == StateTypes.Storniert)
+                    else if (currentJobObject.JobStatus == StateTypes.Canceled)
                     {
                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgJobStatusIsCanceled"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    else if (currentJobObject.JobStatus == StateTypes.Fertig)
+                    else if (currentJobObject.JobStatus == StateTypes.Finished)
                     {
                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgJobStatusIsFinished"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -507,7 +502,7 @@ namespace Calmeto
             {
                 if (currentJobObject.UniqueNr > 0)
                 {
-                    if (currentJobObject.JobStatus == StateTypes.Offen || currentJobObject.JobStatus == StateTypes.InBearbeitung)
+                    if (currentJobObject.JobStatus == StateTypes.Open || currentJobObject.JobStatus == StateTypes.InWork)
                     {
                         ClsEmployee employee;
                         if (cmbEmployee.SelectedIndex > 0)
@@ -551,11 +546,11 @@ namespace Calmeto
                             }
                         }
                     }
-                    else if (currentJobObject.JobStatus == StateTypes.Storniert)
+                    else if (currentJobObject.JobStatus == StateTypes.Canceled)
                     {
                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgJobStatusIsCanceled"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    else if (currentJobObject.JobStatus == StateTypes.Fertig)
+                    else if (currentJobObject.JobStatus == StateTypes.Finished)
                     {
                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgJobStatusIsFinished"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }

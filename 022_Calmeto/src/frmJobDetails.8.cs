@@ -249,7 +249,7 @@ namespace Calmeto
                     billReport.PreviewLimitation = true;
 
 
-                billReport.TextBlock = new ClsTextBlocks(ClsGlobal.DOCUMENT_BILL);
+                billReport.TextBlock = new ClsTextBlocks(Documents.Rechnung);
                 /// ist wichtig ! 
                 billReport.TextBlock.ReportName = "Proforma Rechnung";
                 
@@ -307,7 +307,7 @@ namespace Calmeto
                 // RKSV part: Registrierkasendaten
                 billReport.RksvPaymentType = "";
                 billReport.RksvSignatureDeviceIsDamagedText = "";
-                billReport.RksvReceiptType = Calmeto.Rksv.RksvTypeOfReceipt.BON;
+                billReport.RksvReceiptType = Calmeto.Rksv.RksvTypeOfReceipt.NO_RKSV_BELEG;
                 billReport.IsRksvSammelReceipt = false;
                 billReport.RksvReceiptTypeText= "";
                 billReport.IsRksvSecurityDeviceWasDamaged = false;

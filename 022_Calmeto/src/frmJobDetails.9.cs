@@ -27,7 +27,7 @@ namespace Calmeto
 			txtEndTaxPrice.AlgoFilter = @"[-?0-9\,\.]$";
 			txtEndTaxPrice.AlgoIsInputRequired = false;
 			txtEndTaxPrice.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtEndTaxPrice.AlgoLanguageStrings");
-			txtEndTaxPrice.AlgoMasked = AlgoMaskedTextBox.Mask.Number;
+			txtEndTaxPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			txtEndTaxPrice.AlgoPlayErrorSound = true;
 			txtEndTaxPrice.AlgoToolTipTitle = "Verlog";
 			txtEndTaxPrice.Anchor = AnchorStyles.Left | AnchorStyles.Right;
@@ -146,7 +146,7 @@ namespace Calmeto
 			txtMehrArbeitenBisEur.AlgoFilter = @"[-?0-9\,\.]$";
 			txtMehrArbeitenBisEur.AlgoIsInputRequired = false;
 			txtMehrArbeitenBisEur.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtMehrArbeitenBisEur.AlgoLanguageStrings");
-			txtMehrArbeitenBisEur.AlgoMasked = AlgoMaskedTextBox.Mask.Number;
+			txtMehrArbeitenBisEur.AlgoMasked = Calmeto.Mask.Decimal;
 			txtMehrArbeitenBisEur.AlgoPlayErrorSound = true;
 			txtMehrArbeitenBisEur.AlgoToolTipTitle = "Verlog";
 			txtMehrArbeitenBisEur.Anchor = AnchorStyles.Left;
@@ -179,7 +179,7 @@ namespace Calmeto
 			txtNameForReport.AlgoFilter = "";
 			txtNameForReport.AlgoIsInputRequired = false;
 			txtNameForReport.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtNameForReport.AlgoLanguageStrings");
-			txtNameForReport.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtNameForReport.AlgoMasked = Calmeto.Mask.None;
 			txtNameForReport.AlgoPlayErrorSound = true;
 			txtNameForReport.AlgoToolTipTitle = "Verlog";
 			txtNameForReport.Anchor = AnchorStyles.Left;
@@ -225,7 +225,7 @@ namespace Calmeto
 			txtCustomerProblemDescription.AlgoFilter = "";
 			txtCustomerProblemDescription.AlgoIsInputRequired = false;
 			txtCustomerProblemDescription.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtCustomerProblemDescription.AlgoLanguageStrings");
-			txtCustomerProblemDescription.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtCustomerProblemDescription.AlgoMasked = Calmeto.Mask.None;
 			txtCustomerProblemDescription.AlgoPlayErrorSound = true;
 			txtCustomerProblemDescription.AlgoToolTipTitle = "Verlog";
 			algoLayoutTable4.SetColumnSpan(txtCustomerProblemDescription, 2);
@@ -251,7 +251,7 @@ namespace Calmeto
 			txtJobResult.AlgoFilter = "";
 			txtJobResult.AlgoIsInputRequired = false;
 			txtJobResult.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtJobResult.AlgoLanguageStrings");
-			txtJobResult.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtJobResult.AlgoMasked = Calmeto.Mask.None;
 			txtJobResult.AlgoPlayErrorSound = true;
 			txtJobResult.AlgoToolTipTitle = "Verlog";
 			algoLayoutTable4.SetColumnSpan(txtJobResult, 2);
@@ -304,7 +304,7 @@ namespace Calmeto
 			txtCustomerAddress.AlgoFilter = "";
 			txtCustomerAddress.AlgoIsInputRequired = false;
 			txtCustomerAddress.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtCustomerAddress.AlgoLanguageStrings");
-			txtCustomerAddress.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtCustomerAddress.AlgoMasked = Calmeto.Mask.None;
 			txtCustomerAddress.AlgoPlayErrorSound = true;
 			txtCustomerAddress.AlgoToolTipTitle = "Verlog";
 			txtCustomerAddress.Anchor = AnchorStyles.Left;
@@ -319,7 +319,7 @@ namespace Calmeto
 			txtCustomerPlace.AlgoFilter = "";
 			txtCustomerPlace.AlgoIsInputRequired = false;
 			txtCustomerPlace.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtCustomerPlace.AlgoLanguageStrings");
-			txtCustomerPlace.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtCustomerPlace.AlgoMasked = Calmeto.Mask.None;
 			txtCustomerPlace.AlgoPlayErrorSound = true;
 			txtCustomerPlace.AlgoToolTipTitle = "Verlog";
 			txtCustomerPlace.Anchor = AnchorStyles.Left;
@@ -334,7 +334,7 @@ namespace Calmeto
 			txtCustomerZip.AlgoFilter = "";
 			txtCustomerZip.AlgoIsInputRequired = false;
 			txtCustomerZip.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtCustomerZip.AlgoLanguageStrings");
-			txtCustomerZip.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtCustomerZip.AlgoMasked = Calmeto.Mask.None;
 			txtCustomerZip.AlgoPlayErrorSound = true;
 			txtCustomerZip.AlgoToolTipTitle = "Verlog";
 			txtCustomerZip.Anchor = AnchorStyles.Left;
@@ -349,7 +349,7 @@ namespace Calmeto
 			txtCustomerCountry.AlgoFilter = "";
 			txtCustomerCountry.AlgoIsInputRequired = false;
 			txtCustomerCountry.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtCustomerCountry.AlgoLanguageStrings");
-			txtCustomerCountry.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtCustomerCountry.AlgoMasked = Calmeto.Mask.None;
 			txtCustomerCountry.AlgoPlayErrorSound = true;
 			txtCustomerCountry.AlgoToolTipTitle = "Verlog";
 			txtCustomerCountry.Anchor = AnchorStyles.Left;
@@ -373,7 +373,7 @@ namespace Calmeto
 			txtZuHanden.AlgoFilter = "";
 			txtZuHanden.AlgoIsInputRequired = false;
 			txtZuHanden.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtZuHanden.AlgoLanguageStrings");
-			txtZuHanden.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtZuHanden.AlgoMasked = Calmeto.Mask.None;
 			txtZuHanden.AlgoPlayErrorSound = true;
 			txtZuHanden.AlgoToolTipTitle = "Verlog";
 			algoLayoutTable4.SetColumnSpan(txtZuHanden, 2);
@@ -400,7 +400,7 @@ namespace Calmeto
 			txtUidNr.AlgoFilter = "";
 			txtUidNr.AlgoIsInputRequired = false;
 			txtUidNr.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtUidNr.AlgoLanguageStrings");
-			txtUidNr.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+			txtUidNr.AlgoMasked = Calmeto.Mask.None;
 			txtUidNr.AlgoPlayErrorSound = true;
 			txtUidNr.AlgoToolTipTitle = "Verlog";
 			txtUidNr.Anchor = AnchorStyles.Left | AnchorStyles.Right;

@@ -739,7 +739,7 @@ namespace Calmeto
             this.txtPositionBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionBruttoPrice.AlgoIsInputRequired = false;
             this.txtPositionBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionBruttoPrice.AlgoLanguageStrings")));
-            this.txtPositionBruttoPrice.AlgoMasked = Mask.Numeric;
+            this.txtPositionBruttoPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionBruttoPrice.AlgoPlayErrorSound = true;
             this.txtPositionBruttoPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionBruttoPrice.Anchor = System.Windows.Forms.AnchorStyles.Left

@@ -314,12 +314,12 @@ namespace Calmeto
             else
             {
                 currentJobObject = new DocumentJob();
-                currentJobObject.NumberCycle = new ClsNumberCycles(Documents.JOB);
+                currentJobObject.NumberCycle = new ClsNumberCycles(Documents.Auftrag);
                 long nextNr = currentJobObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                 // The next database key is used as start number only when it is above 1, so the
                 // number cycle's own start number is kept for an empty table.
                 if (nextNr > 1) currentJobObject.NumberCycle.StartNr = nextNr;
-                currentJobObject.TextBlock = new ClsTextBlocks(Documents.JOB);
+                currentJobObject.TextBlock = new ClsTextBlocks(Documents.Auftrag);
             }
 
             ResumeLayout();

@@ -57,7 +57,7 @@ namespace Calmeto
             this.txtProductDescription.AlgoFilter = "";
             this.txtProductDescription.AlgoIsInputRequired = false;
             this.txtProductDescription.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductDescription.AlgoLanguageStrings")));
-            this.txtProductDescription.AlgoMasked = CalmeTo.Mask.None;
+            this.txtProductDescription.AlgoMasked = Calmeto.Mask.None;
             this.txtProductDescription.AlgoPlayErrorSound = true;
             this.txtProductDescription.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable3.SetColumnSpan(this.txtProductDescription, 4);
@@ -94,7 +94,7 @@ namespace Calmeto
             this.txtPurchasePrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtPurchasePrice.AlgoIsInputRequired = false;
             this.txtPurchasePrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchasePrice.AlgoLanguageStrings")));
-            this.txtPurchasePrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtPurchasePrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtPurchasePrice.AlgoPlayErrorSound = true;
             this.txtPurchasePrice.AlgoToolTipTitle = "Verlog";
             this.txtPurchasePrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -160,7 +160,7 @@ namespace Calmeto
             this.txtSupplierProductNr.AlgoFilter = "";
             this.txtSupplierProductNr.AlgoIsInputRequired = false;
             this.txtSupplierProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierProductNr.AlgoLanguageStrings")));
-            this.txtSupplierProductNr.AlgoMasked = CalmeTo.Mask.None;
+            this.txtSupplierProductNr.AlgoMasked = Calmeto.Mask.None;
             this.txtSupplierProductNr.AlgoPlayErrorSound = true;
             this.txtSupplierProductNr.AlgoToolTipTitle = "Verlog";
             this.txtSupplierProductNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -257,7 +257,7 @@ namespace Calmeto
             this.txtQuantity.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtQuantity.AlgoIsInputRequired = false;
             this.txtQuantity.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtQuantity.AlgoLanguageStrings")));
-            this.txtQuantity.AlgoMasked = CalmeTo.Mask.Count;
+            this.txtQuantity.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtQuantity.AlgoPlayErrorSound = true;
             this.txtQuantity.AlgoToolTipTitle = "Verlog";
             this.txtQuantity.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -289,7 +289,7 @@ namespace Calmeto
             this.txtPrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtPrice.AlgoIsInputRequired = false;
             this.txtPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPrice.AlgoLanguageStrings")));
-            this.txtPrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtPrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtPrice.AlgoPlayErrorSound = true;
             this.txtPrice.AlgoToolTipTitle = "Verlog";
             this.txtPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -320,7 +320,7 @@ namespace Calmeto
             this.txtRebatte.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtRebatte.AlgoIsInputRequired = false;
             this.txtRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRebatte.AlgoLanguageStrings")));
-            this.txtRebatte.AlgoMasked = CalmeTo.Mask.CurrencyMinus;
+            this.txtRebatte.AlgoMasked = Calmeto.Mask.Currency;
             this.txtRebatte.AlgoPlayErrorSound = true;
             this.txtRebatte.AlgoToolTipTitle = "Verlog";
             this.txtRebatte.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -351,7 +351,7 @@ namespace Calmeto
             this.txtTaxPercent.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtTaxPercent.AlgoIsInputRequired = false;
             this.txtTaxPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxPercent.AlgoLanguageStrings")));
-            this.txtTaxPercent.AlgoMasked = CalmeTo.Mask.CurrencyMinus;
+            this.txtTaxPercent.AlgoMasked = Calmeto.Mask.Currency;
             this.txtTaxPercent.AlgoPlayErrorSound = true;
             this.txtTaxPercent.AlgoToolTipTitle = "Verlog";
             this.txtTaxPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -382,7 +382,7 @@ namespace Calmeto
             this.txtPositionRebatte.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtPositionRebatte.AlgoIsInputRequired = false;
             this.txtPositionRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionRebatte.AlgoLanguageStrings")));
-            this.txtPositionRebatte.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtPositionRebatte.AlgoMasked = Calmeto.Mask.Currency;
             this.txtPositionRebatte.AlgoPlayErrorSound = true;
             this.txtPositionRebatte.AlgoToolTipTitle = "Verlog";
             this.txtPositionRebatte.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -413,7 +413,7 @@ namespace Calmeto
             this.txtPositionNettoPrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtPositionNettoPrice.AlgoIsInputRequired = false;
             this.txtPositionNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionNettoPrice.AlgoLanguageStrings")));
-            this.txtPositionNettoPrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtPositionNettoPrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtPositionNettoPrice.AlgoPlayErrorSound = true;
             this.txtPositionNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionNettoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -444,7 +444,7 @@ namespace Calmeto
             this.txtPositionTaxPrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtPositionTaxPrice.AlgoIsInputRequired = false;
             this.txtPositionTaxPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionTaxPrice.AlgoLanguageStrings")));
-            this.txtPositionTaxPrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtPositionTaxPrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtPositionTaxPrice.AlgoPlayErrorSound = true;
             this.txtPositionTaxPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionTaxPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -463,7 +463,7 @@ namespace Calmeto
             this.txtPositionPrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtPositionPrice.AlgoIsInputRequired = false;
             this.txtPositionPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionPrice.AlgoLanguageStrings")));
-            this.txtPositionPrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtPositionPrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtPositionPrice.AlgoPlayErrorSound = true;
             this.txtPositionPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -569,7 +569,7 @@ namespace Calmeto
             this.txtCountOfPrintouts.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtCountOfPrintouts.AlgoIsInputRequired = false;
             this.txtCountOfPrintouts.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfPrintouts.AlgoLanguageStrings")));
-            this.txtCountOfPrintouts.AlgoMasked = CalmeTo.Mask.Count;
+            this.txtCountOfPrintouts.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtCountOfPrintouts.AlgoPlayErrorSound = true;
             this.txtCountOfPrintouts.AlgoToolTipTitle = "Verlog";
             this.txtCountOfPrintouts.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -623,7 +623,7 @@ namespace Calmeto
             this.txtJobNr.AlgoFilter = "";
             this.txtJobNr.AlgoIsInputRequired = false;
             this.txtJobNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtJobNr.AlgoLanguageStrings")));
-            this.txtJobNr.AlgoMasked = CalmeTo.Mask.None;
+            this.txtJobNr.AlgoMasked = Calmeto.Mask.None;
             this.txtJobNr.AlgoPlayErrorSound = true;
             this.txtJobNr.AlgoToolTipTitle = "Verlog";
             this.txtJobNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -640,7 +640,7 @@ namespace Calmeto
             this.txtAutoJobNr.AlgoFilter = "";
             this.txtAutoJobNr.AlgoIsInputRequired = false;
             this.txtAutoJobNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAutoJobNr.AlgoLanguageStrings")));
-            this.txtAutoJobNr.AlgoMasked = CalmeTo.Mask.None;
+            this.txtAutoJobNr.AlgoMasked = Calmeto.Mask.None;
             this.txtAutoJobNr.AlgoPlayErrorSound = true;
             this.txtAutoJobNr.AlgoToolTipTitle = "Verlog";
             this.txtAutoJobNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -843,7 +843,7 @@ namespace Calmeto
             this.txtEndBruttoPrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtEndBruttoPrice.AlgoIsInputRequired = false;
             this.txtEndBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndBruttoPrice.AlgoLanguageStrings")));
-            this.txtEndBruttoPrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtEndBruttoPrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtEndBruttoPrice.AlgoPlayErrorSound = true;
             this.txtEndBruttoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndBruttoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -864,7 +864,7 @@ namespace Calmeto
             this.txtEndNettoPrice.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtEndNettoPrice.AlgoIsInputRequired = false;
             this.txtEndNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndNettoPrice.AlgoLanguageStrings")));
-            this.txtEndNettoPrice.AlgoMasked = CalmeTo.Mask.Currency;
+            this.txtEndNettoPrice.AlgoMasked = Calmeto.Mask.Currency;
             this.txtEndNettoPrice.AlgoPlayErrorSound = true;
             this.txtEndNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndNettoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

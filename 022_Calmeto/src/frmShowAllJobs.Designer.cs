@@ -110,7 +110,7 @@ namespace Calmeto
 			this.txtTotalNettoOpenJobs.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtTotalNettoOpenJobs.AlgoIsInputRequired = false;
 			this.txtTotalNettoOpenJobs.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalNettoOpenJobs.AlgoLanguageStrings")));
-			this.txtTotalNettoOpenJobs.AlgoMasked = Mask.Decimal2;
+			this.txtTotalNettoOpenJobs.AlgoMasked = Mask.Decimal;
 			this.txtTotalNettoOpenJobs.AlgoPlayErrorSound = true;
 			this.txtTotalNettoOpenJobs.AlgoToolTipTitle = "Verlog";
 			this.txtTotalNettoOpenJobs.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

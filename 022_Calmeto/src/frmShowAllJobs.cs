@@ -234,12 +234,12 @@ namespace Calmeto
 				if (e.Object != null)
 				{
 					DocumentJob job = (DocumentJob)e.Object;
-					if (e.StateInfo == ClsGlobal.ObjectEventState.NewObject)
+					if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
 					{
 						SetAllJobsToListView();
 						ClsLog.Instance.LOG_1("frmShowAllJobs::OnJobChangedEvent()::new job " + job.NumberCycle.StartNr.ToString() + " created.", ClsGlobal.COMPONENT_JOB);
 					}
-					else if (e.StateInfo == ClsGlobal.ObjectEventState.ChangeObject)
+					else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
 					{
 						// When a changed job already has a bill, any open detail screen is closed.
 						// If several are open, the loop keeps the last one found, and only that
@@ -364,10 +364,10 @@ namespace Calmeto
 								{
 									// Indexes 3 to 6 are the open, in-work, canceled and finished
 									// icons in imageList1. -1 shows no image.
-									if (tmpO.JobStatus == StateTypes.StateOpen) return 3;
-									else if (tmpO.JobStatus == StateTypes.StateInWork) return 4;
-									else if (tmpO.JobStatus == StateTypes.StateCanceled) return 5;
-									else if (tmpO.JobStatus == StateTypes.StateFinished) return 6;
+									if (tmpO.JobStatus == StateTypes.Open) return 3;
+									else if (tmpO.JobStatus == StateTypes.InWork) return 4;
+									else if (tmpO.JobStatus == StateTypes.Canceled) return 5;
+									else if (tmpO.JobStatus == StateTypes.Finished) return 6;
 									else return -1;
 								}
 								else
@@ -513,7 +513,7 @@ namespace Calmeto
 					// For open and in-work jobs the activities are fetched on every tooltip
 					// display. The tooltip then lists one employee name per line below the status
 					// text.
-					if (job.JobStatus == StateTypes.StateOpen)
+					if (job.JobStatus == StateTypes.Open)
 					{
 						string tmpText = statusOpen + Environment.NewLine;
 						JobActivityTimes job_activity_open = new JobActivityTimes();
@@ -522,7 +522,7 @@ namespace Calmeto
 							tmpText = tmpText + activity.Employee.WholeName + Environment.NewLine;
 						e.Text = tmpText;
 					}
-					else if (job.JobStatus == StateTypes.StateInWork)
+					else if (job.JobStatus == StateTypes.InWork)
 					{
 						string tmpText = statusInWork + Environment.NewLine;
 						JobActivityTimes job_activity_inwork = new JobActivityTimes();
@@ -531,11 +531,11 @@ namespace Calmeto
 							tmpText = tmpText + activity.Employee.WholeName + Environment.NewLine;
 						e.Text = tmpText;
 					}
-					else if (job.JobStatus == StateTypes.StateCanceled)
+					else if (job.JobStatus == StateTypes.Canceled)
 					{
 						e.Text = statusCanceled;
 					}
-					else if (job.JobStatus == StateTypes.StateFinished)
+					else if (job.JobStatus == StateTypes.Finished)
 					{
 						e.Text = statusFinished;
 					}
@@ -822,7 +822,7 @@ namespace Calmeto
 						report.Preview = true;
 						report.ReportCreationDate = DateTime.Today;
 						report.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-						report.TextBlock = new ClsTextBlocks(Documents.Job);
+						report.TextBlock = new ClsTextBlocks(Documents.Auftrag);
 						report.StartDate = txtStartDate.Value;
 						report.EndDate = txtEndDate.Value;
 						ClsUtil u = new ClsUtil();
@@ -918,7 +918,7 @@ namespace Calmeto
 						report.Preview = false;
 						report.ReportCreationDate = DateTime.Today;
 						report.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-						report.TextBlock = new ClsTextBlocks(Documents.Job);
+						report.TextBlock = new ClsTextBlocks(Documents.Auftrag);
 						report.StartDate = txtStartDate.Value;
 						report.EndDate = txtEndDate.Value;
 						report.TextBlock.ReportName = GetReportName();
@@ -1030,7 +1030,7 @@ namespace Calmeto
 					if (copyJob)
 					{
 						frmJobDetailScreen = new frmJobDetails();
-						ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CopyObject, "Show copy of a job", job);
+						ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a job", job);
 						FireShowJobDetailsEvent(this, dataToParentScreen);
 					}
 					else
@@ -1038,14 +1038,14 @@ namespace Calmeto
 						if (job.UniqueNr > 0)
 						{
 							frmJobDetailScreen = new frmJobDetails();
-							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowObject,
+							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate,
 								"Show existing job details for editing", job);
 							FireShowJobDetailsEvent(this, dataToParentScreen);
 						}
 						else
 						{
 							frmJobDetailScreen = new frmJobDetails();
-							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowNewObject, "Create new job", job);
+							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new job", job);
 							FireShowJobDetailsEvent(this, dataToParentScreen);
 						}
 					}
@@ -1058,19 +1058,19 @@ namespace Calmeto
 					if (copyJob)
 					{
 						frmJobDetailScreen = new frmJobDetails();
-						ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CopyObject, "Show copy of a job", job);
+						ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a job", job);
 						FireShowJobDetailsEvent(this, dataToParentScreen);
 					}
 					else
 					{
 						if (job.UniqueNr > 0)
 						{
-							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowObject, "Show existing job details for editing", job);
+							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing job details for editing", job);
 							FireShowJobDetailsEvent(this, dataToParentScreen);
 						}
 						else
 						{
-							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowNewObject, "Create new job", job);
+							ClsObjectEventArgs dataToParentScreen = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new job", job);
 							FireShowJobDetailsEvent(this, dataToParentScreen);
 						}
 					}
@@ -1235,7 +1235,7 @@ namespace Calmeto
 						// is saved by UniqueNr.
 						if (job.SaveBillCreated(job.NumberCycle.StartNr, true, ClsGlobal.cConfig.ConnectionString))
 						{
-							if (job.SaveStatus(job.UniqueNr, StateTypes.StateFinished, ClsGlobal.cConfig.ConnectionString))
+							if (job.SaveStatus(job.UniqueNr, StateTypes.Finished, ClsGlobal.cConfig.ConnectionString))
 							{
 								SetAllJobsToListView();
 							}
@@ -1283,7 +1283,7 @@ namespace Calmeto
 					{
 						if (job.SaveBillCreated(job.NumberCycle.StartNr, false, ClsGlobal.cConfig.ConnectionString))
 						{
-							if (job.SaveStatus(job.UniqueNr, StateTypes.StateInWork, ClsGlobal.cConfig.ConnectionString))
+							if (job.SaveStatus(job.UniqueNr, StateTypes.InWork, ClsGlobal.cConfig.ConnectionString))
 							{
 								SetAllJobsToListView();
 							}
@@ -1345,7 +1345,7 @@ namespace Calmeto
 						else
 						{
 							job = new DocumentJob(job.UniqueNr, ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ));
-							ClsTextBlocks textBlock = new ClsTextBlocks(Documents.Job);
+							ClsTextBlocks textBlock = new ClsTextBlocks(Documents.Auftrag);
 							job.TextBlock.Footer = textBlock.Footer;
 							ShowScreenJobDetails(job, true);
 						}
@@ -1383,9 +1383,9 @@ namespace Calmeto
 				}
 				else
 				{
-					if (job.JobStatus != StateTypes.StateOpen)
+					if (job.JobStatus != StateTypes.Open)
 					{
-						if (job.SaveStatus(job.UniqueNr, StateTypes.StateOpen, ClsGlobal.cConfig.ConnectionString))
+						if (job.SaveStatus(job.UniqueNr, StateTypes.Open, ClsGlobal.cConfig.ConnectionString))
 							SetAllJobsToListView();
 						else
 							MessageBox.Show(ClsGlobal.cLanguage.Read("frmShowAllJobs_msgSetJobStateToOpenFailed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -98,7 +98,7 @@ namespace Calmeto
 			try
 			{
 				// The parameterless overload always reports the loaded state with a fixed message.
-				ClsDllEventArgs cDllEventArgs = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.DllLoaded,"Verlog DLL Job initialized...");
+				ClsDllEventArgs cDllEventArgs = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok,"Verlog DLL Job initialized...");
 				OnDllEvent(cDllEventArgs);
 			}
 			catch (Exception exp)

@@ -244,7 +244,7 @@ namespace Calmeto
                     // message box.
                     BillBookings bookings = (BillBookings)e.Object;
 
-					if (e.StateInfo == ClsGlobal.ObjectEventState.StateNew)
+					if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
 					{
 						ClsLog.Instance.LOG_1("frmShowAllOpenBills::OnBillBookingChanged()::new bill booking " + bookings.BookingNr + " created.", ClsGlobal.COMPONENT_OPEN_BILLS);
 
@@ -254,7 +254,7 @@ namespace Calmeto
                         SearchOpenBills();
                         FireCountOfOpenBillsChanged();
 					}
-					else if (e.StateInfo == ClsGlobal.ObjectEventState.StateUpdated)
+					else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
 					{
 						ClsLog.Instance.LOG_1("frmShowAllOpenBills::OnBillBookingChanged()::existing bill booking " + bookings.BookingNr + " changed.", ClsGlobal.COMPONENT_OPEN_BILLS);
 
@@ -794,7 +794,7 @@ namespace Calmeto
                 if (o == null)
                 {
                     o = new frmBillBookings();
-                    ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowExternalOpenBill, "Show bill for input of new bookings", bill);
+                    ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show bill for input of new bookings", bill);
                     // The bill is not handed to the bookings form directly here; it only travels
                     // through ShowOpenedBill, which is raised before the new form is shown.
                     FireShowOpenedBillEvent(this, args);
@@ -807,7 +807,7 @@ namespace Calmeto
                 }
                 else
                 {
-                    ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowExternalOpenBill, "Show bill booking for editing", bill);
+                    ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show bill booking for editing", bill);
                     FireShowOpenedBillEvent(this, args);
                     if (ClsGlobal.cConfig.FullScreenMode) o.WindowState = FormWindowState.Maximized;
                     else o.WindowState = FormWindowState.Normal;
@@ -871,7 +871,7 @@ namespace Calmeto
                 else
                 {
                     // Control texts come from language keys that begin with frmShowAllOpenBills_.
-                    ClsGlobal.SetTextsRecursively(this, ClsGlobal.cLanguage, "frmShowAllOpenBills_");
+                    ClsGlobal.SetTextsRecursively(this, "frmShowAllOpenBills_");
                     // Set the texts for the ListView
                     this.lvAllOpenedBills.EmptyListMsg = ClsGlobal.cLanguage.Read("frmShowAllOpenBills_msgNoEntriesAvailable");
                 }
@@ -1059,7 +1059,7 @@ namespace Calmeto
                         handleReport.Preview = true;
                         handleReport.ReportCreationDate = DateTime.Today;
                         handleReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                        handleReport.TextBlock = new ClsTextBlocks(Documents.ReportList);
+                        handleReport.TextBlock = new ClsTextBlocks(Documents.None);
                         // The title follows the status option of the last query, through the flags
                         // GetSqlString set, not the radio button checked now.
                         if (boolAllInTable)
@@ -1136,7 +1136,7 @@ namespace Calmeto
                             handleReport.Preview = false;
                             handleReport.ReportCreationDate = DateTime.Today;
                             handleReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                            handleReport.TextBlock = new ClsTextBlocks(Documents.ReportList);
+                            handleReport.TextBlock = new ClsTextBlocks(Documents.None);
                             if (boolAllInTable)
                             {
                                 handleReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllOpenBills_msgReportNameListOfOpenedAndPaidBills");
@@ -1297,7 +1297,7 @@ namespace Calmeto
                     handleReport.EmployeeCode = "";
                     handleReport.EmployeeFirstName = "";
                     handleReport.EmployeeLastName = "";
-                    handleReport.TextBlock = new ClsTextBlocks(Documents.ReportList);
+                    handleReport.TextBlock = new ClsTextBlocks(Documents.None);
                     handleReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllOpenBills_msgReportNameBookingList");
 
                     handleReport.StartDate = this.txtStartDate.Value;
@@ -1542,7 +1542,7 @@ namespace Calmeto
                             handleReport.Preview = true;
                             handleReport.ReportCreationDate = DateTime.Today;
                             handleReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                            handleReport.TextBlock = new ClsTextBlocks(Documents.ReportList);
+                            handleReport.TextBlock = new ClsTextBlocks(Documents.None);
                             if (boolAllInTable)
                             {
                                 handleReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllOpenBills_msgReportNameListOfOpenedAndPaidBills");
@@ -1593,7 +1593,7 @@ namespace Calmeto
                             handleReport.EmployeeCode = "";
                             handleReport.EmployeeFirstName = "";
                             handleReport.EmployeeLastName = "";
-                            handleReport.TextBlock = new ClsTextBlocks(Documents.ReportList);
+                            handleReport.TextBlock = new ClsTextBlocks(Documents.None);
                             handleReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllOpenBills_msgReportNameBookingList");
 
                             handleReport.StartDate = this.txtStartDate.Value;

@@ -1,7 +1,4 @@
-using Calmeto.Helpers;
 using Calmeto.Rksv;
-using AlgoDb;
-using AlgoReportListLabel;
 using System;
 using System.Collections.Generic;
 using JetOleDb;
@@ -98,7 +95,7 @@ namespace Calmeto
 
                                     string paymentMethod = "";
                                     bool useForCashTransactions = false;
-                                    BarPaymentType barPaymentType = BarPaymentType.Type_0;
+                                    BarPaymentType barPaymentType = BarPaymentType.None;
                                     // The cast throws when no item is selected or the item's Tag
                                     // is not a payment method. That happens when the user typed
                                     // free text into the combo box.
@@ -118,7 +115,7 @@ namespace Calmeto
                                         if (cmbPaymentType.Text.Length == 0)
                                         {
                                             paymentMethod = "-";
-                                            barPaymentType = BarPaymentType.Type_0;
+                                            barPaymentType = BarPaymentType.None;
                                         }
                                         else
                                         {
@@ -127,7 +124,7 @@ namespace Calmeto
                                             if (paymentMethod != null)
                                                 barPaymentType = tmp.BarType;
                                             else
-                                                barPaymentType = BarPaymentType.Type_0;
+                                                barPaymentType = BarPaymentType.None;
                                         }
                                     }
 
@@ -155,7 +152,7 @@ namespace Calmeto
                                     // the register is not in the Error state. In every other case
                                     // the booking is saved as a plain entry without signing.
                                     if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister)
-                                        && ClsGlobal.cConfig.IsAustria && ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.RksvRegKasseStatus.Error)
+                                        && ClsGlobal.cConfig.IsAustria && ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.RKSV_KASSE_NOK)
                                     {
                                         if (useForCashTransactions)
                                         {
@@ -196,7 +193,7 @@ namespace Calmeto
                                             newBooking.CashRegisterAesKeyBase64 = ClsGlobal.cConfig.AesKeyBase64;
                                             newBooking.RksvZeitbereichNullbeleg = DateTime.MinValue;
                                             newBooking.ReceiptNr = -1;
-                                            newBooking.TypeOfReceipt = RksvTypeOfReceipt.Unde;
+                                            newBooking.TypeOfReceipt = RksvTypeOfReceipt.NONE;
                                             newBooking.IsTraining = false;
                                             newBooking.IsCanceled = false;
                                             newBooking.SignatureValuePreviousReceiptUtf8 = "";
@@ -337,10 +334,10 @@ namespace Calmeto
                         transaction.Commit();
 
                         // The list and the event are refreshed only after the commit, so they read
-                        // the stored booking. A rolled-back save never raises the Created event.
+                        // the stored booking. A rolled-back save never raises the Added event.
                         SetBillBookingsToListView(currentBill.UniqueNr);
 
-                        var ev = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Created, "New bill booking is added.", newBooking);
+                        var ev = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New bill booking is added.", newBooking);
                         FireBillBookingChangedEvent(ev);
                     }
                     else
@@ -472,7 +469,7 @@ namespace Calmeto
 
                                 string paymentMethod = "";
                                 bool useForCashTransactions = false;
-                                BarPaymentType barPaymentType = BarPaymentType.Type_0;
+                                BarPaymentType barPaymentType = BarPaymentType.None;
                                 try
                                 {
                                     ClsPaymentMethods payMethod = (ClsPaymentMethods)((ClsComboBoxItem)cmbPaymentType.Items[cmbPaymentType.SelectedIndex]).Tag;
@@ -485,7 +482,7 @@ namespace Calmeto
                                     if (cmbPaymentType.Text.Length == 0)
                                     {
                                         paymentMethod = "-";
-                                        barPaymentType = BarPaymentType.Type_0;
+                                        barPaymentType = BarPaymentType.None;
                                     }
                                     else
                                     {
@@ -494,7 +491,7 @@ namespace Calmeto
                                         if (paymentMethod != null)
                                             barPaymentType = tmp.BarType;
                                         else
-                                            barPaymentType = BarPaymentType.Type_0;
+                                            barPaymentType = BarPaymentType.None;
                                     }
                                 }
 
@@ -757,7 +754,7 @@ namespace Calmeto
                                             }
                                         }
 
-                                        ClsObjectEventArgs ev = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Created, "New bill booking is added.", newBooking);
+                                        ClsObjectEventArgs ev = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New bill booking is added.", newBooking);
                                         FireBillBookingChangedEvent(ev);
 
                                         if (ClsGlobal.cConfig.FullScreenMode)

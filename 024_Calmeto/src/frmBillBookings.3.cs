@@ -384,7 +384,7 @@ namespace Calmeto
                 if (bBookings.IsKindOfPaymentAllowed(this.currentBill.UniqueNr, ePaymentMethod))
                 {
                     // Virtual payment methods skip the part-payment and amount checks.
-                    if (ePaymentMethod.BarType == BarPaymentType.VIRTUAL)
+                    if (ePaymentMethod.BarType == BarPaymentType.Andere)
                     {
                         ret = true;
                     }
@@ -743,7 +743,7 @@ namespace Calmeto
                                     this.ClearFields();
                                     this.SetBillBookingsToListView(selectedBooking.AutoBillNr);
 
-                                    ClsObjectEventArgs objArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.UPDATED, 
+                                    ClsObjectEventArgs objArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, 
                                                                                         "Existing bill booking is updated.", 
                                                                                         selectedBooking);
                                     // Listeners are told the bill has changed so that they can

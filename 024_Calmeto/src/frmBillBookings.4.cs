@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Verlog_Lib;
 
 namespace Calmeto
 {
@@ -112,7 +111,7 @@ namespace Calmeto
                 // Save is used only when the cash register module is active and the registered
                 // cash register is switched off. Every other case, including the module not being
                 // activated at all, goes through SaveRksv.
-                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RegKasseOff)
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_NOT_ACTIV)
                 {
                     Save();
                 }
@@ -439,7 +438,7 @@ namespace Calmeto
                             vReceipt.ReceiptAmount = billBooking.BookingAmount;
                             vReceipt.PaymentType = billBooking.PaymentType;
                             vReceipt.ReportCreationDate = DateTime.Now;
-                            vReceipt.TextBlock = new ClsTextBlocks(Documents.Unknow);
+                            vReceipt.TextBlock = new ClsTextBlocks(Documents.None);
                             vReceipt.TextBlock.ReportName = "Beleg";
                             vReceipt.EmployeeCode = "";
                             vReceipt.EmployeeFirstName = "";
@@ -454,7 +453,7 @@ namespace Calmeto
                             vReceipt.BillDuplicateNotice = "Rechnungskopie";
                             // Signed receipts are always produced in German, independent of the UI
                             // language.
-                            vReceipt.ReportLanguage = ReportLanguages.DE;
+                            vReceipt.ReportLanguage = ReportLanguages.Deutsch;
                             ClsUtil vUtil = new ClsUtil();
                             RksvReceiptRepresentationForSignature vReceiptForSignature = new RksvReceiptRepresentationForSignature();
                             // The QR code is built from the stored receipt package, together with

@@ -40,9 +40,9 @@ namespace Calmeto
                     // The three part-bill kinds always use REPORT_PART_BILL, even when printing on
                     // the POS printer. This set must match the one in SetBillReportData that sets
                     // IsPartBill.
-                    if ((currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndBill) ||
-                        (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.PartBill) ||
-                        (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FinalPartBill))
+                    if ((currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndPartBill) ||
+                        (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FirstPartBill) ||
+                        (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FurtherPartBills))
                     {
                         reportFile = System.IO.Path.Combine(ClsGlobal.cConfig.VerlogReportsPath,
                                                      ClsGlobal.REPORT_PART_BILL);
@@ -173,7 +173,7 @@ namespace Calmeto
                 // With the fiscal register active, a new bill carries the configured register
                 // number and an existing bill keeps the number stored with it. BillTax is only
                 // filled in this case.
-                if (ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.NotActiv)
+                if (ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                 {
                     if (!currentBillObject.ExistingDocument)
                         billReport.CashRegisterUniqueNr = ClsGlobal.cConfig.CashRegisterUniqueNr;
@@ -219,7 +219,7 @@ namespace Calmeto
                 // With the register inactive, a new paid bill whose selected payment method is
                 // marked for cash transactions gets the next cash bill number and the configured
                 // register number. Every other case keeps the numbers already stored on the bill.
-                if (ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.NotActiv)
+                if (ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                 {
                     if (currentBillObject.ExistingDocument)
                     {
@@ -310,7 +310,7 @@ namespace Calmeto
                                 billReport.RksvQrCodeBitmap = qrcode.QR_CODE_IMAGE;
                                 billReport.RksvSignatureDeviceIsDamagedText = rc.SignatureDeviceIsDamagedTextUtf8;
                                 billReport.RksvReceiptType = booking.TypeOfReceipt;
-                                if (billReport.RksvReceiptType == RksvTypeOfReceipt.Sammelbeleg)
+                                if (billReport.RksvReceiptType == RksvTypeOfReceipt.RKSV_SAMMEL_BELEG)
                                     billReport.IsRksvSammelReceipt = true;
                                 else
                                     billReport.IsRksvSammelReceipt = false;
@@ -548,15 +548,15 @@ namespace Calmeto
                 /*
                  * IS PART BILL
                  */
-                if ((currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndBill) ||
-                    (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.PartBill) ||
-                    (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FinalPartBill))
+                if ((currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndPartBill) ||
+                    (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FirstPartBill) ||
+                    (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FurtherPartBills))
                 {
                     // IsPartBill and IsEndBill are only assigned for these three kinds. IsEndBill
                     // is true only for EndBill, not for FinalPartBill.
                     billReport.PartBillDetails = currentBillObject.PartBillDetails;
                     billReport.IsPartBill = true;
-                    if (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndBill)
+                    if (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndPartBill)
                         billReport.IsEndBill = true;
                     else
                         billReport.IsEndBill = false;

@@ -5,8 +5,6 @@ public partial class frmBillBookings : AlgoForm
     /// <summary>
     /// Delegate types let background work pass screen updates to the UI thread.
     /// </summary>
-    private delegate void LoadContensOfComboBoxesDelegate();
     private delegate void SetBookingsToListViewDelegate(long autoBillNr);
-    private delegate void SetTextsAlgoMaskedBoxDelegate();
     private delegate void SetTextsDelegate();
 }

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VerlogK.AlgoLog;
-using VerlogK.ClassLibraryVerlog;
-using VerlogK.SqlDatabase;
-using VerlogLib.Log;
-using AlgomaskedText;
 using System.Threading;
 
 namespace Calmeto
@@ -213,9 +208,9 @@ namespace Calmeto
                     // payment types are reloaded and the combo cleared on every invoice shown.
                     if (!_formLoaded) LoadContensOfComboBoxes();
 
-                    // Only the BookBill state loads an invoice; any other state with a non-null
+                    // Only the ShowForUpdate state loads an invoice; any other state with a non-null
                     // object is ignored silently, leaving the previously shown invoice in place.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.BookBill)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         // The object is cast without a type check; a non-DocumentBill here throws
                         // and is reported by the catch below.
@@ -339,6 +334,14 @@ namespace Calmeto
             }
         }
         #endregion
+
+        /// <summary>
+        /// The bookings list's empty-list message; its column headers are set by SetTextsRecursively.
+        /// </summary>
+        private void ResetTextsInListView()
+        {
+            lvAllBookings.EmptyListMsg = ClsGlobal.cLanguage.Read("frmBillBookings_msgNoEntriesAvailable");
+        }
 
         #region "LoadContensOfComboBoxesDelegate"
         private delegate void LoadContensOfComboBoxesDelegate();

@@ -579,7 +579,7 @@ namespace Calmeto
             this.txtBookingAmount.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtBookingAmount.AlgoIsInputRequired = true;
             this.txtBookingAmount.AlgoLanguageStrings = (Hashtable) manager.GetObject("txtBookingAmount.AlgoLanguageStrings");
-            this.txtBookingAmount.AlgoMasked = Mask.Numeric;
+            this.txtBookingAmount.AlgoMasked = Mask.Decimal;
             this.txtBookingAmount.AlgoPlayErrorSound = true;
             this.txtBookingAmount.AlgoToolTipTitle = "Verlog";
             this.txtBookingAmount.BorderStyle = BorderStyle.FixedSingle;
@@ -703,7 +703,7 @@ namespace Calmeto
             this.txtSkontoAmount.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtSkontoAmount.AlgoIsInputRequired = true;
             this.txtSkontoAmount.AlgoLanguageStrings = (Hashtable) manager.GetObject("txtSkontoAmount.AlgoLanguageStrings");
-            this.txtSkontoAmount.AlgoMasked = Mask.Numeric;
+            this.txtSkontoAmount.AlgoMasked = Mask.Decimal;
             this.txtSkontoAmount.AlgoPlayErrorSound = true;
             this.txtSkontoAmount.AlgoToolTipTitle = "Verlog";
             this.txtSkontoAmount.Font = new System.Drawing.Font("Arial", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);

@@ -90,9 +90,9 @@ namespace Calmeto
         {
             try
             {
-                // Sent as Updated so the host can refresh the open-invoice overview in its main
+                // Sent as OpenBillsChanged so the host can refresh the open-invoice overview in its main
                 // menu.
-                ClsDllEventArgs EventArg = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Updated,
+                ClsDllEventArgs EventArg = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.OpenBillsChanged,
                                                                "Open bills are changed. The InfoCenter in main menu has to be updated");
                 base.OnDllEvent(EventArg);
             }
@@ -107,7 +107,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs EventArg = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Initialized,
+                ClsDllEventArgs EventArg = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok,
                                                                "Verlog DLL OpenBills initialized...");
                 base.OnDllEvent(EventArg);
             }

@@ -187,10 +187,10 @@ namespace FinanzOnline
             catch (Exception ex)
             {
                 status = 500;
+                Console.Error.WriteLine("FinanzOnline: fault: " + ex.Message);
                 body = new XElement(Soap + "Fault",
                     new XElement("faultcode", ex is SoapClientException || ex is XmlException ? "soap:Client" : "soap:Server"),
-                    new XElement("faultstring", ex.Message),
-                    new XElement("detail", new XElement(R + "fehler", ex.Message)));
+                    new XElement("faultstring", ex.Message));
             }
 
             XDocument envelope = new XDocument(new XElement(Soap + "Envelope",

@@ -11,6 +11,7 @@ namespace SyteFen.RK_SessionWebService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://finanzonline.bmf.gv.at/fon/ws/session")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="https://finanzonline.bmf.gv.at/fon/ws/session", IsNullable=false)]
     [System.Serializable()]
     public partial class loginRequest {
 
@@ -35,6 +36,7 @@ namespace SyteFen.RK_SessionWebService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://finanzonline.bmf.gv.at/fon/ws/session")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="https://finanzonline.bmf.gv.at/fon/ws/session", IsNullable=false)]
     [System.Serializable()]
     public partial class loginResponse {
 
@@ -53,6 +55,7 @@ namespace SyteFen.RK_SessionWebService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://finanzonline.bmf.gv.at/fon/ws/session")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="https://finanzonline.bmf.gv.at/fon/ws/session", IsNullable=false)]
     [System.Serializable()]
     public partial class logoutRequest {
 
@@ -71,6 +74,7 @@ namespace SyteFen.RK_SessionWebService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="https://finanzonline.bmf.gv.at/fon/ws/session")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="https://finanzonline.bmf.gv.at/fon/ws/session", IsNullable=false)]
     [System.Serializable()]
     public partial class logoutResponse {
 

@@ -29,14 +29,19 @@ namespace SyteFen.ServiceReferenceRk {
         HSM_DIENSTLEISTER,
     }
 
-    /// <remarks>Art des Ordnungsbegriffs (ob) of a closed system; not used by this library.</remarks>
+    /// <remarks>Art des Ordnungsbegriffs (ob) of a closed system: UID, GLN or Steuernummer; not used by this library.</remarks>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://finanzonline.bmf.gv.at/rkdb")]
     public enum art_ob {
+        UID,
+        GLN,
+        STN,
     }
 
-    /// <remarks>Art der SE of a closed system; not used by this library.</remarks>
+    /// <remarks>Art der SE of a closed system (no signature card); not used by this library.</remarks>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://finanzonline.bmf.gv.at/rkdb")]
     public enum art_se_ggs {
+        EIGENES_HSM,
+        HSM_DIENSTLEISTER,
     }
 
     /// <remarks>Element name of registrierung_ggs.Item.</remarks>
@@ -70,6 +75,7 @@ namespace SyteFen.ServiceReferenceRk {
     public partial class output {
     }
 
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="https://finanzonline.bmf.gv.at/rkdb", IsNullable=false)]
     public partial class rkdbRequest {
 
         /// <remarks>The request's content: the rkdb package (element rkdb).</remarks>
@@ -82,6 +88,10 @@ namespace SyteFen.ServiceReferenceRk {
                 this.rkdb = value as rkdb;
             }
         }
+    }
+
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="https://finanzonline.bmf.gv.at/rkdb", IsNullable=false)]
+    public partial class rkdbResponse {
     }
 
     [System.ServiceModel.ServiceContractAttribute(Namespace="https://finanzonline.bmf.gv.at/rkdb", ConfigurationName="ServiceReferenceRk.rkdbServicePort")]
