@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using JetOleDb;
 using System.Windows.Forms;
+using Calmeto.Rksv;
 using Registrierkasse;
 
 namespace Calmeto
@@ -850,7 +851,7 @@ namespace Calmeto
         /// </summary>
         public void GetData(DateTime date, OleDbConnection conn, OleDbTransaction transaction)
         {
-            if (ClsGlobal.cConfig.RegKasseStatus != RegisterCashVersion.RegKasse2016)
+            if (ClsGlobal.cConfig.RegKasseStatus != KasseStatus.RKSV_NOT_ACTIV)
             {
                 GetDataRksv(date, conn, transaction);
             }
@@ -1180,7 +1181,7 @@ namespace Calmeto
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
                 // OLE DB binds parameters by position, so the order of these Add calls must match
                 // the order of the placeholders in the SQL text.
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfStandardReceipt", (int)RksvReceiptSubType.RksvReceiptStandard));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfStandardReceipt", (int)RksvTypeOfReceipt.RKSV_STANDARD_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", false));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", false));
@@ -1272,7 +1273,7 @@ namespace Calmeto
                 param.Value = endDate;
                 oDBCMD.Parameters.Add(param);
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvReceiptSubType.RksvReceiptTraining));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvTypeOfReceipt.RKSV_TRAINING_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", false));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", true));
@@ -1365,7 +1366,7 @@ namespace Calmeto
                 param.Value = endDate;
                 oDBCMD.Parameters.Add(param);
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvReceiptSubType.RksvReceiptCancellation));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvTypeOfReceipt.RKSV_STORNO_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", true));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", false));
@@ -1510,7 +1511,7 @@ namespace Calmeto
                 param.Value = endDate;
                 oDBCMD.Parameters.Add(param);
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvReceiptSubType.RksvReceiptVoucher));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvTypeOfReceipt.RKSV_GUTSCHRIFT_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", false));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", false));
@@ -1603,7 +1604,7 @@ namespace Calmeto
                 param.Value = endDate;
                 oDBCMD.Parameters.Add(param);
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvReceiptSubType.RksvReceiptStandard));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvTypeOfReceipt.RKSV_STANDARD_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", false));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", false));
@@ -1743,7 +1744,7 @@ namespace Calmeto
                 param.Value = endDate;
                 oDBCMD.Parameters.Add(param);
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvReceiptSubType.RksvReceiptStandard));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvTypeOfReceipt.RKSV_STANDARD_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", false));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", false));
@@ -2045,7 +2046,7 @@ namespace Calmeto
                 param.Value = endDate;
                 oDBCMD.Parameters.Add(param);
                 oDBCMD.Parameters.Add(new OleDbParameter("@kassenIdentNr", kassenIdentNr));
-                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvReceiptSubType.RksvReceiptStandard));
+                oDBCMD.Parameters.Add(new OleDbParameter("@rksvTypeOfReceipt", (int)RksvTypeOfReceipt.RKSV_STANDARD_BELEG));
                 oDBCMD.Parameters.Add(new OleDbParameter("@cashRegisterAesKey", aesKeyBase64));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isCanceled", false));
                 oDBCMD.Parameters.Add(new OleDbParameter("@isTraining", false));

@@ -123,7 +123,7 @@ namespace Calmeto
                 cmd.Transaction = trans;
 
                 //Only if the RKSV functionality is activ, then we make update
-                if (ClsGlobal.cConfig.RegKasseStatus != RegisterCashStatus.None)
+                if (ClsGlobal.cConfig.RegKasseStatus != KasseStatus.RKSV_NOT_ACTIV)
                 {
                     ClsLog.Instance.LOG_1("ClsCheckDatabaseUpdate::HandleGesamtKassenStandUpd36(OleDbConnection, OleDbTransaction)::RKSV functionality is activ...", ClsGlobal.COMPONENT_VERLOG_LIB);
 

@@ -432,7 +432,7 @@ namespace Calmeto
                     // no small company, no KFZ bill
                     command = "UPDATE T_Rechnung SET typeOfBill = @typeOfBill WHERE isPartBill = @isPartBill";
                     OleDbCommand myUpdateCommand2 = new OleDbCommand(command, conn);
-                    myUpdateCommand2.Parameters.Add(new OleDbParameter("@typeOfBill", (int)ClsGlobal.KindOfBill.BDE));
+                    myUpdateCommand2.Parameters.Add(new OleDbParameter("@typeOfBill", (int)ClsGlobal.KindOfBill.BruttoBill));
                     myUpdateCommand2.Parameters.Add(new OleDbParameter("@isPartBill", false));
                     // Either of the two updates touching a row is enough for true; an empty
                     // T_Rechnung yields false.
@@ -440,7 +440,7 @@ namespace Calmeto
                     myUpdateCommand2.Dispose();
 
                     myUpdateCommand2 = new OleDbCommand(command, conn);
-                    myUpdateCommand2.Parameters.Add(new OleDbParameter("@typeOfBill", (int)ClsGlobal.KindOfBill.Part));
+                    myUpdateCommand2.Parameters.Add(new OleDbParameter("@typeOfBill", (int)ClsGlobal.KindOfBill.FirstPartBill));
                     myUpdateCommand2.Parameters.Add(new OleDbParameter("@isPartBill", true));
                     if (myUpdateCommand2.ExecuteNonQuery() > 0) toReturn = true;
                     myUpdateCommand2.Dispose();

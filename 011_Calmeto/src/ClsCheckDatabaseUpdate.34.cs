@@ -591,7 +591,7 @@ namespace Calmeto
                             // A failed Save is only logged. bRet stays true, so the loop goes on,
                             // the bill pass still runs, and the method can return true with rows
                             // missing.
-                            if (carInJob.Save((int)DocumentActions.JobDelivery, lstJobWithCarData[i].UniqueNr, conn, trans) == false)
+                            if (carInJob.Save((int)Documents.Auftrag, lstJobWithCarData[i].UniqueNr, conn, trans) == false)
                             {
                                 ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::CopyOldJobDataToTableCarDetailsOfDocuments(OleDbConnection, OleDbTransaction)::Can not copy the car data from T_Auftrag to the table T_CarDetailsOfDocuments!", ClsGlobal.COMPONENT_VERLOG_LIB);
                             }
@@ -626,7 +626,7 @@ namespace Calmeto
                                 carInBill.AcceptanceDate = lstCars[i].AnnahmeDatum;
 
                                 // A failed Save is only logged, the same as in the job pass above.
-                                if(carInBill.Save((int)DocumentActions.DeliveryBillCreation, lstCars[i].UniqueBillNr, conn, trans) == false)
+                                if(carInBill.Save((int)Documents.Rechnung, lstCars[i].UniqueBillNr, conn, trans) == false)
                                 {
                                     ClsLog.Instance.LOG_ERR("ClsCheckDatabaseUpdate::CopyOldJobDataToTableCarDetailsOfDocuments(OleDbConnection, OleDbTransaction)::Can not copy the car data from T_FahrzeugKundeRechnung to the table T_CarDetailsOfDocuments!", ClsGlobal.COMPONENT_VERLOG_LIB);
                                 }

@@ -570,7 +570,7 @@ namespace Calmeto
                     command.Parameters.Add(parameter);
 
                     parameter = new OleDbParameter("@billType", OleDbType.Integer);
-                    parameter.Value = (int)ClsGlobal.BILLTYPE.HAFTRUECKLASS;
+                    parameter.Value = (int)ClsGlobal.KindOfBill.EndPartBill;
                     command.Parameters.Add(parameter);
 
                     OleDbParameter parameter1 = new OleDbParameter("@haftruecklassInUse", OleDbType.Boolean);

@@ -8,6 +8,18 @@ namespace Calmeto
     public partial class DocumentBill : DocumentTable
     {
         /// <summary>
+        /// Deletes the bill with the given unique number through DbDelete(string): this bill, or
+        /// the stored bill loaded from the database.
+        /// </summary>
+        public override bool DbDelete(long uniqueNumber, string connectionString)
+        {
+            if (uniqueNumber == UniqueNr)
+                return DbDelete(connectionString);
+            DocumentBill document = new DocumentBill(uniqueNumber, connectionString, ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ));
+            return document.UniqueNr == uniqueNumber && document.DbDelete(connectionString);
+        }
+
+        /// <summary>
         /// Deletes the bill, its lines and, for part bills, the part-bill rows, all inside one
         /// transaction, then puts the billed quantities back into stock. Returns true only if the
         /// transaction was committed. A failed stock return for a warehouse product rolls back the

@@ -1703,6 +1703,18 @@ namespace Calmeto
         }
 
         /// <summary>
+        /// Deletes the credit note with the given unique number through DbDelete(string): this credit note, or
+        /// the stored credit note loaded from the database.
+        /// </summary>
+        public override bool DbDelete(long uniqueNumber, string connectionString)
+        {
+            if (uniqueNumber == UniqueNr)
+                return DbDelete(connectionString);
+            DocumentCreditNote document = new DocumentCreditNote(uniqueNumber);
+            return document.UniqueNr == uniqueNumber && document.DbDelete(connectionString);
+        }
+
+        /// <summary>
         /// Deletes the document credit note, which corresponds to the specified document credit note number
         /// </summary>
         /// <param name="connectionString">a string that includes all import execution information</param>

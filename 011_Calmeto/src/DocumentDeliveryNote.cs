@@ -2026,18 +2026,47 @@ namespace Calmeto
         /// <returns>Bei erfolgreichem Speichern true, d.h. false im Falle von Unvollständigkeit vom Datensatz</returns>
         public override bool DbUpdate(string connectionString)
         {
+            bool rslt = false;
+            OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+
+            if (conn != null)
+            {
+                // All statements of the overload below run in this one transaction. It is
+                // committed only when every step reports success and rolled back otherwise.
+                OleDbTransaction transaction = conn.BeginTransaction();
+                if (DbUpdate(conn, transaction))
+                {
+                    transaction.Commit();
+                    rslt = true;
+                }
+                else
+                {
+                    transaction.Rollback();
+                    rslt = false;
+                }
+                conn.Close();
+                conn.Dispose();
+            }
+            else
+            {
+                MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgConnectionObjectInvalid").ToString(), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                rslt = false;
+            }
+            return rslt;
+        }
+
+        /// <summary>
+        /// Updates the document on the caller's connection inside its transaction, which the
+        /// caller commits or rolls back.
+        /// </summary>
+        public override bool DbUpdate(OleDbConnection conn, OleDbTransaction transaction)
+        {
             bool saved = false;
 
             try
             {
-                OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
-
                 if (conn != null)
                 {
-                    OleDbTransaction transaction = conn.BeginTransaction();
-
-                    // A note with UniqueNr of 0 or less is not updated. The transaction begun
-                    // above stays open and the connection is not closed on that path.
                     if (UniqueNr > 0)
                     {
                         //Hier werden alle Attribute nach dem angegebenen Lieferscheinnummer in der Datenbank upgedatet.
@@ -2168,18 +2197,8 @@ namespace Calmeto
                             }
                         }
 
-                        //wenn Tabelleneintrag erfolgreich war, Transaktion auf commit stellen und in DB übernehmen!
-                        //ansonsten rollback und keine Änderung vorgenommen!
-                        if (saved)
-                            transaction.Commit();
-                        else
-                            transaction.Rollback();
-
                         dbCmd.Dispose();
                         dbCmd = null;
-
-                        conn.Close();
-                        conn.Dispose();
                     }
                     else
                     {
@@ -2197,7 +2216,6 @@ namespace Calmeto
             }
             catch (Exception ex)
             {
-                // On an exception the transaction is not explicitly rolled back here.
                 ClsLog.Instance.LOG_ERR("DocumentDeliveryNote::DbUpdate():\n" +
                                         ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_VERLOG_LIB);
             }
@@ -2686,6 +2704,18 @@ namespace Calmeto
         #endregion
 
         #region DatabaseDelete
+
+        /// <summary>
+        /// Deletes the delivery note with the given unique number through DbDelete(string): this delivery note, or
+        /// the stored delivery note loaded from the database.
+        /// </summary>
+        public override bool DbDelete(long uniqueNumber, string connectionString)
+        {
+            if (uniqueNumber == UniqueNr)
+                return DbDelete(connectionString);
+            DocumentDeliveryNote document = new DocumentDeliveryNote(uniqueNumber, ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ));
+            return document.UniqueNr == uniqueNumber && document.DbDelete(connectionString);
+        }
 
         /// <summary>
         /// Diese Methode löscht den gewünschten Lieferschein.

@@ -2314,15 +2314,47 @@ namespace Calmeto
         /// <returns>true if this action was successful</returns>
         public override bool DbUpdate(string connectionString)
         {
+            bool rslt = false;
+            OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+
+            if (conn != null)
+            {
+                // All statements of the overload below run in this one transaction. It is
+                // committed only when every step reports success and rolled back otherwise.
+                OleDbTransaction transaction = conn.BeginTransaction();
+                if (DbUpdate(conn, transaction))
+                {
+                    transaction.Commit();
+                    rslt = true;
+                }
+                else
+                {
+                    transaction.Rollback();
+                    rslt = false;
+                }
+                conn.Close();
+                conn.Dispose();
+            }
+            else
+            {
+                MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgConnectionObjectInvalid").ToString(), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                rslt = false;
+            }
+            return rslt;
+        }
+
+        /// <summary>
+        /// Updates the document on the caller's connection inside its transaction, which the
+        /// caller commits or rolls back.
+        /// </summary>
+        public override bool DbUpdate(OleDbConnection conn, OleDbTransaction trans)
+        {
 
             bool erg = false;
             try
             {
-                OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 if (conn != null)
                 {
-                    OleDbTransaction trans = conn.BeginTransaction();
-
                     //update
                     if (this.UniqueNr > 0)
                     {
@@ -2414,14 +2446,8 @@ namespace Calmeto
                                 }
                             }                            
                         }
-                        if (erg)
-                            trans.Commit();
-                        else
-                            trans.Rollback();
                         cmd.Dispose();
                         cmd = null;
-                        conn.Close();
-                        conn.Dispose();
                     }
                     else
                     {
@@ -2774,6 +2800,18 @@ namespace Calmeto
                 ClsLog.Instance.LOG_ERR("DocumentJob::DbExistPosition(long, long, string):\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_VERLOG_LIB);
             }
             return erg;
+        }
+
+        /// <summary>
+        /// Deletes the job with the given unique number through DbDelete(string): this job, or
+        /// the stored job loaded from the database.
+        /// </summary>
+        public override bool DbDelete(long uniqueNumber, string connectionString)
+        {
+            if (uniqueNumber == UniqueNr)
+                return DbDelete(connectionString);
+            DocumentJob document = new DocumentJob(uniqueNumber, ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ));
+            return document.UniqueNr == uniqueNumber && document.DbDelete(connectionString);
         }
 
         /// <summary>

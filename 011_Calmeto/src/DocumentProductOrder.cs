@@ -562,15 +562,45 @@ namespace Calmeto
         // Update product order To Database
         public override bool DbUpdate(string connectionString)
         {
+            bool rslt = false;
+            OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
+
+            if (conn != null)
+            {
+                // All statements of the overload below run in this one transaction. It is
+                // committed only when every step reports success and rolled back otherwise.
+                OleDbTransaction transaction = conn.BeginTransaction();
+                if (DbUpdate(conn, transaction))
+                {
+                    transaction.Commit();
+                    rslt = true;
+                }
+                else
+                {
+                    transaction.Rollback();
+                    rslt = false;
+                }
+                conn.Close();
+                conn.Dispose();
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgConnectionObjectInvalid").ToString(), "Verlog", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                rslt = false;
+            }
+            return rslt;
+        }
+
+        /// <summary>
+        /// Updates the document on the caller's connection inside its transaction, which the
+        /// caller commits or rolls back.
+        /// </summary>
+        public override bool DbUpdate(OleDbConnection conn, OleDbTransaction transaction)
+        {
             bool updateSuccess = false;
 
             try
             {
-                OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
-                OleDbTransaction transaction = conn.BeginTransaction();
-
-                // The transaction is opened before this check, and it is not committed or rolled
-                // back when the number is not positive.
                 if (this.UniqueNr > 0)
                 {
                     // The parameters are bound by position, so @productOrderNr is added last to
@@ -625,13 +655,8 @@ namespace Calmeto
                             updateSuccess = false;
                     }
 
-                    // Header and rows commit or roll back together.
-                    if (updateSuccess) transaction.Commit();
-                    else transaction.Rollback();
                     sqlCmd.Dispose();
                     sqlCmd = null;
-                    conn.Close();
-                    conn.Dispose();
                 }
                 else
                 {
@@ -1103,6 +1128,18 @@ namespace Calmeto
         }
 
         // Deletes a product order
+        /// <summary>
+        /// Deletes the product order with the given unique number through DbDelete(string): this product order, or
+        /// the stored product order loaded from the database.
+        /// </summary>
+        public override bool DbDelete(long uniqueNumber, string connectionString)
+        {
+            if (uniqueNumber == UniqueNr)
+                return DbDelete(connectionString);
+            DocumentProductOrder document = new DocumentProductOrder(uniqueNumber, connectionString);
+            return document.UniqueNr == uniqueNumber && document.DbDelete(connectionString);
+        }
+
         public override bool DbDelete(string connectionString)
         {
             bool deleteSuccess = false;

@@ -599,6 +599,39 @@ namespace Calmeto
 
                 if (UniqueNr > 0)
                 {
+                    retVal = DbUpdate(conn, transaction);
+                    // Commit requires the header update to match a row and UpdateRows to report
+                    // success. Otherwise both the header and the row changes are undone.
+                    if (retVal) transaction.Commit(); else transaction.Rollback();
+
+                    conn.Close();
+                    conn.Dispose();
+                }
+                else
+                {
+                    ClsLog.Instance.LOG_ERR("DocumentReminderBill::DbUpdate(): For existing reminder, the unique number must be positive!", ClsGlobal.COMPONENT_VERLOG_LIB);
+                }
+            }
+            catch (Exception fatal)
+            {
+                ClsLog.Instance.LOG_ERR("DocumentReminder::DbUpdate():\n" +
+                    ClsGlobal.ExpToString(fatal), ClsGlobal.COMPONENT_VERLOG_LIB);
+            }
+            return retVal;
+        }
+
+        /// <summary>
+        /// Updates reminder and its rows on the caller's connection inside its transaction, which
+        /// the caller commits or rolls back.
+        /// </summary>
+        /// <returns>Returns true, if everything could updated. Otherwise, it returns false.</returns>
+        public override bool DbUpdate(OleDbConnection conn, OleDbTransaction transaction)
+        {
+            bool retVal = false;
+            try
+            {
+                if (UniqueNr > 0)
+                {
                     // The SET list leaves out reminderNr, numberCycleYear and numberCycleMonth. An
                     // update therefore never changes a reminder's number or the year and month its
                     // numbering belongs to.
@@ -645,14 +678,8 @@ namespace Calmeto
                             retVal = true;
                         }
                     }
-                    // Commit requires the header update to match a row and UpdateRows to report
-                    // success. Otherwise both the header and the row changes are undone.
-                    if (retVal) transaction.Commit(); else transaction.Rollback();
-
                     sqlComm.Dispose();
                     sqlComm = null;
-                    conn.Close();
-                    conn.Dispose();
                 }
                 else
                 {
@@ -793,6 +820,22 @@ namespace Calmeto
         }
 
         /// <summary>
+        /// Checks if the reminder with the given reminder number exists in database. A stored
+        /// reminder's number is its unique reminder number.
+        /// </summary>
+        /// <param name="reminderNr">Reminder number.</param>
+        /// <param name="connectionString">DB connection string.</param>
+        /// <returns>Returns true, if the reminder number exists in database. Otherwise, it returns false.</returns>
+        public override bool DbExist(string reminderNr, string connectionString)
+        {
+            long uniqueReminderNr;
+            if (reminderNr != null && long.TryParse(reminderNr.Trim(), out uniqueReminderNr))
+                return DbExist(uniqueReminderNr, connectionString);
+            ClsLog.Instance.LOG_ERR("DocumentReminder::DbExist(string, string): Reminder number must be numeric!", ClsGlobal.COMPONENT_VERLOG_LIB);
+            return false;
+        }
+
+        /// <summary>
         /// Checks if the given document number and position number exists in database.
         /// </summary>
         /// <param name="documentUniqueNumber">Unique document number.</param>
@@ -846,7 +889,7 @@ namespace Calmeto
         /// </summary>
         /// <param name="connectionString">DB connection string.</param>
         /// <returns>Returns true, if everything could deleted from DB. Otherwise, it returns false.</returns>
-        public override bool DbDelete(string connectionString)
+        public override bool DbDelete(long uniqueNumber, string connectionString)
         {
             bool retVal = false;
             try
@@ -855,7 +898,7 @@ namespace Calmeto
                 // rollback of an empty transaction.
                 OleDbConnection conn = ClsSqlConnection.GetConnection(connectionString);
                 OleDbTransaction transaction = conn.BeginTransaction();
-                if (UniqueNr > 0)
+                if (uniqueNumber > 0)
                 {
                     string sqlString = "";
 
@@ -865,7 +908,7 @@ namespace Calmeto
                     sqlComm.Transaction = transaction;
                     // Binding is positional, so this single parameter fills the only placeholder
                     // even though its name has no @.
-                    sqlComm.Parameters.Add(new OleDbParameter("reminderNr", UniqueNr));
+                    sqlComm.Parameters.Add(new OleDbParameter("reminderNr", uniqueNumber));
                     // The number of deleted rows is not checked, so a reminder without any rows
                     // can still be deleted.
                     sqlComm.ExecuteNonQuery();
@@ -874,14 +917,14 @@ namespace Calmeto
                     sqlString = "DELETE FROM T_Reminder WHERE reminderNr = @uniqueReminderNr";
                     sqlComm = new OleDbCommand(sqlString, conn);
                     sqlComm.Transaction = transaction;
-                    sqlComm.Parameters.Add(new OleDbParameter("@uniqueReminderNr", UniqueNr));
+                    sqlComm.Parameters.Add(new OleDbParameter("@uniqueReminderNr", uniqueNumber));
                     // Success depends only on the parent reminder row being found and deleted.
                     if (sqlComm.ExecuteNonQuery() > 0) retVal = true;
                     sqlComm.Dispose();
                 }
                 else
                 {
-                    ClsLog.Instance.LOG_ERR("DocumentReminder::Delete(string):Reminder-Nr must be positive!", ClsGlobal.COMPONENT_VERLOG_LIB);
+                    ClsLog.Instance.LOG_ERR("DocumentReminder::Delete(long, string):Reminder-Nr must be positive!", ClsGlobal.COMPONENT_VERLOG_LIB);
                 }
 
                 // When the parent was not found, the row deletions are rolled back as well, so
@@ -892,10 +935,20 @@ namespace Calmeto
             }
             catch (Exception fatal)
             {
-                ClsLog.Instance.LOG_ERR("DocumentReminder::Delete(string):\n" +
+                ClsLog.Instance.LOG_ERR("DocumentReminder::Delete(long, string):\n" +
                     ClsGlobal.ExpToString(fatal), ClsGlobal.COMPONENT_VERLOG_LIB);
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// Deletes this payment reminder and its rows from DB.
+        /// </summary>
+        /// <param name="connectionString">DB connection string.</param>
+        /// <returns>Returns true, if everything could deleted from DB. Otherwise, it returns false.</returns>
+        public override bool DbDelete(string connectionString)
+        {
+            return DbDelete(UniqueNr, connectionString);
         }
 
         /// <summary>

@@ -138,6 +138,47 @@ namespace Calmeto
     }
 
     /// <summary>
+    /// Moves a row from one index to another; the rows between them move up or down by one.
+    /// </summary>
+    public override bool ChangePositionPlace(int oldIndex, int newIndex)
+    {
+      bool _retVal = false;
+      try
+      {
+        if (oldIndex >= 0 && oldIndex < CountOfPositions && newIndex >= 0 && newIndex < CountOfPositions)
+        {
+          DocumentReminderTableRow _referenceTableRow = _listPositions[oldIndex];
+          _listPositions.RemoveAt(oldIndex);
+          _listPositions.Insert(newIndex, _referenceTableRow);
+          ClsLog.Instance.LOG_3("DocumentReminderTable::ChangePositionPlace()::Row moved from position (index): " + oldIndex.ToString() + " to " + newIndex.ToString() + ".",
+                        ClsGlobal.COMPONENT_VERLOG_LIB);
+
+          if (Calculate())
+          {
+            _retVal = true;
+          }
+        }
+        else
+        {
+          ClsLog.Instance.LOG_ERR("DocumentReminderTable::ChangePositionPlace()::No position found on the position (index): " + oldIndex.ToString() + " or " + newIndex.ToString() + ". Position can not be moved!",
+                          ClsGlobal.COMPONENT_VERLOG_LIB);
+        }
+      }
+      catch (Exception _exc)
+      {
+        ClsLog.Instance.LOG_ERR("DocumentReminderTable::ChangePositionPlace():\n" + ClsGlobal.ExpToString(_exc),
+                        ClsGlobal.COMPONENT_VERLOG_LIB);
+        _retVal = false;
+      }
+
+      if (_retVal)
+      {
+        FireDocumentPositionChanged(new DocumentChangedEventArgs(this));
+      }
+      return _retVal;
+    }
+
+    /// <summary>
     /// Replaces the row object at the index with the given instance; the list holds the caller's
     /// reference, not a copy.
     /// </summary>

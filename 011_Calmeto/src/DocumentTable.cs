@@ -523,6 +523,56 @@ namespace Calmeto
         }
 
         /// <summary>
+        /// Moves a row position of the document from one index to another; the positions between
+        /// them move up or down by one.
+        /// </summary>
+        /// <param name="oldIndex">Current index of the position (0-based).</param>
+        /// <param name="newIndex">New index of the position (0-based).</param>
+        /// <returns>Successfully true or false as bool-state.</returns>
+        public override bool ChangePositionPlace(int oldIndex, int newIndex)
+        {
+            bool retVal = false;
+            try
+            {
+                if (oldIndex >= 0 && oldIndex < _countOfPositions && newIndex >= 0 && newIndex < _countOfPositions)
+                {
+                    DocumentTableRow row = _listPositions[oldIndex];
+                    this._listPositions.RemoveAt(oldIndex);
+                    this._listPositions.Insert(newIndex, row);
+
+                    ClsLog.Instance.LOG_3("DocumentTable::ChangePositionPlace()::Product moved from position (index): " + oldIndex.ToString() + " to " + newIndex.ToString() + ".", ClsGlobal.COMPONENT_VERLOG_LIB);
+
+                    if (isPartBill)
+                    {
+                        retVal = this.CalculatePartBill(bt, nettoBill);
+                    }
+                    else
+                    {
+                        if (this.Calculate())
+                        {
+                            retVal = true;
+                        }
+                    }
+                }
+                else
+                {
+                    ClsLog.Instance.LOG_ERR("DocumentTable::ChangePositionPlace()::No position found on the position (index): " + oldIndex.ToString() + " or " + newIndex.ToString() + ". Position can not be moved!", ClsGlobal.COMPONENT_VERLOG_LIB);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("DocumentTable::ChangePositionPlace():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_VERLOG_LIB);
+                retVal = false;
+            }
+            if (retVal)
+            {
+                DocumentChangedEventArgs e = new DocumentChangedEventArgs(this);
+                OnDocumentPositionChangedEvent(e);
+            }
+            return retVal;
+        }
+
+        /// <summary>
         /// Updates a position in the document at a specific index.
         /// </summary>
         /// <param name="index">Index of the position (0-based).</param>

@@ -1424,15 +1424,48 @@ namespace Calmeto
         /// <returns></returns>
         public override bool DbUpdate(string connectionString)
         {
+            bool rslt = false;
+            // The connection is always opened from the global configuration; the
+            // connectionString argument is not used here.
+            OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
+
+            if (conn != null)
+            {
+                // All statements of the overload below run in this one transaction. It is
+                // committed only when every step reports success and rolled back otherwise.
+                OleDbTransaction transaction = conn.BeginTransaction();
+                if (DbUpdate(conn, transaction))
+                {
+                    transaction.Commit();
+                    rslt = true;
+                }
+                else
+                {
+                    transaction.Rollback();
+                    rslt = false;
+                }
+                conn.Close();
+                conn.Dispose();
+            }
+            else
+            {
+                MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgConnectionObjectInvalid").ToString(), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                rslt = false;
+            }
+            return rslt;
+        }
+
+        /// <summary>
+        /// Updates the document on the caller's connection inside its transaction, which the
+        /// caller commits or rolls back.
+        /// </summary>
+        public override bool DbUpdate(OleDbConnection conn, OleDbTransaction trans)
+        {
             bool retVal = false;
             try
             {
-                // The connection is always opened from the global configuration; the
-                // connectionString argument is not used here.
-                OleDbConnection conn = ClsSqlConnection.GetConnection(ClsGlobal.cConfig.ConnectionString);
                 if (conn != null)
                 {
-                    OleDbTransaction trans = conn.BeginTransaction();
                     if (UniqueNr > 0)
                     {
                         string sSql = "UPDATE T_Angebot SET offerFirstPart=@offerFirstPart, angebotNr=@angebotNr, suffix=@suffix, " +
@@ -1545,16 +1578,9 @@ namespace Calmeto
                                 }                                
                             }
                         }
-                        //true: Commit executes this operation OR false: RollBack reset the database to the state before the transaction
-                        if (retVal)
-                            trans.Commit();
-                        else
-                            trans.Rollback();
 
                         cmd.Dispose();
                         cmd = null;
-                        conn.Close();
-                        conn.Dispose();
                     }
                     else
                     {                        

@@ -254,7 +254,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::Load(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -305,7 +305,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(int, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(int, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::Load(int, OleDbConnection, OleDbTransaction)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -364,7 +364,7 @@ namespace Calmeto
                         else
                         {
                             ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(int, string, OleDbConnection, OleDbTransaction)::Die gespeicherte Beleg-Nr: " + (isCashBillNr + tempAddObjectCounter).ToString() + " existiert bereits in der Datenbank. Eine neue Beleg-Nr wird generiert",
-                                ClsGlobal.COMPONENT_ALVOVEX);
+                                ClsGlobal.COMPONENT_CASH_REGISTER);
                             tempAddObjectCounter++;
                         }
                     }
@@ -376,7 +376,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(int, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Load(int, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::Load(int, OleDbConnection, OleDbTransaction)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -461,8 +461,8 @@ namespace Calmeto
             newCentAmount += (long)Math.Round((ustBetragSatzNullBrutto * 100), 0);
             newCentAmount += (long)Math.Round((ustBetragSatzExtraBrutto * 100), 0);
 
-            ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::current value - gesamtSpeicherStandCent: " + this.gesamtSpeicherStandCent.ToString(), ClsGlobal.COMPONENT_ALVOVEX);
-            ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::current value - gesamtKassenStandCent: " + this.gesamtKassenStandCent.ToString(), ClsGlobal.COMPONENT_ALVOVEX);
+            ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::current value - gesamtSpeicherStandCent: " + this.gesamtSpeicherStandCent.ToString(), ClsGlobal.COMPONENT_CASH_REGISTER);
+            ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::current value - gesamtKassenStandCent: " + this.gesamtKassenStandCent.ToString(), ClsGlobal.COMPONENT_CASH_REGISTER);
 
             // Total, daily, monthly and yearly cents always move by the same delta. Only the
             // drawer balance depends on the payment type.
@@ -471,7 +471,7 @@ namespace Calmeto
             this.monatsSpeicherStandCent += newCentAmount;
             this.jahresSpeicherStandCent += newCentAmount;
 
-            ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::updated value - gesamtSpeicherStandCent: " + this.gesamtSpeicherStandCent.ToString(), ClsGlobal.COMPONENT_ALVOVEX);
+            ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::updated value - gesamtSpeicherStandCent: " + this.gesamtSpeicherStandCent.ToString(), ClsGlobal.COMPONENT_CASH_REGISTER);
 
             // Card or other payments change the turnover totals but leave the drawer balance
             // untouched.
@@ -480,7 +480,7 @@ namespace Calmeto
                 // Cash drawer - only update if payment type was 'Bargeld'!
                 this.gesamtKassenStandCent += newCentAmount;
 
-                ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::updated value - gesamtKassenStandCent: " + this.gesamtKassenStandCent.ToString(), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_1("GtSpeicherstand::UpdateSpeicherstand()::updated value - gesamtKassenStandCent: " + this.gesamtKassenStandCent.ToString(), ClsGlobal.COMPONENT_CASH_REGISTER);
             }
 
             /* Update Existing Entry */
@@ -660,7 +660,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::UpdateDatabase(int, long, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::UpdateDatabase(int, long, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::UpdateDatabase(int, long, OleDbConnection, OleDbTransaction)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -699,7 +699,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::UpdateDatabaseGesamtSpeicherstandCent(int, long, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::UpdateDatabaseGesamtSpeicherstandCent(int, long, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::UpdateDatabaseGesamtSpeicherstandCent(int, long, OleDbConnection, OleDbTransaction)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -749,13 +749,13 @@ namespace Calmeto
                 else//First time bill must ALWAYS equal 1 (RKSV)
                 {
                     ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertIntoDatabase(int, long, OleDbConnection, OleDbTransaction)::First ReceiptNr must be 1. Current receipt number: " + cashBillNr.ToString(),
-                        ClsGlobal.COMPONENT_ALVOVEX);
+                        ClsGlobal.COMPONENT_CASH_REGISTER);
                     MessageBox.Show("GtSpeicherstand::InsertIntoDatabase(int, long, OleDbConnection, OleDbTransaction)::First ReceiptNr must be 1. Current receipt number: " + cashBillNr.ToString(), "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertIntoDatabase(int, long, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertIntoDatabase(int, long, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::InsertIntoDatabase(int, long, OleDbConnection, OleDbTransaction)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -841,7 +841,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::SaveSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -917,7 +917,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::SaveSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -956,7 +956,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveJahresSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveJahresSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::SaveJahresSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1003,7 +1003,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveCashBillNr(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveCashBillNr(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::SaveCashBillNr(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1045,7 +1045,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveCashBillNr(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveCashBillNr(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::SaveCashBillNr(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1084,7 +1084,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveCashBillNr(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::SaveCashBillNr(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::SaveCashBillNr(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1147,7 +1147,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertSpeicherStand(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertSpeicherStand(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::InsertSpeicherStand(OleDbConnection)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1210,7 +1210,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertSpeicherStand(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertSpeicherStand(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::InsertSpeicherStand(OleDbConnection)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1254,7 +1254,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertCashBillNr(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertCashBillNr(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::InsertCashBillNr(OleDbConnection)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1299,7 +1299,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertCashBillNr(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::InsertCashBillNr(OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::InsertCashBillNr(OleDbConnection)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1333,7 +1333,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Exist(int, OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Exist(int, OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::Exist(int, OleDbConnection)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1370,7 +1370,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Exist(int, string, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Exist(int, string, OleDbConnection, OleDbTransaction):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::Exist(int, string, OleDbConnection, OleDbTransaction)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1405,7 +1405,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Exist(int, OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::Exist(int, OleDbConnection):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::Exist(int, OleDbConnection)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1459,7 +1459,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetAlleSpeicherStaende(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetAlleSpeicherStaende(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::ResetAlleSpeicherStaende(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1500,7 +1500,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetTagesSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetTagesSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::ResetTagesSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1542,7 +1542,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetTagesSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetTagesSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::ResetTagesSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1584,7 +1584,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetMonatsSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetMonatsSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::ResetMonatsSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1622,7 +1622,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetMonatsSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::ResetMonatsSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::ResetMonatsSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1664,7 +1664,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::jahresSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::jahresSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::jahresSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -1702,7 +1702,7 @@ namespace Calmeto
             }
             catch (Exception err)
             {
-                ClsLog.Instance.LOG_ERR("GtSpeicherstand::jahresSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_ALVOVEX);
+                ClsLog.Instance.LOG_ERR("GtSpeicherstand::jahresSpeicherStand(string):\n" + ClsGlobal.ExpToString(err), ClsGlobal.COMPONENT_CASH_REGISTER);
                 MessageBox.Show("GtSpeicherstand::jahresSpeicherStand(string)::Error\n" + err.Message, "Talnovia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 

@@ -163,7 +163,7 @@ namespace Calmeto
                     // Each row takes the tax decision made for the customer above.
                     dtr.CalculateTax = customer.CalculateTax;
                     dtr.PositionTaxPercent = product.TaxPercent;
-                    dtr.Pos = pos;
+                    dtr.Pos = (int)pos;
                     documentPositionList.Add(dtr);
                     pos++;
                 }

@@ -2442,7 +2442,7 @@ namespace Calmeto
             this.txtCarLocation.AlgoFilter = "";
             this.txtCarLocation.AlgoIsInputRequired = false;
             this.txtCarLocation.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCarLocation.AlgoLanguageStrings")));
-            this.txtCarLocation.AlgoMasked = Mask.Standard;
+            this.txtCarLocation.AlgoMasked = Mask.None;
             this.txtCarLocation.AlgoPlayErrorSound = true;
             this.txtCarLocation.AlgoToolTipTitle = "Verlog";
             this.txtCarLocation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2473,7 +2473,7 @@ namespace Calmeto
             this.txtCarNr.AlgoFilter = "";
             this.txtCarNr.AlgoIsInputRequired = false;
             this.txtCarNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCarNr.AlgoLanguageStrings")));
-            this.txtCarNr.AlgoMasked = Mask.Standard;
+            this.txtCarNr.AlgoMasked = Mask.None;
             this.txtCarNr.AlgoPlayErrorSound = true;
             this.txtCarNr.AlgoToolTipTitle = "Verlog";
             this.txtCarNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -2543,7 +2543,7 @@ namespace Calmeto
             this.txtNotice.AlgoFilter = "";
             this.txtNotice.AlgoIsInputRequired = false;
             this.txtNotice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNotice.AlgoLanguageStrings")));
-            this.txtNotice.AlgoMasked = Mask.Standard;
+            this.txtNotice.AlgoMasked = Mask.None;
             this.txtNotice.AlgoPlayErrorSound = true;
             this.txtNotice.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable1.SetColumnSpan(this.txtNotice, 3);
@@ -2566,7 +2566,7 @@ namespace Calmeto
             this.txtStaplerId.AlgoFilter = "";
             this.txtStaplerId.AlgoIsInputRequired = false;
             this.txtStaplerId.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtStaplerId.AlgoLanguageStrings")));
-            this.txtStaplerId.AlgoMasked = Mask.Standard;
+            this.txtStaplerId.AlgoMasked = Mask.None;
             this.txtStaplerId.AlgoPlayErrorSound = true;
             this.txtStaplerId.AlgoToolTipTitle = "Verlog";
             this.txtStaplerId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -2708,7 +2708,7 @@ namespace Calmeto
             this.txtBatteryElectricityPower.AlgoFilter = "";
             this.txtBatteryElectricityPower.AlgoIsInputRequired = false;
             this.txtBatteryElectricityPower.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBatteryElectricityPower.AlgoLanguageStrings")));
-            this.txtBatteryElectricityPower.AlgoMasked = Mask.Standard;
+            this.txtBatteryElectricityPower.AlgoMasked = Mask.None;
             this.txtBatteryElectricityPower.AlgoPlayErrorSound = true;
             this.txtBatteryElectricityPower.AlgoToolTipTitle = "Verlog";
             this.txtBatteryElectricityPower.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -2738,7 +2738,7 @@ namespace Calmeto
             this.txtBatteryType.AlgoFilter = "";
             this.txtBatteryType.AlgoIsInputRequired = false;
             this.txtBatteryType.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBatteryType.AlgoLanguageStrings")));
-            this.txtBatteryType.AlgoMasked = Mask.Standard;
+            this.txtBatteryType.AlgoMasked = Mask.None;
             this.txtBatteryType.AlgoPlayErrorSound = true;
             this.txtBatteryType.AlgoToolTipTitle = "Verlog";
             this.txtBatteryType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -2816,7 +2816,7 @@ namespace Calmeto
             this.txtEngineIdentificationNr.AlgoFilter = "";
             this.txtEngineIdentificationNr.AlgoIsInputRequired = false;
             this.txtEngineIdentificationNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEngineIdentificationNr.AlgoLanguageStrings")));
-            this.txtEngineIdentificationNr.AlgoMasked = Mask.Standard;
+            this.txtEngineIdentificationNr.AlgoMasked = Mask.None;
             this.txtEngineIdentificationNr.AlgoPlayErrorSound = true;
             this.txtEngineIdentificationNr.AlgoToolTipTitle = "Verlog";
             this.txtEngineIdentificationNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2846,7 +2846,7 @@ namespace Calmeto
             this.txtRegistrationNumber.AlgoFilter = "";
             this.txtRegistrationNumber.AlgoIsInputRequired = false;
             this.txtRegistrationNumber.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRegistrationNumber.AlgoLanguageStrings")));
-            this.txtRegistrationNumber.AlgoMasked = Mask.Standard;
+            this.txtRegistrationNumber.AlgoMasked = Mask.None;
             this.txtRegistrationNumber.AlgoPlayErrorSound = true;
             this.txtRegistrationNumber.AlgoToolTipTitle = "Verlog";
             this.txtRegistrationNumber.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -2866,7 +2866,7 @@ namespace Calmeto
             this.txtIdentificationNr.AlgoFilter = "";
             this.txtIdentificationNr.AlgoIsInputRequired = false;
             this.txtIdentificationNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtIdentificationNr.AlgoLanguageStrings")));
-            this.txtIdentificationNr.AlgoMasked = Mask.Standard;
+            this.txtIdentificationNr.AlgoMasked = Mask.None;
             this.txtIdentificationNr.AlgoPlayErrorSound = true;
             this.txtIdentificationNr.AlgoToolTipTitle = "Verlog";
             this.txtIdentificationNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2962,7 +2962,7 @@ namespace Calmeto
             this.txtTradeName.AlgoFilter = "";
             this.txtTradeName.AlgoIsInputRequired = false;
             this.txtTradeName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTradeName.AlgoLanguageStrings")));
-            this.txtTradeName.AlgoMasked = Mask.Standard;
+            this.txtTradeName.AlgoMasked = Mask.None;
             this.txtTradeName.AlgoPlayErrorSound = true;
             this.txtTradeName.AlgoToolTipTitle = "Verlog";
             this.txtTradeName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -3132,7 +3132,7 @@ namespace Calmeto
             this.txtKilometresMileage.AlgoFilter = "";
             this.txtKilometresMileage.AlgoIsInputRequired = false;
             this.txtKilometresMileage.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtKilometresMileage.AlgoLanguageStrings")));
-            this.txtKilometresMileage.AlgoMasked = Mask.Standard;
+            this.txtKilometresMileage.AlgoMasked = Mask.None;
             this.txtKilometresMileage.AlgoPlayErrorSound = true;
             this.txtKilometresMileage.AlgoToolTipTitle = "Verlog";
             this.txtKilometresMileage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -3198,7 +3198,7 @@ namespace Calmeto
             this.txtRadioCode.AlgoFilter = "";
             this.txtRadioCode.AlgoIsInputRequired = true;
             this.txtRadioCode.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRadioCode.AlgoLanguageStrings")));
-            this.txtRadioCode.AlgoMasked = Mask.Standard;
+            this.txtRadioCode.AlgoMasked = Mask.None;
             this.txtRadioCode.AlgoPlayErrorSound = true;
             this.txtRadioCode.AlgoToolTipTitle = "Verlog";
             this.txtRadioCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -3255,7 +3255,7 @@ namespace Calmeto
             this.txtSweptVolume.AlgoFilter = "";
             this.txtSweptVolume.AlgoIsInputRequired = false;
             this.txtSweptVolume.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSweptVolume.AlgoLanguageStrings")));
-            this.txtSweptVolume.AlgoMasked = Mask.Standard;
+            this.txtSweptVolume.AlgoMasked = Mask.None;
             this.txtSweptVolume.AlgoPlayErrorSound = true;
             this.txtSweptVolume.AlgoToolTipTitle = "Verlog";
             this.txtSweptVolume.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -3297,7 +3297,7 @@ namespace Calmeto
             this.txtNationalerCode.AlgoFilter = "";
             this.txtNationalerCode.AlgoIsInputRequired = false;
             this.txtNationalerCode.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNationalerCode.AlgoLanguageStrings")));
-            this.txtNationalerCode.AlgoMasked = Mask.Standard;
+            this.txtNationalerCode.AlgoMasked = Mask.None;
             this.txtNationalerCode.AlgoPlayErrorSound = true;
             this.txtNationalerCode.AlgoToolTipTitle = "Verlog";
             this.txtNationalerCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -3433,7 +3433,7 @@ namespace Calmeto
             this.txtSecurityCode.AlgoFilter = "";
             this.txtSecurityCode.AlgoIsInputRequired = true;
             this.txtSecurityCode.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSecurityCode.AlgoLanguageStrings")));
-            this.txtSecurityCode.AlgoMasked = Mask.Standard;
+            this.txtSecurityCode.AlgoMasked = Mask.None;
             this.txtSecurityCode.AlgoPlayErrorSound = true;
             this.txtSecurityCode.AlgoToolTipTitle = "Verlog";
             this.txtSecurityCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -3476,7 +3476,7 @@ namespace Calmeto
             this.txtBatteryElectricalVoltage.AlgoFilter = "";
             this.txtBatteryElectricalVoltage.AlgoIsInputRequired = false;
             this.txtBatteryElectricalVoltage.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBatteryElectricalVoltage.AlgoLanguageStrings")));
-            this.txtBatteryElectricalVoltage.AlgoMasked = Mask.Standard;
+            this.txtBatteryElectricalVoltage.AlgoMasked = Mask.None;
             this.txtBatteryElectricalVoltage.AlgoPlayErrorSound = true;
             this.txtBatteryElectricalVoltage.AlgoToolTipTitle = "Verlog";
             this.txtBatteryElectricalVoltage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -3494,7 +3494,7 @@ namespace Calmeto
             this.txtNotice_2.AlgoFilter = "";
             this.txtNotice_2.AlgoIsInputRequired = false;
             this.txtNotice_2.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNotice_2.AlgoLanguageStrings")));
-            this.txtNotice_2.AlgoMasked = Mask.Standard;
+            this.txtNotice_2.AlgoMasked = Mask.None;
             this.txtNotice_2.AlgoPlayErrorSound = true;
             this.txtNotice_2.AlgoToolTipTitle = "Verlog";
             this.txtNotice_2.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -247,7 +247,7 @@ namespace Calmeto
         this.txtEnginePowerPs.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtEnginePowerPs.AlgoIsInputRequired = false;
         this.txtEnginePowerPs.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEnginePowerPs.AlgoLanguageStrings")));
-        this.txtEnginePowerPs.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtEnginePowerPs.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtEnginePowerPs.AlgoPlayErrorSound = true;
         this.txtEnginePowerPs.AlgoToolTipTitle = "Verlog";
         this.txtEnginePowerPs.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
@@ -322,7 +322,7 @@ namespace Calmeto
         this.txtEnginePowerKw.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtEnginePowerKw.AlgoIsInputRequired = true;
         this.txtEnginePowerKw.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEnginePowerKw.AlgoLanguageStrings")));
-        this.txtEnginePowerKw.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtEnginePowerKw.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtEnginePowerKw.AlgoPlayErrorSound = true;
         this.txtEnginePowerKw.AlgoToolTipTitle = "Verlog";
         this.txtEnginePowerKw.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
@@ -598,7 +598,7 @@ namespace Calmeto
         this.txtCo2Emission_g_km.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtCo2Emission_g_km.AlgoIsInputRequired = true;
         this.txtCo2Emission_g_km.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCo2Emission_g_km.AlgoLanguageStrings")));
-        this.txtCo2Emission_g_km.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtCo2Emission_g_km.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtCo2Emission_g_km.AlgoPlayErrorSound = true;
         this.txtCo2Emission_g_km.AlgoToolTipTitle = "Verlog";
         this.txtCo2Emission_g_km.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
@@ -723,7 +723,7 @@ namespace Calmeto
         this.txtMaximumSpeed.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtMaximumSpeed.AlgoIsInputRequired = true;
         this.txtMaximumSpeed.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtMaximumSpeed.AlgoLanguageStrings")));
-        this.txtMaximumSpeed.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtMaximumSpeed.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtMaximumSpeed.AlgoPlayErrorSound = true;
         this.txtMaximumSpeed.AlgoToolTipTitle = "Verlog";
         this.txtMaximumSpeed.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
@@ -742,7 +742,7 @@ namespace Calmeto
         this.txtSeatsAvailable.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtSeatsAvailable.AlgoIsInputRequired = true;
         this.txtSeatsAvailable.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSeatsAvailable.AlgoLanguageStrings")));
-        this.txtSeatsAvailable.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtSeatsAvailable.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtSeatsAvailable.AlgoPlayErrorSound = true;
         this.txtSeatsAvailable.AlgoToolTipTitle = "Verlog";
         this.txtSeatsAvailable.Anchor = (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
@@ -833,7 +833,7 @@ namespace Calmeto
         this.txtTruebungszahl.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtTruebungszahl.AlgoIsInputRequired = true;
         this.txtTruebungszahl.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTruebungszahl.AlgoLanguageStrings")));
-        this.txtTruebungszahl.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtTruebungszahl.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtTruebungszahl.AlgoPlayErrorSound = true;
         this.txtTruebungszahl.AlgoToolTipTitle = "Verlog";
         this.txtTruebungszahl.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -883,7 +883,7 @@ namespace Calmeto
         this.txtTotalFuelConsumption.AlgoFilter = @"[-?0-9\,\.]$";
         this.txtTotalFuelConsumption.AlgoIsInputRequired = true;
         this.txtTotalFuelConsumption.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalFuelConsumption.AlgoLanguageStrings")));
-        this.txtTotalFuelConsumption.AlgoMasked = Calmeto.Mask.Numeric;
+        this.txtTotalFuelConsumption.AlgoMasked = Calmeto.Mask.Decimal;
         this.txtTotalFuelConsumption.AlgoPlayErrorSound = true;
         this.txtTotalFuelConsumption.AlgoToolTipTitle = "Verlog";
        }

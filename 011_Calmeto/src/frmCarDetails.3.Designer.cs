@@ -538,7 +538,7 @@ namespace Calmeto
             this.txtServicekleinKosten.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtServicekleinKosten.AlgoIsInputRequired = true;
             this.txtServicekleinKosten.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtServicekleinKosten.AlgoLanguageStrings")));
-            this.txtServicekleinKosten.AlgoMasked = Mask.Floating;
+            this.txtServicekleinKosten.AlgoMasked = Mask.Decimal;
             this.txtServicekleinKosten.AlgoPlayErrorSound = true;
             this.txtServicekleinKosten.AlgoToolTipTitle = "Verlog";
             this.txtServicekleinKosten.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
@@ -576,7 +576,7 @@ namespace Calmeto
             this.txtServiceGrossKosten.AlgoFilter = @"[-?0-9\,\.]$";
             this.txtServiceGrossKosten.AlgoIsInputRequired = true;
             this.txtServiceGrossKosten.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtServiceGrossKosten.AlgoLanguageStrings")));
-            this.txtServiceGrossKosten.AlgoMasked = Mask.Floating;
+            this.txtServiceGrossKosten.AlgoMasked = Mask.Decimal;
             this.txtServiceGrossKosten.AlgoPlayErrorSound = true;
             this.txtServiceGrossKosten.AlgoToolTipTitle = "Verlog";
             this.txtServiceGrossKosten.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));

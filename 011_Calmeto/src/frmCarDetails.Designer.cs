@@ -330,7 +330,7 @@ namespace Calmeto
             this.txtGrossWeight.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtGrossWeight.AlgoIsInputRequired = false;
             this.txtGrossWeight.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtGrossWeight.AlgoLanguageStrings")));
-            this.txtGrossWeight.AlgoMasked = Mask.Float_Anything_Custom;
+            this.txtGrossWeight.AlgoMasked = Mask.Decimal;
             this.txtGrossWeight.AlgoPlayErrorSound = true;
             this.txtGrossWeight.AlgoToolTipTitle = "Verlog";
             this.txtGrossWeight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -385,7 +385,7 @@ namespace Calmeto
             this.txtEmptyWeight.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEmptyWeight.AlgoIsInputRequired = false;
             this.txtEmptyWeight.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEmptyWeight.AlgoLanguageStrings")));
-            this.txtEmptyWeight.AlgoMasked = Mask.Float_Anything_Custom;
+            this.txtEmptyWeight.AlgoMasked = Mask.Decimal;
             this.txtEmptyWeight.AlgoPlayErrorSound = true;
             this.txtEmptyWeight.AlgoToolTipTitle = "Verlog";
             this.txtEmptyWeight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

@@ -417,7 +417,7 @@ namespace Calmeto
             this.txtAddress.AlgoFilter = "";
             this.txtAddress.AlgoIsInputRequired = false;
             this.txtAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAddress.AlgoLanguageStrings")));
-            this.txtAddress.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtAddress.AlgoMasked = Calmeto.Mask.None;
             this.txtAddress.AlgoPlayErrorSound = true;
             this.txtAddress.AlgoToolTipTitle = "Verlog";
             this.txtAddress.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -471,7 +471,7 @@ namespace Calmeto
             this.txtLastName.AlgoFilter = "";
             this.txtLastName.AlgoIsInputRequired = false;
             this.txtLastName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtLastName.AlgoLanguageStrings")));
-            this.txtLastName.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtLastName.AlgoMasked = Calmeto.Mask.None;
             this.txtLastName.AlgoPlayErrorSound = true;
             this.txtLastName.AlgoToolTipTitle = "Verlog";
             this.txtLastName.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -499,7 +499,7 @@ namespace Calmeto
             this.txtFirstName.AlgoFilter = "";
             this.txtFirstName.AlgoIsInputRequired = false;
             this.txtFirstName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFirstName.AlgoLanguageStrings")));
-            this.txtFirstName.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtFirstName.AlgoMasked = Calmeto.Mask.None;
             this.txtFirstName.AlgoPlayErrorSound = true;
             this.txtFirstName.AlgoToolTipTitle = "Verlog";
             this.txtFirstName.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -599,7 +599,7 @@ namespace Calmeto
             this.txtCustomerName.AlgoFilter = "";
             this.txtCustomerName.AlgoIsInputRequired = true;
             this.txtCustomerName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerName.AlgoLanguageStrings")));
-            this.txtCustomerName.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtCustomerName.AlgoMasked = Calmeto.Mask.None;
             this.txtCustomerName.AlgoPlayErrorSound = true;
             this.txtCustomerName.AlgoToolTipTitle = "Verlog";
             this.txtCustomerName.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -619,7 +619,7 @@ namespace Calmeto
             this.txtWebAddress.AlgoFilter = "";
             this.txtWebAddress.AlgoIsInputRequired = false;
             this.txtWebAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtWebAddress.AlgoLanguageStrings")));
-            this.txtWebAddress.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtWebAddress.AlgoMasked = Calmeto.Mask.None;
             this.txtWebAddress.AlgoPlayErrorSound = true;
             this.txtWebAddress.AlgoToolTipTitle = "Verlog";
             this.txtWebAddress.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -671,7 +671,7 @@ namespace Calmeto
             this.txtCustomerNr.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtCustomerNr.AlgoIsInputRequired = false;
             this.txtCustomerNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerNr.AlgoLanguageStrings")));
-            this.txtCustomerNr.AlgoMasked = Calmeto.Mask.IntegerPositive;
+            this.txtCustomerNr.AlgoMasked = Calmeto.Mask.Digit;
             this.txtCustomerNr.AlgoPlayErrorSound = true;
             this.txtCustomerNr.AlgoToolTipTitle = "Verlog";
             this.txtCustomerNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -759,7 +759,7 @@ namespace Calmeto
             this.txtZip.AlgoFilter = "";
             this.txtZip.AlgoIsInputRequired = false;
             this.txtZip.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtZip.AlgoLanguageStrings")));
-            this.txtZip.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtZip.AlgoMasked = Calmeto.Mask.None;
             this.txtZip.AlgoPlayErrorSound = true;
             this.txtZip.AlgoToolTipTitle = "Verlog";
             this.txtZip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -809,7 +809,7 @@ namespace Calmeto
             this.txtPlace.AlgoFilter = "";
             this.txtPlace.AlgoIsInputRequired = false;
             this.txtPlace.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPlace.AlgoLanguageStrings")));
-            this.txtPlace.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtPlace.AlgoMasked = Calmeto.Mask.None;
             this.txtPlace.AlgoPlayErrorSound = true;
             this.txtPlace.AlgoToolTipTitle = "Verlog";
             this.txtPlace.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -868,7 +868,7 @@ namespace Calmeto
             this.txtMailAddress.AlgoFilter = "";
             this.txtMailAddress.AlgoIsInputRequired = false;
             this.txtMailAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtMailAddress.AlgoLanguageStrings")));
-            this.txtMailAddress.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtMailAddress.AlgoMasked = Calmeto.Mask.None;
             this.txtMailAddress.AlgoPlayErrorSound = true;
             this.txtMailAddress.AlgoToolTipTitle = "Verlog";
             this.txtMailAddress.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -884,7 +884,7 @@ namespace Calmeto
             this.txtPhonePrivate.AlgoFilter = "";
             this.txtPhonePrivate.AlgoIsInputRequired = false;
             this.txtPhonePrivate.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPhonePrivate.AlgoLanguageStrings")));
-            this.txtPhonePrivate.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtPhonePrivate.AlgoMasked = Calmeto.Mask.None;
             this.txtPhonePrivate.AlgoPlayErrorSound = true;
             this.txtPhonePrivate.AlgoToolTipTitle = "Verlog";
             this.txtPhonePrivate.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -924,7 +924,7 @@ namespace Calmeto
             this.txtPhoneMobil.AlgoFilter = "";
             this.txtPhoneMobil.AlgoIsInputRequired = false;
             this.txtPhoneMobil.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPhoneMobil.AlgoLanguageStrings")));
-            this.txtPhoneMobil.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtPhoneMobil.AlgoMasked = Calmeto.Mask.None;
             this.txtPhoneMobil.AlgoPlayErrorSound = true;
             this.txtPhoneMobil.AlgoToolTipTitle = "Verlog";
             this.txtPhoneMobil.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -940,7 +940,7 @@ namespace Calmeto
             this.txtFax.AlgoFilter = "";
             this.txtFax.AlgoIsInputRequired = false;
             this.txtFax.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFax.AlgoLanguageStrings")));
-            this.txtFax.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtFax.AlgoMasked = Calmeto.Mask.None;
             this.txtFax.AlgoPlayErrorSound = true;
             this.txtFax.AlgoToolTipTitle = "Verlog";
             this.txtFax.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -980,7 +980,7 @@ namespace Calmeto
             this.txtPhoneCompany.AlgoFilter = "";
             this.txtPhoneCompany.AlgoIsInputRequired = false;
             this.txtPhoneCompany.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPhoneCompany.AlgoLanguageStrings")));
-            this.txtPhoneCompany.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtPhoneCompany.AlgoMasked = Calmeto.Mask.None;
             this.txtPhoneCompany.AlgoPlayErrorSound = true;
             this.txtPhoneCompany.AlgoToolTipTitle = "Verlog";
             this.txtPhoneCompany.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1095,7 +1095,7 @@ namespace Calmeto
             this.txtRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtRebatte.AlgoIsInputRequired = true;
             this.txtRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRebatte.AlgoLanguageStrings")));
-            this.txtRebatte.AlgoMasked = Calmeto.Mask.PositivePercent;
+            this.txtRebatte.AlgoMasked = Calmeto.Mask.Percent;
             this.txtRebatte.AlgoPlayErrorSound = true;
             this.txtRebatte.AlgoToolTipTitle = "Verlog";
             this.txtRebatte.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1154,7 +1154,7 @@ namespace Calmeto
             this.txtUidText.AlgoFilter = "";
             this.txtUidText.AlgoIsInputRequired = false;
             this.txtUidText.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtUidText.AlgoLanguageStrings")));
-            this.txtUidText.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtUidText.AlgoMasked = Calmeto.Mask.None;
             this.txtUidText.AlgoPlayErrorSound = true;
             this.txtUidText.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable4.SetColumnSpan(this.txtUidText, 4);
@@ -1198,7 +1198,7 @@ namespace Calmeto
             this.txtUidNumber.AlgoFilter = "";
             this.txtUidNumber.AlgoIsInputRequired = false;
             this.txtUidNumber.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtUidNumber.AlgoLanguageStrings")));
-            this.txtUidNumber.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtUidNumber.AlgoMasked = Calmeto.Mask.None;
             this.txtUidNumber.AlgoPlayErrorSound = true;
             this.txtUidNumber.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable4.SetColumnSpan(this.txtUidNumber, 2);
@@ -1227,7 +1227,7 @@ namespace Calmeto
             this.txtSkonto.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtSkonto.AlgoIsInputRequired = true;
             this.txtSkonto.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSkonto.AlgoLanguageStrings")));
-            this.txtSkonto.AlgoMasked = Calmeto.Mask.PositivePercent;
+            this.txtSkonto.AlgoMasked = Calmeto.Mask.Percent;
             this.txtSkonto.AlgoPlayErrorSound = true;
             this.txtSkonto.AlgoToolTipTitle = "Verlog";
             this.txtSkonto.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1268,7 +1268,7 @@ namespace Calmeto
             this.txtSkontoPaymentDate.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtSkontoPaymentDate.AlgoIsInputRequired = true;
             this.txtSkontoPaymentDate.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSkontoPaymentDate.AlgoLanguageStrings")));
-            this.txtSkontoPaymentDate.AlgoMasked = Calmeto.Mask.IntegerPositive;
+            this.txtSkontoPaymentDate.AlgoMasked = Calmeto.Mask.Digit;
             this.txtSkontoPaymentDate.AlgoPlayErrorSound = true;
             this.txtSkontoPaymentDate.AlgoToolTipTitle = "Verlog";
             this.txtSkontoPaymentDate.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1333,7 +1333,7 @@ namespace Calmeto
             this.txtAnreiseKosten.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtAnreiseKosten.AlgoIsInputRequired = false;
             this.txtAnreiseKosten.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAnreiseKosten.AlgoLanguageStrings")));
-            this.txtAnreiseKosten.AlgoMasked = Calmeto.Mask.Price;
+            this.txtAnreiseKosten.AlgoMasked = Calmeto.Mask.Currency;
             this.txtAnreiseKosten.AlgoPlayErrorSound = true;
             this.txtAnreiseKosten.AlgoToolTipTitle = "Verlog";
             this.txtAnreiseKosten.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1350,7 +1350,7 @@ namespace Calmeto
             this.txtStundensatz.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtStundensatz.AlgoIsInputRequired = false;
             this.txtStundensatz.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtStundensatz.AlgoLanguageStrings")));
-            this.txtStundensatz.AlgoMasked = Calmeto.Mask.Price;
+            this.txtStundensatz.AlgoMasked = Calmeto.Mask.Currency;
             this.txtStundensatz.AlgoPlayErrorSound = true;
             this.txtStundensatz.AlgoToolTipTitle = "Verlog";
             this.txtStundensatz.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1367,7 +1367,7 @@ namespace Calmeto
             this.txtStundensatzWartung.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtStundensatzWartung.AlgoIsInputRequired = false;
             this.txtStundensatzWartung.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtStundensatzWartung.AlgoLanguageStrings")));
-            this.txtStundensatzWartung.AlgoMasked = Calmeto.Mask.Price;
+            this.txtStundensatzWartung.AlgoMasked = Calmeto.Mask.Currency;
             this.txtStundensatzWartung.AlgoPlayErrorSound = true;
             this.txtStundensatzWartung.AlgoToolTipTitle = "Verlog";
             this.txtStundensatzWartung.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1397,7 +1397,7 @@ namespace Calmeto
             this.txtKontoNummerBuchhaltung.AlgoFilter = "";
             this.txtKontoNummerBuchhaltung.AlgoIsInputRequired = false;
             this.txtKontoNummerBuchhaltung.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtKontoNummerBuchhaltung.AlgoLanguageStrings")));
-            this.txtKontoNummerBuchhaltung.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtKontoNummerBuchhaltung.AlgoMasked = Calmeto.Mask.None;
             this.txtKontoNummerBuchhaltung.AlgoPlayErrorSound = true;
             this.txtKontoNummerBuchhaltung.AlgoToolTipTitle = "Verlog";
             this.txtKontoNummerBuchhaltung.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1492,7 +1492,7 @@ namespace Calmeto
             this.txtComment.AlgoFilter = "";
             this.txtComment.AlgoIsInputRequired = false;
             this.txtComment.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtComment.AlgoLanguageStrings")));
-            this.txtComment.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtComment.AlgoMasked = Calmeto.Mask.None;
             this.txtComment.AlgoPlayErrorSound = true;
             this.txtComment.AlgoToolTipTitle = "Verlog";
             this.txtComment.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
@@ -1525,7 +1525,7 @@ namespace Calmeto
             this.txtContactPerson.AlgoFilter = "";
             this.txtContactPerson.AlgoIsInputRequired = false;
             this.txtContactPerson.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtContactPerson.AlgoLanguageStrings")));
-            this.txtContactPerson.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtContactPerson.AlgoMasked = Calmeto.Mask.None;
             this.txtContactPerson.AlgoPlayErrorSound = true;
             this.txtContactPerson.AlgoToolTipTitle = "Verlog";
             this.txtContactPerson.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1543,7 +1543,7 @@ namespace Calmeto
             this.txtZuHanden.AlgoFilter = "";
             this.txtZuHanden.AlgoIsInputRequired = false;
             this.txtZuHanden.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtZuHanden.AlgoLanguageStrings")));
-            this.txtZuHanden.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtZuHanden.AlgoMasked = Calmeto.Mask.None;
             this.txtZuHanden.AlgoPlayErrorSound = true;
             this.txtZuHanden.AlgoToolTipTitle = "Verlog";
             this.txtZuHanden.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
@@ -1578,7 +1578,7 @@ namespace Calmeto
             this.txtPosition.AlgoFilter = "";
             this.txtPosition.AlgoIsInputRequired = false;
             this.txtPosition.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPosition.AlgoLanguageStrings")));
-            this.txtPosition.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtPosition.AlgoMasked = Calmeto.Mask.None;
             this.txtPosition.AlgoPlayErrorSound = true;
             this.txtPosition.AlgoToolTipTitle = "Verlog";
             this.txtPosition.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1607,7 +1607,7 @@ namespace Calmeto
             this.txtDateOfBirth.AlgoFilter = "[0-9\\.]$";
             this.txtDateOfBirth.AlgoIsInputRequired = false;
             this.txtDateOfBirth.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDateOfBirth.AlgoLanguageStrings")));
-            this.txtDateOfBirth.AlgoMasked = Calmeto.Mask.Date;
+            this.txtDateOfBirth.AlgoMasked = Calmeto.Mask.DateOnly;
             this.txtDateOfBirth.AlgoPlayErrorSound = true;
             this.txtDateOfBirth.AlgoToolTipTitle = "Verlog";
             this.txtDateOfBirth.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1710,7 +1710,7 @@ namespace Calmeto
             this.txtCustomerBusinessVolume.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtCustomerBusinessVolume.AlgoIsInputRequired = false;
             this.txtCustomerBusinessVolume.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerBusinessVolume.AlgoLanguageStrings")));
-            this.txtCustomerBusinessVolume.AlgoMasked = Calmeto.Mask.Price;
+            this.txtCustomerBusinessVolume.AlgoMasked = Calmeto.Mask.Currency;
             this.txtCustomerBusinessVolume.AlgoPlayErrorSound = true;
             this.txtCustomerBusinessVolume.AlgoToolTipTitle = "Verlog";
             this.txtCustomerBusinessVolume.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1729,7 +1729,7 @@ namespace Calmeto
             this.txtCountOfBills.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtCountOfBills.AlgoIsInputRequired = false;
             this.txtCountOfBills.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfBills.AlgoLanguageStrings")));
-            this.txtCountOfBills.AlgoMasked = Calmeto.Mask.IntegerPositive;
+            this.txtCountOfBills.AlgoMasked = Calmeto.Mask.Digit;
             this.txtCountOfBills.AlgoPlayErrorSound = true;
             this.txtCountOfBills.AlgoToolTipTitle = "Verlog";
             this.txtCountOfBills.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1772,7 +1772,7 @@ namespace Calmeto
             this.txtCollectiveAgreement.AlgoFilter = "";
             this.txtCollectiveAgreement.AlgoIsInputRequired = false;
             this.txtCollectiveAgreement.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCollectiveAgreement.AlgoLanguageStrings")));
-            this.txtCollectiveAgreement.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtCollectiveAgreement.AlgoMasked = Calmeto.Mask.None;
             this.txtCollectiveAgreement.AlgoPlayErrorSound = true;
             this.txtCollectiveAgreement.AlgoToolTipTitle = "Verlog";
             this.txtCollectiveAgreement.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1789,7 +1789,7 @@ namespace Calmeto
             this.txtCommercialRegisterNr.AlgoFilter = "";
             this.txtCommercialRegisterNr.AlgoIsInputRequired = false;
             this.txtCommercialRegisterNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCommercialRegisterNr.AlgoLanguageStrings")));
-            this.txtCommercialRegisterNr.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtCommercialRegisterNr.AlgoMasked = Calmeto.Mask.None;
             this.txtCommercialRegisterNr.AlgoPlayErrorSound = true;
             this.txtCommercialRegisterNr.AlgoToolTipTitle = "Verlog";
             this.txtCommercialRegisterNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1830,7 +1830,7 @@ namespace Calmeto
             this.txtResponsibleForCustomer.AlgoFilter = "";
             this.txtResponsibleForCustomer.AlgoIsInputRequired = false;
             this.txtResponsibleForCustomer.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtResponsibleForCustomer.AlgoLanguageStrings")));
-            this.txtResponsibleForCustomer.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtResponsibleForCustomer.AlgoMasked = Calmeto.Mask.None;
             this.txtResponsibleForCustomer.AlgoPlayErrorSound = true;
             this.txtResponsibleForCustomer.AlgoToolTipTitle = "Verlog";
             this.txtResponsibleForCustomer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1874,7 +1874,7 @@ namespace Calmeto
             this.txtEmployeeAcquiredCustomer.AlgoFilter = "";
             this.txtEmployeeAcquiredCustomer.AlgoIsInputRequired = false;
             this.txtEmployeeAcquiredCustomer.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEmployeeAcquiredCustomer.AlgoLanguageStrings")));
-            this.txtEmployeeAcquiredCustomer.AlgoMasked = Calmeto.Mask.Standard;
+            this.txtEmployeeAcquiredCustomer.AlgoMasked = Calmeto.Mask.None;
             this.txtEmployeeAcquiredCustomer.AlgoPlayErrorSound = true;
             this.txtEmployeeAcquiredCustomer.AlgoToolTipTitle = "Verlog";
             this.txtEmployeeAcquiredCustomer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1918,7 +1918,7 @@ namespace Calmeto
             this.txtCreationDate.AlgoFilter = "[0-9\\.]$";
             this.txtCreationDate.AlgoIsInputRequired = false;
             this.txtCreationDate.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCreationDate.AlgoLanguageStrings")));
-            this.txtCreationDate.AlgoMasked = Calmeto.Mask.Date;
+            this.txtCreationDate.AlgoMasked = Calmeto.Mask.DateOnly;
             this.txtCreationDate.AlgoPlayErrorSound = true;
             this.txtCreationDate.AlgoToolTipTitle = "Verlog";
             this.txtCreationDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

@@ -297,7 +297,7 @@ namespace Calmeto
             this.txtSearchItem.AlgoFilter = "";
             this.txtSearchItem.AlgoIsInputRequired = false;
             this.txtSearchItem.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSearchItem.AlgoLanguageStrings")));
-            this.txtSearchItem.AlgoMasked = Calmeto.Mask.Text;
+            this.txtSearchItem.AlgoMasked = Calmeto.Mask.None;
             this.txtSearchItem.AlgoPlayErrorSound = true;
             this.txtSearchItem.AlgoToolTipTitle = "Verlog";
             this.txtSearchItem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -326,7 +326,7 @@ namespace Calmeto
             this.txtEndNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndNettoPrice.AlgoIsInputRequired = false;
             this.txtEndNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndNettoPrice.AlgoLanguageStrings")));
-            this.txtEndNettoPrice.AlgoMasked = Calmeto.Mask.Number;
+            this.txtEndNettoPrice.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtEndNettoPrice.AlgoPlayErrorSound = true;
             this.txtEndNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndNettoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

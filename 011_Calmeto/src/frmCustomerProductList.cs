@@ -47,7 +47,7 @@ namespace Calmeto
                         DocumentBill mBill = new DocumentBill();
                         // The total comes from the query, not from the rows, so search filtering
                         // never changes the displayed sum.
-                        var items = mBill.GetAllConsumedProducts(currentCustomer.CustomerNr, out endNetoPriceCurrCustomer, ClsGlobal.cConfig.ConnectionString);
+                        var items = mBill.GetAllConsumedProducts(currentCustomer.CustomerNr, ref endNetoPriceCurrCustomer, ClsGlobal.cConfig.ConnectionString);
 
                         // These getters replace the designer's AspectName lookups. A null row
                         // shows an empty cell.

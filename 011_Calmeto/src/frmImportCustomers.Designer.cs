@@ -811,7 +811,7 @@ namespace Calmeto
             this.txtFileToImport.AlgoFilter = "";
             this.txtFileToImport.AlgoIsInputRequired = true;
             this.txtFileToImport.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFileToImport.AlgoLanguageStrings")));
-            this.txtFileToImport.AlgoMasked = Calmeto.Mask.NONE;
+            this.txtFileToImport.AlgoMasked = Calmeto.Mask.None;
             this.txtFileToImport.AlgoPlayErrorSound = true;
             this.txtFileToImport.AlgoToolTipTitle = "Verlog";
             this.txtFileToImport.Enabled = false;

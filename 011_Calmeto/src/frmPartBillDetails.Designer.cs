@@ -108,7 +108,7 @@ namespace Calmeto
             this.txtGeleisteteZahlungen.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtGeleisteteZahlungen.AlgoIsInputRequired = true;
             this.txtGeleisteteZahlungen.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtGeleisteteZahlungen.AlgoLanguageStrings")));
-            this.txtGeleisteteZahlungen.AlgoMasked = Mask.currency;
+            this.txtGeleisteteZahlungen.AlgoMasked = Mask.Currency;
             this.txtGeleisteteZahlungen.AlgoPlayErrorSound = true;
             this.txtGeleisteteZahlungen.AlgoToolTipTitle = "Verlog";
             this.txtGeleisteteZahlungen.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -140,7 +140,7 @@ namespace Calmeto
             this.txtPartBillReportName.AlgoFilter = "";
             this.txtPartBillReportName.AlgoIsInputRequired = true;
             this.txtPartBillReportName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPartBillReportName.AlgoLanguageStrings")));
-            this.txtPartBillReportName.AlgoMasked = Mask.none;
+            this.txtPartBillReportName.AlgoMasked = Mask.None;
             this.txtPartBillReportName.AlgoPlayErrorSound = true;
             this.txtPartBillReportName.AlgoToolTipTitle = "Verlog";
             this.txtPartBillReportName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -169,7 +169,7 @@ namespace Calmeto
             this.txtBauschaedenAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBauschaedenAmount.AlgoIsInputRequired = true;
             this.txtBauschaedenAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBauschaedenAmount.AlgoLanguageStrings")));
-            this.txtBauschaedenAmount.AlgoMasked = Mask.currency;
+            this.txtBauschaedenAmount.AlgoMasked = Mask.Currency;
             this.txtBauschaedenAmount.AlgoPlayErrorSound = true;
             this.txtBauschaedenAmount.AlgoToolTipTitle = "Verlog";
             this.txtBauschaedenAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -187,7 +187,7 @@ namespace Calmeto
             this.txtBauschaedenPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBauschaedenPercent.AlgoIsInputRequired = true;
             this.txtBauschaedenPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBauschaedenPercent.AlgoLanguageStrings")));
-            this.txtBauschaedenPercent.AlgoMasked = Mask.dotted;
+            this.txtBauschaedenPercent.AlgoMasked = Mask.Decimal;
             this.txtBauschaedenPercent.AlgoPlayErrorSound = true;
             this.txtBauschaedenPercent.AlgoToolTipTitle = "Verlog";
             this.txtBauschaedenPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -228,7 +228,7 @@ namespace Calmeto
             this.txtBauversicherungAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBauversicherungAmount.AlgoIsInputRequired = true;
             this.txtBauversicherungAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBauversicherungAmount.AlgoLanguageStrings")));
-            this.txtBauversicherungAmount.AlgoMasked = Mask.currency;
+            this.txtBauversicherungAmount.AlgoMasked = Mask.Currency;
             this.txtBauversicherungAmount.AlgoPlayErrorSound = true;
             this.txtBauversicherungAmount.AlgoToolTipTitle = "Verlog";
             this.txtBauversicherungAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -246,7 +246,7 @@ namespace Calmeto
             this.txtBauversicherungPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBauversicherungPercent.AlgoIsInputRequired = true;
             this.txtBauversicherungPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBauversicherungPercent.AlgoLanguageStrings")));
-            this.txtBauversicherungPercent.AlgoMasked = Mask.dotted;
+            this.txtBauversicherungPercent.AlgoMasked = Mask.Decimal;
             this.txtBauversicherungPercent.AlgoPlayErrorSound = true;
             this.txtBauversicherungPercent.AlgoToolTipTitle = "Verlog";
             this.txtBauversicherungPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -287,7 +287,7 @@ namespace Calmeto
             this.txtBaugemeinKostenAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBaugemeinKostenAmount.AlgoIsInputRequired = true;
             this.txtBaugemeinKostenAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBaugemeinKostenAmount.AlgoLanguageStrings")));
-            this.txtBaugemeinKostenAmount.AlgoMasked = Mask.currency;
+            this.txtBaugemeinKostenAmount.AlgoMasked = Mask.Currency;
             this.txtBaugemeinKostenAmount.AlgoPlayErrorSound = true;
             this.txtBaugemeinKostenAmount.AlgoToolTipTitle = "Verlog";
             this.txtBaugemeinKostenAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -305,7 +305,7 @@ namespace Calmeto
             this.txtBaugemeinKostenPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBaugemeinKostenPercent.AlgoIsInputRequired = true;
             this.txtBaugemeinKostenPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBaugemeinKostenPercent.AlgoLanguageStrings")));
-            this.txtBaugemeinKostenPercent.AlgoMasked = Mask.dotted;
+            this.txtBaugemeinKostenPercent.AlgoMasked = Mask.Decimal;
             this.txtBaugemeinKostenPercent.AlgoPlayErrorSound = true;
             this.txtBaugemeinKostenPercent.AlgoToolTipTitle = "Verlog";
             this.txtBaugemeinKostenPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -624,7 +624,7 @@ namespace Calmeto
             this.txtHaftruecklassDurationInMonths.AlgoFilter = "[0-9]$";
             this.txtHaftruecklassDurationInMonths.AlgoIsInputRequired = true;
             this.txtHaftruecklassDurationInMonths.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtHaftruecklassDurationInMonths.AlgoLanguageStrings")));
-            this.txtHaftruecklassDurationInMonths.AlgoMasked = Mask.currency3;
+            this.txtHaftruecklassDurationInMonths.AlgoMasked = Mask.Digit;
             this.txtHaftruecklassDurationInMonths.AlgoPlayErrorSound = true;
             this.txtHaftruecklassDurationInMonths.AlgoToolTipTitle = "Verlog";
             this.txtHaftruecklassDurationInMonths.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -654,7 +654,7 @@ namespace Calmeto
             this.txtHaftruecklassAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtHaftruecklassAmount.AlgoIsInputRequired = true;
             this.txtHaftruecklassAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtHaftruecklassAmount.AlgoLanguageStrings")));
-            this.txtHaftruecklassAmount.AlgoMasked = Mask.currency;
+            this.txtHaftruecklassAmount.AlgoMasked = Mask.Currency;
             this.txtHaftruecklassAmount.AlgoPlayErrorSound = true;
             this.txtHaftruecklassAmount.AlgoToolTipTitle = "Verlog";
             this.txtHaftruecklassAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -672,7 +672,7 @@ namespace Calmeto
             this.txtHaftruecklassPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtHaftruecklassPercent.AlgoIsInputRequired = true;
             this.txtHaftruecklassPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtHaftruecklassPercent.AlgoLanguageStrings")));
-            this.txtHaftruecklassPercent.AlgoMasked = Mask.dotted;
+            this.txtHaftruecklassPercent.AlgoMasked = Mask.Decimal;
             this.txtHaftruecklassPercent.AlgoPlayErrorSound = true;
             this.txtHaftruecklassPercent.AlgoToolTipTitle = "Verlog";
             this.txtHaftruecklassPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -749,7 +749,7 @@ namespace Calmeto
             this.txtDeckungsruecklassAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtDeckungsruecklassAmount.AlgoIsInputRequired = true;
             this.txtDeckungsruecklassAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDeckungsruecklassAmount.AlgoLanguageStrings")));
-            this.txtDeckungsruecklassAmount.AlgoMasked = Mask.currency;
+            this.txtDeckungsruecklassAmount.AlgoMasked = Mask.Currency;
             this.txtDeckungsruecklassAmount.AlgoPlayErrorSound = true;
             this.txtDeckungsruecklassAmount.AlgoToolTipTitle = "Verlog";
             this.txtDeckungsruecklassAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -767,7 +767,7 @@ namespace Calmeto
             this.txtDeckungsruecklassPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtDeckungsruecklassPercent.AlgoIsInputRequired = true;
             this.txtDeckungsruecklassPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDeckungsruecklassPercent.AlgoLanguageStrings")));
-            this.txtDeckungsruecklassPercent.AlgoMasked = Mask.dotted;
+            this.txtDeckungsruecklassPercent.AlgoMasked = Mask.Decimal;
             this.txtDeckungsruecklassPercent.AlgoPlayErrorSound = true;
             this.txtDeckungsruecklassPercent.AlgoToolTipTitle = "Verlog";
             this.txtDeckungsruecklassPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

@@ -903,7 +903,7 @@ namespace Calmeto
             txtPaymentMethod.AlgoFilter = "";
             txtPaymentMethod.AlgoIsInputRequired = true;
             txtPaymentMethod.AlgoLanguageStrings = (System.Collections.Hashtable)resources.GetObject("txtPaymentMethod.AlgoLanguageStrings");
-            txtPaymentMethod.AlgoMasked = Mask.NoMask;
+            txtPaymentMethod.AlgoMasked = Mask.None;
             txtPaymentMethod.AlgoPlayErrorSound = true;
             txtPaymentMethod.AlgoToolTipTitle = "Verlog";
             txtPaymentMethod.Anchor = System.Windows.Forms.AnchorStyles.Left;

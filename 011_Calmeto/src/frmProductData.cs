@@ -2307,7 +2307,7 @@ namespace Calmeto
             this.txtProductName.AlgoFilter = "";
             this.txtProductName.AlgoIsInputRequired = true;
             this.txtProductName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductName.AlgoLanguageStrings")));
-            this.txtProductName.AlgoMasked = Mask.Normal;
+            this.txtProductName.AlgoMasked = Mask.None;
             this.txtProductName.AlgoPlayErrorSound = true;
             this.txtProductName.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable2.SetColumnSpan(this.txtProductName, 4);
@@ -2349,7 +2349,7 @@ namespace Calmeto
             this.txtSupplierProductNr.AlgoFilter = "";
             this.txtSupplierProductNr.AlgoIsInputRequired = false;
             this.txtSupplierProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierProductNr.AlgoLanguageStrings")));
-            this.txtSupplierProductNr.AlgoMasked = Mask.Normal;
+            this.txtSupplierProductNr.AlgoMasked = Mask.None;
             this.txtSupplierProductNr.AlgoPlayErrorSound = true;
             this.txtSupplierProductNr.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable2.SetColumnSpan(this.txtSupplierProductNr, 4);
@@ -2451,7 +2451,7 @@ namespace Calmeto
             this.txtProductRebate.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtProductRebate.AlgoIsInputRequired = false;
             this.txtProductRebate.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductRebate.AlgoLanguageStrings")));
-            this.txtProductRebate.AlgoMasked = Mask.Number;
+            this.txtProductRebate.AlgoMasked = Mask.Decimal;
             this.txtProductRebate.AlgoPlayErrorSound = true;
             this.txtProductRebate.AlgoToolTipTitle = "Verlog";
             this.txtProductRebate.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -2482,7 +2482,7 @@ namespace Calmeto
             this.txtProductDescription.AlgoFilter = "";
             this.txtProductDescription.AlgoIsInputRequired = false;
             this.txtProductDescription.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductDescription.AlgoLanguageStrings")));
-            this.txtProductDescription.AlgoMasked = Mask.Normal;
+            this.txtProductDescription.AlgoMasked = Mask.None;
             this.txtProductDescription.AlgoPlayErrorSound = true;
             this.txtProductDescription.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable2.SetColumnSpan(this.txtProductDescription, 4);
@@ -2548,7 +2548,7 @@ namespace Calmeto
             this.txtProductNr.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtProductNr.AlgoIsInputRequired = false;
             this.txtProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductNr.AlgoLanguageStrings")));
-            this.txtProductNr.AlgoMasked = Mask.Integer;
+            this.txtProductNr.AlgoMasked = Mask.Digit;
             this.txtProductNr.AlgoPlayErrorSound = true;
             this.txtProductNr.AlgoToolTipTitle = "Verlog";
             this.txtProductNr.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -2641,7 +2641,7 @@ namespace Calmeto
             this.txtPurchasePrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPurchasePrice.AlgoIsInputRequired = true;
             this.txtPurchasePrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchasePrice.AlgoLanguageStrings")));
-            this.txtPurchasePrice.AlgoMasked = Mask.Float;
+            this.txtPurchasePrice.AlgoMasked = Mask.Decimal;
             this.txtPurchasePrice.AlgoPlayErrorSound = true;
             this.txtPurchasePrice.AlgoToolTipTitle = "Verlog";
             this.txtPurchasePrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2679,7 +2679,7 @@ namespace Calmeto
             this.txtSalesPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtSalesPrice.AlgoIsInputRequired = true;
             this.txtSalesPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSalesPrice.AlgoLanguageStrings")));
-            this.txtSalesPrice.AlgoMasked = Mask.Float;
+            this.txtSalesPrice.AlgoMasked = Mask.Decimal;
             this.txtSalesPrice.AlgoPlayErrorSound = true;
             this.txtSalesPrice.AlgoToolTipTitle = "Verlog";
             this.txtSalesPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2756,7 +2756,7 @@ namespace Calmeto
             this.txtProductWarehousePlace.AlgoFilter = "";
             this.txtProductWarehousePlace.AlgoIsInputRequired = false;
             this.txtProductWarehousePlace.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductWarehousePlace.AlgoLanguageStrings")));
-            this.txtProductWarehousePlace.AlgoMasked = Mask.Normal;
+            this.txtProductWarehousePlace.AlgoMasked = Mask.None;
             this.txtProductWarehousePlace.AlgoPlayErrorSound = true;
             this.txtProductWarehousePlace.AlgoToolTipTitle = "Verlog";
             this.txtProductWarehousePlace.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2776,7 +2776,7 @@ namespace Calmeto
             this.txtProductWarehouseStock.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtProductWarehouseStock.AlgoIsInputRequired = false;
             this.txtProductWarehouseStock.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductWarehouseStock.AlgoLanguageStrings")));
-            this.txtProductWarehouseStock.AlgoMasked = Mask.Integer;
+            this.txtProductWarehouseStock.AlgoMasked = Mask.Digit;
             this.txtProductWarehouseStock.AlgoPlayErrorSound = true;
             this.txtProductWarehouseStock.AlgoToolTipTitle = "Verlog";
             this.txtProductWarehouseStock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2797,7 +2797,7 @@ namespace Calmeto
             this.txtProductMinStock.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtProductMinStock.AlgoIsInputRequired = false;
             this.txtProductMinStock.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductMinStock.AlgoLanguageStrings")));
-            this.txtProductMinStock.AlgoMasked = Mask.Integer;
+            this.txtProductMinStock.AlgoMasked = Mask.Digit;
             this.txtProductMinStock.AlgoPlayErrorSound = true;
             this.txtProductMinStock.AlgoToolTipTitle = "Verlog";
             this.txtProductMinStock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

@@ -152,7 +152,7 @@ namespace Calmeto
             this.txtSearchItem.AlgoFilter = "";
             this.txtSearchItem.AlgoIsInputRequired = false;
             this.txtSearchItem.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSearchItem.AlgoLanguageStrings")));
-            this.txtSearchItem.AlgoMasked = Mask.ALPHABET;
+            this.txtSearchItem.AlgoMasked = Mask.None;
             this.txtSearchItem.AlgoPlayErrorSound = true;
             this.txtSearchItem.AlgoToolTipTitle = "Verlog";
             this.txtSearchItem.Anchor = AnchorStyles.Left;

@@ -18,7 +18,7 @@ namespace Calmeto
             {
                 // Only these document kinds get their footer rewritten; text blocks of any other
                 // kind keep the old bank and company data.
-                if ((((block.KindOfDocument == Documents.Offer) || (block.KindOfDocument == Documents.Order)) || ((block.KindOfDocument == Documents.OrderReservation) || (block.KindOfDocument == Documents.Revenue))) || ((block.KindOfDocument == Documents.OrderDeliveryNote) || (block.KindOfDocument == Documents.FooterOnly)) || (block.KindOfDocument == Documents.DeliveryNote))
+                if ((((block.KindOfDocument == Documents.Angebot) || (block.KindOfDocument == Documents.AngebotTextuell)) || ((block.KindOfDocument == Documents.Bestellung) || (block.KindOfDocument == Documents.Rechnung))) || ((block.KindOfDocument == Documents.Lieferschein) || (block.KindOfDocument == Documents.None)) || (block.KindOfDocument == Documents.Lieferschein))
                 {
                     string str = block.Footer;
                     // An old value that is empty or only whitespace is skipped. Replace with an

@@ -90,7 +90,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs args = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.DLL_ID_OPEN, "Verlog DLL Configuration initialized...");
+                ClsDllEventArgs args = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok, "Verlog DLL Configuration initialized...");
                 OnDllEvent(args); // throw event
             }
             catch (Exception exp)
@@ -104,7 +104,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs args = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.DLL_ID_ActivateDbBackupCanged, "The option 'activateDbBackup' is changed. The InfoCenter in main menu has to be updated");
+                ClsDllEventArgs args = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.ActivateDbBackupChanged, "The option 'activateDbBackup' is changed. The InfoCenter in main menu has to be updated");
                 OnDllEvent(args); // throw event
             }
             catch (Exception exp)
@@ -118,7 +118,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs args = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.DLL_ID_MinCountOpenBillsChanged, "The count of min. open bills for info center warning is changed. The InfoCenter in main menu has to be updated");
+                ClsDllEventArgs args = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.OpenBillsChanged, "The count of min. open bills for info center warning is changed. The InfoCenter in main menu has to be updated");
                 OnDllEvent(args); // throw event
             }
             catch (Exception exp)

@@ -20,7 +20,7 @@ namespace Calmeto
             try
             {
                 //initialize cash register with RKSV specific info
-                if (ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.OFF)
+                if (ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                 {
                     ClsLog.Instance.LOG_1("frmConfiguration::cmdRksvRegistrierkasseInitialisieren():initialisation of the cash register (RKSV) is allowed. Status: " + ClsGlobal.cConfig.RegKasseStatus.ToString(), ClsGlobal.COMPONENT_CONFIGURATION);
                     string s = "Wenn Sie die Funktion Tagesabschluss verwenden, sollen Sie vor der Aktivierung der RKSV Funktion, den Tagesabschluss durchführen.";
@@ -267,7 +267,7 @@ namespace Calmeto
         {
             // Register details can only be printed after initialisation, and only when the
             // signature unit object is present.
-            if (ClsGlobal.cConfig.RegKasseStatus != Rksv.KasseStatus.OFF)
+            if (ClsGlobal.cConfig.RegKasseStatus != Rksv.KasseStatus.RKSV_NOT_ACTIV)
             {
                 if (ClsGlobal.cConfig.RksvSmartCardObject != null)
                 {

@@ -23,7 +23,7 @@ namespace Calmeto
 					// other is after it, in a demo state. Because && binds tighter than ||,
 					// MODE_2_BETRIEB and MODE_1_KEIN_AUSFALL_DEMO pass here whether or not the
 					// cash box registration flag is set.
-					if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_INITIALISIERT || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_SIGNATUR_REGISTRIERT) || (ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_2_BETRIEB_DEMO) || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_2_BETRIEB || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_1_KEIN_AUSFALL_DEMO)
+					if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_INITIALIZED || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_SE_REGISTERED) || (ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_REGISTERED) || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_IN_USE || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_REGISTERED)
 					{
 						ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseSeAnmelden_Click():The initialization of cash box is done. Security device can be registered.", ClsGlobal.COMPONENT_CONFIGURATION);
 						// Yes starts the automatic web service registration. No only records a
@@ -35,7 +35,7 @@ namespace Calmeto
 							// Both the device check and an SE_OK status are needed, because the
 							// certificate serial sent to the service is read from the smart card
 							// object.
-							if (ClsGlobal.cConfig.CheckSicherheitseinrichtung() && ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.SE_OK)
+							if (ClsGlobal.cConfig.CheckSicherheitseinrichtung() && ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.OK)
 							{
 								ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseSeAnmelden_Click():security device and chipcard is ok. Status: " + ClsGlobal.cConfig.RksvSmartCardObject.SeStatus.ToString(), ClsGlobal.COMPONENT_CONFIGURATION);
 								result = System.Windows.Forms.MessageBox.Show(ClsGlobal.cLanguage.Read("frmConfiguration_questionRegisterSecurityDevice"), "Verlog", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -121,9 +121,9 @@ namespace Calmeto
 													// registration moves the state to
 													// MODE_SIGNATUR_REGISTRIERT. The credentials are
 													// saved only if that state change was saved.
-													if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_INITIALISIERT || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_SIGNATUR_REGISTRIERT))
+													if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_INITIALIZED || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_SE_REGISTERED))
 													{
-														if (ClsGlobal.cConfig.SaveRksvRegistrationOfSecurityDeviceByFonDetails(KasseStatus.MODE_SIGNATUR_REGISTRIERT, true, DateTime.Now))
+														if (ClsGlobal.cConfig.SaveRksvRegistrationOfSecurityDeviceByFonDetails(KasseStatus.RKSV_SE_REGISTERED, true, DateTime.Now))
 														{
 															if (ClsGlobal.cConfig.SaveRksvWebServiceData(strTeilnehmerId, strBenutzerId, strBenutzerPin)) ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseSeAnmelden_Click():Webservice data successfully saved.", ClsGlobal.COMPONENT_CONFIGURATION); else ClsLog.Instance.LOG_ERR("frmConfiguration::cmdRegKasseSeAnmelden_Click():Webservice data could not be saved.", ClsGlobal.COMPONENT_CONFIGURATION);
 															string strText = "Die Signatureinheit wurde erfolgreich beim Finanzamt registriert.";
@@ -156,7 +156,7 @@ namespace Calmeto
 													// timestamp are saved. The success message appears
 													// before the save, so it shows even if the save then
 													// fails.
-													if (ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_2_BETRIEB_DEMO || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_2_BETRIEB || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_1_KEIN_AUSFALL_DEMO))
+													if (ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_REGISTERED || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_IN_USE || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_REGISTERED))
 													{
 														ClsLog.Instance.LOG_ERR("frmConfiguration::cmdRegKasseSeAnmelden_Click():Security device successfully registered! Status change not neccessary. Return code: " + ERGEBNIS.ReturnCode + ", original message: " + ERGEBNIS.OriginalMessage, ClsGlobal.COMPONENT_CONFIGURATION);
 														System.Windows.Forms.MessageBox.Show("Die Signatureinheit wurde erfolgreich beim Finanzamt registriert.", "Verlog", System.Windows.Forms.MessageBoxButtons.OK);
@@ -226,9 +226,9 @@ namespace Calmeto
 							// These are the same state rules as the automatic path. Before the
 							// cash box is registered, the state becomes MODE_SIGNATUR_REGISTRIERT
 							// and the registration flag is saved.
-							if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_INITIALISIERT || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_SIGNATUR_REGISTRIERT))
+							if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_INITIALIZED || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_SE_REGISTERED))
 							{
-								if (ClsGlobal.cConfig.SaveRksvRegistrationOfSecurityDeviceByFonDetails(KasseStatus.MODE_SIGNATUR_REGISTRIERT, true, DateTime.Now))
+								if (ClsGlobal.cConfig.SaveRksvRegistrationOfSecurityDeviceByFonDetails(KasseStatus.RKSV_SE_REGISTERED, true, DateTime.Now))
 								{
 									ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseSeAnmelden_Click():Security device manually registered!", ClsGlobal.COMPONENT_CONFIGURATION);
 									System.Windows.Forms.MessageBox.Show("Die Signatureinheit wurde manuell beim Finanzamt registriert. Die Angabe wurde im Verlog gespeichert.", "Verlog", System.Windows.Forms.MessageBoxButtons.OK);
@@ -242,7 +242,7 @@ namespace Calmeto
 							// In the demo or operating states nothing is saved here, so the
 							// registration flag stays unset even though the message says the entry
 							// was stored.
-							if (ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_2_BETRIEB_DEMO || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_2_BETRIEB || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.MODE_1_KEIN_AUSFALL_DEMO))
+							if (ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_REGISTERED || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_IN_USE || ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_REGISTERED))
 							{
 								ClsLog.Instance.LOG_ERR("frmConfiguration::cmdRegKasseSeAnmelden_Click():Security device manually registered!", ClsGlobal.COMPONENT_CONFIGURATION);
 								System.Windows.Forms.MessageBox.Show("Die Signatureinheit wurde manuell beim Finanzamt registriert. Die Angabe wurde im Verlog gespeichert.", "Verlog", System.Windows.Forms.MessageBoxButtons.OK);

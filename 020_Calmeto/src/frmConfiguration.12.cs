@@ -18,8 +18,8 @@ public partial class frmConfiguration : AlgoForm
 		if(ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_IN_USE ||
 			ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_KASSE_NOK ||
 			ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_NOK ||
-			ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_RESET_AN_EVIDENCE ||
-			ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_TEMPORALLY_OFFLINE )
+			ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_KASSE_REGISTERED ||
+			ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_REGISTERED )
 		{
 			DialogResult Result;
 			Result = MessageBox.Show(ClsGlobal.cLanguage.Read("frmConfiguration_questionUnregisterSecurityDeviceManuallyOrAutomatically"), "Verlog", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -134,11 +134,11 @@ public partial class frmConfiguration : AlgoForm
                       MessageBox.Show("Die Signatureinheit wurde erfolgreich beim Finanzamt abgemeldet und das Ergebnis konnte nicht in der Verlog Konfiguration gespeichert werden!!! Melden Sie sich beim Hersteller.", "Verlog", MessageBoxButtons.OK);
                     }
                   }
-                  else if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_TEMPORALLY_OFFLINE) //Wenn automatische Registrierung durchgeführt wurde.
+                  else if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_REGISTERED) //Wenn automatische Registrierung durchgeführt wurde.
                   {
                     // An automatic registration ends in RKSV_OFF_LINE. The manual-registration
                     // branch above saves the current status unchanged.
-                    if (ClsGlobal.cConfig.SaveRksvUnRegistrationOfSecurityDeviceByFonDetails(Rksv.KasseStatus.RKSV_OFF_LINE))
+                    if (ClsGlobal.cConfig.SaveRksvUnRegistrationOfSecurityDeviceByFonDetails(Rksv.KasseStatus.RKSV_INITIALIZED))
                     {
                       string sJournalHeader = "Ihre Signatureinheit wurde erfolgreich beim Finanzamt abgemeldet.";
                       string sJournalMessage = "Kassenidentifikationsnummer: " + ClsGlobal.cConfig.CashRegisterUniqueNr;
@@ -202,9 +202,9 @@ public partial class frmConfiguration : AlgoForm
 					ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseSeDeaktivieren_Click():Security device manually unregistered! Status change not neccessary.", ClsGlobal.COMPONENT_CONFIGURATION);
 					MessageBox.Show("Ihre Signatureinheit wurde manuell beim Finanzamt abgemeldet. Eine Statusänderung im Verlog nicht notwendig.", "Verlog", MessageBoxButtons.OK);
 				}
-				else if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_TEMPORALLY_OFFLINE) //Wenn automatische Registrierung durchgeführt wurde.
+				else if (!ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone && ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_REGISTERED) //Wenn automatische Registrierung durchgeführt wurde.
 				{
-					if (ClsGlobal.cConfig.SaveRksvUnRegistrationOfSecurityDeviceByFonDetails(Rksv.KasseStatus.RKSV_OFF_LINE))
+					if (ClsGlobal.cConfig.SaveRksvUnRegistrationOfSecurityDeviceByFonDetails(Rksv.KasseStatus.RKSV_INITIALIZED))
 					{
 						ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseSeDeaktivieren_Click():Security device manually unregistered! Status saved in the configuration.", ClsGlobal.COMPONENT_CONFIGURATION);
 						MessageBox.Show("Ihre Signatureinheit wurde manuell beim Finanzamt abgemeldet. Die Statusänderung gespeichert.", "Verlog", MessageBoxButtons.OK);

@@ -32,7 +32,7 @@ namespace Calmeto
                     // Both conditions must hold: the security device check must pass and the card
                     // must report itself as available. Otherwise the automatic check is refused
                     // before any credentials are requested.
-                    if ((ClsGlobal.cConfig.CheckSicherheitseinrichtung() == true) && (ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.SE_CARD_AVAILABLE))
+                    if ((ClsGlobal.cConfig.CheckSicherheitseinrichtung() == true) && (ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.OK))
                     {
                         ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseCheckStartReceipt_Click():Security device is OK. State: " + ClsGlobal.cConfig.RksvSmartCardObject.SeStatus.ToString(), ClsGlobal.COMPONENT_CONFIGURATION);
                         result = MessageBox.Show(ClsGlobal.cLanguage.Read("frmConfiguration_questionCheckStartReceipt"), "Verlog", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using SyteFen;
-using Verlog.webcontrol;
 using Calmeto.Rksv;
 using SyteFen.Container;
 using JetOleDb;
@@ -125,7 +124,7 @@ namespace Calmeto
                                         // The status is saved only after the online report
                                         // succeeds. A failed report therefore leaves the status
                                         // unchanged, so the button can be used again.
-                                        if (ClsGlobal.cConfig.SaveRksvAusfallRegistrierkasse(KasseStatus.RKSV_REGKASSE_NOK))
+                                        if (ClsGlobal.cConfig.SaveRksvAusfallRegistrierkasse(KasseStatus.RKSV_KASSE_NOK))
                                         {
                                             // A failure to store the credentials is only logged.
                                             // The report itself still counts as successful.
@@ -181,7 +180,7 @@ namespace Calmeto
                     // Manual path: only the local status is changed, and no online service is
                     // contacted. The message treats the report as already made by hand outside the
                     // program.
-                    if (ClsGlobal.cConfig.SaveRksvAusfallRegistrierkasse(KasseStatus.RKSV_REGKASSE_NOK))
+                    if (ClsGlobal.cConfig.SaveRksvAusfallRegistrierkasse(KasseStatus.RKSV_KASSE_NOK))
                     {
                         ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseAusfall_Click():Cash box is out of order. Issue manually reported to BMF and saved to the configuration!", ClsGlobal.COMPONENT_CONFIGURATION);
                         System.Windows.Forms.MessageBox.Show("Der Ausfall Ihrer Registrierkasse wurde manuell beim Finanzamt gemeldet.", "Verlog", MessageBoxButtons.OK);
@@ -213,7 +212,7 @@ namespace Calmeto
         {
             // RKSV_REGKASSE_NOK is accepted here too, so this handler can run while the till
             // itself is still marked out of order.
-            if ((ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_REGKASSE_NOK) || (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_SE_NOK))
+            if ((ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_NOK) || (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_SE_NOK))
             {
                 System.Windows.Forms.DialogResult vrlgConfigSeAusfallReportManuallyInsteadOfBmf = System.Windows.Forms.MessageBox.Show(
                     ClsGlobal.cLanguage.Read("frmConfiguration_questionSecurityDeviceAgainInOrderManuallyOrAutomatically"), "Verlog", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -394,7 +393,7 @@ namespace Calmeto
         /// </summary>
         private void cmdRegKasseWiederInBetriebNahme_Click(object sender, System.EventArgs e)
         {
-            if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_REGKASSE_NOK)
+            if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_KASSE_NOK)
             {
                 System.Windows.Forms.DialogResult vrlgConfigRegKasseReInBetriebReportManuallyInsteadOfBmf = System.Windows.Forms.MessageBox.Show(
                     ClsGlobal.cLanguage.Read("frmConfiguration_questionCashBoxAgainInOrderManuallyOrAutomatically"), "Verlog", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using AlgoPictureBox;
 using Calmeto.Rksv;
 using SyteFen.Container;
 
@@ -46,7 +45,7 @@ namespace Calmeto
                 ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseCheckReceipt_Click():Check of the receipt will be executed automatically.", ClsGlobal.COMPONENT_CONFIGURATION);
                 //
                 // check security device
-                if (ClsGlobal.cConfig.CheckSicherheitseinrichtung() && ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.SECURITY_DEVICE_OK)
+                if (ClsGlobal.cConfig.CheckSicherheitseinrichtung() && ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.OK)
                 {
                     // SeStatus is read only after CheckSicherheitseinrichtung returns true,
                     // because && short-circuits. Both must hold before the user is asked anything.
@@ -581,7 +580,7 @@ namespace Calmeto
                 // the Add state is acted on; other states are ignored silently.
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Add)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {

@@ -2,21 +2,14 @@ namespace Calmeto
 {
     using System;
     using System.Runtime.CompilerServices;
-    using AlgoForms;
     using System.Collections;
     using System.ComponentModel;
     using System.Drawing;
     using System.Media;
     using System.Windows.Forms;
-    using VerlogK.AssemblyStringResources;
-    using VerlogK.ExceptionHandling;
-    using VerlogK.ScreenConfigurationLog;
-    using VerlogK.ApplicationConfigurationLog;
-    using VerlogK.ApplicationConfigurationLogPublic;
     using Microsoft.Win32;
     using System.Security.AccessControl;
     using System.Security.Principal;
-    using VerlogK.DatabaseProcedures;
 
     public partial class frmConfiguration 
     {
@@ -124,7 +117,7 @@ namespace Calmeto
             this.txtCountOfAutomaticalBillPrintouts.AlgoFilter = @"[0-9]$";
             this.txtCountOfAutomaticalBillPrintouts.AlgoIsInputRequired = true;
             this.txtCountOfAutomaticalBillPrintouts.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfAutomaticalBillPrintouts.AlgoLanguageStrings")));
-            this.txtCountOfAutomaticalBillPrintouts.AlgoMasked = AlgoMaskedTextBox.Mask.Integer;
+            this.txtCountOfAutomaticalBillPrintouts.AlgoMasked = Mask.Digit;
             this.txtCountOfAutomaticalBillPrintouts.AlgoPlayErrorSound = true;
             this.txtCountOfAutomaticalBillPrintouts.AlgoToolTipTitle = "Verlog";
             this.txtCountOfAutomaticalBillPrintouts.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -218,7 +211,7 @@ namespace Calmeto
             this.txtCurrency.AlgoFilter = "";
             this.txtCurrency.AlgoIsInputRequired = false;
             this.txtCurrency.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCurrency.AlgoLanguageStrings")));
-            this.txtCurrency.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtCurrency.AlgoMasked = Mask.None;
             this.txtCurrency.AlgoPlayErrorSound = true;
             this.txtCurrency.AlgoToolTipTitle = "Verlog";
             this.txtCurrency.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -382,7 +375,7 @@ namespace Calmeto
             this.txtPdfDeliveryNotesDirectory.AlgoFilter = "";
             this.txtPdfDeliveryNotesDirectory.AlgoIsInputRequired = false;
             this.txtPdfDeliveryNotesDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfDeliveryNotesDirectory.AlgoLanguageStrings")));
-            this.txtPdfDeliveryNotesDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfDeliveryNotesDirectory.AlgoMasked = Mask.None;
             this.txtPdfDeliveryNotesDirectory.AlgoPlayErrorSound = true;
             this.txtPdfDeliveryNotesDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfDeliveryNotesDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -433,7 +426,7 @@ namespace Calmeto
             this.txtPdfRegieReportsDirectory.AlgoFilter = "";
             this.txtPdfRegieReportsDirectory.AlgoIsInputRequired = false;
             this.txtPdfRegieReportsDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfRegieReportsDirectory.AlgoLanguageStrings")));
-            this.txtPdfRegieReportsDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfRegieReportsDirectory.AlgoMasked = Mask.None;
             this.txtPdfRegieReportsDirectory.AlgoPlayErrorSound = true;
             this.txtPdfRegieReportsDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfRegieReportsDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -476,7 +469,7 @@ namespace Calmeto
             this.txtPdfProductOrdersDirectory.AlgoFilter = "";
             this.txtPdfProductOrdersDirectory.AlgoIsInputRequired = false;
             this.txtPdfProductOrdersDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfProductOrdersDirectory.AlgoLanguageStrings")));
-            this.txtPdfProductOrdersDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfProductOrdersDirectory.AlgoMasked = Mask.None;
             this.txtPdfProductOrdersDirectory.AlgoPlayErrorSound = true;
             this.txtPdfProductOrdersDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfProductOrdersDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -527,7 +520,7 @@ namespace Calmeto
             this.txtPdfRemindersDirectory.AlgoFilter = "";
             this.txtPdfRemindersDirectory.AlgoIsInputRequired = false;
             this.txtPdfRemindersDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfRemindersDirectory.AlgoLanguageStrings")));
-            this.txtPdfRemindersDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfRemindersDirectory.AlgoMasked = Mask.None;
             this.txtPdfRemindersDirectory.AlgoPlayErrorSound = true;
             this.txtPdfRemindersDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfRemindersDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -570,7 +563,7 @@ namespace Calmeto
             this.txtPdfCreditNoteDirectory.AlgoFilter = "";
             this.txtPdfCreditNoteDirectory.AlgoIsInputRequired = false;
             this.txtPdfCreditNoteDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfCreditNoteDirectory.AlgoLanguageStrings")));
-            this.txtPdfCreditNoteDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfCreditNoteDirectory.AlgoMasked = Mask.None;
             this.txtPdfCreditNoteDirectory.AlgoPlayErrorSound = true;
             this.txtPdfCreditNoteDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfCreditNoteDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -621,7 +614,7 @@ namespace Calmeto
             this.txtPdfJobDirectory.AlgoFilter = "";
             this.txtPdfJobDirectory.AlgoIsInputRequired = false;
             this.txtPdfJobDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfJobDirectory.AlgoLanguageStrings")));
-            this.txtPdfJobDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfJobDirectory.AlgoMasked = Mask.None;
             this.txtPdfJobDirectory.AlgoPlayErrorSound = true;
             this.txtPdfJobDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfJobDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -664,7 +657,7 @@ namespace Calmeto
             this.txtPdfOfferDirectory.AlgoFilter = "";
             this.txtPdfOfferDirectory.AlgoIsInputRequired = false;
             this.txtPdfOfferDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfOfferDirectory.AlgoLanguageStrings")));
-            this.txtPdfOfferDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfOfferDirectory.AlgoMasked = Mask.None;
             this.txtPdfOfferDirectory.AlgoPlayErrorSound = true;
             this.txtPdfOfferDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfOfferDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -716,7 +709,7 @@ namespace Calmeto
             this.txtPdfBillDirectory.AlgoFilter = "";
             this.txtPdfBillDirectory.AlgoIsInputRequired = false;
             this.txtPdfBillDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPdfBillDirectory.AlgoLanguageStrings")));
-            this.txtPdfBillDirectory.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtPdfBillDirectory.AlgoMasked = Mask.None;
             this.txtPdfBillDirectory.AlgoPlayErrorSound = true;
             this.txtPdfBillDirectory.AlgoToolTipTitle = "Verlog";
             this.txtPdfBillDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -859,7 +852,7 @@ namespace Calmeto
             this.txtImportExternalFilesPath.AlgoFilter = "";
             this.txtImportExternalFilesPath.AlgoIsInputRequired = false;
             this.txtImportExternalFilesPath.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtImportExternalFilesPath.AlgoLanguageStrings")));
-            this.txtImportExternalFilesPath.AlgoMasked = AlgoMaskedTextBox.Mask.Unmasked;
+            this.txtImportExternalFilesPath.AlgoMasked = Mask.None;
             this.txtImportExternalFilesPath.AlgoPlayErrorSound = true;
             this.txtImportExternalFilesPath.AlgoToolTipTitle = "Verlog";
             this.txtImportExternalFilesPath.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));

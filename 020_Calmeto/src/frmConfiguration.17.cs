@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
-using Verlog_Lib;
 
 namespace Calmeto
 {
@@ -40,7 +39,7 @@ namespace Calmeto
             this.txtCashRegisterType.AlgoFilter = "";
             this.txtCashRegisterType.AlgoIsInputRequired = true;
             this.txtCashRegisterType.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCashRegisterType.AlgoLanguageStrings")));
-            this.txtCashRegisterType.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtCashRegisterType.AlgoMasked = Mask.None;
             this.txtCashRegisterType.AlgoPlayErrorSound = true;
             this.txtCashRegisterType.AlgoToolTipTitle = "Verlog";
             this.txtCashRegisterType.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -55,7 +54,7 @@ namespace Calmeto
             this.txtCashRegisterJournalPath.AlgoFilter = "";
             this.txtCashRegisterJournalPath.AlgoIsInputRequired = true;
             this.txtCashRegisterJournalPath.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCashRegisterJournalPath.AlgoLanguageStrings")));
-            this.txtCashRegisterJournalPath.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtCashRegisterJournalPath.AlgoMasked = Mask.None;
             this.txtCashRegisterJournalPath.AlgoPlayErrorSound = true;
             this.txtCashRegisterJournalPath.AlgoToolTipTitle = "Verlog";
             this.txtCashRegisterJournalPath.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -389,7 +388,7 @@ namespace Calmeto
             this.txtAesKey.AlgoFilter = "";
             this.txtAesKey.AlgoIsInputRequired = true;
             this.txtAesKey.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAesKey.AlgoLanguageStrings")));
-            this.txtAesKey.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtAesKey.AlgoMasked = Mask.None;
             this.txtAesKey.AlgoPlayErrorSound = true;
             this.txtAesKey.AlgoToolTipTitle = "Verlog";
             this.txtAesKey.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -402,7 +401,7 @@ namespace Calmeto
             this.txtCashBillStartNr.AlgoFilter = "[0-9]$";
             this.txtCashBillStartNr.AlgoIsInputRequired = true;
             this.txtCashBillStartNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCashBillStartNr.AlgoLanguageStrings")));
-            this.txtCashBillStartNr.AlgoMasked = AlgoMaskedTextBox.Mask.Numbers;
+            this.txtCashBillStartNr.AlgoMasked = Mask.Digit;
             this.txtCashBillStartNr.AlgoPlayErrorSound = true;
             this.txtCashBillStartNr.AlgoToolTipTitle = "Verlog";
             this.txtCashBillStartNr.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -428,7 +427,7 @@ namespace Calmeto
             this.txtCashRegisterJournalBackupDate.AlgoFilter = "";
             this.txtCashRegisterJournalBackupDate.AlgoIsInputRequired = true;
             this.txtCashRegisterJournalBackupDate.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCashRegisterJournalBackupDate.AlgoLanguageStrings")));
-            this.txtCashRegisterJournalBackupDate.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtCashRegisterJournalBackupDate.AlgoMasked = Mask.None;
             this.txtCashRegisterJournalBackupDate.AlgoPlayErrorSound = true;
             this.txtCashRegisterJournalBackupDate.AlgoToolTipTitle = "Verlog";
             this.txtCashRegisterJournalBackupDate.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -492,7 +491,7 @@ namespace Calmeto
             this.txtDefaultCustomerNr.AlgoFilter = "";
             this.txtDefaultCustomerNr.AlgoIsInputRequired = true;
             this.txtDefaultCustomerNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDefaultCustomerNr.AlgoLanguageStrings")));
-            this.txtDefaultCustomerNr.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtDefaultCustomerNr.AlgoMasked = Mask.None;
             this.txtDefaultCustomerNr.AlgoPlayErrorSound = true;
             this.txtDefaultCustomerNr.AlgoToolTipTitle = "Verlog";
             this.txtDefaultCustomerNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

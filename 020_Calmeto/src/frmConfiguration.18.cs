@@ -1,6 +1,3 @@
-using AlgoPBox;
-using ARKLibrary;
-using BarCodeAPI;
 using combit.ListLabel23;
 using BrightIdeasSoftware;
 using System.Data.SqlClient;

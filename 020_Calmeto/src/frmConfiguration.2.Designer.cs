@@ -36,7 +36,7 @@ namespace Calmeto
             this.txtCompanyBic.AlgoFilter = "";
             this.txtCompanyBic.AlgoIsInputRequired = false;
             this.txtCompanyBic.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyBic.AlgoLanguageStrings")));
-            this.txtCompanyBic.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyBic.AlgoMasked = Mask.None;
             this.txtCompanyBic.AlgoPlayErrorSound = true;
             this.txtCompanyBic.AlgoToolTipTitle = "Verlog";
             this.txtCompanyBic.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
@@ -50,7 +50,7 @@ namespace Calmeto
             this.txtCompanyIban.AlgoFilter = "";
             this.txtCompanyIban.AlgoIsInputRequired = false;
             this.txtCompanyIban.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyIban.AlgoLanguageStrings")));
-            this.txtCompanyIban.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyIban.AlgoMasked = Mask.None;
             this.txtCompanyIban.AlgoPlayErrorSound = true;
             this.txtCompanyIban.AlgoToolTipTitle = "Verlog";
             this.txtCompanyIban.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
@@ -65,7 +65,7 @@ namespace Calmeto
             this.txtCompanyBankName.AlgoFilter = "";
             this.txtCompanyBankName.AlgoIsInputRequired = false;
             this.txtCompanyBankName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyBankName.AlgoLanguageStrings")));
-            this.txtCompanyBankName.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyBankName.AlgoMasked = Mask.None;
             this.txtCompanyBankName.AlgoPlayErrorSound = true;
             this.txtCompanyBankName.AlgoToolTipTitle = "Verlog";
             this.txtCompanyBankName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
@@ -125,7 +125,7 @@ namespace Calmeto
             this.txtCompanyUstNr.AlgoFilter = "";
             this.txtCompanyUstNr.AlgoIsInputRequired = false;
             this.txtCompanyUstNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyUstNr.AlgoLanguageStrings")));
-            this.txtCompanyUstNr.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyUstNr.AlgoMasked = Mask.None;
             this.txtCompanyUstNr.AlgoPlayErrorSound = true;
             this.txtCompanyUstNr.AlgoToolTipTitle = "Verlog";
             this.txtCompanyUstNr.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
@@ -140,7 +140,7 @@ namespace Calmeto
             this.txtCompanyId.AlgoFilter = "";
             this.txtCompanyId.AlgoIsInputRequired = false;
             this.txtCompanyId.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyId.AlgoLanguageStrings")));
-            this.txtCompanyId.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyId.AlgoMasked = Mask.None;
             this.txtCompanyId.AlgoPlayErrorSound = true;
             this.txtCompanyId.AlgoToolTipTitle = "Verlog";
             this.txtCompanyId.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
@@ -227,7 +227,7 @@ namespace Calmeto
             this.txtCompanyPhone.AlgoFilter = "";
             this.txtCompanyPhone.AlgoIsInputRequired = false;
             this.txtCompanyPhone.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyPhone.AlgoLanguageStrings")));
-            this.txtCompanyPhone.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyPhone.AlgoMasked = Mask.None;
             this.txtCompanyPhone.AlgoPlayErrorSound = true;
             this.txtCompanyPhone.AlgoToolTipTitle = "Verlog";
             this.txtCompanyPhone.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left))));
@@ -242,7 +242,7 @@ namespace Calmeto
             this.txtCompanyMobile.AlgoFilter = "";
             this.txtCompanyMobile.AlgoIsInputRequired = false;
             this.txtCompanyMobile.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyMobile.AlgoLanguageStrings")));
-            this.txtCompanyMobile.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyMobile.AlgoMasked = Mask.None;
             this.txtCompanyMobile.AlgoPlayErrorSound = true;
             this.txtCompanyMobile.AlgoToolTipTitle = "Verlog";
             this.txtCompanyMobile.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left))));
@@ -257,7 +257,7 @@ namespace Calmeto
             this.txtCompanyFax.AlgoFilter = "";
             this.txtCompanyFax.AlgoIsInputRequired = true;
             this.txtCompanyFax.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyFax.AlgoLanguageStrings")));
-            this.txtCompanyFax.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyFax.AlgoMasked = Mask.None;
             this.txtCompanyFax.AlgoPlayErrorSound = true;
             this.txtCompanyFax.AlgoToolTipTitle = "Verlog";
             this.txtCompanyFax.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left))));
@@ -272,7 +272,7 @@ namespace Calmeto
             this.txtCompanyMail.AlgoFilter = "";
             this.txtCompanyMail.AlgoIsInputRequired = true;
             this.txtCompanyMail.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyMail.AlgoLanguageStrings")));
-            this.txtCompanyMail.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyMail.AlgoMasked = Mask.None;
             this.txtCompanyMail.AlgoPlayErrorSound = true;
             this.txtCompanyMail.AlgoToolTipTitle = "Verlog";
             this.txtCompanyMail.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left))));
@@ -287,7 +287,7 @@ namespace Calmeto
             this.txtCompanyWebAddress.AlgoFilter = "";
             this.txtCompanyWebAddress.AlgoIsInputRequired = false;
             this.txtCompanyWebAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCompanyWebAddress.AlgoLanguageStrings")));
-            this.txtCompanyWebAddress.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.NO;
+            this.txtCompanyWebAddress.AlgoMasked = Mask.None;
             this.txtCompanyWebAddress.AlgoPlayErrorSound = true;
             this.txtCompanyWebAddress.AlgoToolTipTitle = "Verlog";
             this.txtCompanyWebAddress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left))));
@@ -541,7 +541,7 @@ namespace Calmeto
             this.txtSkontoDefaultDateOfPayment.AlgoFilter = "[0-9]$";
             this.txtSkontoDefaultDateOfPayment.AlgoIsInputRequired = true;
             this.txtSkontoDefaultDateOfPayment.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSkontoDefaultDateOfPayment.AlgoLanguageStrings")));
-            this.txtSkontoDefaultDateOfPayment.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.CUSTOM;
+            this.txtSkontoDefaultDateOfPayment.AlgoMasked = Mask.Digit;
             this.txtSkontoDefaultDateOfPayment.AlgoPlayErrorSound = true;
             this.txtSkontoDefaultDateOfPayment.AlgoToolTipTitle = "Verlog";
             this.txtSkontoDefaultDateOfPayment.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Left))));
@@ -603,7 +603,7 @@ namespace Calmeto
             this.txtCountOfAutomaticalOtherPrintouts.AlgoFilter = "[0-9]$";
             this.txtCountOfAutomaticalOtherPrintouts.AlgoIsInputRequired = true;
             this.txtCountOfAutomaticalOtherPrintouts.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfAutomaticalOtherPrintouts.AlgoLanguageStrings")));
-            this.txtCountOfAutomaticalOtherPrintouts.AlgoMasked = AlgoMaskedTextBox.AlgoMaskedTextBox.Mask.CUSTOM;
+            this.txtCountOfAutomaticalOtherPrintouts.AlgoMasked = Mask.Digit;
             this.txtCountOfAutomaticalOtherPrintouts.AlgoPlayErrorSound = true;
             this.txtCountOfAutomaticalOtherPrintouts.AlgoToolTipTitle = "Verlog";
             this.txtCountOfAutomaticalOtherPrintouts.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

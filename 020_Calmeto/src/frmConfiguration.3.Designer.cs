@@ -42,7 +42,7 @@ namespace Calmeto
             this.txtTaxNormal.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxNormal.AlgoIsInputRequired = false;
             this.txtTaxNormal.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxNormal.AlgoLanguageStrings")));
-            this.txtTaxNormal.AlgoMasked = AlgoMaskedTextBox.Mask.Percentage;
+            this.txtTaxNormal.AlgoMasked = Mask.Percent;
             this.txtTaxNormal.AlgoPlayErrorSound = true;
             this.txtTaxNormal.AlgoToolTipTitle = "Verlog";
             this.txtTaxNormal.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -72,7 +72,7 @@ namespace Calmeto
             this.txtTaxErmaessigt_1.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxErmaessigt_1.AlgoIsInputRequired = false;
             this.txtTaxErmaessigt_1.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxErmaessigt_1.AlgoLanguageStrings")));
-            this.txtTaxErmaessigt_1.AlgoMasked = AlgoMaskedTextBox.Mask.Percentage;
+            this.txtTaxErmaessigt_1.AlgoMasked = Mask.Percent;
             this.txtTaxErmaessigt_1.AlgoPlayErrorSound = true;
             this.txtTaxErmaessigt_1.AlgoToolTipTitle = "Verlog";
             this.txtTaxErmaessigt_1.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -114,7 +114,7 @@ namespace Calmeto
             this.txtTaxNull.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxNull.AlgoIsInputRequired = false;
             this.txtTaxNull.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxNull.AlgoLanguageStrings")));
-            this.txtTaxNull.AlgoMasked = AlgoMaskedTextBox.Mask.Percentage;
+            this.txtTaxNull.AlgoMasked = Mask.Percent;
             this.txtTaxNull.AlgoPlayErrorSound = true;
             this.txtTaxNull.AlgoToolTipTitle = "Verlog";
             this.txtTaxNull.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -132,7 +132,7 @@ namespace Calmeto
             this.txtTaxErmaessigt_2.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxErmaessigt_2.AlgoIsInputRequired = false;
             this.txtTaxErmaessigt_2.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxErmaessigt_2.AlgoLanguageStrings")));
-            this.txtTaxErmaessigt_2.AlgoMasked = AlgoMaskedTextBox.Mask.Percentage;
+            this.txtTaxErmaessigt_2.AlgoMasked = Mask.Percent;
             this.txtTaxErmaessigt_2.AlgoPlayErrorSound = true;
             this.txtTaxErmaessigt_2.AlgoToolTipTitle = "Verlog";
             this.txtTaxErmaessigt_2.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -162,7 +162,7 @@ namespace Calmeto
             this.txtTaxExtra.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxExtra.AlgoIsInputRequired = false;
             this.txtTaxExtra.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxExtra.AlgoLanguageStrings")));
-            this.txtTaxExtra.AlgoMasked = AlgoMaskedTextBox.Mask.Percentage;
+            this.txtTaxExtra.AlgoMasked = Mask.Percent;
             this.txtTaxExtra.AlgoPlayErrorSound = true;
             this.txtTaxExtra.AlgoToolTipTitle = "Verlog";
             this.txtTaxExtra.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -192,7 +192,7 @@ namespace Calmeto
             this.txtSkontoStandard.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtSkontoStandard.AlgoIsInputRequired = true;
             this.txtSkontoStandard.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSkontoStandard.AlgoLanguageStrings")));
-            this.txtSkontoStandard.AlgoMasked = AlgoMaskedTextBox.Mask.Percentage;
+            this.txtSkontoStandard.AlgoMasked = Mask.Percent;
             this.txtSkontoStandard.AlgoPlayErrorSound = true;
             this.txtSkontoStandard.AlgoToolTipTitle = "Verlog";
             this.txtSkontoStandard.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -435,6 +435,8 @@ namespace Calmeto
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            // The image stream is not shipped (blank art), so a blank image stands for the missing icon.
+            if (this.imageList1.Images.Count == 0) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.Images.SetKeyName(0, "icoMailSend_16_16.ico");
             // 
             // txtNumberCycleNr
@@ -517,7 +519,7 @@ namespace Calmeto
             this.txtStartNr.AlgoFilter = "[0-9]$";
             this.txtStartNr.AlgoIsInputRequired = true;
             this.txtStartNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtStartNr.AlgoLanguageStrings")));
-            this.txtStartNr.AlgoMasked = AlgoMaskedTextBox.Mask.Integer;
+            this.txtStartNr.AlgoMasked = Mask.Digit;
             this.txtStartNr.AlgoPlayErrorSound = true;
             this.txtStartNr.AlgoToolTipTitle = "Verlog";
             this.txtStartNr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -594,56 +594,56 @@ namespace Calmeto
                 // Offers and orders are checked against the same offer table, so both take their
                 // next free number from DocumentTableOffer. Example: if the next free offer key is
                 // 120, a start number of 120 or higher passes and 119 is rejected.
-                if (doc == Documents.Offer || doc == Documents.Order)
+                if (doc == Documents.Angebot || doc == Documents.AngebotTextuell)
                 {
                     Calmeto.DocumentTableOffer offer = new Calmeto.DocumentTableOffer();
                     iNextPossibleStartNr = offer.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.Product)
+                else if (doc == Documents.Artikel)
                 {
                     Calmeto.ClsProduct product = new Calmeto.ClsProduct();
                     iNextPossibleStartNr = product.GetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.Job)
+                else if (doc == Documents.Auftrag)
                 {
                     Calmeto.DocumentJob job = new Calmeto.DocumentJob();
                     iNextPossibleStartNr = job.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.ProductOrder)
+                else if (doc == Documents.Bestellung)
                 {
                     Calmeto.DocumentProductOrder productOrder = new Calmeto.DocumentProductOrder();
                     iNextPossibleStartNr = productOrder.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.CreditNote)
+                else if (doc == Documents.Gutschrift)
                 {
                     Calmeto.DocumentCreditNote creditNote = new Calmeto.DocumentCreditNote();
                     iNextPossibleStartNr = creditNote.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.Client)
+                else if (doc == Documents.Kunden)
                 {
                     Calmeto.ClsCustomer customer = new Calmeto.ClsCustomer();
                     iNextPossibleStartNr = customer.GetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.Reminder)
+                else if (doc == Documents.Mahnung)
                 {
                     Calmeto.DocumentReminder reminder = new Calmeto.DocumentReminder();
                     iNextPossibleStartNr = reminder.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                     if (iEnteredStartNr >= iNextPossibleStartNr)
                         bValid = true;
                 }
-                else if (doc == Documents.Bill)
+                else if (doc == Documents.Rechnung)
                 {
                     Calmeto.DocumentBill bill = new Calmeto.DocumentBill();
                     iNextPossibleStartNr = bill.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Calmeto.Properties;
 using BrightIdeasSoftware;
 using combit.ListLabel23.DataProviders;
-using Verlog.VerlogH;
 
 namespace Calmeto
 {
@@ -536,7 +535,7 @@ namespace Calmeto
 			this.txtReminderStepNr.AlgoFilter = "";
 			this.txtReminderStepNr.AlgoIsInputRequired = false;
 			this.txtReminderStepNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReminderStepNr.AlgoLanguageStrings")));
-			this.txtReminderStepNr.AlgoMasked = AlgoMaskedTextBox.Mask.NotDetermined;
+			this.txtReminderStepNr.AlgoMasked = Mask.None;
 			this.txtReminderStepNr.AlgoPlayErrorSound = true;
 			this.txtReminderStepNr.AlgoToolTipTitle = "Verlog";
 			this.txtReminderStepNr.Location = new System.Drawing.Point(636, 3);
@@ -585,7 +584,7 @@ namespace Calmeto
 			this.txtReminderExpences.AlgoFilter = @"[-?0-9\,\.]$";
 			this.txtReminderExpences.AlgoIsInputRequired = true;
 			this.txtReminderExpences.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReminderExpences.AlgoLanguageStrings")));
-			this.txtReminderExpences.AlgoMasked = AlgoMaskedTextBox.Mask.CurrencyMask;
+			this.txtReminderExpences.AlgoMasked = Mask.Currency;
 			this.txtReminderExpences.AlgoPlayErrorSound = true;
 			this.txtReminderExpences.AlgoToolTipTitle = "Verlog";
 			this.txtReminderExpences.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -767,7 +766,7 @@ namespace Calmeto
 			this.txtReminderFromDays.AlgoFilter = "[0-9]$";
 			this.txtReminderFromDays.AlgoIsInputRequired = true;
 			this.txtReminderFromDays.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReminderFromDays.AlgoLanguageStrings")));
-			this.txtReminderFromDays.AlgoMasked = AlgoMaskedTextBox.Mask.NatDescNr30;
+			this.txtReminderFromDays.AlgoMasked = Mask.Digit;
 			this.txtReminderFromDays.AlgoPlayErrorSound = true;
 			this.txtReminderFromDays.AlgoToolTipTitle = "Verlog";
 			this.txtReminderFromDays.Anchor = System.Windows.Forms.AnchorStyles.Left;

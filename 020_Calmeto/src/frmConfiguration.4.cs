@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using AlgoPictureBoxDLL;
 using System.Runtime.Serialization.Json;
-using AlgoGlobal;
-using VerlogDLL;
 using System.Management;
-using AlgoMaskedTextBoxDLL;
 using static System.Net.Mime.MediaTypeNames;
 using System.Runtime.CompilerServices;
 

@@ -150,7 +150,7 @@ namespace Calmeto
             this.txtPosPrinterName.AlgoFilter = "";
             this.txtPosPrinterName.AlgoIsInputRequired = false;
             this.txtPosPrinterName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPosPrinterName.AlgoLanguageStrings")));
-            this.txtPosPrinterName.AlgoMasked = Verlog.Controls.AdvancedMaskedTextBox.Mask.NoMask;
+            this.txtPosPrinterName.AlgoMasked = Mask.None;
             this.txtPosPrinterName.AlgoPlayErrorSound = true;
             this.txtPosPrinterName.AlgoToolTipTitle = "Verlog";
             this.txtPosPrinterName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -522,7 +522,7 @@ namespace Calmeto
             this.txtRegieFotoDirectory.AlgoFilter = "";
             this.txtRegieFotoDirectory.AlgoIsInputRequired = false;
             this.txtRegieFotoDirectory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRegieFotoDirectory.AlgoLanguageStrings")));
-            this.txtRegieFotoDirectory.AlgoMasked = Verlog.Controls.AdvancedMaskedTextBox.Mask.NoMask;
+            this.txtRegieFotoDirectory.AlgoMasked = Mask.None;
             this.txtRegieFotoDirectory.AlgoPlayErrorSound = true;
             this.txtRegieFotoDirectory.AlgoToolTipTitle = "Verlog";
             this.txtRegieFotoDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -577,7 +577,7 @@ namespace Calmeto
             this.txtKleinMaterialSatz.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtKleinMaterialSatz.AlgoIsInputRequired = true;
             this.txtKleinMaterialSatz.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtKleinMaterialSatz.AlgoLanguageStrings")));
-            this.txtKleinMaterialSatz.AlgoMasked = Verlog.Controls.AdvancedMaskedTextBox.Mask.Currency;
+            this.txtKleinMaterialSatz.AlgoMasked = Mask.Currency;
             this.txtKleinMaterialSatz.AlgoPlayErrorSound = true;
             this.txtKleinMaterialSatz.AlgoToolTipTitle = "Verlog";
             this.txtKleinMaterialSatz.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -667,7 +667,7 @@ namespace Calmeto
             this.txtLanguageCode.AlgoFilter = "";
             this.txtLanguageCode.AlgoIsInputRequired = false;
             this.txtLanguageCode.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtLanguageCode.AlgoLanguageStrings")));
-            this.txtLanguageCode.AlgoMasked = Verlog.Controls.AdvancedMaskedTextBox.Mask.NoMask;
+            this.txtLanguageCode.AlgoMasked = Mask.None;
             this.txtLanguageCode.AlgoPlayErrorSound = true;
             this.txtLanguageCode.AlgoToolTipTitle = "Verlog";
             this.txtLanguageCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));
@@ -684,7 +684,7 @@ namespace Calmeto
             this.txtDealerId.AlgoFilter = "";
             this.txtDealerId.AlgoIsInputRequired = false;
             this.txtDealerId.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDealerId.AlgoLanguageStrings")));
-            this.txtDealerId.AlgoMasked = Verlog.Controls.AdvancedMaskedTextBox.Mask.NoMask;
+            this.txtDealerId.AlgoMasked = Mask.None;
             this.txtDealerId.AlgoPlayErrorSound = true;
             this.txtDealerId.AlgoToolTipTitle = "Verlog";
             this.txtDealerId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left)));

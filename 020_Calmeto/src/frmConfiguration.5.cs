@@ -1,11 +1,7 @@
-using AlgoMaskedTextBox;
 using System;
 using System.Windows.Forms;
-using Verlog_Lib;
 using SyteFen;
 using JetOleDb;
-using AlgoPictureBox;
-using AlgoLayoutPanel;
 
 namespace Calmeto
 {

@@ -1,6 +1,4 @@
-using AlgoLib;
 using SyteFen;
-using Verlog_Lib;
 using System;
 using JetOleDb;
 using System.Drawing;

@@ -1,10 +1,8 @@
-using Configuration;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AlgoPictureBox;
 
 namespace Calmeto
 {

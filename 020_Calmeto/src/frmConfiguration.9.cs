@@ -12,7 +12,7 @@ namespace Calmeto
         /// <summary>
         /// Both document-type combo boxes get the same entries in the same order, so an index or
         /// item in one matches the other. The first entry in each is a blank item mapped to
-        /// Documents.Not_Defined, so "nothing selected" is a real entry. Any new document type must
+        /// Documents.None, so "nothing selected" is a real entry. Any new document type must
         /// be added to both lists at the same position.
         /// </summary>
         private void LoadVerlogDocumentsComboBoxes()
@@ -22,33 +22,33 @@ namespace Calmeto
                 // Clearing first lets the method be called again without duplicating entries.
                 cmbKindOfDocument.Items.Clear();
                 cmbKindOfDocumentTextBlock.Items.Clear();
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem("", Documents.Not_Defined));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem("", Documents.Not_Defined));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem("", Documents.None));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem("", Documents.None));
 
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer"), Documents.Offer));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer"), Documents.Offer));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_text_offer"), Documents.Text_Offer));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_text_offer"), Documents.Text_Offer));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product"), Documents.Product));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product"), Documents.Product));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_job"), Documents.Job));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_job"), Documents.Job));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_delivery_note"), Documents.Delivery_Note));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_delivery_note"), Documents.Delivery_Note));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer"), Documents.Customer));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer"), Documents.Customer));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_reminder"), Documents.Reminder));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_reminder"), Documents.Reminder));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_bill"), Documents.Bill));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_bill"), Documents.Bill));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product_order"), Documents.Product_Order));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product_order"), Documents.Product_Order));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_invoice_related_credit_memo"), Documents.Invoice_Related_Credit_Memo));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_invoice_related_credit_memo"), Documents.Invoice_Related_Credit_Memo));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer_list"), Documents.Offer_List));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer_list"), Documents.Offer_List));
-                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer_list"), Documents.Customer_List));
-                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer_list"), Documents.Customer_List));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer"), Documents.Angebot));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer"), Documents.Angebot));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_text_offer"), Documents.AngebotTextuell));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_text_offer"), Documents.AngebotTextuell));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product"), Documents.Artikel));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product"), Documents.Artikel));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_job"), Documents.Auftrag));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_job"), Documents.Auftrag));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_delivery_note"), Documents.Lieferschein));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_delivery_note"), Documents.Lieferschein));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer"), Documents.Kunden));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer"), Documents.Kunden));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_reminder"), Documents.Mahnung));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_reminder"), Documents.Mahnung));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_bill"), Documents.Rechnung));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_bill"), Documents.Rechnung));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product_order"), Documents.Bestellung));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_product_order"), Documents.Bestellung));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_invoice_related_credit_memo"), Documents.Gutschrift));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_invoice_related_credit_memo"), Documents.Gutschrift));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer_list"), Documents.Angebotsliste));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_offer_list"), Documents.Angebotsliste));
+                cmbKindOfDocument.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer_list"), Documents.Kundenliste));
+                cmbKindOfDocumentTextBlock.Items.Add(new ClsComboBoxItem(ClsGlobal.cLanguage.Read("generally_document_customer_list"), Documents.Kundenliste));
             }
             catch (Exception ex)
             {

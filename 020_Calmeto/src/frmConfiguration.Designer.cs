@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Verlog_Lib = Calmeto;
 using combit.ListLabel23;
 using System;
 

@@ -1,6 +1,7 @@
 using Calmeto.Rksv;
 using SyteFen;
 using SyteFen.Container;
+using Verlog_Lib = Calmeto;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -33,7 +34,7 @@ namespace Calmeto
                 ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseAnmelden_Click():Cash box not yet registered. RksvRegistrationOfCashBoxByFonDone: " + ClsGlobal.cConfig.RksvRegistrationOfCashBoxByFonDone.ToString(), ClsGlobal.COMPONENT_CONFIGURATION);
 
                 // check cash-box status
-                if (ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_OK)
+                if (ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_REGISTERED)
                 {
                     ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseAnmelden_Click():Security device registered. Status: " + ClsGlobal.cConfig.RegKasseStatus.ToString(), ClsGlobal.COMPONENT_CONFIGURATION);
                     // enforce if the registring process from webservice should be handled
@@ -50,7 +51,7 @@ namespace Calmeto
                         // The && short-circuits, so SeStatus is read only after
                         // CheckSicherheitseinrichtung() has returned true. Keep that order if the
                         // condition is rewritten.
-                        if (ClsGlobal.cConfig.CheckSicherheitseinrichtung() && (ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.SE_OK))
+                        if (ClsGlobal.cConfig.CheckSicherheitseinrichtung() && (ClsGlobal.cConfig.RksvSmartCardObject.SeStatus == SicherheitseinrichtungStatus.OK))
                         {
                             ClsLog.Instance.LOG_1("frmConfiguration::cmdRegKasseAnmelden_Click():Security device is OK. State: " + ClsGlobal.cConfig.RksvSmartCardObject.SeStatus.ToString(), ClsGlobal.COMPONENT_CONFIGURATION);
                             // enforce the registering of cash box via webservice of REZS
@@ -285,7 +286,7 @@ namespace Calmeto
             if ((ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_IN_USE) || 
                 (ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_KASSE_NOK) ||
                 (ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_SE_NOK) ||
-                (ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_IN_PROCESSING))
+                (ClsGlobal.cConfig.RegKasseStatus == Rksv.KasseStatus.RKSV_KASSE_REGISTERED))
             {
                 // Yes means automatic deregistration through the web service with a second
                 // confirmation. No means manual deregistration, which saves the state locally and

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-using Verlog.c_CommonClass;
-using Verlog.c_Language;
 
 namespace Calmeto
 {
@@ -276,7 +274,7 @@ namespace Calmeto
             this.txtDrPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtDrPercent.AlgoIsInputRequired = true;
             this.txtDrPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDrPercent.AlgoLanguageStrings")));
-            this.txtDrPercent.AlgoMasked = Mask.DecimalMasked;
+            this.txtDrPercent.AlgoMasked = Mask.Decimal;
             this.txtDrPercent.AlgoPlayErrorSound = true;
             this.txtDrPercent.AlgoToolTipTitle = "Verlog";
             this.txtDrPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -305,7 +303,7 @@ namespace Calmeto
             this.txtHrPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtHrPercent.AlgoIsInputRequired = true;
             this.txtHrPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtHrPercent.AlgoLanguageStrings")));
-            this.txtHrPercent.AlgoMasked = Mask.DecimalMasked;
+            this.txtHrPercent.AlgoMasked = Mask.Decimal;
             this.txtHrPercent.AlgoPlayErrorSound = true;
             this.txtHrPercent.AlgoToolTipTitle = "Verlog";
             this.txtHrPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -334,7 +332,7 @@ namespace Calmeto
             this.txtRecallHRAfterMonths.AlgoFilter = "[0-9]$";
             this.txtRecallHRAfterMonths.AlgoIsInputRequired = true;
             this.txtRecallHRAfterMonths.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRecallHRAfterMonths.AlgoLanguageStrings")));
-            this.txtRecallHRAfterMonths.AlgoMasked = Mask.Integer;
+            this.txtRecallHRAfterMonths.AlgoMasked = Mask.Digit;
             this.txtRecallHRAfterMonths.AlgoPlayErrorSound = true;
             this.txtRecallHRAfterMonths.AlgoToolTipTitle = "Verlog";
             this.txtRecallHRAfterMonths.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -363,7 +361,7 @@ namespace Calmeto
             this.txtBGKPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBGKPercent.AlgoIsInputRequired = true;
             this.txtBGKPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBGKPercent.AlgoLanguageStrings")));
-            this.txtBGKPercent.AlgoMasked = Mask.DecimalMasked;
+            this.txtBGKPercent.AlgoMasked = Mask.Decimal;
             this.txtBGKPercent.AlgoPlayErrorSound = true;
             this.txtBGKPercent.AlgoToolTipTitle = "Verlog";
             this.txtBGKPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -392,7 +390,7 @@ namespace Calmeto
             this.txtBVPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBVPercent.AlgoIsInputRequired = true;
             this.txtBVPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBVPercent.AlgoLanguageStrings")));
-            this.txtBVPercent.AlgoMasked = Mask.DecimalMasked;
+            this.txtBVPercent.AlgoMasked = Mask.Decimal;
             this.txtBVPercent.AlgoPlayErrorSound = true;
             this.txtBVPercent.AlgoToolTipTitle = "Verlog";
             this.txtBVPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -421,7 +419,7 @@ namespace Calmeto
             this.txtBSCHPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBSCHPercent.AlgoIsInputRequired = true;
             this.txtBSCHPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBSCHPercent.AlgoLanguageStrings")));
-            this.txtBSCHPercent.AlgoMasked = Mask.DecimalMasked;
+            this.txtBSCHPercent.AlgoMasked = Mask.Decimal;
             this.txtBSCHPercent.AlgoPlayErrorSound = true;
             this.txtBSCHPercent.AlgoToolTipTitle = "Verlog";
             this.txtBSCHPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -554,7 +552,7 @@ namespace Calmeto
             this.txtCountOfYearlyHolidayDays.AlgoFilter = "[0-9]$";
             this.txtCountOfYearlyHolidayDays.AlgoIsInputRequired = true;
             this.txtCountOfYearlyHolidayDays.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfYearlyHolidayDays.AlgoLanguageStrings")));
-            this.txtCountOfYearlyHolidayDays.AlgoMasked = Mask.Integer;
+            this.txtCountOfYearlyHolidayDays.AlgoMasked = Mask.Digit;
             this.txtCountOfYearlyHolidayDays.AlgoPlayErrorSound = true;
             this.txtCountOfYearlyHolidayDays.AlgoToolTipTitle = "Verlog";
             this.txtCountOfYearlyHolidayDays.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -869,7 +867,7 @@ namespace Calmeto
             this.txtCashRegisterUniqueNr.AlgoFilter = "[0-9]$";
             this.txtCashRegisterUniqueNr.AlgoIsInputRequired = true;
             this.txtCashRegisterUniqueNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCashRegisterUniqueNr.AlgoLanguageStrings")));
-            this.txtCashRegisterUniqueNr.AlgoMasked = Mask.Integer;
+            this.txtCashRegisterUniqueNr.AlgoMasked = Mask.Digit;
             this.txtCashRegisterUniqueNr.AlgoPlayErrorSound = true;
             this.txtCashRegisterUniqueNr.AlgoToolTipTitle = "Verlog";
             this.txtCashRegisterUniqueNr.Anchor = System.Windows.Forms.AnchorStyles.Left;

@@ -364,9 +364,11 @@ namespace Calmeto
         {
             try
             {
-                // Runs when the bill DLL reports back. It marks the job as billed and raises the
-                // job-changed event so the job table can refresh.
+                // Runs when the bill DLL reports back. It marks the job as billed, in the database
+                // too, and raises the job-changed event so the job table can refresh.
                 currentJobObject.IsBillCreated = true;
+                currentJobObject.SaveBillCreated(currentJobObject.NumberCycle.StartNr, ClsGlobal.cConfig.ConnectionString);
+                currentJobObject.SaveStatus(currentJobObject.UniqueNr, currentJobObject.JobStatus, ClsGlobal.cConfig.ConnectionString);
                 ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated,
                   "Bill created on the base of the job. Table with all jobs has to be updated",
                   currentJobObject);

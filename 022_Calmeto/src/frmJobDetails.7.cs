@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
-using AlgoRichTextBox;
 
 namespace Calmeto
 {
@@ -788,6 +787,747 @@ namespace Calmeto
             {
                 ClsLog.Instance.LOG_ERR("frmJobDetails::cmdSearchChoosedDeliveryAddress_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
             }
+        }
+
+        private void cmdShowChoosedDeliveryAddress_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // This throws when no customer is selected; the catch logs it.
+                ClsCustomer tempCustomer = (ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[cmbCustomer.SelectedIndex]).Tag;
+
+                if (chkUseDeliveryAddress.Checked)
+                {
+                    // An empty address text means no delivery address was chosen yet, so there is
+                    // nothing to edit.
+                    if (tempCustomer.DeliveryAddress.Address.Length > 0)
+                    {
+                        using (frmEditCustomerDeliveryAddress screenDeliverAdresses = new frmEditCustomerDeliveryAddress(tempCustomer.DeliveryAddress))
+                        {
+                            // On OK the edited address is stored on both the combo box customer
+                            // and the job's receiver so the two stay the same.
+                            if (screenDeliverAdresses.ShowDialog(this) == DialogResult.OK)
+                            {
+                                ((ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[cmbCustomer.SelectedIndex]).Tag).DeliveryAddress = screenDeliverAdresses.DeliveryAddress;
+                                ((ClsCustomer)currentJobObject.Receiver).DeliveryAddress = screenDeliverAdresses.DeliveryAddress;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgDeliveryAddressNotChoosed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgDeliveryAddressNotChoosed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::cmdShowChoosedDeliveryAddress_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// Loads the delivery addresses of the chosen customer and takes one for the job while the
+        /// box is checked: none unchecks the box again, one is taken as it is, several are offered
+        /// for choice. Started on a worker thread, it runs itself again on the UI thread.
+        /// </summary>
+        private void SetUseDeliveryAddress()
+        {
+            try
+            {
+                if (InvokeRequired)
+                {
+                    Invoke(new UseDeliveryAddressDelegate(SetUseDeliveryAddress));
+                    return;
+                }
+                ClsCustomer tempCustomer = (ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[cmbCustomer.SelectedIndex]).Tag;
+                // Number -1 with text typed in the combo box also counts as a customer whose
+                // addresses are loaded.
+                if (tempCustomer.CustomerNr > 0 || ((tempCustomer.CustomerNr == -1) && (cmbCustomer.Text.Length > 0)))
+                {
+                    ((ClsCustomer)currentJobObject.Receiver).ListOfDeliveryAddresses = new CustomerDeliveryAddress().GetAllCustomerDeliveryAddresses(tempCustomer.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+                    tempCustomer.ListOfDeliveryAddresses = ((ClsCustomer)currentJobObject.Receiver).ListOfDeliveryAddresses;
+                    if (chkUseDeliveryAddress.Checked)
+                    {
+                        if (tempCustomer.ListOfDeliveryAddresses.Count == 0)
+                        {
+                            MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgDeliveryAddressDataNotAvailable"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            chkUseDeliveryAddress.Checked = false;
+                            // UseCustomerBillAddress is always the opposite of the checkbox.
+                            currentJobObject.UseCustomerBillAddress = !chkUseDeliveryAddress.Checked;
+                        }
+                        else if (tempCustomer.ListOfDeliveryAddresses.Count == 1)
+                        {
+                            ((ClsCustomer)currentJobObject.Receiver).DeliveryAddress = tempCustomer.ListOfDeliveryAddresses[0];
+                            tempCustomer.DeliveryAddress = tempCustomer.ListOfDeliveryAddresses[0];
+                            currentJobObject.UseCustomerBillAddress = !chkUseDeliveryAddress.Checked;
+                        }
+                        else
+                        {
+                            // With several addresses the user picks one; on cancel nothing changes.
+                            using (frmSearchDeliveryAddress screenDeliverAdresses = new frmSearchDeliveryAddress(tempCustomer.ListOfDeliveryAddresses))
+                            {
+                                if (screenDeliverAdresses.ShowDialog(this) == DialogResult.OK)
+                                {
+                                    ((ClsCustomer)currentJobObject.Receiver).DeliveryAddress = screenDeliverAdresses.DeliveryAddress;
+                                    tempCustomer.DeliveryAddress = screenDeliverAdresses.DeliveryAddress;
+                                    currentJobObject.UseCustomerBillAddress = !chkUseDeliveryAddress.Checked;
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        ((ClsCustomer)currentJobObject.Receiver).DeliveryAddress = new CustomerDeliveryAddress();
+                        tempCustomer.DeliveryAddress = new CustomerDeliveryAddress();
+                        currentJobObject.UseCustomerBillAddress = true;
+                    }
+                }
+                else
+                {
+                    ((ClsCustomer)currentJobObject.Receiver).DeliveryAddress = new CustomerDeliveryAddress();
+                    tempCustomer.DeliveryAddress = new CustomerDeliveryAddress();
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::SetUseDeliveryAddress():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        private void cmbCustomer_TextChanged(object sender, EventArgs e)
+        {
+            ((ClsCustomer)currentJobObject.Receiver).CustomerName = cmbCustomer.Text;
+        }
+
+        private void cmbJobStatus_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Only a choice of the user changes the job; filling the form sets _formLoaded.
+            if (!_formLoaded && cmbJobStatus.SelectedIndex >= 0)
+                currentJobObject.JobStatus = (StateTypes)((ClsComboBoxItem)cmbJobStatus.Items[cmbJobStatus.SelectedIndex]).Tag;
+        }
+
+        /// <summary>
+        /// Shows the amounts of the position being entered, from the entry fields. Text that is
+        /// not a number, zero or negative counts as 0.
+        /// </summary>
+        private void CalculateTmpPositionPrice()
+        {
+            try
+            {
+                DocumentTableRow tempItem = new DocumentTableRow();
+                ClsUtil util = new ClsUtil();
+
+                tempItem.IsUnitCubikMeterUsed = ClsGlobal.IsUnitCubikMeterInUse(cmbUnits.Text);
+
+                if (util.IsNumeric(txtPrice.Text) && decimal.Parse(txtPrice.Text) > 0)
+                    tempItem.PositionPrice = decimal.Parse(txtPrice.Text);
+                else
+                    tempItem.PositionPrice = 0;
+
+                if (util.IsNumeric(txtQuantity.Text) && double.Parse(txtQuantity.Text) > 0)
+                    tempItem.PositionQuantity = double.Parse(txtQuantity.Text);
+                else
+                    tempItem.PositionQuantity = 0;
+
+                if (util.IsNumeric(txtRebatte.Text) && double.Parse(txtRebatte.Text) > 0)
+                    tempItem.PositionRebattePercent = double.Parse(txtRebatte.Text);
+                else
+                    tempItem.PositionRebattePercent = 0;
+
+                // With tax off, the tax percent is 0 whatever the text box holds.
+                tempItem.CalculateTax = chkCalculateTax.Checked;
+                if (chkCalculateTax.Checked && util.IsNumeric(txtTaxPercent.Text) && double.Parse(txtTaxPercent.Text) > 0)
+                    tempItem.PositionTaxPercent = double.Parse(txtTaxPercent.Text);
+                else
+                    tempItem.PositionTaxPercent = 0;
+
+                tempItem.Calculate();
+
+                txtPositionPrice.Text = String.Format("{0:N2}", tempItem.PositionAmount);
+                txtPositionRebatte.Text = String.Format("{0:N2}", tempItem.PositionRebatteAmount);
+                txtPositionNettoPrice.Text = String.Format("{0:N2}", tempItem.PositionNettoAmount);
+                txtPositionTaxPrice.Text = String.Format("{0:N2}", tempItem.PositionTaxAmount);
+                txtPositionBruttoPrice.Text = String.Format("{0:N2}", tempItem.PositionBruttoAmount);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::CalculateTmpPositionPrice():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        private void txtQuantity_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        private void txtPrice_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        private void txtRebatte_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        private void txtTaxPercent_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        /// <summary>
+        /// Wired to the quantity and the unit field: the quantity keeps three decimals for cubic
+        /// meters and two for every other unit, e.g. 1,5 becomes 1,500 or 1,50.
+        /// </summary>
+        private void txtQuantity_Leave(object sender, EventArgs e)
+        {
+            if (new ClsUtil().IsNumeric(txtQuantity.Text))
+            {
+                if (ClsGlobal.IsUnitCubikMeterInUse(cmbUnits.Text))
+                    txtQuantity.Text = string.Format("{0:f3}", double.Parse(txtQuantity.Text));
+                else
+                    txtQuantity.Text = string.Format("{0:f2}", double.Parse(txtQuantity.Text));
+            }
+        }
+
+        /// <summary>
+        /// The tax option may only be changed while the job has no positions. The handler is wired
+        /// twice (designer and Init), so each run puts the box back and the second run leaves it
+        /// where the click put it.
+        /// </summary>
+        private void chkCalculateTax_Click(object sender, EventArgs e)
+        {
+            CheckBox tmpCheck = (CheckBox)sender;
+
+            if (tmpCheck.Checked)
+            {
+                if (lvJobRows.Items.Count > 0)
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    tmpCheck.Checked = true;
+                }
+                else
+                {
+                    tmpCheck.Checked = false;
+                    currentJobObject.CalculateTaxActiv = chkCalculateTax.Checked;
+                }
+            }
+            else
+            {
+                if (lvJobRows.Items.Count > 0)
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    tmpCheck.Checked = false;
+                }
+                else
+                {
+                    tmpCheck.Checked = true;
+                    currentJobObject.CalculateTaxActiv = chkCalculateTax.Checked;
+                }
+            }
+
+            CalculateTmpPositionPrice();
+        }
+
+        private void cmdChooseTextBlock_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                frmSearchTextBlock screen = new frmSearchTextBlock();
+                screen.Owner = this;
+                screen.ChoosedTextBlock += new EventHandler<ClsObjectEventArgs>(SetSearchedTextBlock);
+                screen.ShowDialog();
+                txtNameForReport.Focus();
+                txtNameForReport.SelectAll();
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::cmdChooseTextBlock_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// The chosen text block replaces the job's; OnDocumentTextBlockChanged then shows it. A
+        /// cancel hands over -1 instead of a text block and changes nothing.
+        /// </summary>
+        private void SetSearchedTextBlock(object sender, ClsObjectEventArgs e)
+        {
+            if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate && e.Object is ClsTextBlocks)
+                currentJobObject.TextBlock = new ClsTextBlocks((ClsTextBlocks)e.Object);
+        }
+
+        private void cmdChangeJobNr_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cmdChangeJobNr.Enabled = false;
+                frmChangeNumberCycleNr changeJobNr = new frmChangeNumberCycleNr((ClsNumberCycles)txtJobNr.Tag, "frmJobDetails_");
+                changeJobNr.NumberCycleChanged += new EventHandler<ClsObjectEventArgs>(OnNumberCycleChanged);
+                changeJobNr.Owner = this;
+                changeJobNr.ShowDialog();
+                cmdChangeJobNr.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                cmdChangeJobNr.Enabled = true;
+                ClsLog.Instance.LOG_ERR("frmJobDetails::cmdChangeJobNr_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// Takes the number chosen in the change-number dialog, unless a job with that number is
+        /// already in the database. Setting NumberCycle shows it through
+        /// OnDocumentNumberCycleChanged.
+        /// </summary>
+        private void OnNumberCycleChanged(object sender, ClsObjectEventArgs e)
+        {
+            try
+            {
+                if (e.Object != null && e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
+                {
+                    ClsNumberCycles numberCycle = (ClsNumberCycles)e.Object;
+                    if (numberCycle.StartNr > 0)
+                    {
+                        if (currentJobObject.DbExist(numberCycle.StartNr.ToString(), ClsGlobal.cConfig.ConnectionString))
+                        {
+                            MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgChangedJobStartNrExistAlready"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            txtJobNr.Text = currentJobObject.NumberCycle.ToString();
+                            txtJobNr.Tag = currentJobObject.NumberCycle;
+                            ClsLog.Instance.LOG_1("frmJobDetails::OnNumberCycleChanged()::Changed job number exists already in the database: " + numberCycle.ToString(), ClsGlobal.COMPONENT_JOB);
+                        }
+                        else
+                        {
+                            currentJobObject.NumberCycle = numberCycle;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmJobDetails::OnNumberCycleChanged()::Error: Set changed job number to the fields failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmJobDetails::OnNumberCycleChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// A saved job closes at once. A new one asks first, but only when a customer was entered
+        /// or positions exist.
+        /// </summary>
+        private void cmdClose_Click(object sender, EventArgs e)
+        {
+            if (!currentJobObject.ExistingDocument && (cmbCustomer.Text.Trim().Length > 0 || lvJobRows.Items.Count > 0))
+            {
+                if (MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgUsavedDataAvailable"), "Verlog", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    Close();
+            }
+            else
+            {
+                Close();
+            }
+        }
+
+        private void cmdNewPosition_Click(object sender, EventArgs e)
+        {
+            CreateNewTablePosition();
+        }
+
+        private void cmdChangePosition_Click(object sender, EventArgs e)
+        {
+            ChangeExistingTablePosition();
+        }
+
+        private void cmdDeletePosition_Click(object sender, EventArgs e)
+        {
+            DeletePosition();
+        }
+
+        /// <summary>
+        /// Disabling the button while Save runs stops a second click from starting another save.
+        /// </summary>
+        private void cmdSave_Click(object sender, EventArgs e)
+        {
+            cmdSave.Enabled = false;
+            Save();
+            cmdSave.Enabled = true;
+        }
+
+        private void cmdPreview_Click(object sender, EventArgs e)
+        {
+            cmdPreview.Enabled = false;
+            CreateReport(true, currentJobObject.IsKfzModulInUse);
+            cmdPreview.Enabled = true;
+        }
+
+        private void cmdPrint_Click(object sender, EventArgs e)
+        {
+            cmdPrint.Enabled = false;
+            Print();
+            cmdPrint.Enabled = true;
+        }
+
+        /// <summary>
+        /// Prints the job when a printer is available and the job is stored in the database.
+        /// </summary>
+        private void Print()
+        {
+            try
+            {
+                if (ClsGlobal.cConfig.IsPrinterAvailable)
+                {
+                    if (currentJobObject.DbExist(currentJobObject.UniqueNr, ClsGlobal.cConfig.ConnectionString))
+                        CreateReport(false, currentJobObject.IsKfzModulInUse);
+                    else
+                        MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgPrintReportNotPossible"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msg_printer_not_available"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmJobDetails::Print()::Error: See verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmJobDetails::Print():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        private void cmdCreatePdf_Click(object sender, EventArgs e)
+        {
+            cmdCreatePdf.Enabled = false;
+            CreatePdfOrMail(false);
+            cmdCreatePdf.Enabled = true;
+        }
+
+        private void cmdSendMail_Click(object sender, EventArgs e)
+        {
+            cmdSendMail.Enabled = false;
+            CreatePdfOrMail(true);
+            cmdSendMail.Enabled = true;
+        }
+
+        /// <summary>
+        /// A PDF is made, and mailed when sendMail is set, only for a job stored in the database.
+        /// </summary>
+        private void CreatePdfOrMail(bool sendMail)
+        {
+            try
+            {
+                if (currentJobObject.DbExist(currentJobObject.UniqueNr, ClsGlobal.cConfig.ConnectionString))
+                    CreatePdfReport(sendMail, currentJobObject.IsKfzModulInUse);
+                else
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgCreatePdfFileNotPossible"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmJobDetails::CreatePdfOrMail()::Error: See verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmJobDetails::CreatePdfOrMail():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// The bill type is asked first; the bill is then built by CreateBill on its own thread,
+        /// which hands the work back to the form thread, so the dialog can close first.
+        /// </summary>
+        private void cmdCreateBill_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cmdCreateBill.Enabled = false;
+                frmBillType billType = new frmBillType();
+                billType.Owner = this;
+                billType.ChoosedBillType += new EventHandler<BillTypeArgs>(billType_ChoosedBillType);
+                billType.ShowDialog();
+                cmdCreateBill.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                cmdCreateBill.Enabled = true;
+                MessageBox.Show("frmJobDetails::cmdCreateBill_Click()::Error: See verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmJobDetails::cmdCreateBill_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        private void billType_ChoosedBillType(object sender, BillTypeArgs e)
+        {
+            if (e.BillType != BillType.Cancel)
+            {
+                Thread thrExecute = new Thread(new ParameterizedThreadStart(CreateBill));
+                thrExecute.Start(e.BillType);
+            }
+        }
+
+        /// <summary>
+        /// The result is written below the product description, and its value becomes the
+        /// quantity: three decimals for cubic meters, two otherwise.
+        /// </summary>
+        private void cmdMassCalculation_Click(object sender, EventArgs e)
+        {
+            using (frmMassCalculation frm = new frmMassCalculation())
+            {
+                frm.CalculationResult += new EventHandler<MassCalculationEventArgs>(OnMassCalculationResult);
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void OnMassCalculationResult(object sender, MassCalculationEventArgs e)
+        {
+            if (txtProductDescription.Text.Trim().Length > 0)
+                txtProductDescription.Text = txtProductDescription.Text + Environment.NewLine + e.Result.ContentString;
+            else
+                txtProductDescription.Text = e.Result.ContentString;
+
+            ClsUtil cUtil = new ClsUtil();
+            if (ClsGlobal.IsUnitCubikMeterInUse(cmbUnits.Text))
+                txtQuantity.Text = cUtil.RoundComercial((decimal)e.Result.Result, 3).ToString();
+            else
+                txtQuantity.Text = cUtil.RoundComercial((decimal)e.Result.Result, 2).ToString();
+        }
+
+        private void frmJobDetails_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The column layout is kept for the next time the screen opens.
+            byte[] state = lvJobRows.SaveState();
+            if (state != null)
+            {
+                Common.ObjectListColumnsHandler handler = new Common.ObjectListColumnsHandler(ClsConfiguration.Instance.ObjectListViewStateFolder);
+                handler.SaveJobDetailsOlvColumnStates(state);
+            }
+
+            lvJobRows.SelectedIndexChanged -= lvJobRows_SelectedIndexChanged;
+            lvJobRows.Dispose();
+        }
+
+        private void menuItemOpenScreenEditCustomer_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClsCustomer customer = (ClsCustomer)currentJobObject.Receiver;
+                if (customer != null && customer.CustomerNr > 0)
+                {
+                    // Loaded again by number, so the editor shows the stored data; a save there
+                    // comes back through OnNewCustomerCreated.
+                    customer = new ClsCustomer(customer.CustomerNr, "");
+                    customer.SetCountOfBillsAndBusinessVolume(customer.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+                    customer.GetListOfDeliveryAddresses(customer.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+                    frmCustomerDataScreen = new frmCustomerData(customer);
+                    frmCustomerDataScreen.Owner = this;
+                    frmCustomerDataScreen.CustomerDataChanged += new EventHandler<ClsObjectEventArgs>(OnNewCustomerCreated);
+                    frmCustomerDataScreen.Show();
+                }
+                else
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgEditCustomerFailed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::menuItemOpenScreenEditCustomer_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        private void menuItemOpenScreenEditProduct_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The product is loaded for its warehouse when the warehouse module is active,
+                // otherwise -1 stands for no warehouse.
+                ClsProduct editProduct = null;
+                if (currentChoosedProduct != null && ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameWarehouseManagement))
+                    editProduct = new ClsProduct(currentChoosedProduct.WarehouseManagementDetails.WarehouseNr, currentChoosedProduct.ProductNr, ClsGlobal.cConfig.ConnectionString);
+                else if (currentChoosedProduct != null)
+                    editProduct = new ClsProduct(-1, currentChoosedProduct.ProductNr, ClsGlobal.cConfig.ConnectionString);
+
+                if (editProduct != null && editProduct.ProductNr > 0)
+                {
+                    frmProductDataScreen = new frmProductData(editProduct);
+                    frmProductDataScreen.Owner = this;
+                    frmProductDataScreen.ProductDataChanged += new EventHandler<ClsObjectEventArgs>(OnNewProductCreated);
+                    frmProductDataScreen.Show();
+                }
+                else
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgEditProductFailed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::menuItemOpenScreenEditProduct_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// Edits the texts of the position being entered; they are taken back only on OK.
+        /// </summary>
+        private void menuItemOpenScreenEditProductData_Click(object sender, EventArgs e)
+        {
+            using (frmTextEditorProducts editor = new frmTextEditorProducts())
+            {
+                editor.Product = cmbProduct.Text;
+                editor.ProductGroupNameEnabled = false;
+                editor.ProductDescription = txtProductDescription.Text;
+                editor.CategoryName = cmbProductCategory.Text;
+                editor.CategoryNameEnabled = true;
+                editor.SupplierProductNr = txtSupplierProductNr.Text;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    cmbProduct.Text = editor.Product;
+                    txtProductDescription.Text = editor.ProductDescription;
+                    cmbProductCategory.Text = editor.CategoryName;
+                    txtSupplierProductNr.Text = editor.SupplierProductNr;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Edits the customer data of this job only; they are saved with the job, not in the
+        /// customer list.
+        /// </summary>
+        private void menuItemOpenScreenCustomerEditor_Click(object sender, EventArgs e)
+        {
+            ClsCustomer customer = (ClsCustomer)currentJobObject.Receiver;
+            using (frmTextEditorCustomer editor = new frmTextEditorCustomer())
+            {
+                editor.CustomerName = customer.CustomerName;
+                editor.Address = customer.Address;
+                editor.Zip = customer.Zip;
+                editor.Place = customer.Place;
+                editor.Country = customer.Country;
+                editor.UidNr = customer.UIDNumber;
+                editor.ZuHanden = customer.ZuHanden;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    // The address fields write their text into the receiver themselves.
+                    cmbCustomer.Text = editor.CustomerName;
+                    txtCustomerAddress.Text = editor.Address;
+                    txtCustomerZip.Text = editor.Zip;
+                    txtCustomerPlace.Text = editor.Place;
+                    txtCustomerCountry.Text = editor.Country;
+                    txtUidNr.Text = editor.UidNr;
+                    txtZuHanden.Text = editor.ZuHanden;
+                }
+            }
+        }
+
+        private void menuItemOpenScreenNewCar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Car newCar = new Car();
+                newCar.Customer = new ClsCustomer((ClsCustomer)currentJobObject.Receiver);
+                ShowScreenCarDetails(newCar);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::menuItemOpenScreenNewCar_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        private void menuItemOpenScreenEditCar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ShowScreenCarDetails(((TabCarData)tabJob.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmJobDetails::menuItemOpenScreenEditCar_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
+        }
+
+        /// <summary>
+        /// The car screen edits a copy; a saved car comes back through OnCarChanged into the car
+        /// tab.
+        /// </summary>
+        private void ShowScreenCarDetails(Car car)
+        {
+            frmCarDetails carScreen = new frmCarDetails(car);
+            carScreen.Owner = this;
+            carScreen.CarChanged += new EventHandler<ClsObjectEventArgs>(OnCarChanged);
+            carScreen.Show();
+        }
+
+        private void OnCarChanged(object sender, ClsObjectEventArgs e)
+        {
+            if (e.Object != null && e.StateInfo == ClsGlobal.ObjectEventState.Updated)
+            {
+                ((TabCarData)tabJob.Controls["tpCarData"].Controls["cntCarData"]).ClearFields();
+                ((TabCarData)tabJob.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car((Car)e.Object);
+            }
+        }
+
+        /// <summary>
+        /// Keeps only the start of the name for the log. Example: "Anders" gives "And*****", "Bo"
+        /// gives "B*****", and an empty or blank name gives "".
+        /// </summary>
+        private string MaskCustomerName(string customerName)
+        {
+            if (customerName.Trim().Length > 3)
+                return customerName.Substring(0, 3) + "*****";
+            else if (customerName.Trim().Length > 0)
+                return customerName.Substring(0, 1) + "*****";
+            else
+                return "";
+        }
+
+        /// <summary>
+        /// Shows the chosen customer's data as a tooltip of the customer field. With setToolTips
+        /// false the tooltip text becomes empty.
+        /// </summary>
+        private void SetToolTippToCustomerField(ClsCustomer customer, bool setToolTips)
+        {
+            string strContent = "";
+            if (setToolTips)
+            {
+                if (customer.CustomerNr > 0)
+                {
+                    strContent = "Kunde" + Environment.NewLine + customer.CustomerName + Environment.NewLine + Environment.NewLine;
+                    strContent += "Adresse" + Environment.NewLine + customer.Address + Environment.NewLine + Environment.NewLine;
+                    strContent += "PLZ" + Environment.NewLine + customer.Zip + Environment.NewLine + Environment.NewLine;
+                    strContent += "Ort" + Environment.NewLine + customer.Place + Environment.NewLine + Environment.NewLine;
+                    strContent += "Land" + Environment.NewLine + customer.Country + Environment.NewLine + Environment.NewLine;
+                    strContent += "UID-Nr" + Environment.NewLine + customer.UIDNumber + Environment.NewLine;
+                }
+                else
+                {
+                    strContent = "Keine Informationen vorhanden!";
+                }
+            }
+            customerToolTip.SetToolTip(cmbCustomer, strContent);
+        }
+
+        /// <summary>
+        /// With setToolTips false, the tooltips of all product fields are cleared.
+        /// </summary>
+        private void SetToolTippToProductFields(ClsProduct product, bool setToolTips)
+        {
+            string toolTipText = "";
+            if (setToolTips)
+            {
+                if (product.ProductNr > 0)
+                {
+                    toolTipText = "Produktname" + Environment.NewLine + product.Name + Environment.NewLine + Environment.NewLine;
+                    toolTipText += "Produktnummer" + Environment.NewLine + product.ProductNr + Environment.NewLine + Environment.NewLine;
+                    toolTipText += "Lieferanten-Produktnummer" + Environment.NewLine + product.SupplierProductNr + Environment.NewLine;
+                }
+                else
+                {
+                    toolTipText = "Keine Informationen vorhanden!";
+                }
+            }
+            productToolTip.SetToolTip(cmbProduct, toolTipText);
+            productToolTip.SetToolTip(txtProductDescription, toolTipText);
+            productToolTip.SetToolTip(txtSupplierProductNr, toolTipText);
+            productToolTip.SetToolTip(cmbProductCategory, toolTipText);
+            productToolTip.SetToolTip(cmbUnits, toolTipText);
+            productToolTip.SetToolTip(txtQuantity, toolTipText);
+            productToolTip.SetToolTip(txtPurchasePrice, toolTipText);
+            productToolTip.SetToolTip(txtPrice, toolTipText);
+            productToolTip.SetToolTip(txtRebatte, toolTipText);
+            productToolTip.SetToolTip(txtTaxPercent, toolTipText);
         }
 
 

@@ -505,6 +505,64 @@ namespace Calmeto
 
         private void cmdCreateDeliveryNote_Click(object sender, EventArgs e)
         {
+            try
+            {
+                cmdCreateDeliveryNote.Enabled = false;
+                // Only a saved job is turned into a delivery note. The note is handed to the
+                // delivery-note module kept in Tag, which the constructor set only for an active
+                // (licensed) module.
+                if (currentJobObject.ExistingDocument)
+                {
+                    DocumentDeliveryNote deliveryNote = new DocumentDeliveryNote();
+                    deliveryNote.NumberCycle = new ClsNumberCycles(Documents.Lieferschein);
+                    long nextNr = deliveryNote.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
+                    if (nextNr > 1) deliveryNote.NumberCycle.StartNr = nextNr;
+                    deliveryNote.TextBlock = new ClsTextBlocks(Documents.Lieferschein);
+                    deliveryNote.Receiver = new ClsCustomer((ClsCustomer)currentJobObject.Receiver);
+                    deliveryNote.Employee = currentJobObject.Employee;
+                    deliveryNote.Date = DateTime.Now;
+                    deliveryNote.CalculateTaxActiv = currentJobObject.CalculateTaxActiv;
+                    deliveryNote.UseCustomerBillAddress = currentJobObject.UseCustomerBillAddress;
+                    deliveryNote.UseCustomerRebatte = currentJobObject.UseCustomerRebatte;
+                    deliveryNote.UseProductRebatte = currentJobObject.UseProductRebatte;
+                    // The job number is kept as the reference of the note, as the bill keeps it as
+                    // its external order number.
+                    deliveryNote.ReferenceDocument = currentJobObject.NumberCycle.ToString();
+                    if (currentJobObject.JobName.Length > 30)
+                        deliveryNote.ShortDescription = currentJobObject.JobName.Substring(0, 30);
+                    else
+                        deliveryNote.ShortDescription = currentJobObject.JobName;
+                    deliveryNote.ExistingDocument = false;
+                    deliveryNote.IsKfzModulInUse = currentJobObject.IsKfzModulInUse;
+                    if (currentJobObject.CarData != null) deliveryNote.CarData = new Car(currentJobObject.CarData);
+
+                    int pos = 1;
+                    foreach (DocumentTableRow currentRow in currentJobObject.DocumentPositions)
+                    {
+                        DocumentTableRow tr = new DocumentTableRow(currentRow);
+                        tr.Pos = pos;
+                        deliveryNote.AddPosition(tr);
+                        pos++;
+                    }
+
+                    ClsLog.Instance.LOG_1("frmJobDetails::cmdCreateDeliveryNote_Click()::Lieferschein aus Auftrag " + currentJobObject.NumberCycle.ToString() + " wird erstellt.", ClsGlobal.COMPONENT_JOB);
+                    // true: the delivery-note screen shows the prepared content; the note is new
+                    // (ExistingDocument false), so it is inserted when saved there.
+                    ((ClsModule)cmdCreateDeliveryNote.Tag).ObjectModule.ShowAlternate(deliveryNote, true);
+                }
+                else
+                {
+                    ClsLog.Instance.LOG_ERR("frmJobDetails::cmdCreateDeliveryNote_Click()::This action is available only for existing jobs!", ClsGlobal.COMPONENT_JOB);
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgJobIsNotSaved"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                cmdCreateDeliveryNote.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                cmdCreateDeliveryNote.Enabled = true;
+                MessageBox.Show("frmJobDetails::cmdCreateDeliveryNote_Click()::Error: Delivery note can not be created! See verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmJobDetails::cmdCreateDeliveryNote_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_JOB);
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -126,9 +126,9 @@ namespace Calmeto
             this.txtZuHanden = new AlgoMaskedTextBox();
             this.lblUidNr = new System.Windows.Forms.Label();
             this.txtUidNr = new AlgoMaskedTextBox();
-            this.txtReportSubjectText = new AlgoRichTextBox.AlgoRichTextBox();
-            this.txtReportPaymentTerms = new AlgoRichTextBox.AlgoRichTextBox();
-            this.txtReportFooterText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportSubjectText = new AlgoRichTextBox();
+            this.txtReportPaymentTerms = new AlgoRichTextBox();
+            this.txtReportFooterText = new AlgoRichTextBox();
             this.lblMehrArbeitenDurchfuehren = new System.Windows.Forms.Label();
             this.chkMehrArbeitenDurchfuehren = new System.Windows.Forms.CheckBox();
             this.lblMehrArbeitenNachAbsprache = new System.Windows.Forms.Label();

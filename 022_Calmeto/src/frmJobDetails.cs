@@ -184,9 +184,9 @@ namespace Calmeto
         private Label lblPurchasePrice;
         private Label lblSupplierProductNr;
         private AlgoMaskedTextBox txtSupplierProductNr;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportSubjectText;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportPaymentTerms;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportFooterText;
+        private AlgoRichTextBox txtReportSubjectText;
+        private AlgoRichTextBox txtReportPaymentTerms;
+        private AlgoRichTextBox txtReportFooterText;
         private OLVColumn colWarehouse;
 
         private Button cmdMassCalculation;

@@ -60,6 +60,7 @@ namespace Calmeto
                 {
                     frmJobDetail = new frmJobDetails(docJob, existingObject);
                     frmJobDetail.JobCreatedFromOtherDocument += frmJobDetail_OnJobCreatedFromOtherDocumentEvent;
+                    frmJobDetail.Show();
                     frmJobDetail.Activate();
                     frmJobDetail.BringToFront();
                 }

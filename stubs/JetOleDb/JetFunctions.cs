@@ -21,9 +21,8 @@ namespace JetOleDb
             {
                 if (registered) return;
                 foreach (var type in new[] { typeof(YearFunction), typeof(MonthFunction), typeof(DayFunction), typeof(DatePartFunction),
-                    typeof(DatePart3Function), typeof(DatePart4Function), typeof(DateValueFunction), typeof(FormatFunction), typeof(Format1Function),
-                    typeof(CLngFunction), typeof(CIntFunction), typeof(CStrFunction), typeof(UCaseFunction), typeof(LCaseFunction),
-                    typeof(LikeFunction), typeof(Like3Function), typeof(SumFunction), typeof(NoCaseCollation) })
+                    typeof(DateValueFunction), typeof(FormatFunction), typeof(CLngFunction), typeof(CIntFunction), typeof(CStrFunction),
+                    typeof(UCaseFunction), typeof(LikeFunction), typeof(SumFunction), typeof(NoCaseCollation) })
                     SqliteFunction.RegisterFunction(type);
                 registered = true;
             }
@@ -148,12 +147,12 @@ namespace JetOleDb
             return sb.ToString();
         }
 
-        internal static object DatePart(string interval, object v, int firstDayOfWeek)
+        internal static object DatePart(string interval, object v)
         {
             var d = Date(v);
             if (d == null) return DBNull.Value;
             DateTime x = d.Value;
-            var first = (DayOfWeek)((Math.Max(firstDayOfWeek, 1) - 1) % 7);
+            var first = DayOfWeek.Sunday;
             switch ((interval ?? "").ToLowerInvariant())
             {
                 case "yyyy": return (long)x.Year;
@@ -228,19 +227,7 @@ namespace JetOleDb
     [SqliteFunction(Name = "DATEPART", Arguments = 2, FuncType = FunctionType.Scalar)]
     internal sealed class DatePartFunction : SqliteFunction
     {
-        public override object Invoke(object[] args) { return JetFunctions.DatePart(args[0] as string, args[1], 1); }
-    }
-
-    [SqliteFunction(Name = "DATEPART", Arguments = 3, FuncType = FunctionType.Scalar)]
-    internal sealed class DatePart3Function : SqliteFunction
-    {
-        public override object Invoke(object[] args) { return JetFunctions.DatePart(args[0] as string, args[1], JetFunctions.IsNull(args[2]) ? 1 : Convert.ToInt32(args[2])); }
-    }
-
-    [SqliteFunction(Name = "DATEPART", Arguments = 4, FuncType = FunctionType.Scalar)]
-    internal sealed class DatePart4Function : SqliteFunction
-    {
-        public override object Invoke(object[] args) { return JetFunctions.DatePart(args[0] as string, args[1], JetFunctions.IsNull(args[2]) ? 1 : Convert.ToInt32(args[2])); }
+        public override object Invoke(object[] args) { return JetFunctions.DatePart(args[0] as string, args[1]); }
     }
 
     [SqliteFunction(Name = "DATEVALUE", Arguments = 1, FuncType = FunctionType.Scalar)]
@@ -253,12 +240,6 @@ namespace JetOleDb
     internal sealed class FormatFunction : SqliteFunction
     {
         public override object Invoke(object[] args) { return JetFunctions.Format(args[0], JetFunctions.IsNull(args[1]) ? "" : args[1].ToString()); }
-    }
-
-    [SqliteFunction(Name = "FORMAT", Arguments = 1, FuncType = FunctionType.Scalar)]
-    internal sealed class Format1Function : SqliteFunction
-    {
-        public override object Invoke(object[] args) { return JetFunctions.Format(args[0], ""); }
     }
 
     [SqliteFunction(Name = "CLNG", Arguments = 1, FuncType = FunctionType.Scalar)]
@@ -285,21 +266,9 @@ namespace JetOleDb
         public override object Invoke(object[] args) { return JetFunctions.IsNull(args[0]) ? (object)DBNull.Value : JetFunctions.Text(args[0]).ToUpper(CultureInfo.CurrentCulture); }
     }
 
-    [SqliteFunction(Name = "LCASE", Arguments = 1, FuncType = FunctionType.Scalar)]
-    internal sealed class LCaseFunction : SqliteFunction
-    {
-        public override object Invoke(object[] args) { return JetFunctions.IsNull(args[0]) ? (object)DBNull.Value : JetFunctions.Text(args[0]).ToLower(CultureInfo.CurrentCulture); }
-    }
-
     // SQLite calls like(pattern, value) for "value LIKE pattern".
     [SqliteFunction(Name = "LIKE", Arguments = 2, FuncType = FunctionType.Scalar)]
     internal sealed class LikeFunction : SqliteFunction
-    {
-        public override object Invoke(object[] args) { return JetFunctions.Like(args[0], args[1]); }
-    }
-
-    [SqliteFunction(Name = "LIKE", Arguments = 3, FuncType = FunctionType.Scalar)]
-    internal sealed class Like3Function : SqliteFunction
     {
         public override object Invoke(object[] args) { return JetFunctions.Like(args[0], args[1]); }
     }

@@ -26,7 +26,6 @@ namespace JetOleDb
         public string Sql;
         public string Table;                                // rebuild: table; SELECT INTO: new table
         public Func<List<string>, List<string>> Rebuild;    // edits the column/constraint definitions
-        public bool IsQuery;
     }
 
     internal sealed class Plan
@@ -122,6 +121,8 @@ namespace JetOleDb
                 else if (IsWordChar(c))
                 {
                     while (j < n && IsWordChar(sql[j])) j++;
+                    // Jet reads "1AND" as 1 AND
+                    if (list.Count > 0 && list[list.Count - 1].Kind == TokenKind.Number) list.Add(new Token(TokenKind.Space, " "));
                     list.Add(new Token(TokenKind.Word, sql.Substring(i, j - i)));
                 }
                 else
@@ -213,6 +214,8 @@ namespace JetOleDb
 
             plan.ParameterCount = Parameters(t, unknown);
             Expressions(t);
+            Concatenation(t);
+            SubqueryAggregates(t, schema);
             CollectAliases(t, plan.Aliases);
 
             var s = Solid(t);
@@ -234,7 +237,7 @@ namespace JetOleDb
                     }
                     else
                     {
-                        plan.Steps.Add(new Step { Sql = Join(t), IsQuery = true });
+                        plan.Steps.Add(new Step { Sql = Join(t) });
                         plan.IsQuery = true;
                     }
                     break;
@@ -263,7 +266,7 @@ namespace JetOleDb
                     plan.Steps.Add(new Step { Sql = Drop(t) });
                     break;
                 default:
-                    plan.Steps.Add(new Step { Sql = Join(t), IsQuery = true });
+                    plan.Steps.Add(new Step { Sql = Join(t) });
                     plan.IsQuery = true;
                     break;
             }
@@ -274,13 +277,38 @@ namespace JetOleDb
         static int Parameters(List<Token> t, ICollection<string> unknown)
         {
             var order = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            // names that must be columns: the column list of INSERT INTO t (…) and the targets of SET
+            var columns = new HashSet<Token>();
+            if (unknown != null && unknown.Count > 0)
+            {
+                var s = Solid(t);
+                if (s.Count > 3 && s[0].Is("INSERT") && s[3].IsOp("("))
+                {
+                    int open = t.IndexOf(s[3]);
+                    for (int k = open; k <= Close(t, open) && k < t.Count; k++) columns.Add(t[k]);
+                }
+                int set = Find(t, 0, x => x.Is("SET"));
+                if (set >= 0)
+                {
+                    int depth = 0;
+                    bool target = true;
+                    for (int k = set + 1; k < t.Count; k++)
+                    {
+                        if (t[k].IsOp("(")) depth++;
+                        else if (t[k].IsOp(")")) depth--;
+                        else if (depth == 0 && t[k].IsOp(",")) target = true;
+                        else if (depth == 0 && (t[k].IsOp("=") || t[k].Is("WHERE") || t[k].Is("FROM"))) { target = false; if (!t[k].IsOp("=")) break; }
+                        else if (target) columns.Add(t[k]);
+                    }
+                }
+            }
             for (int i = 0; i < t.Count; i++)
             {
                 string name = null;
                 int end = i;
                 if (t[i].Kind == TokenKind.Param)
                     name = t[i].Text;
-                else if (unknown != null && unknown.Count > 0 && IsName(t[i]) && (i == 0 || !t[i - 1].IsOp(".")))
+                else if (unknown != null && unknown.Count > 0 && IsName(t[i]) && (i == 0 || !t[i - 1].IsOp(".")) && !columns.Contains(t[i]))
                 {
                     // A name chain a.b.c that the database does not know: Jet asks for it as a parameter.
                     string chain = Unquote(t[i]);
@@ -305,13 +333,121 @@ namespace JetOleDb
             for (int i = 0; i < t.Count; i++)
             {
                 if (t[i].Is("@@IDENTITY")) t[i] = new Token(TokenKind.Word, "last_insert_rowid()");
-                else if (t[i].IsOp("&")) t[i] = new Token(TokenKind.Op, "||");
                 else if (t[i].Is("DISTINCTROW")) t[i] = new Token(TokenKind.Word, "DISTINCT");
                 else if (IsName(t[i]) && i + 4 < t.Count && t[i + 1].IsOp(".") && IsName(t[i + 2]) && t[i + 3].IsOp(".") && IsName(t[i + 4])
                          && (i == 0 || !t[i - 1].IsOp(".")))
                 {
                     // derived.alias.column: the column of the derived table that came from alias.
                     t.RemoveRange(i + 1, 2);
+                }
+            }
+        }
+
+        /// <summary>a &amp; b → IFNULL(a,'') || IFNULL(b,''): Jet's &amp; joins text and takes Null as "".</summary>
+        static void Concatenation(List<Token> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].IsOp("&")) continue;
+                int ls = Operand(t, i, -1), re = Operand(t, i, 1);
+                if (ls < 0 || re < 0) { t[i] = new Token(TokenKind.Op, "||"); continue; }
+                int le = i - 1, rs = i + 1;
+                while (t[le].Kind == TokenKind.Space) le--;
+                while (t[rs].Kind == TokenKind.Space) rs++;
+                t.InsertRange(re + 1, IfNullEnd());
+                t.InsertRange(rs, IfNullStart());
+                t[i] = new Token(TokenKind.Op, "||");
+                if (t[ls].Text == "IFNULL" && t[le].Text == ")" && Operand(t, le + 1, -1) == ls) { i += 2; continue; }   // already wrapped in a chain
+                t.InsertRange(le + 1, IfNullEnd());
+                t.InsertRange(ls, IfNullStart());
+                i += 5;
+            }
+        }
+
+        static Token[] IfNullStart() { return new[] { new Token(TokenKind.Word, "IFNULL"), new Token(TokenKind.Op, "(") }; }
+
+        static Token[] IfNullEnd() { return new[] { new Token(TokenKind.Op, ","), new Token(TokenKind.Text, "''"), new Token(TokenKind.Op, ")") }; }
+
+        /// <summary>The far end of the simple operand next to position <paramref name="at"/> (a name, value, call or bracket), or -1.</summary>
+        static int Operand(List<Token> t, int at, int dir)
+        {
+            int k = at + dir;
+            while (k >= 0 && k < t.Count && t[k].Kind == TokenKind.Space) k += dir;
+            if (k < 0 || k >= t.Count) return -1;
+            if (dir < 0)
+            {
+                if (t[k].IsOp(")"))
+                {
+                    int depth = 0;
+                    for (; k >= 0; k--)
+                    {
+                        if (t[k].IsOp(")")) depth++;
+                        else if (t[k].IsOp("(") && --depth == 0) break;
+                    }
+                    if (k > 0 && t[k - 1].Kind == TokenKind.Word) k--;
+                    return k;
+                }
+                if (t[k].Kind == TokenKind.Op) return -1;
+                while (k >= 2 && t[k - 1].IsOp(".") && IsName(t[k - 2])) k -= 2;
+                return k;
+            }
+            if (t[k].Kind == TokenKind.Word && k + 1 < t.Count && t[k + 1].IsOp("(")) k++;
+            if (t[k].IsOp("(")) return Close(t, k);
+            if (t[k].Kind == TokenKind.Op) return -1;
+            while (k + 2 < t.Count && t[k + 1].IsOp(".") && IsName(t[k + 2])) k += 2;
+            return k;
+        }
+
+        static readonly HashSet<string> Aggregates = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "SUM", "AVG", "MIN", "MAX", "COUNT" };
+
+        /// <summary>
+        /// In a sub-SELECT over one table, an aggregate whose argument names only outer columns
+        /// stays the sub-SELECT's own (as in Jet); SQLite would move it to the outer query.
+        /// </summary>
+        static void SubqueryAggregates(List<Token> t, ISchema schema)
+        {
+            if (schema == null) return;
+            for (int open = 0; open < t.Count; open++)
+            {
+                if (!t[open].IsOp("(")) continue;
+                int sel = open + 1;
+                while (sel < t.Count && t[sel].Kind == TokenKind.Space) sel++;
+                if (sel >= t.Count || !t[sel].Is("SELECT")) continue;
+                int close = Close(t, open);
+                var inner = t.GetRange(sel, close - sel);
+                int from = Find(inner, 0, x => x.Is("FROM"));
+                if (from < 0) continue;
+                var sources = Solid(inner.Skip(from + 1).TakeWhile(x => !(x.Is("WHERE") || x.Is("GROUP") || x.Is("ORDER") || x.Is("HAVING") || x.Is("UNION"))).ToList());
+                if (sources.Count == 0 || sources.Any(x => x.IsOp(",") || x.Is("JOIN") || x.IsOp("(")) || !IsName(sources[0])) continue;
+                string table = Unquote(sources[0]);
+                string alias = sources.Count > 1 ? Unquote(sources[sources.Count - 1]) : table;
+                var list = schema.Columns(table);
+                var columns = new HashSet<string>(list, StringComparer.OrdinalIgnoreCase);
+                if (columns.Count == 0) continue;
+                for (int k = sel + 1; k < sel + from; k++)
+                {
+                    if (!(t[k].Kind == TokenKind.Word && Aggregates.Contains(t[k].Text) && k + 1 < t.Count && t[k + 1].IsOp("("))) continue;
+                    int argEnd = Close(t, k + 1);
+                    var arg = t.GetRange(k + 2, argEnd - k - 2);
+                    bool any = false, own = false;
+                    for (int m = 0; m < arg.Count; m++)
+                    {
+                        if (!IsName(arg[m]) || (m > 0 && arg[m - 1].IsOp(".")) || (m + 1 < arg.Count && arg[m + 1].IsOp("("))) continue;
+                        if (arg[m].Kind == TokenKind.Word && (arg[m].Is("TRUE") || arg[m].Is("FALSE") || arg[m].Is("NULL") || arg[m].Is("AND") || arg[m].Is("OR") || arg[m].Is("NOT") || arg[m].Is("IS"))) continue;
+                        any = true;
+                        if (m + 2 < arg.Count && arg[m + 1].IsOp("."))
+                            own |= Unquote(arg[m]).Equals(table, StringComparison.OrdinalIgnoreCase) || Unquote(arg[m]).Equals(alias, StringComparison.OrdinalIgnoreCase);
+                        else
+                            own |= columns.Contains(Unquote(arg[m]));
+                    }
+                    if (!any || own) continue;
+                    // naming a column of the sub-SELECT's table keeps the aggregate there
+                    string text = Join(arg);
+                    t.RemoveRange(k + 2, argEnd - k - 2);
+                    t.Insert(k + 2, new Token(TokenKind.Word, "CASE WHEN typeof(" + alias + "." + QuoteName(list[0]) + ") = '' THEN NULL ELSE (" + text + ") END"));
+                    argEnd = k + 3;
+                    close = Close(t, open);
+                    k = argEnd + 1;
                 }
             }
         }
@@ -630,7 +766,8 @@ namespace JetOleDb
                 yield return new Step
                 {
                     Table = table,
-                    Rebuild = defs => defs.Select(d =>
+                    Rebuild = defs => defs.Any(d => column.Equals(DefinitionColumn(d), StringComparison.OrdinalIgnoreCase))
+                        ? defs.Select(d =>
                     {
                         var ds = Solid(Tokenize(d, false));
                         if (ds.Count == 0 || IsConstraint(ds) || !Unquote(ds[0]).Equals(column, StringComparison.OrdinalIgnoreCase)) return d;
@@ -640,6 +777,7 @@ namespace JetOleDb
                         if (key < 0) key = old.IndexOf(" PRIMARY KEY", StringComparison.OrdinalIgnoreCase);
                         return newDef + (key >= 0 ? old.Substring(key) : (old.IndexOf("NOT NULL", StringComparison.OrdinalIgnoreCase) >= 0 && newDef.IndexOf("NOT NULL", StringComparison.OrdinalIgnoreCase) < 0 ? " NOT NULL" : ""));
                     }).ToList()
+                        : throw new OleDbException("Field '" + column + "' does not exist in table '" + table + "'.", OleDbException.E_FAIL)
                 };
                 yield break;
             }

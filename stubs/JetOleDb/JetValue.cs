@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace JetOleDb
 {
@@ -19,6 +20,9 @@ namespace JetOleDb
             d = new DateTime(d.Ticks - d.Ticks % TimeSpan.TicksPerMillisecond);
             return d.ToString("yyyy-MM-dd HH:mm:ss.FFF", CultureInfo.InvariantCulture);
         }
+
+        static readonly Regex StoredDate = new Regex(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}(\.\d{1,7})?$");
+        static readonly string[] StoredFormats = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss.FFFFFFF" };
 
         /// <summary>A parameter value as Jet would take it for the given OLE DB type.</summary>
         public static object ToDb(object value, OleDbType? oleDbType, DbType? dbType)
@@ -76,6 +80,9 @@ namespace JetOleDb
         public static object FromDb(object value, string declaredType)
         {
             if (value == null || value is DBNull) return DBNull.Value;
+            // an expression over a date column (MAX(datum)) comes without a type: a stored date is a date
+            if (string.IsNullOrEmpty(declaredType) && value is string && StoredDate.IsMatch((string)value))
+                return DateTime.ParseExact((string)value, StoredFormats, CultureInfo.InvariantCulture, DateTimeStyles.None);
             string type = (declaredType ?? "").ToUpperInvariant();
             int paren = type.IndexOf('(');
             if (paren >= 0) type = type.Substring(0, paren);

@@ -68,15 +68,12 @@ namespace JetOleDb
             if (conn.transaction != null && trans != conn.transaction)
                 throw new InvalidOperationException("Execute requires the command to have a transaction object when the connection assigned to the command is in a pending local transaction.  The Transaction property of the command has not been initialized.");
 
-            HashSet<string> unknown;
-            lock (unknownNames)
-            {
-                if (!unknownNames.TryGetValue(CommandText, out unknown)) unknownNames[CommandText] = unknown = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            }
             for (int attempt = 0; ; attempt++)
             {
-                Plan plan;
-                lock (unknown) plan = JetSql.Translate(CommandText, conn, unknown.ToList());
+                HashSet<string> unknown;
+                List<string> names;
+                lock (unknownNames) names = unknownNames.TryGetValue(CommandText, out unknown) ? unknown.ToList() : null;
+                Plan plan = JetSql.Translate(CommandText, conn, names);
                 if (parameters.Count < plan.ParameterCount)
                     throw new OleDbException("No value given for one or more required parameters.", OleDbException.DB_E_PARAMNOTOPTIONAL);
                 var values = new object[plan.ParameterCount];
@@ -91,8 +88,9 @@ namespace JetOleDb
                     var m = noSuchColumn.Match(e.Message);
                     if (m.Success && attempt < 20)
                     {
-                        lock (unknown)
+                        lock (unknownNames)
                         {
+                            if (!unknownNames.TryGetValue(CommandText, out unknown)) unknownNames[CommandText] = unknown = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                             if (unknown.Add(m.Groups[1].Value.Trim('"', '\'', '`'))) continue;
                         }
                     }
@@ -165,7 +163,7 @@ namespace JetOleDb
                 {
                     string type = r.GetDataTypeName(i);
                     if (string.IsNullOrEmpty(type) || type.Equals("INTEGER", StringComparison.OrdinalIgnoreCase)) type = "LONG";
-                    columns.Add(JetSql.QuoteName(r.GetName(i)) + " " + type);
+                    columns.Add(JetSql.ColumnDef(JetSql.Tokenize(JetSql.QuoteName(r.GetName(i)) + " " + type, false), false, null));
                 }
             }
             using (var cmd = Command(conn, trans, "CREATE TABLE " + JetSql.QuoteName(step.Table) + " (" + string.Join(", ", columns) + ")", values))

@@ -44,14 +44,11 @@ namespace JetOleDb
             if (string.IsNullOrEmpty(path)) throw new OleDbException("No database file is named in the connection string (Data Source).", OleDbException.E_FAIL);
             if (!File.Exists(path)) throw new OleDbException("Could not find file '" + Path.GetFullPath(path) + "'.", OleDbException.E_FAIL);
             JetFunctions.Register();
-            var connection = new SqliteConnection("Data Source=" + path + ";Version=3;Pooling=False");
+            // WAL: readers on one connection do not block a commit on another (the program does both)
+            var connection = new SqliteConnection("Data Source=" + path + ";Version=3;Pooling=False;Journal Mode=WAL;Default Timeout=10");
             try
             {
                 connection.Open();
-                Pragma(connection, "PRAGMA busy_timeout=10000");
-                // readers on one connection must not block a commit on another (the program does both)
-                if (!"wal".Equals(Convert.ToString(Pragma(connection, "PRAGMA journal_mode")), StringComparison.OrdinalIgnoreCase))
-                    Pragma(connection, "PRAGMA journal_mode=WAL");
                 Pragma(connection, "SELECT count(*) FROM sqlite_master");
             }
             catch (SqliteException e)

@@ -14,19 +14,16 @@ namespace JetOleDb
 
         public OleDbParameter() { }
 
+        // The name is only a label: Jet binds by position.
         public OleDbParameter(string name, object value)
         {
-            ParameterName = name;
             Value = value;
         }
 
         public OleDbParameter(string name, OleDbType dataType)
         {
-            ParameterName = name;
             oleDbType = dataType;
         }
-
-        public string ParameterName { get; set; }
 
         public object Value { get; set; }
 

@@ -69,7 +69,7 @@ namespace Calmeto.CashBookArea
                                   string backgroundColor,  //YELLOW  GREEN  RED  BLACK  GRAY -> true
                                   bool isFontBold,
                                   int cellSize,
-                                  string fontColor
+                                  string fontColor = "BLACK"
                                   )
         {
 

@@ -744,7 +744,7 @@ namespace Calmeto.Rksv
             cmd.Transaction = transaction;
             cmd.Parameters.Add(new OleDbParameter("@kassenIdentNr", uniqueCashRegisterNr));
             cmd.Parameters.Add(new OleDbParameter("@cashRegisterAesKeyBase64", cashRegisterAesKeyBase64));
-            cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_MONATSBELEG));
+            cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_MONATS_BELEG));
             cmd.Parameters.Add(new OleDbParameter("@zeitbereich", date));
             // uniqueReceiptNr > 1 excludes the start receipt, which always carries number 1.
             cmd.Parameters.Add(new OleDbParameter("@uniqueReceiptNr", 1));
@@ -805,7 +805,7 @@ namespace Calmeto.Rksv
             cmd.Transaction = transaction;
             cmd.Parameters.Add(new OleDbParameter("@kassenIdentNr", uniqueCashRegisterNr));
             cmd.Parameters.Add(new OleDbParameter("@cashRegisterAesKeyBase64", cashRegisterAesKeyBase64));
-            cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_JAHRESBELEG));
+            cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_JAHRES_BELEG));
             cmd.Parameters.Add(new OleDbParameter("@zeitbereich", date));
             cmd.Parameters.Add(new OleDbParameter("@uniqueReceiptNr", 1));
 
@@ -898,7 +898,7 @@ namespace Calmeto.Rksv
                     cmd.Transaction = transaction;
                     cmd.Parameters.Add(new OleDbParameter("@kassenIdentNr", cashRegisterUniqueNr));
                     cmd.Parameters.Add(new OleDbParameter("@cashRegisterAesKeyBase64", base64AesKey));
-                    cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_MONATSBELEG));
+                    cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_MONATS_BELEG));
                     // This must equal the zeitbereich value under which GetStoredMonthReceipt
                     // looks up the same month.
                     cmd.Parameters.Add(new OleDbParameter("@zeitbereich", lastSecondOfPreviousMonth));
@@ -1020,7 +1020,7 @@ namespace Calmeto.Rksv
                     cmd.Transaction = transaction;
                     cmd.Parameters.Add(new OleDbParameter("@kassenIdentNr", cashRegisterUniqueNr));
                     cmd.Parameters.Add(new OleDbParameter("@cashRegisterAesKeyBase64", base64AesKey));
-                    cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_JAHRESBELEG));
+                    cmd.Parameters.Add(new OleDbParameter("@typeOfReceipt", (int)RksvTypeOfReceipt.RKSV_JAHRES_BELEG));
                     cmd.Parameters.Add(new OleDbParameter("@zeitbereich", previuousYear));
                     cmd.Parameters.Add(new OleDbParameter("@uniqueReceiptNr", 1));
 

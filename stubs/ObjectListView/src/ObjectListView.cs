@@ -16,7 +16,6 @@ namespace BrightIdeasSoftware
 {
     public class ObjectListView : ListView, ISupportInitialize
     {
-        private const string DragFormat = "BrightIdeasSoftware.ModelObjects";
         private const int StateVersion = 1;
 
         private readonly List<OLVColumn> allColumns = new List<OLVColumn>();
@@ -245,6 +244,20 @@ namespace BrightIdeasSoftware
             }
         }
 
+        /// <summary>The first shown row; setting it scrolls that row to the top, unless all rows fit in the list (null: no change).</summary>
+        public new ListViewItem TopItem
+        {
+            get { return base.TopItem; }
+            set
+            {
+                if (value == null)
+                    return;
+                if (AllRowsFit())
+                    value = GetItem(0);
+                base.TopItem = value;
+            }
+        }
+
         /// <summary>The index of the first shown row; setting it scrolls that row to the top.</summary>
         public int TopItemIndex
         {
@@ -254,6 +267,28 @@ namespace BrightIdeasSoftware
                 if (value >= 0 && value < GetItemCount())
                     TopItem = GetItem(value);
             }
+        }
+
+        /// <summary>Whether all rows fit below the header, so the list needs no vertical scrolling.</summary>
+        private bool AllRowsFit()
+        {
+            int count = base.Items.Count;
+            if (count == 0)
+                return true;
+            int rowHeight = Math.Max(base.Items[0].Bounds.Height, 1);
+            return count * rowHeight <= ClientSize.Height - rowHeight - 4;
+        }
+
+        /// <summary>Keeps rows in view after the row count changed (the list view keeps its old scroll position).</summary>
+        private void ClampScroll()
+        {
+            int count = base.Items.Count;
+            if (!IsHandleCreated || View != View.Details || count == 0)
+                return;
+            if (AllRowsFit())
+                base.TopItem = base.Items[0];
+            else if (base.TopItem == null)
+                base.TopItem = base.Items[count - 1];
         }
 
         public void DeselectAll()
@@ -428,6 +463,8 @@ namespace BrightIdeasSoftware
                 SelectedIndices.Clear();
             filteredObjects = shown;
             rowCache.Clear();
+            if (tipRow != -1)
+                cellToolTip.Hide(this);
             tipRow = tipColumn = -1;
 
             if (VirtualMode)
@@ -451,6 +488,7 @@ namespace BrightIdeasSoftware
                 if (index >= 0)
                     SelectedIndices.Add(index);
             }
+            ClampScroll();
             UpdateEmptyListMsg();
             Invalidate(true);
         }
@@ -660,6 +698,11 @@ namespace BrightIdeasSoftware
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
+            if (draggedModels != null)
+            {
+                DragMove(e.Location);
+                return;
+            }
             OLVListItem item;
             int columnIndex;
             if (!HitCell(e.Location, out item, out columnIndex))
@@ -698,53 +741,40 @@ namespace BrightIdeasSoftware
 
         #region Drag and drop of rows
 
-        private bool isSimpleDropSink;
+        private ArrayList draggedModels;
+        private Cursor cursorBeforeDrag;
 
-        /// <summary>Dragging rows starts a drag of their model objects.</summary>
+        /// <summary>Rows can be dragged (to move them within this list, see IsSimpleDropSink).</summary>
         public bool IsSimpleDragSource { get; set; }
 
-        /// <summary>Dragged model objects can be dropped on the list (ModelCanDrop / ModelDropped).</summary>
-        public bool IsSimpleDropSink
-        {
-            get { return isSimpleDropSink; }
-            set
-            {
-                isSimpleDropSink = value;
-                AllowDrop = value;
-            }
-        }
+        /// <summary>Dragged rows can be dropped on the list's rows: ModelCanDrop asks, ModelDropped does the move.</summary>
+        public bool IsSimpleDropSink { get; set; }
 
-        private sealed class DragPayload
-        {
-            public ObjectListView Source;
-            public ArrayList Models;
-        }
+        // The rows are dragged inside the list by following the mouse from ItemDrag to the button's release.
 
         protected override void OnItemDrag(ItemDragEventArgs e)
         {
             base.OnItemDrag(e);
-            if (!IsSimpleDragSource)
+            if (!IsSimpleDragSource || !IsSimpleDropSink || e.Button != MouseButtons.Left)
                 return;
             ArrayList models = new ArrayList(SelectedObjects);
+            OLVListItem item = e.Item as OLVListItem;
+            if (models.Count == 0 && item != null && item.RowObject != null)
+                models.Add(item.RowObject);
             if (models.Count == 0)
                 return;
-            DataObject data = new DataObject();
-            data.SetData(DragFormat, new DragPayload { Source = this, Models = models });
-            DoDragDrop(data, DragDropEffects.Move | DragDropEffects.Copy);
+            draggedModels = models;
+            cursorBeforeDrag = Cursor;
         }
 
-        private ModelDropEventArgs MakeDropArgs(DragEventArgs e)
+        private ModelDropEventArgs MakeDropArgs(Point point)
         {
-            DragPayload payload = e.Data == null ? null : e.Data.GetData(DragFormat) as DragPayload;
-            if (payload == null)
-                return null;
             ModelDropEventArgs args = new ModelDropEventArgs
             {
-                ListView = this, SourceListView = payload.Source, SourceModels = payload.Models,
+                ListView = this, SourceListView = this, SourceModels = draggedModels,
                 Effect = DragDropEffects.None, DropTargetIndex = GetItemCount()
             };
-            ListViewHitTestInfo hit = HitTest(PointToClient(new Point(e.X, e.Y)));
-            OLVListItem item = hit.Item as OLVListItem;
+            OLVListItem item = HitTest(point).Item as OLVListItem;
             if (item != null && item.RowObject != null)
             {
                 args.TargetModel = item.RowObject;
@@ -755,30 +785,21 @@ namespace BrightIdeasSoftware
             return args;
         }
 
-        protected override void OnDragEnter(DragEventArgs drgevent)
+        private void DragMove(Point point)
         {
-            base.OnDragEnter(drgevent);
-            OnDragOver(drgevent);
+            ModelDropEventArgs args = MakeDropArgs(point);
+            Cursor = args.Effect == DragDropEffects.None ? Cursors.No : Cursors.Hand;
         }
 
-        protected override void OnDragOver(DragEventArgs drgevent)
+        protected override void OnMouseUp(MouseEventArgs e)
         {
-            base.OnDragOver(drgevent);
-            if (!IsSimpleDropSink)
+            base.OnMouseUp(e);
+            if (draggedModels == null)
                 return;
-            ModelDropEventArgs args = MakeDropArgs(drgevent);
-            drgevent.Effect = args == null ? DragDropEffects.None : args.Effect & drgevent.AllowedEffect;
-        }
-
-        protected override void OnDragDrop(DragEventArgs drgevent)
-        {
-            base.OnDragDrop(drgevent);
-            if (!IsSimpleDropSink)
-                return;
-            ModelDropEventArgs args = MakeDropArgs(drgevent);
-            if (args == null || args.Effect == DragDropEffects.None)
-                return;
-            if (ModelDropped != null)
+            ModelDropEventArgs args = MakeDropArgs(e.Location);
+            draggedModels = null;
+            Cursor = cursorBeforeDrag;
+            if (args.Effect != DragDropEffects.None && ModelDropped != null)
                 ModelDropped(this, args);
         }
 
@@ -815,6 +836,8 @@ namespace BrightIdeasSoftware
                 column.Width = width;
                 adjustingWidths = false;
             }
+            if (!column.FillsFreeSpace)
+                ResizeFreeSpaceFillingColumns();
         }
 
         private static int ClampWidth(OLVColumn column, int width)
@@ -970,10 +993,7 @@ namespace BrightIdeasSoftware
             if (!IsHandleCreated)
                 return;
             if (emptyListLabel == null)
-            {
                 emptyListLabel = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
-                Controls.Add(emptyListLabel);
-            }
             TextOverlay overlay = EmptyListMsgOverlay as TextOverlay;
             emptyListLabel.Text = emptyListMsg;
             emptyListLabel.Font = overlay != null && overlay.Font != null ? overlay.Font : new Font(Font.FontFamily, Font.Size * 1.5f);
@@ -986,7 +1006,10 @@ namespace BrightIdeasSoftware
             int headerHeight = Columns.Count > 0 ? Font.Height + 10 : 0;
             emptyListLabel.SetBounds((ClientSize.Width - labelWidth) / 2,
                 Math.Max(headerHeight, (ClientSize.Height - labelHeight) / 2), labelWidth, labelHeight);
+            // Shown, then added again, so it lies above the list view's own parts.
+            Controls.Remove(emptyListLabel);
             emptyListLabel.Visible = true;
+            Controls.Add(emptyListLabel);
             emptyListLabel.BringToFront();
         }
 
