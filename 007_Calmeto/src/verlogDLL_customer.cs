@@ -99,11 +99,11 @@ namespace Calmeto
             try
             {
                 // Prepare to fire DllEvent when DLL is loaded completely to main program
-                ClsDllEventArgs.DllEventState state = ClsDllEventArgs.DllEventState.Start;
+                ClsDllEventArgs.DllEventState state = ClsDllEventArgs.DllEventState.Ok;
 
                 ClsDllEventArgs argsDLL = new ClsDllEventArgs(state, "Verlog DLL Customers initialized...");
 
-                // The Start state tells the host that the module has finished loading.
+                // The Ok state tells the host that the module has finished loading.
                 base.OnDllEvent(argsDLL);
 
             }

@@ -71,7 +71,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs cProductsEvent = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.INITIALIZED, "Verlog DLL Products initialized...");
+                ClsDllEventArgs cProductsEvent = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok, "Verlog DLL Products initialized...");
 
                 base.OnDllEvent(cProductsEvent);         // -->DLL-Event abfeuern
             }//try

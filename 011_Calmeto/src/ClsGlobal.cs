@@ -91,6 +91,9 @@ namespace Calmeto
 
         public static int DAY_HOLIDAY = 10;
 
+        // Title of the program's message boxes.
+        public static string msgBoxTitelVerlog = "Verlog";
+
         public static string COMPONENT_VERLOG = "VERLOG";
         public static string COMPONENT_VERLOG_LIB = "VERLOG_LIB";
         public static string COMPONENT_CONFIGURATION = "VERLOG_CONFIG";
@@ -758,6 +761,15 @@ namespace Calmeto
                 MessageBox.Show("ClsGlobal::TimedFilter()::Error is occured!\nSee verlog.log for more details.\n" + e.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ClsLog.Instance.LOG_ERR("ClsGlobal::TimedFilter():\n" + ClsGlobal.ExpToString(e), COMPONENT_VERLOG_LIB);
             }
+        }
+
+        /// <summary>
+        /// Priority of the worker threads a form starts to set its texts (they hand the work back
+        /// to the UI thread): the normal priority the program's other screens give them.
+        /// </summary>
+        public static System.Threading.ThreadPriority GetThreadPriority()
+        {
+            return System.Threading.ThreadPriority.Normal;
         }
 
         /// <summary>

@@ -253,7 +253,11 @@ namespace Calmeto
         Artikel,
         Bestellung,
         Gutschrift,
-        Lieferschein
+        Lieferschein,
+        // Text blocks of the bill and credit note layouts split by product position (set up by
+        // the guided configuration).
+        BILL_SPLIT_ARTIKELPOSITION,
+        CREDIT_SPLIT_ARTIKELPOSITION
     }
 
     public enum BarPaymentType

@@ -2,7 +2,8 @@
 // project's calls only: a WinForms ListView that shows a list of model objects. Each row is one model
 // object, each cell the value its OLVColumn takes from it (AspectGetter or AspectName). The list sorts
 // by a clicked column, filters through ModelFilter, keeps selection and check state by model object,
-// raises the cell events the project handles and saves/restores its column layout as bytes.
+// raises the cell events the project handles, lets rows be dragged onto other rows (ModelCanDrop /
+// ModelDropped) and saves/restores its column layout as bytes.
 
 using System;
 using System.Collections;
@@ -636,7 +637,6 @@ namespace BrightIdeasSoftware
         /// <summary>The row and column under a point of the list, or false.</summary>
         private bool HitCell(Point point, out OLVListItem item, out int columnIndex)
         {
-            item = null;
             columnIndex = -1;
             ListViewHitTestInfo hit = HitTest(point);
             item = hit.Item as OLVListItem;

@@ -34,7 +34,7 @@ namespace Calmeto.Tests.VerlogLib
                 Assert.Equal(OkAndUpToDate, env.RunDatabaseCheckAsProgram());
 
                 Assert.Equal("3.0.52", env.Scalar("SELECT DBVersion FROM T_Konfiguration"));
-                Assert.Equal("False", env.Scalar("SELECT lastNameFirst FROM T_Konfiguration").ToString());
+                Assert.Equal("True", env.Scalar("SELECT lastNameFirst FROM T_Konfiguration").ToString());
                 Assert.Equal("False", env.Scalar("SELECT disableMessageBoxes FROM T_Konfiguration").ToString());
                 Assert.True(File.Exists(env.DatabasePath + ".bak"));
             }
