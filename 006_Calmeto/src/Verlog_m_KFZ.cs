@@ -101,9 +101,9 @@ namespace Calmeto
 
                     ClsModuleEventArgs e;
                     if (IsLicenseValid)
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.EinBlenden, "License for the Module " + NameVerlogModule + " passed.");
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + NameVerlogModule + " passed.");
                     else
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.Fehler_Anzeigen, "License for the Module " + NameVerlogModule + " not valid!");
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + NameVerlogModule + " not valid!");
 
                     // The event is raised before the window appears, and the window is shown
                     // whether the licence passed or not.

@@ -353,7 +353,7 @@ namespace Calmeto
 
         /// <summary>
         /// Checks the entered data before a save: a name (company name, or first or last name) is
-        /// needed and must fit the column.
+        /// needed.
         /// </summary>
         /// <param name="errMessage">the message for the user when the check fails</param>
         public bool Verify(ref string errMessage)
@@ -364,10 +364,6 @@ namespace Calmeto
                 if (_customerName.Trim().Length == 0 && _firstName.Trim().Length == 0 && _lastName.Trim().Length == 0)
                 {
                     errMessage = ClsGlobal.cLanguage.Read("frmCustomerData_msgCustomerNameNotAvailable");
-                }
-                else if (_customerNr <= 0)
-                {
-                    errMessage = ClsGlobal.cLanguage.Read("frmCustomerData_msgCustomerNrNotValid");
                 }
                 else
                 {

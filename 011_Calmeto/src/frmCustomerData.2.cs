@@ -189,7 +189,10 @@ namespace Calmeto
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new LoadCustomerDocumentsDelegate(SetCustomerDocuments));
+                    // Mono reports InvokeRequired before the window exists, where Invoke throws; the form's
+                    // Load shows the customer again once the window is there.
+                    if (this.IsHandleCreated)
+                        this.Invoke(new LoadCustomerDocumentsDelegate(SetCustomerDocuments));
                 }
                 else
                 {

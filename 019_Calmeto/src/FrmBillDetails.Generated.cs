@@ -29,7 +29,7 @@ public partial class frmBillDetails : AlgoForm
         txtUidNr.AlgoFilter = "";
         txtUidNr.AlgoIsInputRequired = false;
         txtUidNr.AlgoLanguageStrings = (System.Collections.Hashtable)resources.GetObject("txtUidNr.AlgoLanguageStrings");
-        txtUidNr.AlgoMasked = Mask.STANDARD;
+        txtUidNr.AlgoMasked = Mask.None;
         txtUidNr.AlgoPlayErrorSound = true;
         txtUidNr.AlgoToolTipTitle = "Verlog";
         txtUidNr.Anchor = (AnchorStyles.Left | AnchorStyles.Right);

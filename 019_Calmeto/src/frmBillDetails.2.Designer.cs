@@ -26,7 +26,7 @@ namespace Calmeto {
             this.txtPositionRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionRebatte.AlgoIsInputRequired = false;
             this.txtPositionRebatte.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtPositionRebatte.AlgoLanguageStrings");
-            this.txtPositionRebatte.AlgoMasked = Mask.Double;
+            this.txtPositionRebatte.AlgoMasked = Mask.Decimal;
             this.txtPositionRebatte.AlgoPlayErrorSound = true;
             this.txtPositionRebatte.AlgoToolTipTitle = "Verlog";
             this.txtPositionRebatte.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
@@ -46,7 +46,7 @@ namespace Calmeto {
             this.txtPositionNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionNettoPrice.AlgoIsInputRequired = false;
             this.txtPositionNettoPrice.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtPositionNettoPrice.AlgoLanguageStrings");
-            this.txtPositionNettoPrice.AlgoMasked = Mask.Double;
+            this.txtPositionNettoPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionNettoPrice.AlgoPlayErrorSound = true;
             this.txtPositionNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionNettoPrice.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
@@ -66,7 +66,7 @@ namespace Calmeto {
             this.txtPositionTaxPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionTaxPrice.AlgoIsInputRequired = false;
             this.txtPositionTaxPrice.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtPositionTaxPrice.AlgoLanguageStrings");
-            this.txtPositionTaxPrice.AlgoMasked = Mask.Double;
+            this.txtPositionTaxPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionTaxPrice.AlgoPlayErrorSound = true;
             this.txtPositionTaxPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionTaxPrice.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
@@ -86,7 +86,7 @@ namespace Calmeto {
             this.txtPositionBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionBruttoPrice.AlgoIsInputRequired = false;
             this.txtPositionBruttoPrice.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtPositionBruttoPrice.AlgoLanguageStrings");
-            this.txtPositionBruttoPrice.AlgoMasked = Mask.Double;
+            this.txtPositionBruttoPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionBruttoPrice.AlgoPlayErrorSound = true;
             this.txtPositionBruttoPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionBruttoPrice.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
@@ -171,7 +171,7 @@ namespace Calmeto {
             this.txtPositionPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionPrice.AlgoIsInputRequired = false;
             this.txtPositionPrice.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtPositionPrice.AlgoLanguageStrings");
-            this.txtPositionPrice.AlgoMasked = Mask.Double;
+            this.txtPositionPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionPrice.AlgoPlayErrorSound = true;
             this.txtPositionPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionPrice.Font = new Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -360,7 +360,7 @@ namespace Calmeto {
             this.txtCountOfPrintouts.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtCountOfPrintouts.AlgoIsInputRequired = false;
             this.txtCountOfPrintouts.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtCountOfPrintouts.AlgoLanguageStrings");
-            this.txtCountOfPrintouts.AlgoMasked = Mask.DoubleNoBorder;
+            this.txtCountOfPrintouts.AlgoMasked = Mask.Decimal;
             this.txtCountOfPrintouts.AlgoPlayErrorSound = true;
             this.txtCountOfPrintouts.AlgoToolTipTitle = "Verlog";
             this.txtCountOfPrintouts.Anchor = AnchorStyles.Left;

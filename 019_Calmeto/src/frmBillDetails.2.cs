@@ -98,7 +98,7 @@ namespace Calmeto
 
                         report.ReportCreationDate = DateTime.Now;
 
-                        report.TextBlock = new ClsTextBlocks(Documents.ListInvoices);
+                        report.TextBlock = new ClsTextBlocks(Documents.None);
 
                         // Beleg
                         report.TextBlock.ReportName = "Beleg";
@@ -120,7 +120,7 @@ namespace Calmeto
                         report.IsCanceled = billBooking.IsCanceled;
 
                         report.BillDuplicateNotice = "Rechnungskopie";
-                        report.ReportLanguage = ReportLanguages.DE;
+                        report.ReportLanguage = ReportLanguages.Deutsch;
 
                         ClsUtil util = new ClsUtil();
 

@@ -31,7 +31,7 @@ namespace Calmeto
                 billReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;                      // does not show heading if preprinted is true
 
                 // set values for receipt printings
-                if (ClsGlobal.cConfig.RegKasseStatus != global::Calmeto.Rksv.KasseStatus.NOT_ACTIVE)
+                if (ClsGlobal.cConfig.RegKasseStatus != global::Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                 {
                     // A new document prints the configured cash register number. An existing one
                     // keeps the number stored with it, so reprints still show the register the
@@ -49,7 +49,7 @@ namespace Calmeto
                 }
 
                 // shows the tax details if configured as true
-                if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.NOT_ACTIVE && ClsGlobal.cConfig.ShowTaxDetailsInReport)
+                if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_NOT_ACTIV && ClsGlobal.cConfig.ShowTaxDetailsInReport)
                 {
                     billReport.BillTax = this.currentBillObject.BillTaxDetails;           // set BillTaxDetails for  bill print
                 }
@@ -90,7 +90,7 @@ namespace Calmeto
                 //
                 // depending on the profit law
                 //
-                if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.NOT_ACTIVE)
+                if (ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_NOT_ACTIV)
                 {
                     if (this.currentBillObject.ExistingDocument)
                     {
@@ -176,7 +176,7 @@ namespace Calmeto
                                 // set receipt type of the receipt packe / booking
                                 billReport.RksvReceiptType = this.currentBillBooking.TypeOfReceipt;
                                 // IsRksvSammelReceipt is true only for SAMMELBELEG.
-                                if (billReport.RksvReceiptType == RksvTypeOfReceipt.SAMMELBELEG)
+                                if (billReport.RksvReceiptType == RksvTypeOfReceipt.RKSV_SAMMEL_BELEG)
                                     billReport.IsRksvSammelReceipt = true;
                                 else
                                     billReport.IsRksvSammelReceipt = false;
@@ -416,11 +416,11 @@ namespace Calmeto
                 }
 
                 // Partbill report additional data
-                if (!(currentBillObject.KindOfBill != ClsGlobal.KindOfBill.ENDINVOICE && currentBillObject.KindOfBill != ClsGlobal.KindOfBill.PARTIAL_INVOICE) || currentBillObject.KindOfBill == ClsGlobal.KindOfBill.SPLITTED_BILL)
+                if (!(currentBillObject.KindOfBill != ClsGlobal.KindOfBill.EndPartBill && currentBillObject.KindOfBill != ClsGlobal.KindOfBill.FirstPartBill) || currentBillObject.KindOfBill == ClsGlobal.KindOfBill.FurtherPartBills)
                 {
                     billReport.PartBillDetails = this.currentBillObject.PartBillDetails;
                     billReport.IsPartBill = true;
-                    if (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.ENDINVOICE)
+                    if (currentBillObject.KindOfBill == ClsGlobal.KindOfBill.EndPartBill)
                         billReport.IsEndBill = true;
                     else
                         billReport.IsEndBill = false;
@@ -677,7 +677,7 @@ namespace Calmeto
                 this.cmdEmployeeActivities.Enabled = false;
                 if (this.txtExternalJobNr.Text.Trim().Length > 0)
                 {
-                    ClsNumberCycles numberCycle = new ClsNumberCycles(Documents.WORIX);
+                    ClsNumberCycles numberCycle = new ClsNumberCycles(Documents.Auftrag);
                     // The job number is parsed as a WORIX number cycle. A result of zero or less
                     // opens nothing and shows no message.
                     long externalJobNr = numberCycle.GetStartNrFromString(this.txtExternalJobNr.Text);

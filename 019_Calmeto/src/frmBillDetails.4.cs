@@ -1,5 +1,3 @@
-using Verlog.Main;
-using AlgoLib;
 using Calmeto;
 
 namespace Calmeto
@@ -129,7 +127,7 @@ namespace Calmeto
             this.tpBillAddresses = new System.Windows.Forms.TabPage();
             this.algoLayoutTable4 = new AlgoLayoutTable();
             this.txtIntraCommunitySupplyText = new AlgoMaskedTextBox();
-            this.txtReportFooterText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportFooterText = new AlgoRichTextBox();
             this.txtLow19Text = new AlgoMaskedTextBox();
             this.txtNameForReport = new AlgoMaskedTextBox();
             this.lblNameForReport = new System.Windows.Forms.Label();
@@ -141,7 +139,7 @@ namespace Calmeto
             this.cmdChooseTextBlock = new System.Windows.Forms.Button();
             this.lblCustomerAddress = new System.Windows.Forms.Label();
             this.txtCustomerAddress = new AlgoMaskedTextBox();
-            this.txtReportSubjectText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportSubjectText = new AlgoRichTextBox();
             this.lblCustomerPlace = new System.Windows.Forms.Label();
             this.lblCountry = new System.Windows.Forms.Label();
             this.txtCustomerCountry = new AlgoMaskedTextBox();
@@ -152,7 +150,7 @@ namespace Calmeto
             this.lblIntraCommunitySupplyText = new System.Windows.Forms.Label();
             this.lblShowLow19TextInReport = new System.Windows.Forms.Label();
             this.lblLow19Text = new System.Windows.Forms.Label();
-            this.txtReportPaymentTerms = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportPaymentTerms = new AlgoRichTextBox();
             this.lblReportPaymentTerms = new System.Windows.Forms.Label();
             this.lblReportFooterText = new System.Windows.Forms.Label();
             this.chkShowLow19TextInReport = new System.Windows.Forms.CheckBox();

@@ -1,11 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AlgoLibrary;
-using Verlog.main;
-using Verlog.Calmeto.DLL_Print;
-using Verlog.Calmeto.DLL_Text;
-using StLaListLabel;
-using AlgoLabel;
 
 namespace Calmeto
 {

@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using MessageBox = Calmeto.FormHelper.MessageBox;
 
 namespace Calmeto {
     public partial class frmBillDetails : AlgoForm {

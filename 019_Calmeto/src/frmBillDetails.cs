@@ -11,6 +11,203 @@ namespace Calmeto
     /// </summary>
     public partial class frmBillDetails : AlgoForm
     {
+        #region Controls
+
+        private TabControl tabBill;
+        private TabPage tpBill;
+        private AlgoLayoutTable algoLayoutTableMain;
+        private Panel panel8;
+        private Button cmdSearchCustomer;
+        private Button cmdCustomer;
+        private FastObjectListView lvBillRows;
+        private OLVColumn colPos;
+        private OLVColumn colProductNr;
+        private OLVColumn colSupplierProductNr;
+        private OLVColumn colProductName;
+        private OLVColumn colProductCategory;
+        private OLVColumn colWarehouse;
+        private OLVColumn colSalesPrice;
+        private OLVColumn colQuantity;
+        private OLVColumn colProductUnit;
+        private OLVColumn colTaxPercent;
+        private OLVColumn colRebatte;
+        private OLVColumn colNettoAmount;
+        private OLVColumn colTaxAmount;
+        private OLVColumn colBruttoAmount;
+        private Label lblShowIntraCommunitySupplyTextInReport;
+        private CheckBox chkShowIntraCommunitySupplyTextInReport;
+        private CheckBox chkIsBillPaid;
+        private Panel panel3;
+        private Button cmdChangeBillNr;
+        private Panel panel5;
+        private Button cmdSearchEmployee;
+        private Panel panel11;
+        private Button cmdPaymentTypeBankomat;
+        private Button cmdPaymentTypeCreditCard;
+        private Button cmdPaymentTypeBar;
+        private Label lblCustomer;
+        private ComboBox cmbCustomer;
+        private Label lblEmployee;
+        private ComboBox cmbEmployee;
+        private Label lblBillNr;
+        private AlgoMaskedTextBox txtBillNr;
+        private Label lblDate;
+        private DateTimePicker txtDate;
+        private AlgoMaskedTextBox txtAutoBillNr;
+        private Label lblReferenceNr;
+        private AlgoMaskedTextBox txtExternalJobNr;
+        private ComboBox cmbPaymentType;
+        private Label lblIsBillPaid;
+        private AlgoMaskedTextBox txtShortDescription;
+        private TableLayoutPanel tableLayoutPanel2;
+        private Label lblSkonto;
+        private AlgoMaskedTextBox txtSkontoPercent;
+        private Label lblPercentChar;
+        private AlgoMaskedTextBox txtEndBruttoPrice;
+        private Label lblEndBruttoPrice;
+        private Label lblEndNettoPrice;
+        private AlgoMaskedTextBox txtEndNettoPrice;
+        private Label lblEndTaxPrice;
+        private AlgoMaskedTextBox txtEndTaxPrice;
+        private AlgoMaskedTextBox txtEndSkontoAmount;
+        private Label lblCountOfPrintouts;
+        private Label lblShortDescription;
+        private Panel panel6;
+        private AlgoLayoutTable algoLayoutTablePosition;
+        private Button cmdSearchProduct;
+        private AlgoMaskedTextBox txtTaxPercent;
+        private Button cmdEnterBruttoPrice;
+        private Button cmdProducts;
+        private Label lblTaxPercent;
+        private AlgoMaskedTextBox txtRebatte;
+        private AlgoMaskedTextBox txtPrice;
+        private AlgoMaskedTextBox txtPurchasePrice;
+        private Label lblSalesRebatte;
+        private Panel panel1;
+        private Label lblDescriptionPosPrices;
+        private Label lblSalesPrice;
+        private AlgoMaskedTextBox txtSupplierProductNr;
+        private Label lblPurchasePrice;
+        private AlgoMaskedTextBox txtQuantity;
+        private ComboBox cmbUnits;
+        private Label lblSalesQuantity;
+        private Label lblSupplierProductNr;
+        private ComboBox cmbProductCategory;
+        private Label lblUnit;
+        private AlgoMaskedTextBox txtProductDescription;
+        private ContextMenuStrip contextMenuStripProductDescription;
+        private ToolStripMenuItem editierenToolStripMenuItem;
+        private Label lblProductCategory;
+        private Label lblProductGroupName;
+        private Label lblProductDescription;
+        private Label lblProduct;
+        private AlgoMaskedTextBox txtProductGroupName;
+        private AlgoMaskedTextBox txtPositionRebatte;
+        private AlgoMaskedTextBox txtPositionNettoPrice;
+        private AlgoMaskedTextBox txtPositionTaxPrice;
+        private AlgoMaskedTextBox txtPositionBruttoPrice;
+        private Label lblPositionRebatte;
+        private Label lblPositionNettoPrice;
+        private Label lblPositionTaxPrice;
+        private Label lblPositionBruttoPrice;
+        private ComboBox cmbProduct;
+        private AlgoMaskedTextBox txtPositionPrice;
+        private Label lblPositionPrice;
+        private Button cmdUnits;
+        private Button cmdNewPosition;
+        private Button cmdChangePosition;
+        private Button cmdDeletePosition;
+        private Button cmdMovePositionUp;
+        private Button cmdMovePositionDown;
+        private Label lblCalculateTax;
+        private CheckBox chkCalculateTax;
+        private Label lblLow19Activated;
+        private CheckBox chkLow19Activated;
+        private AlgoMaskedTextBox txtCountOfPrintouts;
+        private Button cmdPartBillDetails;
+        private TabPage tpBillAddresses;
+        private AlgoLayoutTable algoLayoutTable4;
+        private AlgoMaskedTextBox txtIntraCommunitySupplyText;
+        private AlgoRichTextBox txtReportFooterText;
+        private AlgoMaskedTextBox txtLow19Text;
+        private AlgoMaskedTextBox txtNameForReport;
+        private Label lblNameForReport;
+        private AlgoMaskedTextBox txtCustomerZip;
+        private AlgoMaskedTextBox txtCustomerPlace;
+        private Label lblUidNr;
+        private Label lblZip;
+        private Label lblChooseOtherTextBlock;
+        private Button cmdChooseTextBlock;
+        private Label lblCustomerAddress;
+        private AlgoMaskedTextBox txtCustomerAddress;
+        private AlgoRichTextBox txtReportSubjectText;
+        private Label lblCustomerPlace;
+        private Label lblCountry;
+        private AlgoMaskedTextBox txtCustomerCountry;
+        private Label lblZuHanden;
+        private AlgoMaskedTextBox txtZuHanden;
+        private AlgoMaskedTextBox txtUidNr;
+        private Label lblReportSubjectText;
+        private Label lblIntraCommunitySupplyText;
+        private Label lblShowLow19TextInReport;
+        private Label lblLow19Text;
+        private AlgoRichTextBox txtReportPaymentTerms;
+        private Label lblReportPaymentTerms;
+        private Label lblReportFooterText;
+        private CheckBox chkShowLow19TextInReport;
+        private TabPage tpExtended;
+        private AlgoLayoutTable algoLayoutTable1;
+        private Panel panel17;
+        private Button cmdSearchChoosedDeliveryAddress;
+        private Button cmdShowChoosedDeliveryAddress;
+        private Label lblAllowReminder;
+        private CheckBox chkAllowReminder;
+        private Label lblUseDeliveryAddress;
+        private CheckBox chkUseDeliveryAddress;
+        private Panel panel10;
+        private DateTimePicker txtTrafficPeriod;
+        private Label lblTrafficPeriod;
+        private Label lblEmployeeActivities;
+        private Button cmdEmployeeActivities;
+        private Button cmdAmountInCategories;
+        private Button cmdKleinMaterialKostenBerechnen;
+        private Button cmdMassCalculation;
+        private Label lblCreatedImTrainingMode;
+        private Label lblCancelReason;
+        private Label lblBillStatus;
+        private Label lblScreenDescription;
+        private ContextMenuStrip contextMenuProductFunctions;
+        private ToolStripMenuItem menuItemOpenScreenNewProduct;
+        private ToolStripMenuItem menuItemOpenScreenEditProduct;
+        private ToolStripMenuItem menuItemOpenScreenEditProductData;
+        private ContextMenuStrip contextMenuCustomerFunctions;
+        private ToolStripMenuItem menuItemOpenScreenNewCustomer;
+        private ToolStripMenuItem menuItemOpenScreenEditCustomer;
+        private ToolStripMenuItem menuItemOpenScreenCustomerEditor;
+        private ToolStripMenuItem menuItemOpenScreenNewCar;
+        private ToolStripMenuItem menuItemOpenScreenEditCar;
+        private TableLayoutPanel tableLayoutPanelFirst;
+        private TableLayoutPanel tableLayoutPanelKopf;
+        private AlgoPictureBox algoPictureBox1;
+        private TableLayoutPanel tableLayoutPanelBody;
+        private Panel panel2;
+        private TableLayoutPanel tableLayoutPanel1;
+        private PictureBox pictureBoxBillStatus;
+        private TableLayoutPanel tableLayoutPanel3;
+        private Button cmdShowPositions;
+        private Button cmdHidePositions;
+        private TableLayoutPanel tableLayoutPanelSteuerung;
+        private Button cmdSave;
+        private Button cmdCreatePdf;
+        private Button cmdSendMail;
+        private Button cmdClose;
+        private Button cmdPreview;
+        private Button cmdPrint;
+        private Button cmdCancelBill;
+        private Button cmdSaveTestBill;
+
+        #endregion
+
         /// <summary>
         /// Loads the bill rows into the virtual ObjectListView. It clears the list, binds the
         /// column getters, then sets the objects, logging the time of each step.
@@ -187,7 +384,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Selected)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -551,7 +748,7 @@ namespace Calmeto
 
         private void OnNewProductData(object sender, ClsObjectEventArgs e)
         {
-            if (e.StateInfo == ClsGlobal.ObjectEventState.Created)
+            if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
             {
                 if (frmProductDataScreen != null)
                 {
@@ -565,7 +762,7 @@ namespace Calmeto
                 cmbProduct.SelectedIndex = (cmbProduct.Items.Count - 1);
                 SetValuesToProductFields((ClsProduct)e.Object);
             }
-            else if (e.StateInfo == ClsGlobal.ObjectEventState.Changed)
+            else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
             {
                 // A changed product only reloads the list; the input fields keep their current
                 // values.
@@ -615,7 +812,7 @@ namespace Calmeto
 
         private void OnNewCustomerCreated(object sender, ClsObjectEventArgs e)
         {
-            if (e.StateInfo == ClsGlobal.ObjectEventState.Created)
+            if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
             {
                 if (frmCustomerDataScreen != null)
                 {
@@ -626,7 +823,7 @@ namespace Calmeto
                 cmbCustomer.SelectedIndex = (cmbCustomer.Items.Count - 1);
                 SetValuesToCustomerFields((ClsCustomer)e.Object);
             }
-            else if (e.StateInfo == ClsGlobal.ObjectEventState.Changed)
+            else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
             {
                 if (frmCustomerDataScreen != null)
                 {

@@ -133,7 +133,7 @@ namespace Calmeto
             this.txtSkontoPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtSkontoPercent.AlgoIsInputRequired = false;
             this.txtSkontoPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSkontoPercent.AlgoLanguageStrings")));
-            this.txtSkontoPercent.AlgoMasked = Mask.DecimalLimited;
+            this.txtSkontoPercent.AlgoMasked = Mask.Percent;
             this.txtSkontoPercent.AlgoPlayErrorSound = true;
             this.txtSkontoPercent.AlgoToolTipTitle = "Verlog";
             this.txtSkontoPercent.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -166,7 +166,7 @@ namespace Calmeto
             this.txtEndBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndBruttoPrice.AlgoIsInputRequired = false;
             this.txtEndBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndBruttoPrice.AlgoLanguageStrings")));
-            this.txtEndBruttoPrice.AlgoMasked = Mask.Euro;
+            this.txtEndBruttoPrice.AlgoMasked = Mask.Currency;
             this.txtEndBruttoPrice.AlgoPlayErrorSound = true;
             this.txtEndBruttoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndBruttoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -211,7 +211,7 @@ namespace Calmeto
             this.txtEndNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndNettoPrice.AlgoIsInputRequired = false;
             this.txtEndNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndNettoPrice.AlgoLanguageStrings")));
-            this.txtEndNettoPrice.AlgoMasked = Mask.Euro;
+            this.txtEndNettoPrice.AlgoMasked = Mask.Currency;
             this.txtEndNettoPrice.AlgoPlayErrorSound = true;
             this.txtEndNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndNettoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -244,7 +244,7 @@ namespace Calmeto
             this.txtEndTaxPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndTaxPrice.AlgoIsInputRequired = false;
             this.txtEndTaxPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndTaxPrice.AlgoLanguageStrings")));
-            this.txtEndTaxPrice.AlgoMasked = Mask.Euro;
+            this.txtEndTaxPrice.AlgoMasked = Mask.Currency;
             this.txtEndTaxPrice.AlgoPlayErrorSound = true;
             this.txtEndTaxPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndTaxPrice.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -265,7 +265,7 @@ namespace Calmeto
             this.txtEndSkontoAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndSkontoAmount.AlgoIsInputRequired = false;
             this.txtEndSkontoAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndSkontoAmount.AlgoLanguageStrings")));
-            this.txtEndSkontoAmount.AlgoMasked = Mask.Euro;
+            this.txtEndSkontoAmount.AlgoMasked = Mask.Currency;
             this.txtEndSkontoAmount.AlgoPlayErrorSound = true;
             this.txtEndSkontoAmount.AlgoToolTipTitle = "Verlog";
             this.txtEndSkontoAmount.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -417,7 +417,7 @@ namespace Calmeto
             this.txtTaxPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxPercent.AlgoIsInputRequired = false;
             this.txtTaxPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxPercent.AlgoLanguageStrings")));
-            this.txtTaxPercent.AlgoMasked = Mask.DecimalLimited;
+            this.txtTaxPercent.AlgoMasked = Mask.Percent;
             this.txtTaxPercent.AlgoPlayErrorSound = true;
             this.txtTaxPercent.AlgoToolTipTitle = "Verlog";
             this.txtTaxPercent.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -482,7 +482,7 @@ namespace Calmeto
             this.txtRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtRebatte.AlgoIsInputRequired = false;
             this.txtRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRebatte.AlgoLanguageStrings")));
-            this.txtRebatte.AlgoMasked = Mask.DecimalLimited;
+            this.txtRebatte.AlgoMasked = Mask.Percent;
             this.txtRebatte.AlgoPlayErrorSound = true;
             this.txtRebatte.AlgoToolTipTitle = "Verlog";
             this.txtRebatte.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -501,7 +501,7 @@ namespace Calmeto
             this.txtPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPrice.AlgoIsInputRequired = false;
             this.txtPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPrice.AlgoLanguageStrings")));
-            this.txtPrice.AlgoMasked = Mask.Euro;
+            this.txtPrice.AlgoMasked = Mask.Currency;
             this.txtPrice.AlgoPlayErrorSound = true;
             this.txtPrice.AlgoToolTipTitle = "Verlog";
             this.txtPrice.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -520,7 +520,7 @@ namespace Calmeto
             this.txtPurchasePrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPurchasePrice.AlgoIsInputRequired = false;
             this.txtPurchasePrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchasePrice.AlgoLanguageStrings")));
-            this.txtPurchasePrice.AlgoMasked = Mask.Euro;
+            this.txtPurchasePrice.AlgoMasked = Mask.Currency;
             this.txtPurchasePrice.AlgoPlayErrorSound = true;
             this.txtPurchasePrice.AlgoToolTipTitle = "Verlog";
             this.txtPurchasePrice.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
@@ -621,7 +621,7 @@ namespace Calmeto
             this.txtQuantity.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtQuantity.AlgoIsInputRequired = false;
             this.txtQuantity.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtQuantity.AlgoLanguageStrings")));
-            this.txtQuantity.AlgoMasked = Mask.PositiveInteger;
+            this.txtQuantity.AlgoMasked = Mask.Digit;
             this.txtQuantity.AlgoPlayErrorSound = true;
             this.txtQuantity.AlgoToolTipTitle = "Verlog";
             this.txtQuantity.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));

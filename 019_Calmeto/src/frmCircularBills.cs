@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Verlog.Logic;
 
 namespace Calmeto {
   /// <summary>
@@ -190,17 +189,17 @@ namespace Calmeto {
         cmbTimeInterval.Items.Clear();
         // Item 0 has empty text and means no interval is chosen. CheckFields rejects it because
         // the combo text is empty.
-        cmbTimeInterval.Items.Add( new ClsComboBoxItem( "", ClsGlobal.TimeView.NONE ) );
+        cmbTimeInterval.Items.Add( new ClsComboBoxItem( "", ClsGlobal.TimeView.None ) );
         cmbTimeInterval.Items.Add( new ClsComboBoxItem( ClsGlobal.cLanguage.Read( "generally_timeViewDaily" ),
-                                                        ClsGlobal.TimeView.DAYS ) );
+                                                        ClsGlobal.TimeView.Daily ) );
         cmbTimeInterval.Items.Add( new ClsComboBoxItem( ClsGlobal.cLanguage.Read( "generally_timeViewWeekly" ),
-                                                        ClsGlobal.TimeView.WEEKS ) );
+                                                        ClsGlobal.TimeView.Weekly ) );
         cmbTimeInterval.Items.Add( new ClsComboBoxItem( ClsGlobal.cLanguage.Read( "generally_timeViewMonthly" ),
-                                                        ClsGlobal.TimeView.MONTHS ) );
+                                                        ClsGlobal.TimeView.Monthly ) );
         cmbTimeInterval.Items.Add( new ClsComboBoxItem( ClsGlobal.cLanguage.Read( "generally_timeViewHalfYearly" ),
-                                                        ClsGlobal.TimeView.HALFYEARS ) );
+                                                        ClsGlobal.TimeView.HalfYearly ) );
         cmbTimeInterval.Items.Add( new ClsComboBoxItem( ClsGlobal.cLanguage.Read( "generally_timeViewYearly" ),
-                                                        ClsGlobal.TimeView.YEARS ) );
+                                                        ClsGlobal.TimeView.Yearly ) );
         }
       catch( Exception ex )
         {
@@ -313,7 +312,7 @@ namespace Calmeto {
         if( CheckFields() )
           {
           //The object with cycling Billing properties to save
-          Verlog.Logic.CircularBill circBill = new CircularBill();
+          CircularBill circBill = new CircularBill();
           circBill.BillNr = currentBill.NumberCycle.StartNr;
           // A new schedule starts with no bills created yet.
           circBill.CountOfCreatedCircularBills = 0;

@@ -189,7 +189,7 @@ namespace Calmeto
                 if (e.Object != null)
                 {
                     DocumentBill bill = (DocumentBill)e.Object;
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.New)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         if (bill.NextReminderDate <= System.DateTime.Today) RefreshInfoCenter(sender, e);
                         else if (bill.CanceledBillCreated || bill.IsCanceled) RefreshInfoCenter(sender, e);
@@ -197,7 +197,7 @@ namespace Calmeto
                         SetAllBillsToListView();
                         ClsLog.Instance.LOG_1("frmShowAllBills::OnBillChanged()::new bill " + bill.NumberCycle.StartNr.ToString() + " created.", ClsGlobal.COMPONENT_BILL);
                     }
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Changed)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         if (bill.NextReminderDate <= System.DateTime.Today) RefreshInfoCenter(sender, e);
 
@@ -242,7 +242,7 @@ namespace Calmeto
                 strCountOfItems = ClsGlobal.cLanguage.Read("generally_countOfBills");
                 strTrainingsmode = ClsGlobal.cLanguage.Read("generally_msgTrainingsmodus");
 
-                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.None)
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                 {
                     cmdCreateNullBeleg.Visible = false;
                     cmdCancelBill.Visible = true;
@@ -251,7 +251,7 @@ namespace Calmeto
                 {
                     cmdCancelBill.Visible = false;
 
-                    if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.None)
+                    if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                         cmdCreateNullBeleg.Visible = true;
                     else cmdCreateNullBeleg.Visible = false;
 
@@ -411,12 +411,12 @@ namespace Calmeto
                                 else return (int)BillStatus.open;
                             };
 
-                            this.colKindOfBill.AspectGetter = delegate (object x) { if (((DocumentBill)x).KindOfBill == ClsGlobal.KindOfBill.Einzelpositionsrechnung || ((DocumentBill)x).KindOfBill == ClsGlobal.KindOfBill.Zusammengefasste_Rechnung || ((DocumentBill)x).KindOfBill == ClsGlobal.KindOfBill.Partbillrechnung) return ((DocumentBill)x).TextBlock.ReportName; else return ((DocumentBill)x).KindOfBillDescription; };
+                            this.colKindOfBill.AspectGetter = delegate (object x) { if (((DocumentBill)x).KindOfBill == ClsGlobal.KindOfBill.FirstPartBill || ((DocumentBill)x).KindOfBill == ClsGlobal.KindOfBill.EndPartBill || ((DocumentBill)x).KindOfBill == ClsGlobal.KindOfBill.FurtherPartBills) return ((DocumentBill)x).TextBlock.ReportName; else return ((DocumentBill)x).KindOfBillDescription; };
                             this.colBillNr.AspectGetter = delegate (object x) { return ((DocumentBill)x).NumberCycle.ToString(); };
                             this.colJobNr.AspectGetter = delegate (object x) { return ((DocumentBill)x).ExternalOrderNumber; };
                             this.colBillDate.AspectGetter = delegate (object x) { return ((DocumentBill)x).Date; };
                             this.colBillShortDescription.AspectGetter = delegate (object x) { return ((DocumentBill)x).ShortDescription; };
-                            this.colCustomerName.AspectGetter = delegate (object x) { if (((DocumentBill)x).Receiver.CustomerName.Trim().Length > 0)return ((DocumentBill)x).Receiver.CustomerName; else return ((DocumentBill)x).Receiver.ToString(); };
+                            this.colCustomerName.AspectGetter = delegate (object x) { if (((ClsCustomer)((DocumentBill)x).Receiver).CustomerName.Trim().Length > 0)return ((ClsCustomer)((DocumentBill)x).Receiver).CustomerName; else return ((DocumentBill)x).Receiver.ToString(); };
                             this.colTimeForPayment.AspectGetter = delegate (object x) { DocumentBill bill = (DocumentBill)x; if (bill != null) return bill.BillPaymentTime; else return ""; };
                             
                             this.colNettoAmount.AspectGetter = delegate (object x) {
@@ -802,7 +802,7 @@ namespace Calmeto
 
         private void cmdCancelBill_Click(object sender, EventArgs e)
         {
-            if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.None) CancelBill();
+            if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) && ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV) CancelBill();
         }
 
         /// <summary>
@@ -1077,7 +1077,7 @@ namespace Calmeto
                         else
                         {
                             obj = new DocumentBill(obj.UniqueNr, ClsGlobal.cConfig.ConnectionString, ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ));
-                            obj.CreatedFromDocument = Calmeto.Documents.Invalid;
+                            obj.CreatedFromDocument = Calmeto.Documents.None;
                             obj.ExternalOrderNumber = "";
                             obj.IsBar = false;
                             obj.IsTraining = false;
@@ -1097,7 +1097,7 @@ namespace Calmeto
                             ClsTextBlocks tb = new ClsTextBlocks(Calmeto.Documents.Rechnung);
                             obj.TextBlock.Footer = tb.Footer;
                             
-                            if(obj.KindOfBill == ClsGlobal.KindOfBill.Einzelpositionsrechnung || obj.KindOfBill == ClsGlobal.KindOfBill.Zusammengefasste_Rechnung || obj.KindOfBill == ClsGlobal.KindOfBill.Partbillrechnung)
+                            if(obj.KindOfBill == ClsGlobal.KindOfBill.FirstPartBill || obj.KindOfBill == ClsGlobal.KindOfBill.EndPartBill || obj.KindOfBill == ClsGlobal.KindOfBill.FurtherPartBills)
                             {
                                 obj.PartBillDetails = new PartBillDetails();
                                 ClsLog.Instance.LOG_1("frmShowAllBills::CopyBill():: Part bill will be copied! Correction of part bill details is necessary.", ClsGlobal.COMPONENT_BILL);
@@ -1368,7 +1368,7 @@ namespace Calmeto
                         openedBillDetails = new frmBillDetails();
                         ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():create new bill object end", ClsGlobal.COMPONENT_BILL);
                         ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():option create copy of existing bill", ClsGlobal.COMPONENT_BILL);
-                        ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CopyObject, "Show copy of a bill", bill);
+                        ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a bill", bill);
                         FireShowBillDetailsEvent(this, handledObject);
                     }
                     else
@@ -1379,7 +1379,7 @@ namespace Calmeto
                             openedBillDetails = new frmBillDetails();
                             ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():create new bill object end", ClsGlobal.COMPONENT_BILL);
                             ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():option show existing bill", ClsGlobal.COMPONENT_BILL);
-                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ExistingObject, "Show existing bill details for editing", bill);
+                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing bill details for editing", bill);
                             FireShowBillDetailsEvent(this, handledObject);
                         }
                         else
@@ -1388,7 +1388,7 @@ namespace Calmeto
                             openedBillDetails = new frmBillDetails();
                             ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():create new bill object end", ClsGlobal.COMPONENT_BILL);
                             ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():option create new bill", ClsGlobal.COMPONENT_BILL);
-                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CreateObject, "Create new bill", bill);
+                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new bill", bill);
                             FireShowBillDetailsEvent(this, handledObject);
                         }
                     }
@@ -1400,7 +1400,7 @@ namespace Calmeto
                     if (copyBill)
                     {
                         ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():option create copy of existing bill", ClsGlobal.COMPONENT_BILL);
-                        ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CopyObject, "Show copy of a bill", bill);
+                        ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a bill", bill);
                         FireShowBillDetailsEvent(this, handledObject);
                     }
                     else
@@ -1408,13 +1408,13 @@ namespace Calmeto
                         if (bill.UniqueNr > 0)
                         {
                             ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():option show existing bill", ClsGlobal.COMPONENT_BILL);
-                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ExistingObject, "Show existing bill details for editing", bill);
+                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing bill details for editing", bill);
                             FireShowBillDetailsEvent(this, handledObject);
                         }
                         else
                         {
                             ClsLog.Instance.LOG_3("frmShowAllBillDetails::ShowScreenBillDetails():option create new bill", ClsGlobal.COMPONENT_BILL);
-                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CreateObject, "Create new bill", bill);
+                            ClsObjectEventArgs handledObject = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new bill", bill);
                             FireShowBillDetailsEvent(this, handledObject);
                         }
                     }
@@ -1528,8 +1528,8 @@ namespace Calmeto
                         allBillsReportLine.SkontoAmount = obj.TotalSkontoAmount;
                     }
 
-                    allBillsReportLine.CustomerNr = obj.Receiver.CustomerNr;
-                    allBillsReportLine.CustomerName = obj.Receiver.CustomerName;
+                    allBillsReportLine.CustomerNr = ((ClsCustomer)obj.Receiver).CustomerNr;
+                    allBillsReportLine.CustomerName = ((ClsCustomer)obj.Receiver).CustomerName;
                     allBillsReportLine.DocumentNumber = obj.NumberCycle.ToString();
                     allBillsReportLine.Pos = pos;
                     allBillsReportLine.UniqueNr = obj.UniqueNr;

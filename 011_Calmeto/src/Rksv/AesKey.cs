@@ -65,7 +65,7 @@ namespace Calmeto.Rksv
                 this.IsErrorOccured = false;
                 this.ErrorMessage = "";
 
-                if (!sqlReader["aesKeyNr"].Equals(System.DBNull.Value)) AesKeyNr = long.Parse(sqlReader["aesKeyNr"].ToString());
+                if (!sqlReader["aesKeysNr"].Equals(System.DBNull.Value)) AesKeyNr = long.Parse(sqlReader["aesKeysNr"].ToString());
                 if (!sqlReader["aesKeyName"].Equals(System.DBNull.Value)) aesKeyNameBase64 = sqlReader["aesKeyName"].ToString();
                 if (!sqlReader["kassenIdentNr"].Equals(System.DBNull.Value)) kassenIdentNr = int.Parse(sqlReader["kassenIdentNr"].ToString());
 

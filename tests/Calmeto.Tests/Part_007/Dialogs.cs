@@ -17,6 +17,8 @@ namespace Calmeto.Tests.Part_007
         static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
         static readonly FieldInfo MessageText = MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
         static readonly FieldInfo MessageButtons = MessageBoxForm.GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+        static readonly Type CommonDialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+        static readonly FieldInfo CommonDialogOwner = CommonDialogForm.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
 
         readonly Timer _timer = new Timer { Interval = 50 };
         readonly Queue<DialogResult> _answers = new Queue<DialogResult>();
@@ -43,6 +45,17 @@ namespace Calmeto.Tests.Part_007
             return this;
         }
 
+        /// <summary>
+        /// What to do with the next file or folder dialog of type T (OpenFileDialog, FolderBrowserDialog …):
+        /// the action fills it in and gives the answer, which closes it.
+        /// </summary>
+        public Dialogs WhenCommon<T>(Func<T, DialogResult> action) where T : CommonDialog
+        {
+            if (!_actions.ContainsKey(typeof(T))) _actions[typeof(T)] = new Queue<Action<Form>>();
+            _actions[typeof(T)].Enqueue(f => f.DialogResult = action((T)CommonDialogOwner.GetValue(f)));
+            return this;
+        }
+
         void Look()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -57,7 +70,7 @@ namespace Calmeto.Tests.Part_007
                         : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     form.DialogResult = answer;
                 }
-                else if (form.Modal && _actions.TryGetValue(form.GetType(), out Queue<Action<Form>> queue) && queue.Count > 0)
+                else if (form.Modal && _actions.TryGetValue(form.GetType() == CommonDialogForm ? CommonDialogOwner.GetValue(form).GetType() : form.GetType(), out Queue<Action<Form>> queue) && queue.Count > 0)
                 {
                     _seen.Add(form);
                     queue.Dequeue()(form);

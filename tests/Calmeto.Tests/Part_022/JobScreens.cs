@@ -10,7 +10,8 @@ using Calmeto.Tests.VerlogLib;
 namespace Calmeto.Tests.Part_022
 {
     /// <summary>
-    /// Test helper for part 022: a fresh database and settings (LibEnvironment) with no plug-in or
+    /// Test helper for part 022: a fresh database and settings (LibEnvironment), the shipped
+    /// language file, no plug-in or
     /// module loaded, the report templates in the settings folder's reports folder (the stand-in
     /// renderer only needs the file), and the modal dialogs of the screens answered from a timer on
     /// the screen's thread: message boxes by Answer (their texts are kept in Messages), other
@@ -30,6 +31,10 @@ namespace Calmeto.Tests.Part_022
 
         public JobScreens()
         {
+            // The shipped language file, as the start puts it in the settings folder.
+            ClsLanguage.Instance.ResetLanguageObject();
+            ClsGlobal.cLanguage = ClsLanguage.Instance;
+            ClsGlobal.cLanguage.AddLanguage(Path.Combine(SettingsFolder.Bin, "verlog_ger.xml"));
             ClsGlobal.LoadedVerlogDLLs = new ArrayList();
             ClsGlobal.LoadedVerlogModules = new ArrayList();
             foreach (string report in new[] { ClsGlobal.REPORT_JOB, ClsGlobal.REPORT_ALL_JOBS_LIST, ClsGlobal.REPORT_STANDARD_BILL })
@@ -39,6 +44,32 @@ namespace Calmeto.Tests.Part_022
         }
 
         public string ConnectionString => ClsGlobal.cConfig.ConnectionString;
+
+        /// <summary>A customer stored in the database, as the customer screen saves one.</summary>
+        public ClsCustomer SaveCustomer(string name, string uidNumber = "")
+        {
+            var customer = new ClsCustomer { CustomerName = name, Address = "Hauptstraße 1", Zip = "1010", Place = "Wien", Country = "Österreich", UIDNumber = uidNumber, CalculateTax = true };
+            customer.CustomerNr = customer.GetNextPrimaryKeyNumber(ConnectionString);
+            if (!customer.Save()) throw new InvalidOperationException("customer not saved");
+            return customer;
+        }
+
+        /// <summary>A stored job of the customer with one position (net price, quantity 1, 20 % tax).</summary>
+        public DocumentJob SaveJob(ClsCustomer customer, string name, decimal price, bool billed = false, StateTypes status = StateTypes.Open)
+        {
+            var job = new DocumentJob { Receiver = new ClsCustomer(customer), JobName = name, AcceptanceDate = DateTime.Today, Date = DateTime.Today, CalculateTaxActiv = true, IsBillCreated = billed, JobStatus = status };
+            job.NumberCycle = new ClsNumberCycles(Documents.Auftrag);
+            long nr = job.DbGetNextPrimaryKeyNumber(ConnectionString);
+            if (nr > 1) job.NumberCycle.StartNr = nr;
+            job.TextBlock = new ClsTextBlocks(Documents.Auftrag);
+            job.AddPosition(new DocumentTableRow { Pos = 1, Name = name + " Arbeit", Unit = "Std", CalculateTax = true, PositionTaxPercent = 20, PositionPrice = price, PositionQuantity = 1 });
+            if (!job.DbSave(ConnectionString)) throw new InvalidOperationException("job not saved");
+            job.ExistingDocument = true;
+            return job;
+        }
+
+        /// <summary>The screen of the given type that is open, or null.</summary>
+        public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
         void AnswerDialogs()
         {
