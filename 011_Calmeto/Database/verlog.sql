@@ -427,7 +427,7 @@ CREATE TABLE T_DeliveryNote (
     documentCopy YESNO DEFAULT FALSE,
     employeeNr LONG NOT NULL,
     employeeName TEXT(100) COLLATE NOCASE,
-    isCanceled YESNO,
+    isCanceled YESNO DEFAULT FALSE,
     numberCycleYear INTEGER,
     numberCycleMonth INTEGER
 );
@@ -1058,7 +1058,7 @@ CREATE TABLE T_Rechnung (
     mahnungStatus LONG,
     allowMahnung YESNO,
     nextMahnungDatum DATE,
-    skontoUsed YESNO,
+    skontoUsed YESNO DEFAULT FALSE,
     kundenNr LONG,
     kindOfDocument INT,
     kassenIdentNr INTEGER,
@@ -1853,5 +1853,8 @@ INSERT INTO T_ReifenLager (lagerName, isFix, description) VALUES ('Reifenlager-1
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 2000)
 INSERT INTO T_ReifenDepot (customerDepotNr, lagerNr, isFree) SELECT i, 1, 1 FROM n;
 
--- Cash register totals counter.
-INSERT INTO T_GtSpeicherstand (speicherStand) VALUES (0);
+-- Cash register totals counter of the register 1 (the settings file's CashRegisterUniqueNr), as the update
+-- steps of 3.0.22 (the row), 3.0.23 (kassenIdentNr, counters, cashBillNr) and 3.0.33 (cent counters, key) leave it.
+INSERT INTO T_GtSpeicherstand (speicherStand, kassenIdentNr, tagesSpeicherStand, monatsSpeicherStand, jahresSpeicherStand, cashBillNr,
+    speicherStandCent, tagesSpeicherStandCent, monatsSpeicherStandCent, jahresSpeicherStandCent, cashRegisterAesKeyBase64, gesamtKassenStandCent)
+VALUES (0, 1, 0, 0, 0, 0, 0, 0, 0, 0, '', 0);

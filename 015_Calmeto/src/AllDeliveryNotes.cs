@@ -1,4 +1,3 @@
-using AlgoLib;
 using combit.ListLabel23;
 using System;
 using System.Collections.Generic;

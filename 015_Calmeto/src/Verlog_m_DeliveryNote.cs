@@ -96,9 +96,9 @@ namespace Calmeto
                     // The host gets the licence result before the list window appears, so it can
                     // react before the user sees the list.
                     if (IsLicenseValid)
-                        OnModuleEvent(new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LICENSE_PASSED, "License for the Module " + NameVerlogModule + " passed."));
+                        OnModuleEvent(new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + NameVerlogModule + " passed."));
                     else
-                        OnModuleEvent(new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LICENSE_FAILED, "License for the Module " + NameVerlogModule + " not valid!"));
+                        OnModuleEvent(new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + NameVerlogModule + " not valid!"));
 
                     lFormAllDeliveryNote.Show();
                 }
@@ -148,6 +148,7 @@ namespace Calmeto
                 {
                     lFormOrderDetails = new frmDeliveryNoteDetails(lDocumentDeliveryNote, existingObject);
                     lFormOrderDetails.DeliveryNoteCreatedFromOtherDocument += frmDeliveryNoteDetail_OnDeliveryNoteCreatedFromOtherDocumentEvent;
+                    lFormOrderDetails.Show();
                     lFormOrderDetails.Activate();
                     lFormOrderDetails.BringToFront();
                 }

@@ -1,4 +1,3 @@
-using Verlog_Lib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -297,9 +296,9 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    // Only a SELECTED state takes over the car; other states leave the car fields
+                    // Only a ShowForUpdate state takes over the car; other states leave the car fields
                     // as they are.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.SELECTED) //Dann wurde der Benutzer im Suchenfenster übernommen
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate) //Dann wurde der Benutzer im Suchenfenster übernommen
                     {
                         try
                         {
@@ -518,7 +517,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.SELECTED) //Dann wurde das Produkt im Suchenfenster übernommen
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate) //Dann wurde das Produkt im Suchenfenster übernommen
                     {
                         try
                         {

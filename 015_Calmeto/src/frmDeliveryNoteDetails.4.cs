@@ -167,9 +167,9 @@ namespace Calmeto
 		
 		private void OnNewProductCreated(object sender, ClsObjectEventArgs e)
         {
-            // ObjectIsUpdated brings one saved product, which is added and selected; ListIsUpdated
+            // Added brings one saved product, which is added and selected; Updated
             // only reloads the whole list.
-            if(e.StateInfo==ClsGlobal.ObjectEventState.ObjectIsUpdated)
+            if(e.StateInfo==ClsGlobal.ObjectEventState.Added)
             {
                 if (this.frmProductDataScreen != null)
                 {
@@ -187,7 +187,7 @@ namespace Calmeto
                 // The fields are set again from the event object after the selection change has
                 // already filled them.
                 this.SetValuesToProductFields((ClsProduct)e.Object);
-            } else if(e.StateInfo==ClsGlobal.ObjectEventState.ListIsUpdated)
+            } else if(e.StateInfo==ClsGlobal.ObjectEventState.Updated)
             {
                 this.LoadProductsToComboBox();
             }
@@ -234,7 +234,7 @@ namespace Calmeto
         {
             // A single new customer is added and selected; on a list update the list is reloaded
             // while the current selection is kept.
-            if(e.StateInfo==ClsGlobal.ObjectEventState.ObjectIsUpdated)
+            if(e.StateInfo==ClsGlobal.ObjectEventState.Added)
             {
                 if (this.frmCustomerDataScreen != null)
                 {
@@ -248,7 +248,7 @@ namespace Calmeto
                 this.cmbCustomer.SelectedIndex = this.cmbCustomer.Items.Count-1;
 
                 this.SetValuesToCustomerFields((ClsCustomer)e.Object);
-            } else if(e.StateInfo==ClsGlobal.ObjectEventState.ListIsUpdated)
+            } else if(e.StateInfo==ClsGlobal.ObjectEventState.Updated)
             {
 				if (this.frmCustomerDataScreen != null)
 				{
@@ -318,7 +318,7 @@ namespace Calmeto
                 {
                     // Only a completed selection is handled; any other state with an object does
                     // nothing.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.ObjectWasSelected)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {

@@ -9,7 +9,7 @@ namespace Calmeto
         #region private delegates
 
         /// <summary>
-        /// Handles the text block chosen in the search dialog. Only events with state Selected
+        /// Handles the text block chosen in the search dialog. Only events with state ShowForUpdate
         /// change the note. A null object is logged as a usage error and leaves the note unchanged.
         /// </summary>
         private void SetSearchedTextBlock(object sender, ClsObjectEventArgs e)
@@ -18,7 +18,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Selected)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         // This inner catch drops cast and assignment failures without a message or
                         // log entry. Only errors outside it reach the message box below.
@@ -85,7 +85,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Selected)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         // Failures inside this block, such as a wrong object type, are dropped
                         // silently and the number stays as it was.
@@ -173,7 +173,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Selected)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {

@@ -1,4 +1,3 @@
-using AlgoCustomer;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -272,9 +271,9 @@ namespace Calmeto
 
                                         ClsLog.Instance.LOG_1("frmDeliveryNoteDetails::Save()::Existing delivery note with number: " + currentDeliveryNoteObject.NumberCycle.ToString() + " successfully changed.", ClsGlobal.COMPONENT_DELIVERY_NOTE);
                                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmDeliveryNoteDetails_msgSuccessfullyChanged"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CHANGED, "Existing delivery note changed", this.currentDeliveryNoteObject);
+                                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Existing delivery note changed", this.currentDeliveryNoteObject);
                                         // Listeners are told about the change only on success,
-                                        // with state CHANGED and the note object attached.
+                                        // with state Updated and the note object attached.
                                         FireDeliveryNoteChangedEvent(this, args);
                                     }
                                     else
@@ -380,11 +379,11 @@ namespace Calmeto
                                         MessageBox.Show(msg, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     }
 
-                                    // A new note raises CREATED to its listeners and also the
+                                    // A new note raises Added to its listeners and also the
                                     // event for notes created from another document.
-                                    ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CREATED, "New delivery note saved", this.currentDeliveryNoteObject);
+                                    ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New delivery note saved", this.currentDeliveryNoteObject);
                                     FireDeliveryNoteChangedEvent(this, args);
-                                    FireDeliveryNoteCreatedFromOtherDocumentEvent(this, new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.CREATED, "New delivery note on the base of offer is created"));
+                                    FireDeliveryNoteCreatedFromOtherDocumentEvent(this, new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.DataChanged, "New delivery note on the base of offer is created"));
                                 }
                                 else
                                 {

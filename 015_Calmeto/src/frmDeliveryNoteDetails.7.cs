@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using System.Resources;
 using System.IO;
 
-using Verlog.Database;
 using Calmeto.Common;
 
-using AlgoLayoutPanel;
 
 using BrightIdeasSoftware;
 
@@ -28,7 +26,7 @@ namespace Calmeto {
                 {
                     // Reports are only built when the receiver has a name and the document has at
                     // least one position; otherwise the user gets a hint and nothing is created.
-                    if (currentDeliveryNoteObject.Receiver.CustomerName.Length > 0 && currentDeliveryNoteObject.DocumentPositions.Count > 0)
+                    if (((ClsCustomer)currentDeliveryNoteObject.Receiver).CustomerName.Length > 0 && currentDeliveryNoteObject.DocumentPositions.Count > 0)
                     {
                         if (currentDeliveryNoteObject.ExistingDocument)
                         {
@@ -125,7 +123,7 @@ namespace Calmeto {
             try
             {
                 // customer exist?
-                if (currentDeliveryNoteObject.Receiver.CustomerName.Length > 0 && currentDeliveryNoteObject.DocumentPositions.Count > 0)
+                if (((ClsCustomer)currentDeliveryNoteObject.Receiver).CustomerName.Length > 0 && currentDeliveryNoteObject.DocumentPositions.Count > 0)
                 {
                     HandleDeliveryNoteReport report = new HandleDeliveryNoteReport(LL);
 
@@ -167,7 +165,7 @@ namespace Calmeto {
                         report.Preview = false;
                         // The receiver's mail address is passed along; it is used only when
                         // sendMail is set.
-                        if (report.CreatePdfReport(reportRows, this.Handle, reportPath, reportExportFormat, reportExportFormatName, pdfFileName, sendMail, currentDeliveryNoteObject.Receiver.MailAddress))
+                        if (report.CreatePdfReport(reportRows, this.Handle, reportPath, reportExportFormat, reportExportFormatName, pdfFileName, sendMail, ((ClsCustomer)currentDeliveryNoteObject.Receiver).MailAddress))
                         {
                             // The open-folder question is asked only for a plain export that was
                             // not started from a bill.
@@ -611,7 +609,7 @@ namespace Calmeto {
                     ClsProduct changedProductObject = (ClsProduct)e.Object;
 
                     // existing product is changed
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.EditSave)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         // load all products without filter
                         int index = this.cmbProduct.SelectedIndex;
@@ -759,7 +757,7 @@ namespace Calmeto {
                     ClsCustomer changedCustomerObject = (ClsCustomer)e.Object;
 
                     // existing customer is changed
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.EditSave)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         // load all customers without filter
                         LoadCustomersToComboBox();
@@ -806,6 +804,237 @@ namespace Calmeto {
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ClsLog.Instance.LOG_ERR("frmDeliveryNoteDetails::OnCustomerDataChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_DELIVERY_NOTE);
             }
+        }
+
+        //-----------------------------------------------------------------------
+        private void menuItemOpenScreenEditProductData_Click(object sender, EventArgs e)
+        {
+            // The texts of the position being entered are edited; they are taken back only on
+            // OK. Category and supplier product number come from the chosen product, as this
+            // screen has no fields for them.
+            using (frmTextEditorProducts editor = new frmTextEditorProducts())
+            {
+                editor.Product = this.cmbProduct.Text;
+                editor.ProductGroupNameEnabled = false;
+                editor.ProductDescription = this.txtProductDescription.Text;
+                editor.CategoryName = this.currentChoosedProduct != null ? this.currentChoosedProduct.ProductCategoryName : "";
+                editor.CategoryNameEnabled = false;
+                editor.SupplierProductNr = this.currentChoosedProduct != null ? this.currentChoosedProduct.SupplierProductNr : "";
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.cmbProduct.Text = editor.Product;
+                    this.txtProductDescription.Text = editor.ProductDescription;
+                }
+            }
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void menuItemOpenScreenCustomerEditor_Click(object sender, EventArgs e)
+        {
+            // Edits the customer data of this delivery note only; the address fields write their
+            // text into the receiver themselves.
+            ClsCustomer customer = (ClsCustomer)this.currentDeliveryNoteObject.Receiver;
+            using (frmTextEditorCustomer editor = new frmTextEditorCustomer())
+            {
+                editor.CustomerName = customer.CustomerName;
+                editor.Address = customer.Address;
+                editor.Zip = customer.Zip;
+                editor.Place = customer.Place;
+                editor.Country = customer.Country;
+                editor.UidNr = customer.UIDNumber;
+                editor.ZuHanden = customer.ZuHanden;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.cmbCustomer.Text = editor.CustomerName;
+                    this.txtCustomerAddress.Text = editor.Address;
+                    this.txtCustomerZip.Text = editor.Zip;
+                    this.txtCustomerPlace.Text = editor.Place;
+                    this.txtCustomerCountry.Text = editor.Country;
+                    this.txtUidNr.Text = editor.UidNr;
+                    this.txtZuHanden.Text = editor.ZuHanden;
+                }
+            }
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void menuItemOpenScreenNewCar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Car newCar = new Car();
+                newCar.Customer = new ClsCustomer((ClsCustomer)this.currentDeliveryNoteObject.Receiver);
+                this.ShowScreenCarDetails(newCar);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmDeliveryNoteDetails::menuItemOpenScreenNewCar_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_DELIVERY_NOTE);
+            }
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void menuItemOpenScreenEditCar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.ShowScreenCarDetails(((TabCarData)this.tabDeliveryNotes.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmDeliveryNoteDetails::menuItemOpenScreenEditCar_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_DELIVERY_NOTE);
+            }
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void ShowScreenCarDetails(Car car)
+        {
+            // The car screen edits a copy; a saved car comes back through OnCarChanged into the
+            // car tab.
+            frmCarDetails carScreen = new frmCarDetails(car);
+            carScreen.Owner = this;
+            carScreen.CarChanged += new EventHandler<ClsObjectEventArgs>(OnCarChanged);
+            carScreen.Show();
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void OnCarChanged(object sender, ClsObjectEventArgs e)
+        {
+            if (e.Object != null && e.StateInfo == ClsGlobal.ObjectEventState.Updated)
+            {
+                ((TabCarData)this.tabDeliveryNotes.Controls["tpCarData"].Controls["cntCarData"]).ClearFields();
+                ((TabCarData)this.tabDeliveryNotes.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car((Car)e.Object);
+            }
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void cmdMassCalculation_Click(object sender, EventArgs e)
+        {
+            frmMassCalculation frm = new frmMassCalculation();
+            frm.Canceled += this.frm_Canceled;
+            frm.CalculationResult += this.frm_CalculationResult;
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+
+        private void frm_CalculationResult(object sender, MassCalculationEventArgs e)
+        {
+            // The result text goes on a new line below an existing description.
+            if (this.txtProductDescription.Text.Trim().Length > 0)
+                this.txtProductDescription.Text = this.txtProductDescription.Text + Environment.NewLine + e.Result.ContentString;
+            else
+                this.txtProductDescription.Text = e.Result.ContentString;
+
+            ClsUtil cUtil = new ClsUtil();
+            // Cubic-meter quantities keep three decimals and all others two.
+            if (ClsGlobal.IsUnitCubikMeterInUse(this.cmbUnits.Text))
+                this.txtQuantity.Text = cUtil.RoundComercial((decimal)e.Result.Result, 3).ToString();
+            else
+                this.txtQuantity.Text = cUtil.RoundComercial((decimal)e.Result.Result, 2).ToString();
+        }
+
+        private void frm_Canceled(object sender, EventArgs e)
+        {
+
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void cmdShowPositions_Click(object sender, EventArgs e)
+        {
+            ShowPositionPanel();
+        }
+
+        private void cmdHidePositions_Click(object sender, EventArgs e)
+        {
+            HidePositionPanel();
+        }
+
+        private void ShowPositionPanel()
+        {
+            // Column 9 of algoLayoutTableMain holds the position entry panel; a width of 400
+            // shows it and 0 hides it.
+            this.algoLayoutTableMain.ColumnStyles[9].SizeType = SizeType.Absolute;
+            this.algoLayoutTableMain.ColumnStyles[9].Width = 400;
+        }
+
+        private void HidePositionPanel()
+        {
+            this.algoLayoutTableMain.ColumnStyles[9].SizeType = SizeType.Absolute;
+            this.algoLayoutTableMain.ColumnStyles[9].Width = 0;
+        }
+
+
+        //-----------------------------------------------------------------------
+        private string MaskCustomerName(string customerName)
+        {
+            // Only the start of the name goes into the log: "Anders" gives "And*****", "Bo"
+            // gives "B*****".
+            if (customerName.Trim().Length > 3)
+                return customerName.Substring(0, 3) + "*****";
+            else if (customerName.Trim().Length > 0)
+                return customerName.Substring(0, 1) + "*****";
+            else
+                return "";
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void SetToolTippToCustomerField(ClsCustomer customer, bool setToolTips)
+        {
+            string strContent = "";
+            if (setToolTips)
+            {
+                if (customer.CustomerNr > 0)
+                {
+                    strContent = "Kunde" + Environment.NewLine + customer.CustomerName + Environment.NewLine + Environment.NewLine;
+                    strContent = strContent + "Adresse" + Environment.NewLine + customer.Address + Environment.NewLine + Environment.NewLine;
+                    strContent = strContent + "PLZ" + Environment.NewLine + customer.Zip + Environment.NewLine + Environment.NewLine;
+                    strContent = strContent + "Ort" + Environment.NewLine + customer.Place + Environment.NewLine + Environment.NewLine;
+                    strContent = strContent + "Land" + Environment.NewLine + customer.Country + Environment.NewLine + Environment.NewLine;
+                    strContent = strContent + "Kontakt: " + Environment.NewLine + customer.ContactPerson + Environment.NewLine + customer.PhoneCompany + Environment.NewLine + Environment.NewLine;
+                    strContent = strContent + "UID-Nr" + Environment.NewLine + customer.UIDNumber + Environment.NewLine;
+                }
+                else
+                {
+                    strContent = "Keine Informationen vorhanden!";
+                }
+            }
+            // With setToolTips false the text stays empty, which shows no tooltip.
+            this.customerToolTip.SetToolTip(this.cmbCustomer, strContent);
+        }
+
+
+        //-----------------------------------------------------------------------
+        private void SetToolTippToProductFields(ClsProduct product, bool setToolTips)
+        {
+            string toolTipText = "";
+            if (setToolTips)
+            {
+                if (product.ProductNr > 0)
+                {
+                    toolTipText = "Produktname" + Environment.NewLine + product.Name + Environment.NewLine + Environment.NewLine;
+                    toolTipText = toolTipText + "Produktnummer" + Environment.NewLine + product.ProductNr.ToString() + Environment.NewLine + Environment.NewLine;
+                    toolTipText = toolTipText + "Lieferanten-Produktnummer" + Environment.NewLine + product.SupplierProductNr + Environment.NewLine;
+                }
+                else
+                {
+                    toolTipText = "Keine Informationen vorhanden!";
+                }
+            }
+
+            // The same product text is put on every product input.
+            this.productToolTip.SetToolTip(this.cmbProduct, toolTipText);
+            this.productToolTip.SetToolTip(this.txtProductDescription, toolTipText);
+            this.productToolTip.SetToolTip(this.cmbUnits, toolTipText);
+            this.productToolTip.SetToolTip(this.txtQuantity, toolTipText);
+            this.productToolTip.SetToolTip(this.txtPrice, toolTipText);
+            this.productToolTip.SetToolTip(this.txtRebatte, toolTipText);
+            this.productToolTip.SetToolTip(this.txtTaxPercent, toolTipText);
         }
     }
 }

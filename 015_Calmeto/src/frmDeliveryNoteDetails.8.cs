@@ -10,7 +10,6 @@ using BrightIdeasSoftware;
 
 using combit.ListLabel23;
 
-using Verlog_Lib;
 
 /// <summary>Displays a Details Page for DeliveryNotes</summary>
 public partial class frmDeliveryNoteDetails : AlgoForm
@@ -123,9 +122,9 @@ public partial class frmDeliveryNoteDetails : AlgoForm
         this.txtCustomerCountry = new AlgoMaskedTextBox();
         this.lblZuHanden = new System.Windows.Forms.Label();
         this.txtZuHanden = new AlgoMaskedTextBox();
-        this.txtReportSubjectText = new AlgoRichTextBox.AlgoRichTextBox();
-        this.txtReportPaymentTerms = new AlgoRichTextBox.AlgoRichTextBox();
-        this.txtReportFooterText = new AlgoRichTextBox.AlgoRichTextBox();
+        this.txtReportSubjectText = new AlgoRichTextBox();
+        this.txtReportPaymentTerms = new AlgoRichTextBox();
+        this.txtReportFooterText = new AlgoRichTextBox();
         this.lblReportSubjectText = new System.Windows.Forms.Label();
         this.lblReportPaymentTerms = new System.Windows.Forms.Label();
         this.lblReportFooterText = new System.Windows.Forms.Label();
@@ -1044,7 +1043,7 @@ public partial class frmDeliveryNoteDetails : AlgoForm
         this.txtTaxPercent.AlgoFilter = "[-?0-9\\,\\.]$";
         this.txtTaxPercent.AlgoIsInputRequired = false;
         this.txtTaxPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxPercent.AlgoLanguageStrings")));
-        this.txtTaxPercent.AlgoMasked = Mask.Percentage;
+        this.txtTaxPercent.AlgoMasked = Mask.Percent;
         this.txtTaxPercent.AlgoPlayErrorSound = true;
         this.txtTaxPercent.AlgoToolTipTitle = "Verlog";
         this.txtTaxPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1075,7 +1074,7 @@ public partial class frmDeliveryNoteDetails : AlgoForm
         this.txtQuantity.AlgoFilter = "[-?0-9\\,\\.]$";
         this.txtQuantity.AlgoIsInputRequired = false;
         this.txtQuantity.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtQuantity.AlgoLanguageStrings")));
-        this.txtQuantity.AlgoMasked = Mask.Integer;
+        this.txtQuantity.AlgoMasked = Mask.Digit;
         this.txtQuantity.AlgoPlayErrorSound = true;
         this.txtQuantity.AlgoToolTipTitle = "Verlog";
         this.txtQuantity.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1095,7 +1094,7 @@ public partial class frmDeliveryNoteDetails : AlgoForm
         this.txtRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
         this.txtRebatte.AlgoIsInputRequired = false;
         this.txtRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRebatte.AlgoLanguageStrings")));
-        this.txtRebatte.AlgoMasked = Mask.Percentage;
+        this.txtRebatte.AlgoMasked = Mask.Percent;
         this.txtRebatte.AlgoPlayErrorSound = true;
         this.txtRebatte.AlgoToolTipTitle = "Verlog";
         this.txtRebatte.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1314,7 +1313,7 @@ public partial class frmDeliveryNoteDetails : AlgoForm
         this.txtCountOfPrintouts.AlgoFilter = "[-?0-9\\,\\.]$";
         this.txtCountOfPrintouts.AlgoIsInputRequired = false;
         this.txtCountOfPrintouts.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfPrintouts.AlgoLanguageStrings")));
-        this.txtCountOfPrintouts.AlgoMasked = Mask.Integer;
+        this.txtCountOfPrintouts.AlgoMasked = Mask.Digit;
         this.txtCountOfPrintouts.AlgoPlayErrorSound = true;
         this.txtCountOfPrintouts.AlgoToolTipTitle = "Verlog";
         this.txtCountOfPrintouts.Anchor = System.Windows.Forms.AnchorStyles.Left;

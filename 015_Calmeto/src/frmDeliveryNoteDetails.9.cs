@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using Verlog.BO;
-using Verlog.Controllers;
 
 namespace Calmeto
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Calmeto.Common;
-using Calmeto.Report;
-using Calmeto.Common.Data;
-using Calmeto.Entities;
 
 namespace Calmeto
 {
@@ -188,9 +185,9 @@ namespace Calmeto
         private ToolStripMenuItem menuItemOpenScreenCustomerEditor;
         private Label lblPurchasePrice;
         private AlgoMaskedTextBox txtPurchasePrice;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportPaymentTerms;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportSubjectText;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportFooterText;
+        private AlgoRichTextBox txtReportPaymentTerms;
+        private AlgoRichTextBox txtReportSubjectText;
+        private AlgoRichTextBox txtReportFooterText;
         private OLVColumn colWarehouse;
         private Button cmdMassCalculation;
         private Panel panel2;
@@ -337,7 +334,7 @@ namespace Calmeto
                     chkCalculateTax.Enabled = false;
                 }
 
-                // Set to false on both branches. Only the list screen's Changed path marks the
+                // Set to false on both branches. Only the list screen's ShowForUpdate path marks the
                 // copy as existing.
                 currentDeliveryNoteObject.ExistingDocument = false;
 
@@ -537,8 +534,8 @@ namespace Calmeto
         #region Events
 
         /// <summary>
-        /// Handles the list screen's request to show a note. Changed shows the note as an existing
-        /// document, Inserted starts an empty new note, and Copied turns the passed note into a new
+        /// Handles the list screen's request to show a note. ShowForUpdate shows the note as an existing
+        /// document, ShowForNew starts an empty new note, and ShowForCopy turns the passed note into a new
         /// one. Any other state leaves the form unchanged.
         /// </summary>
         private void OnShowDeliveryNoteDetailsEvent(object sender, ClsObjectEventArgs e)
@@ -560,7 +557,7 @@ namespace Calmeto
                             workerMethod();
                         }
 
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.Changed)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                         {
                             currentDeliveryNoteObject = new DocumentDeliveryNote((DocumentDeliveryNote)e.Object);
                             currentDeliveryNoteObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);
@@ -572,7 +569,7 @@ namespace Calmeto
 
                             ShowExistingDeliveryNote(currentDeliveryNoteObject);
                         }
-                        else if (e.StateInfo == ClsGlobal.ObjectEventState.Inserted)
+                        else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                         {
                             currentDeliveryNoteObject = new DocumentDeliveryNote();
                             currentDeliveryNoteObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);
@@ -590,7 +587,7 @@ namespace Calmeto
                         }
                         // This is a separate if rather than else if. It runs after the first two
                         // branches, but the states are exclusive, so only one branch acts.
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.Copied)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForCopy)
                         {
                             currentDeliveryNoteObject = new DocumentDeliveryNote((DocumentDeliveryNote)e.Object);
                             currentDeliveryNoteObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);
@@ -616,7 +613,7 @@ namespace Calmeto
                             // A fresh delivery note number cycle is started at the next primary
                             // key from the database, and UniqueNr -1 together with Pos -1 mark the
                             // copy as not yet stored.
-                            currentDeliveryNoteObject.NumberCycle = new ClsNumberCycles(Documents.DeliveryNote);
+                            currentDeliveryNoteObject.NumberCycle = new ClsNumberCycles(Documents.Lieferschein);
                             currentDeliveryNoteObject.NumberCycle.StartNr = currentDeliveryNoteObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                             currentDeliveryNoteObject.UniqueNr = -1;
 
@@ -704,7 +701,7 @@ namespace Calmeto
         {
             ClsUtil cUtil = new ClsUtil();
 
-            Calmeto.Common.ObjectListColumnsHandler olvColumnHandler = new Calmeto.Common.ObjectListColumnsHandler(Calmeto.Common.ClsConfiguration.Instance.ObjectListViewStateFolder);
+            Calmeto.Common.ObjectListColumnsHandler olvColumnHandler = new Calmeto.Common.ObjectListColumnsHandler(ClsConfiguration.Instance.ObjectListViewStateFolder);
             // A null state means nothing was saved yet, and the designer column layout is kept.
             byte[] lvState = olvColumnHandler.GetDeliveryNoteDetailsOlvColumnStates();
 

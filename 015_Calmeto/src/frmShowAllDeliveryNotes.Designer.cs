@@ -141,7 +141,7 @@ namespace Calmeto {
 			this.txtTotalBruttoAmount.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtTotalBruttoAmount.AlgoIsInputRequired = false;
 			this.txtTotalBruttoAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalBruttoAmount.AlgoLanguageStrings")));
-			this.txtTotalBruttoAmount.AlgoMasked = AlgoMaskedTextBox.Mask.AlgoDecimal;
+			this.txtTotalBruttoAmount.AlgoMasked = Mask.Decimal;
 			this.txtTotalBruttoAmount.AlgoPlayErrorSound = true;
 			this.txtTotalBruttoAmount.AlgoToolTipTitle = "Verlog";
 			this.txtTotalBruttoAmount.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -186,7 +186,7 @@ namespace Calmeto {
 			this.txtTotalNettoAmount.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtTotalNettoAmount.AlgoIsInputRequired = false;
 			this.txtTotalNettoAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalNettoAmount.AlgoLanguageStrings")));
-			this.txtTotalNettoAmount.AlgoMasked = AlgoMaskedTextBox.Mask.AlgoDecimal;
+			this.txtTotalNettoAmount.AlgoMasked = Mask.Decimal;
 			this.txtTotalNettoAmount.AlgoPlayErrorSound = true;
 			this.txtTotalNettoAmount.AlgoToolTipTitle = "Verlog";
 			this.txtTotalNettoAmount.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -207,7 +207,7 @@ namespace Calmeto {
 			this.txtTotalTaxAmount.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtTotalTaxAmount.AlgoIsInputRequired = false;
 			this.txtTotalTaxAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalTaxAmount.AlgoLanguageStrings")));
-			this.txtTotalTaxAmount.AlgoMasked = AlgoMaskedTextBox.Mask.AlgoDecimal;
+			this.txtTotalTaxAmount.AlgoMasked = Mask.Decimal;
 			this.txtTotalTaxAmount.AlgoPlayErrorSound = true;
 			this.txtTotalTaxAmount.AlgoToolTipTitle = "Verlog";
 			this.txtTotalTaxAmount.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;

@@ -114,13 +114,13 @@ namespace Calmeto
 				if(e.Object != null)
 				{
 					DocumentDeliveryNote deliveryNote = (DocumentDeliveryNote)e.Object;
-					if(e.StateInfo == ClsGlobal.ObjectEventState.NewSaved)
+					if(e.StateInfo == ClsGlobal.ObjectEventState.Added)
 					{
 						this.SetAllDeliveryNotesToListView();
 						ClsLog.Instance.LOG_1("frmShowAllDeliveryNotes::OnDeliveryNoteChanged()::new item " + 
 					                      deliveryNote.NumberCycle.StartNr + " created.",ClsGlobal.COMPONENT_DELIVERY_NOTE);
 					}
-					else if(e.StateInfo == ClsGlobal.ObjectEventState.ExistingSaved)
+					else if(e.StateInfo == ClsGlobal.ObjectEventState.Updated)
 					{
 						this.SetAllDeliveryNotesToListView();
 						ClsLog.Instance.LOG_1("frmShowAllDeliveryNotes::OnDeliveryNoteChanged()::existing item " + 
@@ -163,7 +163,7 @@ namespace Calmeto
 				}
 				else
 				{
-					this.SetTextsRecursively(this, "frmShowAllDeliveryNotes_");					
+					ClsGlobal.SetTextsRecursively(this, "frmShowAllDeliveryNotes_");					
 					this.lvAllDeliveryNotes.EmptyListMsg = ClsGlobal.cLanguage.Read("frmShowAllDeliveryNotes_msgNoEntriesAvailable");
 					
 					ToolTip tt = new ToolTip();
@@ -698,7 +698,7 @@ namespace Calmeto
 						clsAllDeliveryNotesReport.Preview = true;
 						clsAllDeliveryNotesReport.ReportCreationDate = DateTime.Today;
 						clsAllDeliveryNotesReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-						clsAllDeliveryNotesReport.TextBlock = new ClsTextBlocks(Documents.DELIVERY_NOTE);
+						clsAllDeliveryNotesReport.TextBlock = new ClsTextBlocks(Documents.Lieferschein);
 						// The report title follows the same status filter as the list.
 						if(this.optShowAllStatus.Checked)
 						{
@@ -774,7 +774,7 @@ namespace Calmeto
 							clsAllDeliveryNotesReport.Preview = false;
 							clsAllDeliveryNotesReport.ReportCreationDate = DateTime.Today;
 							clsAllDeliveryNotesReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-							clsAllDeliveryNotesReport.TextBlock = new ClsTextBlocks(Documents.BILL);
+							clsAllDeliveryNotesReport.TextBlock = new ClsTextBlocks(Documents.Rechnung);
 							if(this.optShowAllStatus.Checked)
 							{
 								clsAllDeliveryNotesReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllDeliveryNotes_reportName");
@@ -968,7 +968,7 @@ namespace Calmeto
 					if(copyDeliverynote)
 					{
 						frmDeliveryNoteDetailsChildPopup = new frmDeliveryNoteDetails();
-						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CopyDocument,
+						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy,
 						                                                              "Show copy of a delivery note",item);
 						this.FireShowDeliveryNoteDetailsEvent(this, handledObjectArgs);
 					}
@@ -976,7 +976,7 @@ namespace Calmeto
 					{
 						// existing entry to edit
 						frmDeliveryNoteDetailsChildPopup = new frmDeliveryNoteDetails();
-						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ExistingSelected,
+						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate,
 						                                                              "Show existing delivery note details for editing",item);
 						this.FireShowDeliveryNoteDetailsEvent(this, handledObjectArgs);
 					}
@@ -984,7 +984,7 @@ namespace Calmeto
 					{
 						// completely new entry
 						frmDeliveryNoteDetailsChildPopup = new frmDeliveryNoteDetails();
-						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.NewEntryRequest,
+						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew,
 						                                                              "Create new delivery note", item);
 						this.FireShowDeliveryNoteDetailsEvent(this, handledObjectArgs);
 					}
@@ -997,21 +997,21 @@ namespace Calmeto
 					// new entry
 					if(copyDeliverynote)
 					{
-						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CopyDocument,
+						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy,
 						                                                              "Show copy of a delivery note",item);
 						this.FireShowDeliveryNoteDetailsEvent(this, handledObjectArgs);
 					}
 					else if(item.UniqueNr>0)
 					{
 						// existing entry to edit
-						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ExistingSelected,
+						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate,
 						                                                              "Show existing delivery note details for editing",item);
 						this.FireShowDeliveryNoteDetailsEvent(this, handledObjectArgs);	
 					}
 					else
 					{
 						// Completely new
-						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.NewEntryRequest,
+						ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew,
 						                                                              "Create new bill", item);
 						this.FireShowDeliveryNoteDetailsEvent(this, handledObjectArgs);	
 					}
@@ -1143,11 +1143,11 @@ namespace Calmeto
 		{
 			try
 			{
-				if(e.BillType != BillType.CANCEL)
+				if(e.BillType != BillType.Cancel)
 				{
 					// The bill is built on a separate thread that immediately re-invokes onto the
 					// UI thread, so this handler returns and the bill type dialog can close before
-					// the bill is assembled. CANCEL starts nothing.
+					// the bill is assembled. Cancel starts nothing.
 					Thread thrExecute = new Thread(new ParameterizedThreadStart(CreateBill));
 					thrExecute.Start(e.BillType);
 				}
@@ -1186,7 +1186,7 @@ namespace Calmeto
 					// The UID check reads only the first selected note's receiver;
 					// StartBillCreation has already ensured every selected note has an equal
 					// customer, so the first one stands for all.
-					if(type == BillType.LOW19 && ((ClsCustomer)selectedDeliveryNotes[0].Receiver).UIDNumber.Length <= 0)
+					if(type == BillType.Low19Bill && ((ClsCustomer)selectedDeliveryNotes[0].Receiver).UIDNumber.Length <= 0)
 					{
 						ClsLog.Instance.LOG_ERR("frmShowAllDeliveryNotes::CreateBill()::For choosed billy tape the UID number has to be defined! Action can not be processed!",
 						                        ClsGlobal.COMPONENT_DELIVERY_NOTE);
@@ -1202,27 +1202,27 @@ namespace Calmeto
 							#region BillInformations
 							bill.AcceptanceDate = DateTime.Now;
 							//Determine the bill kind
-							if(type == BillType.NOT_AUSTRIAN_TAX)
+							if(type == BillType.Netto)
 							{
 								bill.CalculateTaxActiv = false;
-								if(ClsGlobal.cConfig.IsSmallCompanyLowInUse){bill.KindOfBill = ClsGlobal.KindOfBill.KLEIN_EIGENVERORAUBT_TAXLOW;}
-								else{bill.KindOfBill = ClsGlobal.KindOfBill.OHNE_UST;}
+								if(ClsGlobal.cConfig.IsSmallCompanyLowInUse){bill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;}
+								else{bill.KindOfBill = ClsGlobal.KindOfBill.NettoBill;}
 							}
-							else if(type == BillType.LOW19)
+							else if(type == BillType.Low19Bill)
 							{
 								bill.ShowIntraCommunitySupplyTextInReport = false;
 								bill.ShowLow19TextInReport = true;	
 								bill.CalculateTaxActiv = false;
 								((ClsCustomer)bill.Receiver).CalculateTax = false;
 								((ClsCustomer)bill.Receiver).UIDText = ((ClsCustomer)bill.Receiver).GetUidTextOfCustomers(((ClsCustomer)bill.Receiver).CustomerNr,ClsGlobal.cConfig.ConnectionString, true);
-								if(ClsGlobal.cConfig.IsSmallCompanyLowInUse){bill.KindOfBill = ClsGlobal.KindOfBill.KLEIN_EIGENVERORAUBT_TAXLOW;}
-								else{bill.KindOfBill = ClsGlobal.KindOfBill.TAXLOW19;}
+								if(ClsGlobal.cConfig.IsSmallCompanyLowInUse){bill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;}
+								else{bill.KindOfBill = ClsGlobal.KindOfBill.Low19Bill;}
 							}
-							else if(type == BillType.INCLUDE_AUSTRIAN_TAX)
+							else if(type == BillType.Brutto)
 							{
 								bill.CalculateTaxActiv = true;
-								if(ClsGlobal.cConfig.IsSmallCompanyLowInUse){bill.KindOfBill = ClsGlobal.KindOfBill.KLEIN_EIGENVERORAUBT_TAXLOW;}
-								else{bill.KindOfBill = ClsGlobal.KindOfBill.TAXHIGH20;}
+								if(ClsGlobal.cConfig.IsSmallCompanyLowInUse){bill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;}
+								else{bill.KindOfBill = ClsGlobal.KindOfBill.BruttoBill;}
 							}
 							
 							bill.AllowReminder = ((ClsCustomer)selectedDeliveryNotes[0].Receiver).AllowReminder;
@@ -1246,10 +1246,10 @@ namespace Calmeto
 							bill.ExistingDocument = false;                                                
 							bill.IsCanceled = false;                                              								  
 							bill.IsCopyOfDocument = false; 
-							if(type == BillType.LOW19){bill.IsLow19Activated = true;}
+							if(type == BillType.Low19Bill){bill.IsLow19Activated = true;}
 							else{bill.IsLow19Activated = false;}
 							bill.IsPaid = false;
-							bill.TextBlock = new ClsTextBlocks(Documents.BILL);
+							bill.TextBlock = new ClsTextBlocks(Documents.Rechnung);
 							bill.UseCustomerBillAddress = selectedDeliveryNotes[0].UseCustomerBillAddress;
 							bill.UseCustomerRebatte = selectedDeliveryNotes[0].UseCustomerRebatte;
 							bill.UseProductRebatte = selectedDeliveryNotes[0].UseProductRebatte;         
@@ -1292,7 +1292,7 @@ namespace Calmeto
 								if(((ClsCustomer)bill.Receiver).MergeDeliveryNotePositions)
 								{
 									clsBillOut = new DocumentTableRow();
-									if(type == BillType.LOW19 || type == BillType.NOT_AUSTRIAN_TAX)
+									if(type == BillType.Low19Bill || type == BillType.Netto)
 									{
 										clsBillOut.CalculateTax = false;
 										clsBillOut.PositionTaxPercent = 0;
@@ -1374,14 +1374,14 @@ namespace Calmeto
 										// The tax flags of bill and receiver are set again for
 										// every position; the result matches the settings made
 										// before the loop for the same bill type.
-										if(type == BillType.INCLUDE_AUSTRIAN_TAX)
+										if(type == BillType.Brutto)
 										{
 											bill.CalculateTaxActiv = true;
 											clsBillOut.CalculateTax = true;
 											bill.IsLow19Activated = false;
 											((ClsCustomer)bill.Receiver).CalculateTax = true;
 										}
-										else if(type == BillType.LOW19)
+										else if(type == BillType.Low19Bill)
 										{
 											bill.CalculateTaxActiv = false;
 											clsBillOut.CalculateTax = false;
@@ -1390,7 +1390,7 @@ namespace Calmeto
 											((ClsCustomer)bill.Receiver).CalculateTax = false;
 											((ClsCustomer)bill.Receiver).UIDText = ((ClsCustomer)bill.Receiver).GetUidTextOfCustomers(((ClsCustomer)bill.Receiver).CustomerNr,ClsGlobal.cConfig.ConnectionString,true);
 										}
-										else if(type == BillType.NOT_AUSTRIAN_TAX)
+										else if(type == BillType.Netto)
 										{
 											bill.CalculateTaxActiv = false;
 											clsBillOut.CalculateTax = false;
@@ -1445,7 +1445,7 @@ namespace Calmeto
 								// the bill so it can link the new bill to these delivery notes.
 								foreach(DocumentDeliveryNote x in this.selectedDeliveryNotes)
 								{srcDocumentNumbers.Add(x.NumberCycle.StartNr);; }
-								verlogDllBillObject.ShowAlternate(bill,true,Documents.DELIVERY_NOTE, srcDocumentNumbers);
+								verlogDllBillObject.ShowAlternate(bill,true,Documents.Lieferschein, srcDocumentNumbers);
 							}
 							else
 							{

@@ -2,6 +2,7 @@ using BrightIdeasSoftware;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Calmeto
@@ -205,6 +206,1762 @@ namespace Calmeto
         private Button cmdPrint;
         private Button cmdCancelBill;
         private Button cmdSaveTestBill;
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Raised after the bill is stored: Added for a new bill, Updated for a changed one. The
+        /// list of all bills and the plug-in listen to it.
+        /// </summary>
+        public event EventHandler<ClsObjectEventArgs> BillChanged;
+
+        #endregion
+
+        #region Private Variables
+
+        /// <summary>
+        /// True while the form fills its fields from a bill, so the change handlers can tell values
+        /// set by the form from user input.
+        /// </summary>
+        private bool _formLoaded;
+        private bool _useCustomerRebatte;
+        private bool _useProductRebatte;
+
+        /// <summary>
+        /// Guards OnShowBillDetailsEvent so this form takes over only the first bill the list
+        /// screen announces.
+        /// </summary>
+        private bool openingIsProcessed = false;
+
+        private ToolTip productToolTip = new ToolTip();
+
+        private frmProductData frmProductDataScreen = null;
+        private frmCustomerData frmCustomerDataScreen = null;
+
+        private bool customerChangeInProgress = false;
+        private ClsProduct currentChoosedProduct = null;
+
+        /// <summary>
+        /// The booking of the bill that carries the cash register receipt (a saved cash payment),
+        /// printed on the bill when PrintReceiptOnBill is set. Null when the bill has none.
+        /// </summary>
+        private BillBookings currentBillBooking = null;
+
+        /// <summary>
+        /// Set while a PDF or print job of the bill runs; FormClosing waits for it.
+        /// </summary>
+        private bool pdfCreationOrBillPrintInExecution = false;
+
+        /// <summary>
+        /// The documents the bill is made from (delivery notes), marked billed when it is saved.
+        /// </summary>
+        private Documents kindOfSourceDocuments = Documents.None;
+        private List<long> sourceDocumentNumbers = new List<long>();
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Opens the form through the list of all bills: the bill arrives through the list's
+        /// ShowBillDetails event. Without an open list an empty new bill is shown.
+        /// </summary>
+        public frmBillDetails()
+        {
+            SuspendLayout();
+
+            ClsLog.Instance.LOG_1("frmBillDetails::frmBillDetails()::The screen bill details will be loaded...", ClsGlobal.COMPONENT_BILL);
+
+            openingIsProcessed = false;
+
+            PreInitActions();
+
+            InitializeComponent();
+
+            AfterInitActions();
+
+            frmShowAllBills showAllBillsScreen = null;
+            // If several list screens are open, the last one in Application.OpenForms wins.
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (frm is frmShowAllBills)
+                {
+                    showAllBillsScreen = (frmShowAllBills)frm;
+                }
+            }
+
+            if (showAllBillsScreen != null)
+            {
+                showAllBillsScreen.ShowBillDetails += new EventHandler<ClsObjectEventArgs>(OnShowBillDetailsEvent);
+            }
+            else
+            {
+                SetCurrentBill(new DocumentBill());
+                ShowNewBill(currentBillObject);
+            }
+
+            ResumeLayout();
+        }
+
+        /// <summary>
+        /// Opens the form with a given bill (the main window's new bill, a bill prepared from a job
+        /// or an offer). existingObject: the given bill's data are shown as they are (positions,
+        /// customer); otherwise the bill is shown as a new, empty one. Either way it is stored as a
+        /// new bill.
+        /// </summary>
+        public frmBillDetails(DocumentBill bill, bool existingObject)
+        {
+            SuspendLayout();
+
+            openingIsProcessed = true;
+
+            PreInitActions();
+
+            InitializeComponent();
+
+            AfterInitActions();
+
+            if (bill != null)
+            {
+                SetCurrentBill(new DocumentBill(bill));
+
+                // Only the list screen's existing path marks a bill as stored.
+                currentBillObject.ExistingDocument = false;
+
+                if (existingObject)
+                {
+                    ShowExistingBill(currentBillObject);
+                    SetBillState(currentBillObject);
+                }
+                else
+                {
+                    ShowNewBill(currentBillObject);
+                }
+            }
+
+            ResumeLayout();
+        }
+
+        /// <summary>
+        /// As frmBillDetails(bill, existingObject), for a bill made from other documents: once the
+        /// bill is saved, these documents are marked as billed with its number.
+        /// </summary>
+        public frmBillDetails(DocumentBill bill, bool existingObject, Documents kindOfSourceDocuments, List<long> sourceDocumentNumbers)
+            : this(bill, existingObject)
+        {
+            this.kindOfSourceDocuments = kindOfSourceDocuments;
+            if (sourceDocumentNumbers != null)
+                this.sourceDocumentNumbers = new List<long>(sourceDocumentNumbers);
+        }
+
+        /// <summary>
+        /// Paint styles and the window state, set before the controls are made.
+        /// </summary>
+        private void PreInitActions()
+        {
+            SetStyle(ControlStyles.DoubleBuffer, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+            SetStyle(ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+
+            if (ClsGlobal.cConfig.FullScreenMode) this.WindowState = FormWindowState.Maximized;
+            _formLoaded = false;
+        }
+
+        /// <summary>
+        /// Setup that needs the controls: list formatting and column states, the car tab of the
+        /// KFZ module, the buttons of the modules and the contents of the combo boxes.
+        /// </summary>
+        private void AfterInitActions()
+        {
+            try
+            {
+                ClsUtil cUtil = new ClsUtil();
+                cUtil.ObjectListViewFormatter(lvBillRows);
+
+                Common.ObjectListColumnsHandler objectListColumnsHandler = new Common.ObjectListColumnsHandler(ClsConfiguration.Instance.ObjectListViewStateFolder);
+                byte[] olvRowsColumnState = objectListColumnsHandler.GetBillDetailsOlvColumnStates();
+                if (olvRowsColumnState != null) lvBillRows.RestoreState(olvRowsColumnState);
+
+                // The car tab is added at runtime only for the KFZ module; its controls are found
+                // by the names tpCarData and cntCarData.
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ))
+                {
+                    TabCarData cntCarData = new TabCarData();
+                    cntCarData.Name = "cntCarData";
+                    TabPage tpCarData = new TabPage("tpCarData");
+                    tpCarData.Name = "tpCarData";
+                    tpCarData.SuspendLayout();
+                    tpCarData.Controls.Add(cntCarData);
+                    tabBill.TabPages.Add(tpCarData);
+                    cntCarData.Dock = DockStyle.Fill;
+                    tpCarData.ResumeLayout();
+
+                    cmdKleinMaterialKostenBerechnen.Enabled = true;
+                }
+                else
+                {
+                    cmdKleinMaterialKostenBerechnen.Enabled = false;
+                }
+
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameEmployees))
+                {
+                    cmdSearchEmployee.Enabled = true;
+                    lblEmployeeActivities.Visible = true;
+                    cmdEmployeeActivities.Visible = true;
+                }
+                else
+                {
+                    cmdSearchEmployee.Enabled = false;
+                    lblEmployeeActivities.Visible = false;
+                    cmdEmployeeActivities.Visible = false;
+                }
+
+                cmdPartBillDetails.Visible = ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNamePartBill);
+
+                // The combo boxes are filled before any bill is shown, so its customer, employee
+                // and products can be selected in them.
+                LoadContensOfComboBoxes();
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::AfterInitActions():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Takes the bill the form works on and attaches the document event handlers to it.
+        /// </summary>
+        private void SetCurrentBill(DocumentBill bill)
+        {
+            currentBillObject = bill;
+            currentBillObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);
+            currentBillObject.DocumentNumberCycleChangedEvent += new EventHandler<DocumentNumberCycleChangedEventArgs>(OnDocumentNumberCycleChanged);
+            currentBillObject.DocumentCustomerChangedEvent += new EventHandler<DocumentCustomerChangedEventArgs>(OnDocumentCustomerChanged);
+            currentBillObject.DocumentTextBlockChangedEvent += new EventHandler<DocumentTextBlockChangedEventArgs>(OnDocumentTextBlockChanged);
+        }
+
+        #endregion
+
+        #region Form Handling And Events
+
+        /// <summary>
+        /// Handles the bill announced by the list screen: ShowForNew a new bill, ShowForUpdate an
+        /// existing bill, ShowForCopy a copy of a bill that is stored as a new one.
+        /// </summary>
+        private void OnShowBillDetailsEvent(object sender, ClsObjectEventArgs e)
+        {
+            try
+            {
+                if (openingIsProcessed) return;
+                openingIsProcessed = true;
+
+                DocumentBill bill = (DocumentBill)e.Object;
+                if (bill == null)
+                {
+                    ClsLog.Instance.LOG_ERR("frmBillDetails::OnShowBillDetailsEvent()::Usage error in application!!! ClsObjectEventArgs.Object is null.", ClsGlobal.COMPONENT_BILL);
+                    return;
+                }
+
+                SetCurrentBill(new DocumentBill(bill));
+
+                if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
+                {
+                    currentBillObject.ExistingDocument = true;
+                    ShowExistingBill(currentBillObject);
+                    SetBillState(currentBillObject);
+                }
+                else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForCopy)
+                {
+                    // The copy is a new bill: it gets the next bill number and today's date.
+                    currentBillObject.ExistingDocument = false;
+                    currentBillObject.UniqueNr = -1;
+                    currentBillObject.IsCopyOfDocument = false;
+                    currentBillObject.Date = DateTime.Today;
+                    ClsNumberCycles numberCycle = new ClsNumberCycles(Documents.Rechnung);
+                    long nextNr = currentBillObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
+                    if (nextNr > 1) numberCycle.StartNr = nextNr;
+                    currentBillObject.NumberCycle = numberCycle;
+                    ShowExistingBill(currentBillObject);
+                    SetBillState(currentBillObject);
+                }
+                else
+                {
+                    currentBillObject.ExistingDocument = false;
+                    ShowNewBill(currentBillObject);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::OnShowBillDetailsEvent()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnShowBillDetailsEvent():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Raises BillChanged with this form as sender.
+        /// </summary>
+        protected void FireBillChangedEvent(ClsObjectEventArgs handledObjectArgs)
+        {
+            BillChanged?.Invoke(this, handledObjectArgs);
+        }
+
+        private void frmBillDetails_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                ClsLog.Instance.LOG_1("frmBillDetails::frmBillDetails_Load()::started...", ClsGlobal.COMPONENT_BILL);
+
+                cmbEmployee.DropDownWidth = cmbEmployee.DropDownWidth + (cmbEmployee.DropDownWidth / 2);
+                cmbCustomer.DropDownWidth = cmbCustomer.DropDownWidth + (cmbCustomer.DropDownWidth / 2);
+                cmbProduct.DropDownWidth = cmbProduct.DropDownWidth + (cmbProduct.DropDownWidth / 2) + cmdSearchProduct.Width;
+
+                cmdMassCalculation.Visible = ClsGlobal.cConfig.ShowButtonMaterialAllowance;
+
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ))
+                {
+                    menuItemOpenScreenEditCar.Visible = true;
+                    menuItemOpenScreenNewCar.Visible = true;
+                }
+                else
+                {
+                    menuItemOpenScreenEditCar.Visible = false;
+                    menuItemOpenScreenNewCar.Visible = false;
+                }
+
+                if (!ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameWarehouseManagement))
+                {
+                    lvBillRows.AllColumns.RemoveAt(colWarehouse.Index);
+                    lvBillRows.RebuildColumns();
+                }
+
+                if (!ClsGlobal.cConfig.ShowPurchasePriceInDocumentScreens)
+                {
+                    lblPurchasePrice.Visible = false;
+                    txtPurchasePrice.Visible = false;
+                }
+
+                // The texts run on their own threads and marshal themselves back to the UI thread.
+                System.Threading.Thread t1 = new System.Threading.Thread(new System.Threading.ThreadStart(this.SetTextsAlgoMaskedBox));
+                t1.Priority = System.Threading.ThreadPriority.Normal;
+                t1.Start();
+                System.Threading.Thread t2 = new System.Threading.Thread(new System.Threading.ThreadStart(this.SetTexts));
+                t2.Priority = System.Threading.ThreadPriority.Normal;
+                t2.Start();
+
+                ClsLog.Instance.LOG_1("frmBillDetails::frmBillDetails_Load()::finished.", ClsGlobal.COMPONENT_BILL);
+                this.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("frmBillDetails::frmBillDetails_Load()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::frmBillDetails_Load():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        #endregion
+
+        #region Texts
+
+        private void SetTextsAlgoMaskedBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new SetTextsAlgoMaskedBoxDelegate(SetTextsAlgoMaskedBox));
+                    return;
+                }
+                ClsGlobal.SetAlgoMaskedBoxMessages(this);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::SetTextsAlgoMaskedBox()::Error: " + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::SetTextsAlgoMaskedBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Puts the texts of the chosen language on the screen.
+        /// </summary>
+        public override void SetTexts()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new SetTextsDelegate(SetTexts));
+                    return;
+                }
+
+                ClsGlobal.SetTextsRecursively(this, this.Name + "_");
+
+                editierenToolStripMenuItem.Text = ClsGlobal.cLanguage.Read("generally_msg_menu_item_edit");
+                lvBillRows.EmptyListMsg = ClsGlobal.cLanguage.Read(this.Name + "_msgNoEntriesAvailable");
+                lblCreatedImTrainingMode.Text = ClsGlobal.cLanguage.Read("generally_msgCreatedImTrainingsmode");
+
+                menuItemOpenScreenNewProduct.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenNewProduct");
+                menuItemOpenScreenEditProduct.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenEditProduct");
+                menuItemOpenScreenEditProductData.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenEditProductData");
+                menuItemOpenScreenNewCustomer.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenNewCustomer");
+                menuItemOpenScreenEditCustomer.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenEditCustomer");
+                menuItemOpenScreenCustomerEditor.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenEditCustomerData");
+                menuItemOpenScreenNewCar.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenNewCar");
+                menuItemOpenScreenEditCar.Text = ClsGlobal.cLanguage.Read("generally_menuItemOpenScreenEditCar");
+
+                ToolTip buttonTip = new ToolTip();
+                buttonTip.IsBalloon = true;
+                buttonTip.InitialDelay = 1000;
+                buttonTip.ShowAlways = false;
+                buttonTip.UseFading = true;
+                buttonTip.ToolTipIcon = ToolTipIcon.Info;
+                buttonTip.SetToolTip(cmdPaymentTypeBar, ClsGlobal.cLanguage.Read("frmBillDetails_toolTipPaymentTypeCash"));
+                buttonTip.SetToolTip(cmdPaymentTypeCreditCard, ClsGlobal.cLanguage.Read("frmBillDetails_toolTipPaymentTypeCreditCard"));
+                buttonTip.SetToolTip(cmdPaymentTypeBankomat, ClsGlobal.cLanguage.Read("frmBillDetails_toolTipPaymentTypeBankomat"));
+                buttonTip.SetToolTip(cmdKleinMaterialKostenBerechnen, ClsGlobal.cLanguage.Read("frmBillDetails_toolTippcmdKleinMaterialKostenBerechnen"));
+                buttonTip.SetToolTip(cmdCustomer, ClsGlobal.cLanguage.Read("generally_toolTippContextMenuCustomerFunctions"));
+                buttonTip.SetToolTip(cmdProducts, ClsGlobal.cLanguage.Read("generally_toolTippContextMenuProductFunctions"));
+                buttonTip.SetToolTip(cmdEnterBruttoPrice, ClsGlobal.cLanguage.Read("generally_toolTippBruttoPriceInput"));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::SetTexts()::Error: The Load of language strings failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::SetTexts():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        #endregion
+
+        #region Contents of the combo boxes
+
+        /// <summary>
+        /// Fills all combo boxes from the database, one after another on the UI thread. The
+        /// returned task is complete when they are filled.
+        /// </summary>
+        private Task LoadContensOfComboBoxes()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    return (Task)this.Invoke(new LoadContensOfComboBoxesDelegate(LoadContensOfComboBoxes));
+                }
+
+                LoadCustomersToComboBox();
+                LoadEmployeesToComboBox();
+                LoadPaymentTypesToComboBox();
+                LoadProductCategoriesToComboBox();
+                LoadProductUnitsToComboBox();
+                LoadProductsToComboBox();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadContensOfComboBoxes()::Error: The Load of combo box content is failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadContensOfComboBoxes():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+            return Task.CompletedTask;
+        }
+
+        private void LoadCustomersToComboBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new LoadContensOfCustomersComboBoxDelegate(LoadCustomersToComboBox));
+                    return;
+                }
+
+                cmbCustomer.BeginUpdate();
+                cmbCustomer.Items.Clear();
+                // Index 0 is an empty entry: no customer chosen.
+                cmbCustomer.Items.Add(new ClsComboBoxItem("", new ClsCustomer()));
+                List<ClsCustomer> lstCustomers = new ClsCustomer().GetAllCustomers(ClsGlobal.cConfig.ConnectionString, false, false);
+                foreach (ClsCustomer item in lstCustomers)
+                {
+                    cmbCustomer.Items.Add(new ClsComboBoxItem(item.ToString(), item));
+                }
+                cmbCustomer.EndUpdate();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadCustomersToComboBox()::Error: Load of customers to the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadCustomersToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void LoadEmployeesToComboBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new LoadContensOfEmployeesComboBoxDelegate(LoadEmployeesToComboBox));
+                    return;
+                }
+
+                cmbEmployee.Items.Clear();
+                cmbEmployee.Items.Add(new ClsComboBoxItem("", new ClsEmployee()));
+                // The employees come from the employee module; without it only the empty entry is
+                // there.
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameEmployees))
+                {
+                    List<ClsEmployee> lstEmployees = new ClsEmployee().GetAllActiveEmployees(ClsGlobal.cConfig.ConnectionString);
+                    foreach (ClsEmployee emp in lstEmployees)
+                    {
+                        cmbEmployee.Items.Add(new ClsComboBoxItem(emp.ToString(), emp));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadEmployeesToComboBox()::Error: Load of employees to the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadEmployeesToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void LoadPaymentTypesToComboBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new LoadContensOfPaymentTypesComboBoxDelegate(LoadPaymentTypesToComboBox));
+                    return;
+                }
+
+                cmbPaymentType.Items.Clear();
+                // An empty first entry: no payment type chosen.
+                cmbPaymentType.Items.Add(new ClsComboBoxItem("", new ClsPaymentMethods()));
+                List<ClsPaymentMethods> lstPaymentMethods = new ClsPaymentMethods().GetAllPaymentMethods(ClsGlobal.cConfig.ConnectionString);
+                foreach (ClsPaymentMethods pm in lstPaymentMethods)
+                {
+                    cmbPaymentType.Items.Add(new ClsComboBoxItem(pm.ToString(), pm));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadPaymentTypesToComboBox()::Error: Load of payment types to the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadPaymentTypesToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void LoadProductCategoriesToComboBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new LoadContensOfProductCategoriesComboBoxDelegate(LoadProductCategoriesToComboBox));
+                    return;
+                }
+
+                cmbProductCategory.Items.Clear();
+                cmbProductCategory.Items.Add(new ClsComboBoxItem("", new ClsProductCategory()));
+                List<ClsProductCategory> lstCategories = new ClsProductCategory().GetAllProductCategories(ClsGlobal.cConfig.ConnectionString);
+                foreach (ClsProductCategory pc in lstCategories)
+                {
+                    cmbProductCategory.Items.Add(new ClsComboBoxItem(pc.ToString(), pc));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadProductCategoriesToComboBox()::Error: Load of product categories to the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadProductCategoriesToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void LoadProductUnitsToComboBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new LoadContensOfProductUnitsComboBoxDelegate(LoadProductUnitsToComboBox));
+                    return;
+                }
+
+                cmbUnits.Items.Clear();
+                cmbUnits.Items.Add(new ClsComboBoxItem("", new ClsProductUnit()));
+                List<ClsProductUnit> lstProductUnits = new ClsProductUnit().GetAllProductUnits(ClsGlobal.cConfig.ConnectionString);
+                foreach (ClsProductUnit item in lstProductUnits)
+                {
+                    cmbUnits.Items.Add(new ClsComboBoxItem(item.ToString(), item));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadProductUnitsToComboBox()::Error: Load of product units to the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadProductUnitsToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void LoadProductsToComboBox()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new LoadContensOfProductsComboBoxDelegate(LoadProductsToComboBox));
+                    return;
+                }
+
+                cmbProduct.BeginUpdate();
+                cmbProduct.Items.Clear();
+                cmbProduct.Items.Add(new ClsComboBoxItem("", new ClsProduct()));
+                List<ClsProduct> lstProducts = new ClsProduct().GetAllProducts(ClsGlobal.cConfig.ConnectionString);
+                List<ClsComboBoxItem> items = new List<ClsComboBoxItem>();
+                foreach (ClsProduct p in lstProducts)
+                {
+                    items.Add(new ClsComboBoxItem(p.ToString(), p));
+                }
+                cmbProduct.Items.AddRange(items.ToArray());
+                cmbProduct.EndUpdate();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::LoadProductsToComboBox()::Error: Load of products to the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::LoadProductsToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        #endregion
+
+        #region Show the bill
+
+        /// <summary>
+        /// Resets the entry fields of a position: index 0 of the lists, zero amounts and the
+        /// normal tax rate.
+        /// </summary>
+        private void ClearProductPositionFields()
+        {
+            if (cmbProduct.Items.Count > 0) cmbProduct.SelectedIndex = 0;
+            cmbProduct.Text = "";
+            if (cmbUnits.Items.Count > 0) cmbUnits.SelectedIndex = 0;
+            if (cmbProductCategory.Items.Count > 0) cmbProductCategory.SelectedIndex = 0;
+            txtProductDescription.Text = "";
+            txtProductGroupName.Text = "";
+            txtSupplierProductNr.Text = "";
+            txtQuantity.Text = "0";
+            txtPurchasePrice.Text = string.Format("{0:N2}", Convert.ToDecimal("0"));
+            txtPrice.Text = string.Format("{0:N2}", Convert.ToDecimal("0"));
+            txtRebatte.Text = "0";
+            txtTaxPercent.Text = ClsGlobal.cConfig.TaxNormal.ToString();
+            currentChoosedProduct = null;
+        }
+
+        /// <summary>
+        /// Shows a new bill: its number and text blocks, no customer and no positions; the rebate
+        /// and skonto settings come from the configuration.
+        /// </summary>
+        private void ShowNewBill(DocumentBill docBill)
+        {
+            try
+            {
+                _formLoaded = true;
+                ClsLog.Instance.LOG_3("frmBillDetails::ShowNewBill()::The new bill (" + docBill.NumberCycle.ToString() + ") will be loaded....", ClsGlobal.COMPONENT_BILL);
+
+                if (docBill.UniqueNr > 0) txtAutoBillNr.Text = docBill.UniqueNr.ToString();
+
+                lblBillStatus.Text = ClsGlobal.cLanguage.Read("generally_status_open");
+                pictureBoxBillStatus.Image = Calmeto.Properties.Resources.icoBillOpen;
+                lblCancelReason.Visible = false;
+                lblCreatedImTrainingMode.Visible = ClsGlobal.cConfig.TrainingMode;
+
+                if (docBill.NumberCycle.StartNr > 0)
+                {
+                    txtBillNr.Text = docBill.NumberCycle.ToString();
+                    txtBillNr.Tag = docBill.NumberCycle;
+                }
+                txtDate.Value = docBill.Date > DateTimePicker.MinimumDateTime ? docBill.Date : DateTime.Today;
+                docBill.Date = txtDate.Value;
+                txtTrafficPeriod.Value = docBill.TraficPeriod > DateTimePicker.MinimumDateTime ? docBill.TraficPeriod : DateTime.Today;
+                txtExternalJobNr.Text = docBill.ExternalOrderNumber;
+                txtShortDescription.Text = docBill.ShortDescription;
+
+                if (cmbEmployee.Items.Count > 0) cmbEmployee.SelectedIndex = 0;
+                if (cmbCustomer.Items.Count > 0) cmbCustomer.SelectedIndex = 0;
+                if (cmbPaymentType.Items.Count > 0) cmbPaymentType.SelectedIndex = 0;
+
+                chkIsBillPaid.Checked = false;
+                cmbPaymentType.Enabled = false;
+                chkUseDeliveryAddress.Checked = false;
+                chkAllowReminder.Checked = true;
+
+                // Small-business users never calculate tax on a bill.
+                if (ClsGlobal.cConfig.IsSmallCompanyLowInUse)
+                {
+                    docBill.CalculateTaxActiv = false;
+                    chkCalculateTax.Checked = false;
+                    chkCalculateTax.Enabled = false;
+                }
+                else
+                {
+                    docBill.CalculateTaxActiv = true;
+                    chkCalculateTax.Checked = true;
+                    chkCalculateTax.Enabled = true;
+                }
+
+                chkLow19Activated.Checked = docBill.IsLow19Activated;
+                txtLow19Text.Text = docBill.Low19Text;
+                chkShowLow19TextInReport.Checked = docBill.ShowLow19TextInReport;
+                txtIntraCommunitySupplyText.Text = docBill.IntraCommunitySupplyText;
+                chkShowIntraCommunitySupplyTextInReport.Checked = docBill.ShowIntraCommunitySupplyTextInReport;
+
+                _useCustomerRebatte = ClsGlobal.cConfig.UseCustomerRebate;
+                _useProductRebatte = ClsGlobal.cConfig.UseProductRebate;
+
+                if (ClsGlobal.cConfig.IsSkontoActivated)
+                    txtSkontoPercent.Text = ClsGlobal.cConfig.SkontoDefaultPercentValue.ToString();
+                else
+                    txtSkontoPercent.Text = "0";
+
+                ClearProductPositionFields();
+                txtPositionPrice.Text = string.Format("{0:N2}", Convert.ToDecimal("0"));
+                txtPositionRebatte.Text = "0";
+                txtPositionNettoPrice.Text = string.Format("{0:N2}", Convert.ToDecimal("0"));
+                txtPositionTaxPrice.Text = string.Format("{0:N2}", Convert.ToDecimal("0"));
+                txtPositionBruttoPrice.Text = string.Format("{0:N2}", Convert.ToDecimal("0"));
+
+                SetBillRowsToListView(docBill.DocumentPositions);
+                SetTotalAmounts();
+
+                txtNameForReport.Text = docBill.TextBlock.ReportName;
+                txtReportFooterText.Rtf = docBill.TextBlock.Footer;
+                txtReportPaymentTerms.Rtf = docBill.TextBlock.PaymentTerms;
+                txtReportSubjectText.Rtf = docBill.TextBlock.Subject;
+
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ))
+                {
+                    ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car();
+                }
+
+                if (docBill.Employee.AutoEmployeeNr == -1)
+                {
+                    docBill.Employee.EmployeeNr = -1;
+                }
+
+                // A test (training) bill can only be made as a new bill.
+                cmdSaveTestBill.Enabled = true;
+                cmdCancelBill.Enabled = false;
+
+                ClsLog.Instance.LOG_3("frmBillDetails::ShowNewBill()::The new bill is presented.", ClsGlobal.COMPONENT_BILL);
+                _formLoaded = false;
+            }
+            catch (Exception ex)
+            {
+                _formLoaded = false;
+                MessageBox.Show("frmBillDetails::ShowNewBill()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::ShowNewBill():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Shows the data of a bill: a stored one, a copy or one prepared from another document.
+        /// </summary>
+        private void ShowExistingBill(DocumentBill docBill)
+        {
+            try
+            {
+                _formLoaded = true;
+                ClsLog.Instance.LOG_3("frmBillDetails::ShowExistingBill()::The bill (" + docBill.NumberCycle.ToString() + ") will be loaded....", ClsGlobal.COMPONENT_BILL);
+
+                if (docBill.UniqueNr > 0) txtAutoBillNr.Text = docBill.UniqueNr.ToString();
+
+                if (docBill.NumberCycle.StartNr > 0)
+                {
+                    txtBillNr.Text = docBill.NumberCycle.ToString();
+                    txtBillNr.Tag = docBill.NumberCycle;
+                }
+                txtDate.Value = docBill.Date > DateTimePicker.MinimumDateTime ? docBill.Date : DateTime.Today;
+                docBill.Date = txtDate.Value;
+                txtTrafficPeriod.Value = docBill.TraficPeriod > DateTimePicker.MinimumDateTime ? docBill.TraficPeriod : DateTime.Today;
+                txtExternalJobNr.Text = docBill.ExternalOrderNumber;
+                txtShortDescription.Text = docBill.ShortDescription;
+
+                // The employee of the bill is selected when the list has it; otherwise its name
+                // is shown as text.
+                bool found = false;
+                for (int i = 0; i < cmbEmployee.Items.Count && !found; i++)
+                {
+                    ClsEmployee emp = (ClsEmployee)((ClsComboBoxItem)cmbEmployee.Items[i]).Tag;
+                    if (emp.EmployeeNr > 0 && emp.EmployeeNr == docBill.Employee.EmployeeNr)
+                    {
+                        cmbEmployee.SelectedIndex = i;
+                        docBill.Employee = emp;
+                        found = true;
+                    }
+                }
+                if (!found)
+                {
+                    if (cmbEmployee.Items.Count > 0) cmbEmployee.SelectedIndex = 0;
+                    cmbEmployee.Text = docBill.Employee.WholeName;
+                }
+
+                chkUseDeliveryAddress.Checked = !docBill.UseCustomerBillAddress;
+                chkAllowReminder.Checked = docBill.AllowReminder;
+
+                _useCustomerRebatte = docBill.UseCustomerRebatte;
+                _useProductRebatte = docBill.UseProductRebatte;
+
+                // The customer of the bill is selected in the list when it is there, with the
+                // delivery address of the bill.
+                found = false;
+                ClsCustomer billCustomer = (ClsCustomer)docBill.Receiver;
+                for (int i = 0; i < cmbCustomer.Items.Count && !found; i++)
+                {
+                    ClsCustomer c = (ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[i]).Tag;
+                    if (c.CustomerNr > 0 && billCustomer.CustomerNr > 0 && c.CustomerNr == billCustomer.CustomerNr)
+                    {
+                        cmbCustomer.SelectedIndex = i;
+                        c.DeliveryAddress = billCustomer.DeliveryAddress;
+                        c.DeliveryAddressExist = billCustomer.DeliveryAddressExist;
+                        found = true;
+                    }
+                }
+                if (!found)
+                {
+                    if (cmbCustomer.Items.Count > 0) cmbCustomer.SelectedIndex = 0;
+                    if (billCustomer.CustomerName.Length > 0) cmbCustomer.Text = billCustomer.CustomerName;
+                }
+
+                SetValuesToCustomerFields(billCustomer);
+
+                // The bill keeps its own tax, low 19 and intra-community settings, whatever the
+                // customer says.
+                chkCalculateTax.Checked = docBill.CalculateTaxActiv;
+                chkCalculateTax.Enabled = !ClsGlobal.cConfig.IsSmallCompanyLowInUse;
+                chkLow19Activated.Checked = docBill.IsLow19Activated;
+                txtLow19Text.Text = docBill.Low19Text;
+                chkShowLow19TextInReport.Checked = docBill.ShowLow19TextInReport;
+                txtIntraCommunitySupplyText.Text = docBill.IntraCommunitySupplyText;
+                chkShowIntraCommunitySupplyTextInReport.Checked = docBill.ShowIntraCommunitySupplyTextInReport;
+                txtSkontoPercent.Text = docBill.SkontoPercent.ToString();
+
+                chkIsBillPaid.Checked = docBill.IsPaid;
+                cmbPaymentType.Enabled = docBill.IsPaid;
+                if (cmbPaymentType.Items.Count > 0) cmbPaymentType.SelectedIndex = 0;
+
+                // The booking with the cash register receipt, and the payment type of the last
+                // booking, are shown with a stored bill.
+                currentBillBooking = null;
+                if (docBill.UniqueNr > 0 && docBill.ExistingDocument)
+                {
+                    List<BillBookings> bookings = new BillBookings().GetAllBookings(docBill.UniqueNr, ClsGlobal.cConfig.ConnectionString);
+                    foreach (BillBookings booking in bookings)
+                    {
+                        if (booking.IsRksvBill()) currentBillBooking = booking;
+                        int index = cmbPaymentType.FindStringExact(booking.PaymentType);
+                        if (index >= 0) cmbPaymentType.SelectedIndex = index;
+                    }
+                }
+
+                ClearProductPositionFields();
+
+                SetBillRowsToListView(docBill.DocumentPositions);
+                SetTotalAmounts();
+
+                txtNameForReport.Text = docBill.TextBlock.ReportName;
+                txtReportSubjectText.Rtf = docBill.TextBlock.Subject;
+                txtReportPaymentTerms.Rtf = docBill.TextBlock.PaymentTerms;
+                txtReportFooterText.Rtf = docBill.TextBlock.Footer;
+
+                if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ))
+                {
+                    if (docBill.CarData != null)
+                        ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car(docBill.CarData);
+                    else
+                        ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car();
+                }
+
+                cmdSaveTestBill.Enabled = !docBill.ExistingDocument;
+                cmdCancelBill.Enabled = docBill.ExistingDocument;
+
+                ClsLog.Instance.LOG_3("frmBillDetails::ShowExistingBill()::The bill is presented on the screen.", ClsGlobal.COMPONENT_BILL);
+                _formLoaded = false;
+            }
+            catch (Exception ex)
+            {
+                _formLoaded = false;
+                MessageBox.Show("frmBillDetails::ShowExistingBill()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::ShowExistingBill():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Shows the state of the bill in the head of the screen: canceled (with its reason), paid
+        /// (in cash), a canceling bill created for it, or open; and whether it is a training bill.
+        /// </summary>
+        private void SetBillState(DocumentBill docBill)
+        {
+            lblCancelReason.Visible = false;
+            if (docBill.IsCanceled)
+            {
+                lblBillStatus.Text = ClsGlobal.cLanguage.Read("generally_status_canceled");
+                pictureBoxBillStatus.Image = Calmeto.Properties.Resources.icoBillCanceled;
+                if (docBill.CanceledBillDetails != null && docBill.CanceledBillDetails.CancelReason.Length > 0)
+                {
+                    lblCancelReason.Text = docBill.CanceledBillDetails.CancelReason;
+                    lblCancelReason.Visible = true;
+                }
+            }
+            else if (docBill.CanceledBillCreated)
+            {
+                lblBillStatus.Text = ClsGlobal.cLanguage.Read("generally_status_canceled") + " (" + docBill.CanceledBillNr + ")";
+                pictureBoxBillStatus.Image = Calmeto.Properties.Resources.icoBillCanceled;
+            }
+            else if (docBill.IsPaid)
+            {
+                if (docBill.IsBar) lblBillStatus.Text = ClsGlobal.cLanguage.Read("generally_status_paid_with_cash");
+                else lblBillStatus.Text = ClsGlobal.cLanguage.Read("generally_status_paid");
+                pictureBoxBillStatus.Image = Calmeto.Properties.Resources.icoBillPaid;
+            }
+            else
+            {
+                lblBillStatus.Text = ClsGlobal.cLanguage.Read("generally_status_open");
+                pictureBoxBillStatus.Image = Calmeto.Properties.Resources.icoBillOpen;
+            }
+            lblCreatedImTrainingMode.Visible = docBill.IsTraining;
+        }
+
+        /// <summary>
+        /// Shows the net, tax, gross and skonto totals of the bill.
+        /// </summary>
+        private void SetTotalAmounts()
+        {
+            ClsUtil util = new ClsUtil();
+            if (util.IsNumeric(txtSkontoPercent.Text))
+                currentBillObject.SkontoPercent = double.Parse(txtSkontoPercent.Text);
+            txtEndNettoPrice.Text = string.Format("{0:N2}", currentBillObject.TotalNettoAmount);
+            txtEndTaxPrice.Text = string.Format("{0:N2}", currentBillObject.TotalTaxAmount);
+            txtEndBruttoPrice.Text = string.Format("{0:N2}", currentBillObject.TotalBruttoAmount);
+            txtEndSkontoAmount.Text = string.Format("{0:N2}", currentBillObject.TotalSkontoAmount);
+        }
+
+        #endregion
+
+        #region Document events
+
+        /// <summary>
+        /// The positions of the bill changed: the table and the totals are shown again.
+        /// </summary>
+        private void OnDocumentPositionChanged(object sender, DocumentChangedEventArgs e)
+        {
+            try
+            {
+                currentBillObject = (DocumentBill)e.Doc;
+                SetBillRowsToListView(currentBillObject.DocumentPositions);
+                SetTotalAmounts();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::OnDocumentPositionChanged()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnDocumentPositionChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void OnDocumentNumberCycleChanged(object sender, DocumentNumberCycleChangedEventArgs e)
+        {
+            try
+            {
+                txtBillNr.Text = e.NumberCycle.ToString();
+                txtBillNr.Tag = e.NumberCycle;
+                ClsLog.Instance.LOG_1("frmBillDetails::OnDocumentNumberCycleChanged()::Bill number changed: " + txtBillNr.Text, ClsGlobal.COMPONENT_BILL);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnDocumentNumberCycleChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Another customer was set on the bill (search screen, car search): it is selected in the
+        /// list and its data are shown.
+        /// </summary>
+        private void OnDocumentCustomerChanged(object sender, DocumentCustomerChangedEventArgs e)
+        {
+            try
+            {
+                if (_formLoaded || customerChangeInProgress) return;
+                customerChangeInProgress = true;
+                bool found = false;
+                for (int i = 0; i < cmbCustomer.Items.Count && !found; i++)
+                {
+                    if (e.Customer.CustomerNr > 0 && ((ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[i]).Tag).CustomerNr == e.Customer.CustomerNr)
+                    {
+                        cmbCustomer.SelectedIndex = i;
+                        found = true;
+                    }
+                }
+                if (!found && cmbCustomer.Items.Count > 0)
+                {
+                    cmbCustomer.SelectedIndex = 0;
+                    cmbCustomer.Text = e.Customer.CustomerName;
+                }
+                SetValuesToCustomerFields(e.Customer);
+                customerChangeInProgress = false;
+            }
+            catch (Exception ex)
+            {
+                customerChangeInProgress = false;
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnDocumentCustomerChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void OnDocumentTextBlockChanged(object sender, DocumentTextBlockChangedEventArgs e)
+        {
+            try
+            {
+                txtNameForReport.Text = e.TextBlock.ReportName;
+                txtReportSubjectText.Rtf = e.TextBlock.Subject;
+                txtReportPaymentTerms.Rtf = e.TextBlock.PaymentTerms;
+                txtReportFooterText.Rtf = e.TextBlock.Footer;
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnDocumentTextBlockChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        #endregion
+
+        #region Customer
+
+        /// <summary>
+        /// Shows the address data of the customer; a stored customer also brings its tax setting
+        /// and skonto.
+        /// </summary>
+        private void SetValuesToCustomerFields(ClsCustomer customer)
+        {
+            try
+            {
+                bool formLoaded = _formLoaded;
+                txtCustomerAddress.Text = customer.Address;
+                txtCustomerPlace.Text = customer.Place;
+                txtCustomerZip.Text = customer.Zip;
+                txtCustomerCountry.Text = customer.Country;
+                txtZuHanden.Text = customer.ZuHanden;
+                txtUidNr.Text = customer.UIDNumber;
+
+                // Filling a bill keeps its own settings; choosing a customer takes the customer's.
+                if (!formLoaded)
+                {
+                    if (customer.CustomerNr > 0)
+                    {
+                        if (!ClsGlobal.cConfig.IsSmallCompanyLowInUse)
+                        {
+                            currentBillObject.CalculateTaxActiv = customer.CalculateTax;
+                            chkCalculateTax.Checked = customer.CalculateTax;
+                        }
+                        chkAllowReminder.Checked = customer.AllowReminder;
+                        if (customer.CustomerSkonto > 0)
+                            txtSkontoPercent.Text = customer.CustomerSkonto.ToString();
+                    }
+                    SetTotalAmounts();
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::SetValuesToCustomerFields():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// A customer was chosen in the list: it is read again from the database with its delivery
+        /// addresses and becomes the receiver of the bill.
+        /// </summary>
+        private void cmbCustomer_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!_formLoaded && !customerChangeInProgress && cmbCustomer.SelectedIndex >= 0)
+                {
+                    customerChangeInProgress = true;
+                    ClsCustomer tempCustomer = (ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[cmbCustomer.SelectedIndex]).Tag;
+                    if (tempCustomer.CustomerNr > 0)
+                    {
+                        tempCustomer = new ClsCustomer(tempCustomer.CustomerNr, "");
+                        tempCustomer.GetListOfDeliveryAddresses(tempCustomer.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+                    }
+                    else
+                    {
+                        tempCustomer = new ClsCustomer();
+                    }
+                    currentBillObject.Receiver = tempCustomer;
+                    SetValuesToCustomerFields(tempCustomer);
+                    customerChangeInProgress = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                customerChangeInProgress = false;
+                ClsLog.Instance.LOG_ERR("frmBillDetails::cmbCustomer_SelectedIndexChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// A name typed into the customer list is the name of the bill's customer.
+        /// </summary>
+        private void cmbCustomer_TextChanged(object sender, EventArgs e)
+        {
+            if (currentBillObject != null && !customerChangeInProgress)
+                ((ClsCustomer)currentBillObject.Receiver).CustomerName = cmbCustomer.Text;
+        }
+
+        /// <summary>
+        /// The customer chosen in the customer search (or the car search of the KFZ module)
+        /// becomes the receiver of the bill; a chosen car is shown in the car tab.
+        /// </summary>
+        private void SetSearchedCustomerToComboBox(object sender, ClsObjectEventArgs e)
+        {
+            try
+            {
+                if (e.Object != null)
+                {
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
+                    {
+                        ClsCustomer customer = null;
+                        if (e.Object is Car)
+                        {
+                            Car car = (Car)e.Object;
+                            if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ))
+                            {
+                                ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).ClearFields();
+                                ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car(car);
+                            }
+                            if (car.Customer != null) customer = new ClsCustomer(car.Customer.CustomerNr, "");
+                        }
+                        else
+                        {
+                            customer = new ClsCustomer(((ClsCustomer)e.Object).CustomerNr, "");
+                        }
+
+                        if (customer != null)
+                        {
+                            customer.GetListOfDeliveryAddresses(customer.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+                            currentBillObject.Receiver = customer;
+                        }
+                    }
+                }
+                else
+                {
+                    ClsLog.Instance.LOG_ERR("frmBillDetails::SetSearchedCustomerToComboBox()::Usage error in application!!! ClsObjectEventArgs.Object is null.", ClsGlobal.COMPONENT_BILL);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("frmBillDetails::SetSearchedCustomerToComboBox()::Error: Display of searched customer in the ComboBox failed!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::SetSearchedCustomerToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// The customer screen saved the customer: the list is loaded again and the customer is
+        /// selected with its new data.
+        /// </summary>
+        private void OnCustomerDataChanged(object sender, ClsObjectEventArgs e)
+        {
+            try
+            {
+                if (e.Object != null && e.StateInfo == ClsGlobal.ObjectEventState.Updated)
+                {
+                    ClsCustomer changedCustomer = (ClsCustomer)e.Object;
+                    customerChangeInProgress = true;
+                    LoadCustomersToComboBox();
+                    for (int i = 0; i < cmbCustomer.Items.Count; i++)
+                    {
+                        if (((ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[i]).Tag).CustomerNr == changedCustomer.CustomerNr)
+                        {
+                            cmbCustomer.SelectedIndex = i;
+                            break;
+                        }
+                    }
+                    customerChangeInProgress = false;
+                    currentBillObject.Receiver = new ClsCustomer(changedCustomer);
+                    SetValuesToCustomerFields(changedCustomer);
+                }
+            }
+            catch (Exception ex)
+            {
+                customerChangeInProgress = false;
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnCustomerDataChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void chkUseDeliveryAddress_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!_formLoaded)
+                SetUseDeliveryAddress();
+        }
+
+        private void cmdSearchChoosedDeliveryAddress_Click(object sender, EventArgs e)
+        {
+            if (!_formLoaded)
+                SetUseDeliveryAddress();
+        }
+
+        /// <summary>
+        /// Loads the delivery addresses of the chosen customer and takes one for the bill while the
+        /// box is checked: none unchecks the box again, one is taken as it is, several are offered
+        /// for choice.
+        /// </summary>
+        private void SetUseDeliveryAddress()
+        {
+            try
+            {
+                if (InvokeRequired)
+                {
+                    Invoke(new UseDeliveryAddressDelegate(SetUseDeliveryAddress));
+                    return;
+                }
+                ClsCustomer customer = (ClsCustomer)currentBillObject.Receiver;
+                if (chkUseDeliveryAddress.Checked && customer.CustomerNr > 0)
+                {
+                    customer.ListOfDeliveryAddresses = new CustomerDeliveryAddress().GetAllCustomerDeliveryAddresses(customer.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+                    if (customer.ListOfDeliveryAddresses.Count == 0)
+                    {
+                        MessageBox.Show(ClsGlobal.cLanguage.Read("frmBillDetails_msgDeliveryAddressDataNotAvailable"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        chkUseDeliveryAddress.Checked = false;
+                        currentBillObject.UseCustomerBillAddress = true;
+                    }
+                    else if (customer.ListOfDeliveryAddresses.Count == 1)
+                    {
+                        customer.DeliveryAddress = customer.ListOfDeliveryAddresses[0];
+                        currentBillObject.UseCustomerBillAddress = false;
+                    }
+                    else
+                    {
+                        using (frmSearchDeliveryAddress screen = new frmSearchDeliveryAddress(customer.ListOfDeliveryAddresses))
+                        {
+                            if (screen.ShowDialog(this) == DialogResult.OK)
+                            {
+                                customer.DeliveryAddress = screen.DeliveryAddress;
+                                currentBillObject.UseCustomerBillAddress = false;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    if (chkUseDeliveryAddress.Checked)
+                    {
+                        // Only a stored customer has delivery addresses.
+                        MessageBox.Show(ClsGlobal.cLanguage.Read("frmBillDetails_msgDeliveryAddressDataNotAvailable"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        chkUseDeliveryAddress.Checked = false;
+                    }
+                    customer.DeliveryAddress = new CustomerDeliveryAddress();
+                    currentBillObject.UseCustomerBillAddress = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::SetUseDeliveryAddress():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Edits the delivery address chosen for the bill.
+        /// </summary>
+        private void cmdShowChoosedDeliveryAddress_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClsCustomer customer = (ClsCustomer)currentBillObject.Receiver;
+                if (chkUseDeliveryAddress.Checked && customer.DeliveryAddress != null && customer.DeliveryAddress.Address.Length > 0)
+                {
+                    using (frmEditCustomerDeliveryAddress screen = new frmEditCustomerDeliveryAddress(customer.DeliveryAddress))
+                    {
+                        if (screen.ShowDialog(this) == DialogResult.OK)
+                        {
+                            customer.DeliveryAddress = screen.DeliveryAddress;
+                        }
+                    }
+                }
+                else
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmBillDetails_msgDeliveryAddressNotChoosed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::cmdShowChoosedDeliveryAddress_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Edits the address texts of the bill's customer for this bill only.
+        /// </summary>
+        private void menuItemOpenScreenCustomerEditor_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClsCustomer customer = (ClsCustomer)currentBillObject.Receiver;
+                using (frmTextEditorCustomer editor = new frmTextEditorCustomer())
+                {
+                    editor.CustomerName = customer.CustomerName;
+                    editor.Address = customer.Address;
+                    editor.Zip = customer.Zip;
+                    editor.Place = customer.Place;
+                    editor.Country = customer.Country;
+                    editor.UidNr = customer.UIDNumber;
+                    editor.ZuHanden = customer.ZuHanden;
+                    if (editor.ShowDialog(this) == DialogResult.OK)
+                    {
+                        // The address fields write their text into the receiver themselves.
+                        cmbCustomer.Text = editor.CustomerName;
+                        txtCustomerAddress.Text = editor.Address;
+                        txtCustomerZip.Text = editor.Zip;
+                        txtCustomerPlace.Text = editor.Place;
+                        txtCustomerCountry.Text = editor.Country;
+                        txtUidNr.Text = editor.UidNr;
+                        txtZuHanden.Text = editor.ZuHanden;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::menuItemOpenScreenCustomerEditor_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// The UID number is kept without surrounding blanks.
+        /// </summary>
+        private void txtUidNr_Leave(object sender, EventArgs e)
+        {
+            if (txtUidNr.Text != txtUidNr.Text.Trim())
+                txtUidNr.Text = txtUidNr.Text.Trim();
+        }
+
+        #endregion
+
+        #region Car (KFZ module)
+
+        private void menuItemOpenScreenNewCar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Car newCar = new Car();
+                newCar.Customer = new ClsCustomer((ClsCustomer)currentBillObject.Receiver);
+                ShowScreenCarDetails(newCar);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::menuItemOpenScreenNewCar_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void menuItemOpenScreenEditCar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ShowScreenCarDetails(((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::menuItemOpenScreenEditCar_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void ShowScreenCarDetails(Car car)
+        {
+            frmCarDetails carScreen = new frmCarDetails(car);
+            carScreen.Owner = this;
+            carScreen.CarChanged += new EventHandler<ClsObjectEventArgs>(OnCarChanged);
+            carScreen.Show();
+        }
+
+        private void OnCarChanged(object sender, ClsObjectEventArgs e)
+        {
+            if (e.Object != null && (e.StateInfo == ClsGlobal.ObjectEventState.Updated || e.StateInfo == ClsGlobal.ObjectEventState.Added))
+            {
+                ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).ClearFields();
+                ((TabCarData)tabBill.Controls["tpCarData"].Controls["cntCarData"]).CurrentCar = new Car((Car)e.Object);
+            }
+        }
+
+        #endregion
+
+        #region Product
+
+        /// <summary>
+        /// Opens the product screen for the product of the position being entered.
+        /// </summary>
+        private void menuItemOpenScreenEditProduct_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClsProduct editProduct = null;
+                if (currentChoosedProduct != null && ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameWarehouseManagement))
+                    editProduct = new ClsProduct(currentChoosedProduct.WarehouseManagementDetails.WarehouseNr, currentChoosedProduct.ProductNr, ClsGlobal.cConfig.ConnectionString);
+                else if (currentChoosedProduct != null)
+                    editProduct = new ClsProduct(-1, currentChoosedProduct.ProductNr, ClsGlobal.cConfig.ConnectionString);
+
+                if (editProduct != null && editProduct.ProductNr > 0)
+                {
+                    frmProductDataScreen = new frmProductData(editProduct);
+                    frmProductDataScreen.Owner = this;
+                    frmProductDataScreen.ProductDataChanged += new EventHandler<ClsObjectEventArgs>(OnNewProductData);
+                    frmProductDataScreen.Show();
+                }
+                else
+                {
+                    MessageBox.Show(ClsGlobal.cLanguage.Read("generally_msgEditProductFailed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::menuItemOpenScreenEditProduct_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Edits the texts of the position being entered (name, description, category, supplier
+        /// product number) for this bill only.
+        /// </summary>
+        private void menuItemOpenScreenEditProductData_Click(object sender, EventArgs e)
+        {
+            using (frmTextEditorProducts editor = new frmTextEditorProducts())
+            {
+                editor.Product = cmbProduct.Text;
+                editor.ProductGroupNameEnabled = false;
+                editor.ProductDescription = txtProductDescription.Text;
+                editor.CategoryName = cmbProductCategory.Text;
+                editor.CategoryNameEnabled = true;
+                editor.SupplierProductNr = txtSupplierProductNr.Text;
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    cmbProduct.Text = editor.Product;
+                    txtProductDescription.Text = editor.ProductDescription;
+                    cmbProductCategory.Text = editor.CategoryName;
+                    txtSupplierProductNr.Text = editor.SupplierProductNr;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Enter in the supplier product number takes the product with that number.
+        /// </summary>
+        private void txtSupplierProductNr_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                SetProductOfSupplierProductNr();
+            }
+        }
+
+        /// <summary>
+        /// Leaving a changed supplier product number takes the product with that number.
+        /// </summary>
+        private void txtSupplierProductNr_Leave(object sender, EventArgs e)
+        {
+            if (currentChoosedProduct == null || currentChoosedProduct.SupplierProductNr != txtSupplierProductNr.Text.Trim())
+                SetProductOfSupplierProductNr();
+        }
+
+        /// <summary>
+        /// Looks up the product with the entered supplier product number and fills the position
+        /// fields from it; an unknown number leaves the fields as they are.
+        /// </summary>
+        private void SetProductOfSupplierProductNr()
+        {
+            try
+            {
+                string supplierProductNr = txtSupplierProductNr.Text.Trim();
+                if (supplierProductNr.Length > 0)
+                {
+                    List<ClsProduct> products = new ClsProduct().GetAllProducts(supplierProductNr, ClsGlobal.cConfig.ConnectionString);
+                    if (products != null && products.Count > 0)
+                    {
+                        SetProductData(products[0]);
+                        txtQuantity.Focus();
+                        txtQuantity.SelectAll();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::SetProductOfSupplierProductNr():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Works out the amounts of the position being entered from its fields. Text that is not a
+        /// number, zero or negative counts as 0.
+        /// </summary>
+        private void CalculateTmpPositionPrice()
+        {
+            try
+            {
+                DocumentTableRow tempItem = new DocumentTableRow();
+                ClsUtil util = new ClsUtil();
+
+                tempItem.IsUnitCubikMeterUsed = ClsGlobal.IsUnitCubikMeterInUse(cmbUnits.Text);
+
+                if (util.IsNumeric(txtPrice.Text) && decimal.Parse(txtPrice.Text) > 0)
+                    tempItem.PositionPrice = decimal.Parse(txtPrice.Text);
+                else
+                    tempItem.PositionPrice = 0;
+
+                if (util.IsNumeric(txtQuantity.Text) && double.Parse(txtQuantity.Text) > 0)
+                    tempItem.PositionQuantity = double.Parse(txtQuantity.Text);
+                else
+                    tempItem.PositionQuantity = 0;
+
+                if (util.IsNumeric(txtRebatte.Text) && double.Parse(txtRebatte.Text) > 0)
+                    tempItem.PositionRebattePercent = double.Parse(txtRebatte.Text);
+                else
+                    tempItem.PositionRebattePercent = 0;
+
+                tempItem.CalculateTax = chkCalculateTax.Checked;
+                if (chkCalculateTax.Checked && util.IsNumeric(txtTaxPercent.Text) && double.Parse(txtTaxPercent.Text) > 0)
+                    tempItem.PositionTaxPercent = double.Parse(txtTaxPercent.Text);
+                else
+                    tempItem.PositionTaxPercent = 0;
+
+                tempItem.Calculate();
+
+                txtPositionPrice.Text = string.Format("{0:N2}", tempItem.PositionAmount);
+                txtPositionRebatte.Text = string.Format("{0:N2}", tempItem.PositionRebatteAmount);
+                txtPositionNettoPrice.Text = string.Format("{0:N2}", tempItem.PositionNettoAmount);
+                txtPositionTaxPrice.Text = string.Format("{0:N2}", tempItem.PositionTaxAmount);
+                txtPositionBruttoPrice.Text = string.Format("{0:N2}", tempItem.PositionBruttoAmount);
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::CalculateTmpPositionPrice():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void txtQuantity_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        private void txtPrice_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        private void txtRebatte_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        private void txtTaxPercent_TextChanged(object sender, EventArgs e)
+        {
+            CalculateTmpPositionPrice();
+        }
+
+        /// <summary>
+        /// The mass calculation gives the quantity of the position and a line for its description.
+        /// </summary>
+        private void cmdMassCalculation_Click(object sender, EventArgs e)
+        {
+            using (frmMassCalculation frm = new frmMassCalculation())
+            {
+                frm.CalculationResult += new EventHandler<MassCalculationEventArgs>(OnMassCalculationResult);
+                frm.ShowDialog(this);
+            }
+        }
+
+        private void OnMassCalculationResult(object sender, MassCalculationEventArgs e)
+        {
+            if (txtProductDescription.Text.Trim().Length > 0)
+                txtProductDescription.Text = txtProductDescription.Text + Environment.NewLine + e.Result.ContentString;
+            else
+                txtProductDescription.Text = e.Result.ContentString;
+
+            ClsUtil cUtil = new ClsUtil();
+            if (ClsGlobal.IsUnitCubikMeterInUse(cmbUnits.Text))
+                txtQuantity.Text = cUtil.RoundComercial((decimal)e.Result.Result, 3).ToString();
+            else
+                txtQuantity.Text = cUtil.RoundComercial((decimal)e.Result.Result, 2).ToString();
+        }
+
+        /// <summary>
+        /// The price of the small-material position: the net total of the positions that are not
+        /// services times the configured rate.
+        /// </summary>
+        private void cmdKleinMaterialKostenBerechnen_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cmdKleinMaterialKostenBerechnen.Enabled = false;
+                decimal totalPositionAmount = 0;
+                foreach (DocumentTableRow position in currentBillObject.DocumentPositions)
+                {
+                    if (!position.IsServiceCategory(position.ProductCategoryName, ClsGlobal.cConfig.ConnectionString))
+                        totalPositionAmount += position.PositionNettoAmount;
+                }
+                if (totalPositionAmount > 0 && ClsGlobal.cConfig.KleinMaterialSatz > 0)
+                {
+                    decimal price = totalPositionAmount * (decimal)(ClsGlobal.cConfig.KleinMaterialSatz / 100);
+                    txtPrice.Text = string.Format("{0:N2}", price);
+                }
+                cmdKleinMaterialKostenBerechnen.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                cmdKleinMaterialKostenBerechnen.Enabled = true;
+                MessageBox.Show("frmBillDetails::cmdKleinMaterialKostenBerechnen_Click()::Error is occured! \nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::cmdKleinMaterialKostenBerechnen_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        private void cmdShowPositions_Click(object sender, EventArgs e)
+        {
+            // Column 8 of algoLayoutTableMain holds the position panel (panel6).
+            algoLayoutTableMain.ColumnStyles[8].SizeType = SizeType.Percent;
+            algoLayoutTableMain.ColumnStyles[8].Width = 28F;
+        }
+
+        private void cmdHidePositions_Click(object sender, EventArgs e)
+        {
+            algoLayoutTableMain.ColumnStyles[8].SizeType = SizeType.Absolute;
+            algoLayoutTableMain.ColumnStyles[8].Width = 0F;
+        }
+
+        #endregion
+
+        #region Bill fields
+
+        private void txtDate_ValueChanged(object sender, EventArgs e)
+        {
+            if (currentBillObject != null) currentBillObject.Date = txtDate.Value;
+        }
+
+        private void txtTrafficPeriod_ValueChanged(object sender, EventArgs e)
+        {
+            if (currentBillObject != null) currentBillObject.TraficPeriod = txtTrafficPeriod.Value;
+        }
+
+        private void txtIntraCommunitySupplyText_TextChanged(object sender, EventArgs e)
+        {
+            if (currentBillObject != null) currentBillObject.IntraCommunitySupplyText = txtIntraCommunitySupplyText.Text;
+        }
+
+        private void chkShowIntraCommunitySupplyTextInReport_CheckedChanged(object sender, EventArgs e)
+        {
+            if (currentBillObject != null) currentBillObject.ShowIntraCommunitySupplyTextInReport = chkShowIntraCommunitySupplyTextInReport.Checked;
+        }
+
+        private void chkShowLow19TextInReport_CheckedChanged(object sender, EventArgs e)
+        {
+            if (currentBillObject != null) currentBillObject.ShowLow19TextInReport = chkShowLow19TextInReport.Checked;
+        }
+
+        /// <summary>
+        /// A chosen payment type tells whether the bill is paid in cash.
+        /// </summary>
+        private void cmbPaymentType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!_formLoaded && currentBillObject != null && !currentBillObject.ExistingDocument && cmbPaymentType.SelectedIndex > 0)
+            {
+                ClsPaymentMethods paymentMethod = (ClsPaymentMethods)((ClsComboBoxItem)cmbPaymentType.Items[cmbPaymentType.SelectedIndex]).Tag;
+                currentBillObject.IsBar = paymentMethod.UseForCashTransactions;
+            }
+        }
+
+        /// <summary>
+        /// The tax option may only be changed while the bill has no positions.
+        /// </summary>
+        private void chkCalculateTax_Click(object sender, EventArgs e)
+        {
+            if (lvBillRows.GetItemCount() > 0)
+            {
+                MessageBox.Show(ClsGlobal.cLanguage.Read("frmBillDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                chkCalculateTax.Checked = currentBillObject.CalculateTaxActiv;
+            }
+            else
+            {
+                currentBillObject.CalculateTaxActiv = chkCalculateTax.Checked;
+            }
+            CalculateTmpPositionPrice();
+        }
+
+        /// <summary>
+        /// Low 19 (no tax, with its text on the bill) may only be changed while the bill has no
+        /// positions; it switches the tax calculation off.
+        /// </summary>
+        private void chkLow19Activated_Click(object sender, EventArgs e)
+        {
+            if (lvBillRows.GetItemCount() > 0)
+            {
+                MessageBox.Show(ClsGlobal.cLanguage.Read("frmBillDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                chkLow19Activated.Checked = currentBillObject.IsLow19Activated;
+            }
+            else
+            {
+                currentBillObject.IsLow19Activated = chkLow19Activated.Checked;
+                if (chkLow19Activated.Checked)
+                {
+                    chkCalculateTax.Checked = false;
+                    currentBillObject.CalculateTaxActiv = false;
+                    chkShowLow19TextInReport.Checked = true;
+                }
+                else
+                {
+                    chkCalculateTax.Checked = !ClsGlobal.cConfig.IsSmallCompanyLowInUse;
+                    currentBillObject.CalculateTaxActiv = chkCalculateTax.Checked;
+                    chkShowLow19TextInReport.Checked = false;
+                }
+            }
+            CalculateTmpPositionPrice();
+        }
+
+        /// <summary>
+        /// Opens the part bill data (011 frmPartBillDetails): kind of part bill, included part
+        /// bills, retentions.
+        /// </summary>
+        private void cmdPartBillDetails_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cmdPartBillDetails.Enabled = false;
+                if (currentBillObject.PartBillDetails == null) currentBillObject.PartBillDetails = new PartBillDetails();
+                frmPartBillDetails screen = new frmPartBillDetails(currentBillObject);
+                screen.Owner = this;
+                screen.PartBillDetailsChanged += new EventHandler<PartBillDetailsEventArgs>(OnPartBillDetailsChanged);
+                screen.ShowDialog(this);
+                cmdPartBillDetails.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                cmdPartBillDetails.Enabled = true;
+                MessageBox.Show("frmBillDetails::cmdPartBillDetails_Click()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ClsLog.Instance.LOG_ERR("frmBillDetails::cmdPartBillDetails_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
+
+        /// <summary>
+        /// Takes the part bill data chosen in the part bill screen and calculates the bill as a
+        /// part or final bill (net for low 19 and small-business bills).
+        /// </summary>
+        private void OnPartBillDetailsChanged(object sender, PartBillDetailsEventArgs e)
+        {
+            try
+            {
+                if (!e.EditingCanceled)
+                {
+                    currentBillObject.PartBillDetails = e.PartBillDetails;
+                    currentBillObject.KindOfBill = e.KindBill;
+                    if (e.PartBillDetails.PartBillReportDescription.Trim().Length > 0)
+                        txtNameForReport.Text = e.PartBillDetails.PartBillReportDescription;
+                    bool nettoBill = currentBillObject.IsLow19Activated || ClsGlobal.cConfig.IsSmallCompanyLowInUse;
+                    currentBillObject.CalculatePartBill(e.KindBill, nettoBill);
+                }
+            }
+            catch (Exception ex)
+            {
+                ClsLog.Instance.LOG_ERR("frmBillDetails::OnPartBillDetailsChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_BILL);
+            }
+        }
 
         #endregion
 

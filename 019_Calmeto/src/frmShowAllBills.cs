@@ -1273,7 +1273,7 @@ namespace Calmeto
                                                     bool bError = false;
                                                     if (dn.Exist(orgDocument.NumberCycle.ToString(), ClsGlobal.cConfig.ConnectionString))
                                                     {
-                                                        if (dn.CancelDeliveryNote(obj.NumberCycle.ToString(), ClsGlobal.cConfig.ConnectionString))
+                                                        if (dn.CancelDeliveryNote(orgDocument.NumberCycle.ToString(), ClsGlobal.cConfig.ConnectionString))
                                                             ClsLog.Instance.LOG_1("frmShowAllBills::CancelBill()::The delivery note successfully canceled.", ClsGlobal.COMPONENT_BILL);
                                                         else
                                                         {
@@ -1638,8 +1638,23 @@ namespace Calmeto
             return containerForExportDealerBillRows;
         }
 
+        /// <summary>
+        /// Sets up the selected bill as a recurring bill (schedule in frmCircularBills).
+        /// </summary>
         private void billReplicationContextMenuItem_Click(object sender, EventArgs e)
         {
+            DocumentBill obj = (DocumentBill)lvAllBills.SelectedObject;
+            if (obj != null)
+            {
+                frmCircularBills frm = new frmCircularBills();
+                frm.Owner = this;
+                frm.CurrentBill = obj;
+                frm.ShowDialog();
+            }
+            else
+            {
+                MessageBox.Show(ClsGlobal.cLanguage.Read("frmShowAllBills_msgNoSelectedRowAvailable"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void optSearchSupplierProductNr_Click(object sender, EventArgs e)
@@ -2006,6 +2021,7 @@ namespace Calmeto
             this.colTaxAmount,
             this.colBruttoAmount});
             this.tableLayoutPanelDataArea.SetColumnSpan(this.lvAllBills, 9);
+            this.lvAllBills.ContextMenuStrip = this.contextMenuStrip1;
             this.lvAllBills.Cursor = System.Windows.Forms.Cursors.Default;
             this.lvAllBills.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvAllBills.EmptyListMsg = "Keine Einträge vorhanden ----";

@@ -435,8 +435,6 @@ namespace Calmeto
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            // The image stream is not shipped (blank art), so a blank image stands for the missing icon.
-            if (this.imageList1.Images.Count == 0) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.Images.SetKeyName(0, "icoMailSend_16_16.ico");
             // 
             // txtNumberCycleNr

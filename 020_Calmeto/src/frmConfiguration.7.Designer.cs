@@ -643,6 +643,7 @@ namespace Calmeto
             // cmbLogLevel
             // 
             this.cmbLogLevel.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.algoLayoutTableAdditional.SetColumnSpan(this.cmbLogLevel, 2);
             this.cmbLogLevel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbLogLevel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmbLogLevel.FormattingEnabled = true;
@@ -703,10 +704,11 @@ namespace Calmeto
             this.txtMinCountOfOpenBillsForInfoCenter.AlgoPlayErrorSound = true;
             this.txtMinCountOfOpenBillsForInfoCenter.AlgoToolTipTitle = "Verlog";
             this.txtMinCountOfOpenBillsForInfoCenter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.algoLayoutTableAdditional.SetColumnSpan(this.txtMinCountOfOpenBillsForInfoCenter, 2);
             this.txtMinCountOfOpenBillsForInfoCenter.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtMinCountOfOpenBillsForInfoCenter.Location = new System.Drawing.Point(841, 119);
             this.txtMinCountOfOpenBillsForInfoCenter.Name = "txtMinCountOfOpenBillsForInfoCenter";
-            this.txtMinCountOfOpenBillsForInfoCenter.Size = new System.Drawing.Size(59, 22);
+            this.txtMinCountOfOpenBillsForInfoCenter.Size = new System.Drawing.Size(176, 22);
             this.txtMinCountOfOpenBillsForInfoCenter.TabIndex = 12;
             this.txtMinCountOfOpenBillsForInfoCenter.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 

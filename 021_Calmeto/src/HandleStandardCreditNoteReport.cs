@@ -72,7 +72,7 @@ namespace Calmeto
                 this.listLabel.Variables.Add("Data.CustomerContactPhone", base.CustomerContactPhone);
                 this.listLabel.Variables.Add("Data.CustomerContactPerson", base.ContactPerson);
                 // Only German gives "DE"; every other report language falls back to "EN".
-                if (base.ReportLanguage == ReportLanguages.German)
+                if (base.ReportLanguage == ReportLanguages.Deutsch)
                     this.listLabel.Variables.Add("Data.CustomerReportLanguage", "DE");
                 else
                     this.listLabel.Variables.Add("Data.CustomerReportLanguage", "EN");

@@ -2,13 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Verlog_Lib;
-using Verlog_Lib.Localization;
-using Calmeto.Classes;
 
 namespace Calmeto
 {
-    public class verlogDLL_creditNote : Verlog_Lib.VerlogDLL
+    public class verlogDLL_creditNote : VerlogDLL
     {
         /// <summary> 
         /// Required designer variable.
@@ -139,7 +136,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs clsDllArg = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.initialized, "Verlog DLL CreditNote initialized...");
+                ClsDllEventArgs clsDllArg = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok, "Verlog DLL CreditNote initialized...");
                 base.OnDllEvent(clsDllArg);
             }
             catch (Exception e)

@@ -8,14 +8,8 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
 using combit.ListLabel23.Preview;
-using Verlog_Lib_Base;
-using Verlog_Lib_Base.Calculation;
-using Verlog_Lib_Base.Class;
-using Enumerations = Verlog_Lib_Base.Enumerations;
-using Verlog_Lib_Base.Forms;
 using System.Data.Sql;
 using System.Timers;
-using Verlog_Lib_Base.Reporting;
 
 namespace Calmeto
 {
@@ -299,7 +293,7 @@ namespace Calmeto
 
                 // Small-company credit notes are shown without the option to switch tax
                 // calculation.
-                if (docCreditNote.KindOfBill == ClsGlobal.KindOfBill.small_company)
+                if (docCreditNote.KindOfBill == ClsGlobal.KindOfBill.SmallCompany)
                     chkCalculateTax.Enabled = false;
                 else
                     chkCalculateTax.Enabled = true;
@@ -470,15 +464,15 @@ namespace Calmeto
         /// <returns></returns>
         private ClsGlobal.KindOfBill GetTypeOfNewCreditNote()
         {
-            ClsGlobal.KindOfBill retKindOfBill = ClsGlobal.KindOfBill.unknown;
+            ClsGlobal.KindOfBill retKindOfBill = ClsGlobal.KindOfBill.None;
             try
             {
                 // Small-company mode in the configuration makes every new credit note a
-                // small_company one; if reading the configuration throws, unknown is returned.
+                // SmallCompany one; if reading the configuration throws, None is returned.
                 if (ClsGlobal.cConfig.IsSmallCompanyLowInUse == true)
-                    retKindOfBill = ClsGlobal.KindOfBill.small_company;
+                    retKindOfBill = ClsGlobal.KindOfBill.SmallCompany;
                 else
-                    retKindOfBill = ClsGlobal.KindOfBill.normal;
+                    retKindOfBill = ClsGlobal.KindOfBill.BruttoBill;
             }
             catch (Exception ex)
             {
@@ -512,13 +506,13 @@ namespace Calmeto
                 pictureBoxBillStatus.Image = Properties.Resources.icoBillOpen;
 
                 // A new credit note takes its kind from the configuration, not from the object
-                // passed in; small_company disables the tax checkbox below.
+                // passed in; SmallCompany disables the tax checkbox below.
                 docCreditNote.KindOfBill = this.GetTypeOfNewCreditNote();
                 // Cleared first so the checkbox starts unticked, then set from the document
                 // further down once the combo boxes are filled.
                 chkCalculateTax.Checked = false;
 
-                if (docCreditNote.KindOfBill == ClsGlobal.KindOfBill.small_company)
+                if (docCreditNote.KindOfBill == ClsGlobal.KindOfBill.SmallCompany)
                     chkCalculateTax.Enabled = false;
                 else
                     chkCalculateTax.Enabled = true;

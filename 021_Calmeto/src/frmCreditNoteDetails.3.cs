@@ -165,7 +165,7 @@ namespace Calmeto
 									}
 									else
 									{
-										ClsObjectEventArgs arg = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.InsertNew, "Credit note row is deleted", currentCreditNoteObject);
+										ClsObjectEventArgs arg = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Credit note row is deleted", currentCreditNoteObject);
 
 										FireCreditNoteChangedEvent(this, arg);
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using JetOleDb;
 using System.Windows.Forms;
 using System.IO;
-using AlgoLayoutPanel;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
 using Calmeto.Common;
@@ -96,7 +95,7 @@ namespace Calmeto
                                         ClsLog.Instance.LOG_1("frmCreditNoteDetails::Save()::Existing credit note with credit note-nr: " + currentCreditNoteObject.NumberCycle.ToString() + " successfully changed.", ClsGlobal.COMPONENT_CREDIT_NOTE);
                                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmCreditNoteDetails_msgCreditNoteSuccessfullyChanged"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.changed, "Existing credit note changed", currentCreditNoteObject);
+                                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Existing credit note changed", currentCreditNoteObject);
                                         // Listeners are told only after a successful update. A
                                         // failed update raises no event.
                                         FireCreditNoteChangedEvent(this, e);
@@ -224,7 +223,7 @@ namespace Calmeto
 
                                     // The event fires after the optional print, including when the
                                     // journal entry failed.
-                                    ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.newly, "New table credit note saved", currentCreditNoteObject);
+                                    ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New table credit note saved", currentCreditNoteObject);
                                     FireCreditNoteChangedEvent(this, e);
                                 }
                                 else

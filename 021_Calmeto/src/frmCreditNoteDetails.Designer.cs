@@ -89,7 +89,7 @@ namespace Calmeto
             this.txtEndBruttoPrice = new AlgoMaskedTextBox();
             this.tpAddresses = new System.Windows.Forms.TabPage();
             this.algoLayoutTable4 = new AlgoLayoutTable();
-            this.txtReportSubjectText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportSubjectText = new AlgoRichTextBox();
             this.txtNameForReport = new AlgoMaskedTextBox();
             this.lblNameForReport = new System.Windows.Forms.Label();
             this.txtUidNr = new AlgoMaskedTextBox();
@@ -106,8 +106,8 @@ namespace Calmeto
             this.txtCustomerCountry = new AlgoMaskedTextBox();
             this.lblZuHanden = new System.Windows.Forms.Label();
             this.txtZuHanden = new AlgoMaskedTextBox();
-            this.txtReportFooterText = new AlgoRichTextBox.AlgoRichTextBox();
-            this.txtReportPaymentTerms = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportFooterText = new AlgoRichTextBox();
+            this.txtReportPaymentTerms = new AlgoRichTextBox();
             this.lblReportSubjectText = new System.Windows.Forms.Label();
             this.lblReportFooterText = new System.Windows.Forms.Label();
             this.lblReportPaymentTerms = new System.Windows.Forms.Label();
@@ -999,7 +999,7 @@ namespace Calmeto
             this.txtQuantity.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtQuantity.AlgoIsInputRequired = false;
             this.txtQuantity.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtQuantity.AlgoLanguageStrings")));
-            this.txtQuantity.AlgoMasked = Mask.Quantity;
+            this.txtQuantity.AlgoMasked = Mask.Decimal;
             this.txtQuantity.AlgoPlayErrorSound = true;
             this.txtQuantity.AlgoToolTipTitle = "Verlog";
             this.txtQuantity.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1086,7 +1086,7 @@ namespace Calmeto
             this.txtRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtRebatte.AlgoIsInputRequired = false;
             this.txtRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRebatte.AlgoLanguageStrings")));
-            this.txtRebatte.AlgoMasked = Mask.Percental;
+            this.txtRebatte.AlgoMasked = Mask.Percent;
             this.txtRebatte.AlgoPlayErrorSound = true;
             this.txtRebatte.AlgoToolTipTitle = "Verlog";
             this.txtRebatte.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1117,7 +1117,7 @@ namespace Calmeto
             this.txtTaxPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxPercent.AlgoIsInputRequired = false;
             this.txtTaxPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxPercent.AlgoLanguageStrings")));
-            this.txtTaxPercent.AlgoMasked = Mask.Percental;
+            this.txtTaxPercent.AlgoMasked = Mask.Percent;
             this.txtTaxPercent.AlgoPlayErrorSound = true;
             this.txtTaxPercent.AlgoToolTipTitle = "Verlog";
             this.txtTaxPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

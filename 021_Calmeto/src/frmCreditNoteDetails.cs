@@ -130,9 +130,9 @@ namespace Calmeto
         private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditProduct;
         private System.Windows.Forms.ContextMenuStrip contextMenuCustomerFunctions;
         private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditProductData;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportSubjectText;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportPaymentTerms;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportFooterText;
+        private AlgoRichTextBox txtReportSubjectText;
+        private AlgoRichTextBox txtReportPaymentTerms;
+        private AlgoRichTextBox txtReportFooterText;
         private BrightIdeasSoftware.OLVColumn colWarehouse;
         private System.Windows.Forms.CheckBox chkIsBar;
         private System.Windows.Forms.Label lblIsBar;
@@ -403,7 +403,7 @@ namespace Calmeto
                     // sort order correction!
                     positionRow.PositionUniqueNr = listPositionUniqueNrs[index];
 
-                    positionRow.Pos = pos++;
+                    positionRow.Pos = (int)pos++;
                     index++;
                 }
 
@@ -460,7 +460,7 @@ namespace Calmeto
                         if( !_formLoaded )
                             LoadContensOfComboBoxes();
 
-                        if( e.StateInfo == ClsGlobal.ObjectEventState.Change )
+                        if( e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate )
                         {
                             // change an existing object
                             currentCreditNoteObject = new DocumentCreditNote( (DocumentCreditNote)e.Object );
@@ -481,7 +481,7 @@ namespace Calmeto
                             currentCreditNoteObject.ExistingDocument = true;
                             ShowExistingCreditNote( currentCreditNoteObject );
                         }
-                        else if( e.StateInfo == ClsGlobal.ObjectEventState.New )
+                        else if( e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew )
                         {
                             // create a new object
                             currentCreditNoteObject = new DocumentCreditNote();

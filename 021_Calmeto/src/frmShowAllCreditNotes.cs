@@ -228,7 +228,7 @@ namespace Calmeto
                     DocumentCreditNote creditNote = (DocumentCreditNote)e.Object;
 
                     // new item is created and saved
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.eAfterCreated)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         // A full reload from the database is used instead of patching the row. A
                         // note saved with a date outside the chosen range therefore drops out of
@@ -237,7 +237,7 @@ namespace Calmeto
                         ClsLog.Instance.LOG_1("frmShowAllCreditNotes::OnCreditNoteDetails()::New credit note " + creditNote.NumberCycle.StartNr.ToString() + " created.", ClsGlobal.COMPONENT_CREDIT_NOTE);
                     }
                     // existing item is modified and saved
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.eAfterModified)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         SetAllCreditNotesToListView();
                         ClsLog.Instance.LOG_1("frmShowAllCreditNotes::OnCreditNotesDetails()::existing credit note " + creditNote.NumberCycle.StartNr.ToString() + " changed.", ClsGlobal.COMPONENT_CREDIT_NOTE);
@@ -750,7 +750,7 @@ namespace Calmeto
                         // The heading is left out when pre-printed forms are in use.
                         handleAllCreditNotesReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;  // hide report heading if prepinted form is used
                         // prepare text block
-                        handleAllCreditNotesReport.TextBlock = new ClsTextBlocks(Documents.eAllCreditNotesList);
+                        handleAllCreditNotesReport.TextBlock = new ClsTextBlocks(Documents.Gutschrift);
                         handleAllCreditNotesReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllCreditNotes_textBlockCreditNoteList");
                         // The report gets the picker values with their time-of-day, while the
                         // query uses whole days.
@@ -825,7 +825,7 @@ namespace Calmeto
                             handleAllCreditNotesReport.ReportCreationDate = System.DateTime.Today;
                             handleAllCreditNotesReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;  // hide report heading if prepinted form is used
                             // prepare text block
-                            handleAllCreditNotesReport.TextBlock = new ClsTextBlocks(Documents.eAllCreditNotesList);
+                            handleAllCreditNotesReport.TextBlock = new ClsTextBlocks(Documents.Gutschrift);
                             handleAllCreditNotesReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllCreditNotes_textBlockCreditNoteList");
                             handleAllCreditNotesReport.StartDate = this.txtStartDate.Value;
                             handleAllCreditNotesReport.EndDate = this.txtEndDate.Value;
@@ -1037,14 +1037,14 @@ namespace Calmeto
                     {
                         frmCreditNoteDetails = new frmCreditNoteDetails();
                         // CreditNote batch details screen to show
-                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.eShowForEdit, "Show existing credit note details for editing", creditNote);
+                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing credit note details for editing", creditNote);
                         this.FireShowCreditNoteDetails(this, showCreditNote);
                     }
                     else
                     {
                         frmCreditNoteDetails = new frmCreditNoteDetails();
                         // new CreditNote batch details screen to show
-                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.eCreateNew, "Create new credit note", creditNote);
+                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new credit note", creditNote);
                         this.FireShowCreditNoteDetails(this, showCreditNote);
                     }
 
@@ -1062,13 +1062,13 @@ namespace Calmeto
                     if (creditNote.UniqueNr > 0)
                     {
                         // invoke event to show batch details of an existing credit note for editing
-                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.eShowForEdit, "Show existing credit note details for editing", creditNote);
+                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing credit note details for editing", creditNote);
                         this.FireShowCreditNoteDetails(this, showCreditNote);
                     }
                     else
                     {
                         // invoke event to show batch details of new credit note
-                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.eCreateNew, "Create new credit note", creditNote);
+                        ClsObjectEventArgs showCreditNote = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new credit note", creditNote);
                         this.FireShowCreditNoteDetails(this, showCreditNote);
                     }
 

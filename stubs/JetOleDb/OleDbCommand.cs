@@ -79,6 +79,9 @@ namespace JetOleDb
                 var values = new object[plan.ParameterCount];
                 for (int i = 0; i < values.Length; i++)
                     values[i] = JetValue.ToDb(parameters[i].Value, parameters[i].oleDbType, parameters[i].dbType);
+                if (plan.IsDml)
+                    foreach (var step in plan.Steps)
+                        if (step.Sql != null && step.Table == null) DatesAsDates(conn, trans == null ? null : trans.Sqlite, step.Sql, values);
                 try
                 {
                     return Execute(conn, trans == null ? null : trans.Sqlite, plan, values, wantReader, ref affected);
@@ -96,6 +99,53 @@ namespace JetOleDb
                     }
                     throw new OleDbException(e.Message, OleDbException.E_FAIL, e);
                 }
+            }
+        }
+
+        static readonly Regex insertInto = new Regex(@"^\s*INSERT\s+INTO\s+(""[^""]+""|\S+)\s*\(([^)]*)\)\s*VALUES\s*\(([^)]*)\)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex updateSet = new Regex(@"^\s*UPDATE\s+(""[^""]+""|\S+)\s+SET\s+(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex assignment = new Regex(@"(""[^""]+""|[\w.]+)\s*=\s*@p(\d+)(?![0-9])");
+
+        /// <summary>
+        /// Jet takes a text value given for a date column as a date, read in the current culture
+        /// (DocumentJob passes AcceptanceDate.ToString()). Such a value of an INSERT … VALUES or an
+        /// UPDATE … SET is stored here as a date, so that it compares and sorts with the other dates.
+        /// </summary>
+        static void DatesAsDates(OleDbConnection conn, SqliteTransaction trans, string sql, object[] values)
+        {
+            string table = null;
+            var targets = new List<KeyValuePair<string, int>>();
+            Match m = insertInto.Match(sql);
+            if (m.Success)
+            {
+                table = m.Groups[1].Value;
+                string[] columns = m.Groups[2].Value.Split(','), given = m.Groups[3].Value.Split(',');
+                if (columns.Length != given.Length) return;
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    Match p = Regex.Match(given[i].Trim(), @"^@p(\d+)$");
+                    if (p.Success) targets.Add(new KeyValuePair<string, int>(columns[i], int.Parse(p.Groups[1].Value) - 1));
+                }
+            }
+            else if ((m = updateSet.Match(sql)).Success)
+            {
+                table = m.Groups[1].Value;
+                foreach (Match a in assignment.Matches(m.Groups[2].Value))
+                    targets.Add(new KeyValuePair<string, int>(a.Groups[1].Value, int.Parse(a.Groups[2].Value) - 1));
+            }
+            if (table == null || !targets.Any(t => t.Value < values.Length && values[t.Value] is string)) return;
+            var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            using (var cmd = new SqliteCommand("PRAGMA table_info(" + JetSql.QuoteName(table.Trim('"')) + ")", conn.sqlite, trans))
+            using (var r = cmd.ExecuteReader())
+                while (r.Read()) types[Convert.ToString(r["name"])] = Convert.ToString(r["type"]).ToUpperInvariant();
+            foreach (var t in targets)
+            {
+                string column = t.Key.Trim().Trim('"'), type;
+                column = column.Substring(column.LastIndexOf('.') + 1).Trim('"');
+                DateTime d;
+                if (t.Value < values.Length && values[t.Value] is string && types.TryGetValue(column, out type) && (type == "DATE" || type == "DATETIME")
+                    && DateTime.TryParse((string)values[t.Value], System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out d))
+                    values[t.Value] = JetValue.DateText(d);
             }
         }
 

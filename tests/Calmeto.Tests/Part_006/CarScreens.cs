@@ -74,7 +74,8 @@ namespace Calmeto.Tests.Part_006
                 else if (form.Modal && OnDialog != null)
                 {
                     seen.Add(form);
-                    OnDialog(form);
+                    // Later, outside the timer's tick: the handler may open further modal dialogs.
+                    form.BeginInvoke((Action)(() => OnDialog(form)));
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace Calmeto.Tests.Part_006
     {
         readonly ITestOutputHelper output;
         public ExploreTmp006(ITestOutputHelper o) { output = new FileOut(); }
-        class FileOut : ITestOutputHelper { public void WriteLine(string m) { System.IO.File.AppendAllText("/tmp/006_out.txt", m + "\n"); } public void WriteLine(string f, params object[] a) { WriteLine(string.Format(f, a)); } }
+        class FileOut : ITestOutputHelper { public void WriteLine(string m) { System.IO.File.AppendAllText("/tmp/006_out_" + System.Diagnostics.Process.GetCurrentProcess().Id + ".txt", m + "\n"); } public void WriteLine(string f, params object[] a) { WriteLine(string.Format(f, a)); } }
 
         void Shot(string name) { System.Diagnostics.Process.Start("sh", "-c \"import -window root /tmp/006_" + name + ".png\"").WaitForExit(); }
         void Forms() { foreach (Form f in Application.OpenForms) output.WriteLine("open: " + f.GetType().Name + " " + f.Visible + " " + f.Text); }
@@ -91,7 +91,8 @@ namespace Calmeto.Tests.Part_006
                     CarScreens.Pump(500);
                     output.WriteLine("tm " + s.Env.Scalar("SELECT COUNT(*) FROM T_ManufactureTradeMark WHERE manufactureTradeMark='Zastava'"));
                     var cmbTm = CarScreens.Control<ComboBox>(d, "cmbManufacturerTradeMark");
-                    output.WriteLine("tm combo " + cmbTm.Items.Count);
+                    output.WriteLine("tm combo " + cmbTm.Items.Count + " sel " + cmbTm.SelectedIndex);
+                    cmbTm.SelectedIndex = Enumerable.Range(0, cmbTm.Items.Count).First(i => cmbTm.Items[i].ToString() == "Zastava");
                     // service contract
                     var prod = new ClsProduct { Name = "Ölfilter", SalesPrice = 12.5m, TaxPercent = 20 };
                     prod.ProductNr = prod.GetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
@@ -134,6 +135,8 @@ namespace Calmeto.Tests.Part_006
                     lv.SelectedIndex = 0; CarScreens.Pump();
                     CarScreens.Click(list, "cmdDelete");
                     output.WriteLine("cars " + s.Env.Scalar("SELECT COUNT(*) FROM T_Fahrzeuge") + " rows " + lv.GetItemCount());
+                    output.WriteLine("contract row " + s.Env.Scalar("SELECT carNr & '|' & startDate & '|' & endDate FROM T_CarServiceContract"));
+                    output.WriteLine("tm saved " + s.Env.Scalar("SELECT fabrikmarke FROM T_Fahrzeuge"));
                     // alerts
                     var al = new frmAlerts(); al.Show(); CarScreens.Pump(1500);
                     var lva = CarScreens.Control<FastObjectListView>(al, "lvAlerts");
@@ -149,5 +152,65 @@ namespace Calmeto.Tests.Part_006
                 }
             }
         }
+
+        [Fact]
+        public void Explore2()
+        {
+            using (var s = new CarScreens())
+            {
+                try
+                {
+                    ClsGlobal.cConfig.StackerKfzActivated = true;
+                    var cust = s.SaveCustomer("Huber GmbH");
+                    var m = new Verlog_m_KFZ();
+                    m.Show();
+                    CarScreens.Pump(1000);
+                    var list = CarScreens.Open<frmShowAllCars>();
+                    Shot("stacker_list");
+                    CarScreens.Click(list, "cmdNew");
+                    CarScreens.Pump(1000);
+                    var d = CarScreens.Open<frmCarDetails>();
+                    Shot("stacker_new");
+                    foreach (var n in new[]{"cmbMast","cmbCabin"}) { var c = CarScreens.Control<ComboBox>(d, n); output.WriteLine(n + " " + c.Items.Count + " sel " + c.SelectedIndex + " " + c.Text + " vis " + c.Visible); }
+                    s.OnDialog = f =>
+                    {
+                        CarScreens.Pump(300);
+                        output.WriteLine("dialog " + f.GetType().Name);
+                        Shot("dialog2_" + f.GetType().Name);
+                        if (f is frmCarMast) { CarScreens.Control<TextBox>(f, "txtMast").Text = "Triplex 4m"; CarScreens.Click(f, "cmdSave"); }
+                        if (f is frmCarCabin) { CarScreens.Control<TextBox>(f, "txtCabin").Text = "Vollkabine"; CarScreens.Click(f, "cmdSave"); }
+                        f.Close();
+                    };
+                    CarScreens.Click(d, "cmdMast");
+                    CarScreens.Pump(500);
+                    CarScreens.Click(d, "cmdCabin");
+                    CarScreens.Pump(500);
+                    foreach (var n in new[]{"cmbMast","cmbCabin"}) { var c = CarScreens.Control<ComboBox>(d, n); output.WriteLine(n + " " + c.Items.Count + " sel " + c.SelectedIndex + " " + c.Text); }
+                    var tab = d.Controls.Find("tabControl1", true);
+                    foreach (var tc in d.Controls.Cast<Control>().SelectMany(Flat).OfType<TabControl>())
+                    {
+                        output.WriteLine("tabcontrol " + tc.Name + " " + tc.TabPages.Count);
+                        for (int i = 0; i < tc.TabPages.Count; i++) { tc.SelectedIndex = i; CarScreens.Pump(500); Shot("tab" + i); }
+                        tc.SelectedIndex = 0;
+                    }
+                    // TabCarData
+                    var tcd = new TabCarData();
+                    var host = new Form { Size = new System.Drawing.Size(1000, 700) };
+                    host.Controls.Add(tcd); tcd.Dock = DockStyle.Fill;
+                    host.Show(); CarScreens.Pump(1000);
+                    var car = new Car(); car.CarRegistrationNumber = "K-1"; car.TradeName = "Polo"; car.Customer = cust;
+                    tcd.CurrentCar = car; CarScreens.Pump(500);
+                    Shot("tabcardata");
+                    output.WriteLine("tcd reg " + CarScreens.Control<Control>(tcd, "txtRegistrationNumber").Text);
+                    Forms();
+                }
+                finally
+                {
+                    foreach (var msg in s.Messages) output.WriteLine("MSG: " + msg);
+                    foreach (var f in System.IO.Directory.GetFiles(s.Env.Settings.Home, "*.log", System.IO.SearchOption.AllDirectories)) output.WriteLine(f + "\n" + System.IO.File.ReadAllText(f));
+                }
+            }
+        }
+        static System.Collections.Generic.IEnumerable<Control> Flat(Control c) { yield return c; foreach (Control x in c.Controls) foreach (var y in Flat(x)) yield return y; }
     }
 }

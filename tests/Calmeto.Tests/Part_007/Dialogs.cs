@@ -25,6 +25,9 @@ namespace Calmeto.Tests.Part_007
         readonly Dictionary<Type, Queue<Action<Form>>> _actions = new Dictionary<Type, Queue<Action<Form>>>();
         readonly HashSet<Form> _seen = new HashSet<Form>();
 
+        /// <summary>The first failure of a queued action (an assertion in it), or an unexpected dialog.</summary>
+        public Exception Failure { get; private set; }
+
         /// <summary>Texts of the message boxes shown so far, in order.</summary>
         public List<string> Messages { get; } = new List<string>();
 
@@ -73,7 +76,21 @@ namespace Calmeto.Tests.Part_007
                 else if (form.Modal && _actions.TryGetValue(form.GetType() == CommonDialogForm ? CommonDialogOwner.GetValue(form).GetType() : form.GetType(), out Queue<Action<Form>> queue) && queue.Count > 0)
                 {
                     _seen.Add(form);
-                    queue.Dequeue()(form);
+                    // Run from the message loop, not inside this tick, so that the dialogs the
+                    // action opens are answered too.
+                    Action<Form> action = queue.Dequeue();
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { action(form); }
+                        catch (Exception e) { Failure = Failure ?? e; form.Close(); }
+                    });
+                }
+                else if (form.Modal)
+                {
+                    // A dialog the test did not expect: closed, so that the test ends and reports it.
+                    _seen.Add(form);
+                    Failure = Failure ?? new InvalidOperationException("unexpected dialog " + form.GetType().Name + " \"" + form.Text + "\"");
+                    form.DialogResult = DialogResult.Cancel;
                 }
             }
         }

@@ -68,6 +68,43 @@ namespace Calmeto.Tests.Part_022
             return job;
         }
 
+        /// <summary>A new job screen, as the job list's New button opens it.</summary>
+        public static frmJobDetails NewJobFromList()
+        {
+            new verlogDLL_job().Show();
+            JobScreens.Click(JobScreens.Open<frmShowAllJobs>(), "cmdNew");
+            return JobScreens.Open<frmJobDetails>();
+        }
+
+        public static void ChooseCustomer(frmJobDetails details, ClsCustomer customer)
+        {
+            var cmb = JobScreens.Control<ComboBox>(details, "cmbCustomer");
+            cmb.SelectedIndex = Enumerable.Range(0, cmb.Items.Count).First(i => ((ClsCustomer)((ClsComboBoxItem)cmb.Items[i]).Tag).CustomerNr == customer.CustomerNr);
+            JobScreens.Pump();
+        }
+
+        public static void AddPosition(frmJobDetails details, string name, string quantity, string price, string tax = "20", string category = "")
+        {
+            JobScreens.Control<ComboBox>(details, "cmbProductCategory").Text = category;
+            JobScreens.Control<ComboBox>(details, "cmbProduct").Text = name;
+            JobScreens.Control<ComboBox>(details, "cmbUnits").Text = "Std";
+            JobScreens.Control<TextBox>(details, "txtQuantity").Text = quantity;
+            JobScreens.Control<TextBox>(details, "txtPrice").Text = price;
+            JobScreens.Control<TextBox>(details, "txtTaxPercent").Text = tax;
+            JobScreens.Click(details, "cmdNewPosition");
+        }
+
+        /// <summary>A new job with the customer, one position (2 x 50,00 at 20 %) and a name, saved in its screen.</summary>
+        public static frmJobDetails SavedNewJob(ClsCustomer customer, string name = "Ölwechsel")
+        {
+            frmJobDetails details = NewJobFromList();
+            ChooseCustomer(details, customer);
+            AddPosition(details, "Service", "2", "50,00");
+            Control<TextBox>(details, "txtJobName").Text = name;
+            Click(details, "cmdSave");
+            return details;
+        }
+
         /// <summary>The screen of the given type that is open, or null.</summary>
         public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
 
@@ -87,7 +124,8 @@ namespace Calmeto.Tests.Part_022
                 else if (form.Modal && OnDialog != null)
                 {
                     seen.Add(form);
-                    OnDialog(form);
+                    // Run after this tick, so that the timer answers what the dialog opens in turn.
+                    form.BeginInvoke(new Action(() => OnDialog(form)));
                 }
             }
         }

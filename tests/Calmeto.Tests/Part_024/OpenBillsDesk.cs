@@ -21,20 +21,31 @@ namespace Calmeto.Tests.Part_024
     public sealed class OpenBillsDesk : IDisposable
     {
         public LibEnvironment Env { get; }
-        int billsMade;
+        /// <summary>Answers every dialog of the test (Yes / OK unless told otherwise) and keeps the messages.</summary>
+        public Dialogs Dialogs { get; }
         public string Cs => ClsGlobal.cConfig.ConnectionString;
+        readonly string logFolder = ClsLog.Instance.DestDir;
 
         public OpenBillsDesk()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-AT");
             Env = new LibEnvironment();
-            ClsLog.Instance.UpdateInstance(Env.Settings.Home, 1);
-            ClsGlobal.cLanguage.AddLanguage(Path.Combine(SettingsFolder.Bin, "..", "010_Calmeto", "verlog_ger.xml"));
-            ClsGlobal.LoadedVerlogModules = new ArrayList();
-            ClsGlobal.LoadedVerlogDLLs = new ArrayList();
-            foreach (FieldInfo f in typeof(ClsGlobal).GetFields(BindingFlags.Public | BindingFlags.Static))
-                if (f.Name.StartsWith("REPORT_") && f.FieldType == typeof(string))
-                    File.WriteAllText(Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, (string)f.GetValue(null)), "");
+            try
+            {
+                ClsLog.Instance.UpdateInstance(Env.Settings.Home, 1);
+                ClsGlobal.cLanguage.AddLanguage(Path.Combine(SettingsFolder.Bin, "..", "010_Calmeto", "verlog_ger.xml"));
+                ClsGlobal.LoadedVerlogModules = new ArrayList();
+                ClsGlobal.LoadedVerlogDLLs = new ArrayList();
+                foreach (FieldInfo f in typeof(ClsGlobal).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    if (f.Name.StartsWith("REPORT_") && f.FieldType == typeof(string))
+                        File.WriteAllText(Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, (string)f.GetValue(null)), "");
+            }
+            catch
+            {
+                Env.Dispose();
+                throw;
+            }
+            Dialogs = new Dialogs();
         }
 
         /// <summary>A module the host has loaded and whose licence passed (what frmMain records after the check).</summary>
@@ -51,12 +62,13 @@ namespace Calmeto.Tests.Part_024
             return customer;
         }
 
-        /// <summary>A bill of one position at 20 % tax, saved as the bill screen saves it (each with the next number).</summary>
+        /// <summary>A bill of one position at 20 % tax, saved as the bill screen saves it (each with the next free number).</summary>
         public DocumentBill Bill(ClsCustomer customer, decimal netto, Action<DocumentBill> more = null)
         {
             var bill = new DocumentBill { Receiver = customer, Date = DateTime.Today, CalculateTaxActiv = true };
             bill.NumberCycle = new ClsNumberCycles(Documents.Rechnung);
-            bill.NumberCycle.StartNr += billsMade++;
+            while (bill.DbExist(bill.NumberCycle.StartNr.ToString(), Cs))
+                bill.NumberCycle.StartNr++;
             bill.TextBlock = new ClsTextBlocks(Documents.Rechnung);
             var row = new DocumentTableRow { Name = "Service", CalculateTax = true, PositionTaxPercent = 20 };
             row.PositionPrice = netto;
@@ -95,33 +107,40 @@ namespace Calmeto.Tests.Part_024
 
         public void Dispose()
         {
+            Dialogs.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             FormHost.Pump();
             ClsGlobal.LoadedVerlogModules = null;
             ClsGlobal.LoadedVerlogDLLs = null;
+            ClsLog.Instance.DestDir = logFolder;
             Env.Dispose();
         }
     }
 
     /// <summary>
     /// Test helper: answers the modal dialogs a screen opens while a test runs on the UI thread. Message
-    /// boxes are answered with the given button texts in turn (Yes / OK when none is left) and their texts
-    /// kept; other modal screens go to OnForm.
+    /// boxes are answered with the button texts given to Answer in turn (Yes / OK when none is left) and
+    /// their texts kept; other modal screens go to OnForm.
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
-        readonly Queue<string> answers;
+        readonly Queue<string> answers = new Queue<string>();
         readonly HashSet<Form> seen = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public List<string> Messages { get; } = new List<string>();
         public Action<Form> OnForm { get; set; }
 
-        public Dialogs(params string[] answers)
+        public Dialogs()
         {
-            this.answers = new Queue<string>(answers);
             timer.Tick += Tick;
             timer.Start();
+        }
+
+        /// <summary>The buttons the next message boxes are answered with, in turn.</summary>
+        public void Answer(params string[] buttons)
+        {
+            foreach (string b in buttons) answers.Enqueue(b);
         }
 
         void Tick(object sender, EventArgs e)
@@ -134,6 +153,7 @@ namespace Calmeto.Tests.Part_024
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    Console.WriteLine("message box: " + Messages.Last());
                     var buttons = f.Controls.OfType<Button>().ToList();
                     string answer = answers.Count > 0 ? answers.Dequeue() : (buttons.Any(b => b.Text == "Yes") ? "Yes" : "OK");
                     buttons.First(b => b.Text == answer).PerformClick();
