@@ -72,7 +72,8 @@ namespace Calmeto
             if (Directory.Exists(ClsGlobal.cConfig.VerlogModulePath))
             {
                 DirectoryInfo dirInfo     = new DirectoryInfo(ClsGlobal.cConfig.VerlogModulePath);
-                FileInfo[]    dirFilesArr = dirInfo.GetFiles("verlog_m_*.dll", SearchOption.TopDirectoryOnly);
+                // The file-name case is not checked (the module files are named Verlog_M_*.dll).
+                FileInfo[]    dirFilesArr = Array.FindAll(dirInfo.GetFiles("*.dll", SearchOption.TopDirectoryOnly), f => f.Name.StartsWith("verlog_m_", StringComparison.OrdinalIgnoreCase));
                 ClsModule     objModule   = null;
 
                 foreach (FileInfo file in dirFilesArr)

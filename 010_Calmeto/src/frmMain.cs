@@ -42,6 +42,9 @@ namespace Calmeto
                 ClsCheckDatabaseUpdate checkDatabaseUpdate = new ClsCheckDatabaseUpdate(ClsGlobal.cConfig.DatabasePath);
                 checkDatabaseUpdate.CheckForUpdates();
                 isApplicationUpToDate = checkDatabaseUpdate.IsApplicationUpToDate;
+                // The screens (e.g. the guided configuration) read the number cycles and text blocks from these lists.
+                ClsGlobal.cConfig.NumberCyclesArray = new ClsNumberCycles().GetAllNumberCycles(ClsGlobal.cConfig.ConnectionString);
+                ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(ClsGlobal.cConfig.ConnectionString);
 
                 ClsSplashScreen.UdpateStatusText("Load Verlog functions...");
                 LoadVerlogDLLs();

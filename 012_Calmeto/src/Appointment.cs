@@ -1,5 +1,5 @@
 using System;
-using Calendar.DayView;
+using Calendar;
 
 namespace Calmeto
 {

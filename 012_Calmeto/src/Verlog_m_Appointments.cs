@@ -76,11 +76,11 @@ namespace Calmeto
                     ClsModuleEventArgs eOpen;
                     if (this.IsLicenseValid)
                     {
-                        eOpen = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.ModelessFormOpen, "License for the Module " + this.NameVerlogModule + " passed.");
+                        eOpen = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + this.NameVerlogModule + " passed.");
                     }
                     else
                     {
-                        eOpen = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.ModelessFormAlert, "License for the Module " + this.NameVerlogModule + " not valid!");
+                        eOpen = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + this.NameVerlogModule + " not valid!");
                     }
 
                     // The licence result goes to the host only when a new form is opened, and

@@ -995,7 +995,7 @@ namespace Calmeto
 			{
 				if(e.Object != null)
 				{
-					if(e.StateInfo == ClsGlobal.ObjectEventState.CHOOSED)
+					if(e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
 					{
 						try
 						{
@@ -1229,7 +1229,7 @@ namespace Calmeto
 			{
 				if(e.Object != null)
 				{
-					if(e.StateInfo == ClsGlobal.ObjectEventState.CHOOSED)
+					if(e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
 					{
 						try
 						{
@@ -1348,7 +1348,7 @@ namespace Calmeto
 				if(e.Object != null)
 				{
 					ClsCustomer customer = (ClsCustomer)e.Object;
-					if(e.StateInfo == ClsGlobal.ObjectEventState.CHANGED)
+					if(e.StateInfo == ClsGlobal.ObjectEventState.Updated)
 					{
 						#region set new values in comboboxen
 						LoadCustomersToComboBox();
@@ -1438,7 +1438,7 @@ namespace Calmeto
 						customer.Country + Environment.NewLine + Environment.NewLine;
 
 					strContent = strContent + "Kontakt: " + Environment.NewLine + 
-						customer.ContactPhone + Environment.NewLine + Environment.NewLine;
+						customer.PhoneCompany + Environment.NewLine + Environment.NewLine;
 
 					strContent = strContent + "UID-Nr" + Environment.NewLine + 
 						customer.UIDNumber + Environment.NewLine;
@@ -1688,7 +1688,7 @@ namespace Calmeto
 			this.txtSubject.AlgoFilter = "";
 			this.txtSubject.AlgoIsInputRequired = true;
 			this.txtSubject.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSubject.AlgoLanguageStrings")));
-			this.txtSubject.AlgoMasked = Calmeto.Mask.Deactivated;
+			this.txtSubject.AlgoMasked = Calmeto.Mask.None;
 			this.txtSubject.AlgoPlayErrorSound = true;
 			this.txtSubject.AlgoToolTipTitle = "Verlog";
 			this.txtSubject.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1811,7 +1811,7 @@ namespace Calmeto
 			this.txtText.AlgoFilter = "";
 			this.txtText.AlgoIsInputRequired = true;
 			this.txtText.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtText.AlgoLanguageStrings")));
-			this.txtText.AlgoMasked = Calmeto.Mask.Deactivated;
+			this.txtText.AlgoMasked = Calmeto.Mask.None;
 			this.txtText.AlgoPlayErrorSound = true;
 			this.txtText.AlgoToolTipTitle = "Verlog";
 			this.tableLayoutPanel4.SetColumnSpan(this.txtText, 9);
@@ -1880,7 +1880,7 @@ namespace Calmeto
 			this.txtAppointmentNr.AlgoFilter = "";
 			this.txtAppointmentNr.AlgoIsInputRequired = true;
 			this.txtAppointmentNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAppointmentNr.AlgoLanguageStrings")));
-			this.txtAppointmentNr.AlgoMasked = Calmeto.Mask.Deactivated;
+			this.txtAppointmentNr.AlgoMasked = Calmeto.Mask.None;
 			this.txtAppointmentNr.AlgoPlayErrorSound = true;
 			this.txtAppointmentNr.AlgoToolTipTitle = "Verlog";
 			this.txtAppointmentNr.Anchor = System.Windows.Forms.AnchorStyles.Left;

@@ -661,7 +661,7 @@ namespace Calmeto
                 appointmentReport.AbsReportFile = reportFile;
                 appointmentReport.ReportCreationDate = DateTime.Today;
                 appointmentReport.ShowReportHeading = false;
-                appointmentReport.TextBlock.KindOfDocument = Documents.Termin;
+                appointmentReport.TextBlock.KindOfDocument = Documents.None;
                 appointmentReport.TextBlock.Footer = "";
                 appointmentReport.TextBlock.Name = "";
                 appointmentReport.TextBlock.NameKindOfDocument = "Termin";

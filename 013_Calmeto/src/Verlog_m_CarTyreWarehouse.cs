@@ -84,11 +84,11 @@ namespace Calmeto
                     ClsModuleEventArgs moduleArgs;
                     if (this.IsLicenseValid)
                     {
-                        moduleArgs = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseOK, "License for the Module " + this.NameVerlogModule + " passed.");
+                        moduleArgs = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + this.NameVerlogModule + " passed.");
                     }
                     else
                     {
-                        moduleArgs = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseNotOK, "License for the Module " + this.NameVerlogModule + " not valid!");
+                        moduleArgs = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + this.NameVerlogModule + " not valid!");
                     }
 
                     // Raised before the window is shown, so handlers can react to an invalid

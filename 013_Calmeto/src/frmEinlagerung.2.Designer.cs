@@ -1,6 +1,3 @@
-using AlgoLayoutPanel;
-using AlgoMaskedTextBox;
-using AlgoPictureBox;
 using System.Windows.Forms;
 namespace Calmeto
 {

@@ -206,7 +206,7 @@ namespace Calmeto
 				// Globale Suche-Kalsse 'ClsSearchEvent.cs'
 				if (e.Object != null)
 				{
-					if (e.StateInfo == ClsGlobal.ObjectEventState.OK)
+					if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
 					{
 						SetCustomerDataToFields(e.Object);
 					}
@@ -383,8 +383,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optVornGleichHinten_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optVornGleichHinten.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optVornGleichHinten.Checked = true;
 				this.optMischbereifung.Checked = false;
@@ -406,8 +405,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optMischbereifung_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optMischbereifung.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optMischbereifung.Checked = true;
 				this.optVornGleichHinten.Checked = false;
@@ -428,8 +426,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optKomplettRaeder_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optKomplettRaeder.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optKomplettRaeder.Checked = true;
 				this.optVornGleichHinten.Checked = false;
@@ -450,8 +447,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optLoseReifen_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optLoseReifen.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optLoseReifen.Checked = true;
 				this.optVornGleichHinten.Checked = false;
@@ -536,8 +532,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optAluFelge_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optAluFelge.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optAluFelge.Checked = true;
 				this.optStahlfelge.Checked = false;
@@ -555,8 +550,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optStahlfelge_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optStahlfelge.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optStahlfelge.Checked = true;
 				this.optAluFelge.Checked = false;
@@ -594,8 +588,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optRadschraubenBeimKunden_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optRadschraubenBeimKunden.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optRadschraubenBeimKunden.Checked = true;
 				this.optRadschaubenMitReifenEingelagert.Checked = false;
@@ -615,8 +608,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optRadschaubenMitReifenEingelagert_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optRadschaubenMitReifenEingelagert.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optRadschaubenMitReifenEingelagert.Checked = true;
 				this.optRadschraubenBeimKunden.Checked = false;
@@ -636,8 +628,7 @@ namespace Calmeto
 		/// <param name="e"></param>
 		private void optRadschraubenAmFahrzeug_Click(object sender, EventArgs e)
 		{
-			// Wenn der Wert false ist, dann auf true setzen, alle andere False
-			if (this.optRadschraubenAmFahrzeug.Checked == false)
+			// Auf true setzen, alle andere False. Der alte Wert wird nicht abgefragt: unter Mono ist das Feld beim Click schon umgeschaltet.
 			{
 				this.optRadschraubenAmFahrzeug.Checked = true;
 				this.optRadschaubenMitReifenEingelagert.Checked = false;
@@ -738,7 +729,7 @@ namespace Calmeto
 				// Globale Suche-Kalsse 'ClsSearchEvent.cs'
 				if (e.Object != null)
 				{
-					if (e.StateInfo == ClsGlobal.ObjectEventState.OK)
+					if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
 					{
 						try
 						{

@@ -4,6 +4,24 @@ namespace Calmeto
 {
     partial class frmEinlagerung
     {
+        /// <summary>
+        /// Erforderliche Designervariable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Vom Windows Form-Designer generierter Code
 
         /// <summary>
@@ -198,7 +216,7 @@ namespace Calmeto
             this.txtReifenHinterachseWinter.AlgoFilter = "";
             this.txtReifenHinterachseWinter.AlgoIsInputRequired = false;
             this.txtReifenHinterachseWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenHinterachseWinter.AlgoLanguageStrings")));
-            this.txtReifenHinterachseWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenHinterachseWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenHinterachseWinter.AlgoPlayErrorSound = true;
             this.txtReifenHinterachseWinter.AlgoToolTipTitle = "Verlog";
             this.txtReifenHinterachseWinter.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -217,7 +235,7 @@ namespace Calmeto
             this.txtReifenVorderachseWinter.AlgoFilter = "";
             this.txtReifenVorderachseWinter.AlgoIsInputRequired = false;
             this.txtReifenVorderachseWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenVorderachseWinter.AlgoLanguageStrings")));
-            this.txtReifenVorderachseWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenVorderachseWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenVorderachseWinter.AlgoPlayErrorSound = true;
             this.txtReifenVorderachseWinter.AlgoToolTipTitle = "Verlog";
             this.txtReifenVorderachseWinter.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -291,7 +309,7 @@ namespace Calmeto
             this.txtFelgeNrWinter.AlgoFilter = "";
             this.txtFelgeNrWinter.AlgoIsInputRequired = false;
             this.txtFelgeNrWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFelgeNrWinter.AlgoLanguageStrings")));
-            this.txtFelgeNrWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtFelgeNrWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtFelgeNrWinter.AlgoPlayErrorSound = true;
             this.txtFelgeNrWinter.AlgoToolTipTitle = "Verlog";
             this.txtFelgeNrWinter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -369,7 +387,7 @@ namespace Calmeto
             this.txtFelgeBezeichnungWinter.AlgoFilter = "";
             this.txtFelgeBezeichnungWinter.AlgoIsInputRequired = false;
             this.txtFelgeBezeichnungWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFelgeBezeichnungWinter.AlgoLanguageStrings")));
-            this.txtFelgeBezeichnungWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtFelgeBezeichnungWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtFelgeBezeichnungWinter.AlgoPlayErrorSound = true;
             this.txtFelgeBezeichnungWinter.AlgoToolTipTitle = "Verlog";
             this.txtFelgeBezeichnungWinter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -428,7 +446,7 @@ namespace Calmeto
             this.txtReifenGroesseWinter.AlgoFilter = "";
             this.txtReifenGroesseWinter.AlgoIsInputRequired = false;
             this.txtReifenGroesseWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenGroesseWinter.AlgoLanguageStrings")));
-            this.txtReifenGroesseWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenGroesseWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenGroesseWinter.AlgoPlayErrorSound = true;
             this.txtReifenGroesseWinter.AlgoToolTipTitle = "Verlog";
             this.txtReifenGroesseWinter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -447,7 +465,7 @@ namespace Calmeto
             this.txtReifenProfilWinter.AlgoFilter = "";
             this.txtReifenProfilWinter.AlgoIsInputRequired = false;
             this.txtReifenProfilWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenProfilWinter.AlgoLanguageStrings")));
-            this.txtReifenProfilWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenProfilWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenProfilWinter.AlgoPlayErrorSound = true;
             this.txtReifenProfilWinter.AlgoToolTipTitle = "Verlog";
             this.txtReifenProfilWinter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -546,7 +564,7 @@ namespace Calmeto
             this.txtReifenAlterWinter.AlgoFilter = "";
             this.txtReifenAlterWinter.AlgoIsInputRequired = false;
             this.txtReifenAlterWinter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenAlterWinter.AlgoLanguageStrings")));
-            this.txtReifenAlterWinter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenAlterWinter.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenAlterWinter.AlgoPlayErrorSound = true;
             this.txtReifenAlterWinter.AlgoToolTipTitle = "Verlog";
             this.txtReifenAlterWinter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -579,7 +597,7 @@ namespace Calmeto
             this.txtMobilePhoneNr.AlgoFilter = "";
             this.txtMobilePhoneNr.AlgoIsInputRequired = false;
             this.txtMobilePhoneNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtMobilePhoneNr.AlgoLanguageStrings")));
-            this.txtMobilePhoneNr.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtMobilePhoneNr.AlgoMasked = Calmeto.Mask.None;
             this.txtMobilePhoneNr.AlgoPlayErrorSound = true;
             this.txtMobilePhoneNr.AlgoToolTipTitle = "Verlog";
             this.txtMobilePhoneNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -995,7 +1013,7 @@ namespace Calmeto
             this.txtNotiz.AlgoFilter = "";
             this.txtNotiz.AlgoIsInputRequired = false;
             this.txtNotiz.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNotiz.AlgoLanguageStrings")));
-            this.txtNotiz.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtNotiz.AlgoMasked = Calmeto.Mask.None;
             this.txtNotiz.AlgoPlayErrorSound = true;
             this.txtNotiz.AlgoToolTipTitle = "Verlog";
             this.algoLayoutTable3.SetColumnSpan(this.txtNotiz, 8);
@@ -1208,7 +1226,7 @@ namespace Calmeto
             this.txtReifenProfil.AlgoFilter = "";
             this.txtReifenProfil.AlgoIsInputRequired = false;
             this.txtReifenProfil.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenProfil.AlgoLanguageStrings")));
-            this.txtReifenProfil.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenProfil.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenProfil.AlgoPlayErrorSound = true;
             this.txtReifenProfil.AlgoToolTipTitle = "Verlog";
             this.txtReifenProfil.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1227,7 +1245,7 @@ namespace Calmeto
             this.txtReifenGroesse.AlgoFilter = "";
             this.txtReifenGroesse.AlgoIsInputRequired = false;
             this.txtReifenGroesse.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenGroesse.AlgoLanguageStrings")));
-            this.txtReifenGroesse.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenGroesse.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenGroesse.AlgoPlayErrorSound = true;
             this.txtReifenGroesse.AlgoToolTipTitle = "Verlog";
             this.txtReifenGroesse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1295,7 +1313,7 @@ namespace Calmeto
             this.txtFelgeNr.AlgoFilter = "";
             this.txtFelgeNr.AlgoIsInputRequired = false;
             this.txtFelgeNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFelgeNr.AlgoLanguageStrings")));
-            this.txtFelgeNr.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtFelgeNr.AlgoMasked = Calmeto.Mask.None;
             this.txtFelgeNr.AlgoPlayErrorSound = true;
             this.txtFelgeNr.AlgoToolTipTitle = "Verlog";
             this.txtFelgeNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1324,7 +1342,7 @@ namespace Calmeto
             this.txtFelgeBezeichnung.AlgoFilter = "";
             this.txtFelgeBezeichnung.AlgoIsInputRequired = false;
             this.txtFelgeBezeichnung.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFelgeBezeichnung.AlgoLanguageStrings")));
-            this.txtFelgeBezeichnung.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtFelgeBezeichnung.AlgoMasked = Calmeto.Mask.None;
             this.txtFelgeBezeichnung.AlgoPlayErrorSound = true;
             this.txtFelgeBezeichnung.AlgoToolTipTitle = "Verlog";
             this.txtFelgeBezeichnung.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1408,7 +1426,7 @@ namespace Calmeto
             this.txtReifenAlter.AlgoFilter = "";
             this.txtReifenAlter.AlgoIsInputRequired = false;
             this.txtReifenAlter.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenAlter.AlgoLanguageStrings")));
-            this.txtReifenAlter.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenAlter.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenAlter.AlgoPlayErrorSound = true;
             this.txtReifenAlter.AlgoToolTipTitle = "Verlog";
             this.txtReifenAlter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1453,7 +1471,7 @@ namespace Calmeto
             this.txtReifenHinterachse.AlgoFilter = "";
             this.txtReifenHinterachse.AlgoIsInputRequired = false;
             this.txtReifenHinterachse.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenHinterachse.AlgoLanguageStrings")));
-            this.txtReifenHinterachse.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenHinterachse.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenHinterachse.AlgoPlayErrorSound = true;
             this.txtReifenHinterachse.AlgoToolTipTitle = "Verlog";
             this.txtReifenHinterachse.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1472,7 +1490,7 @@ namespace Calmeto
             this.txtReifenVorderachse.AlgoFilter = "";
             this.txtReifenVorderachse.AlgoIsInputRequired = false;
             this.txtReifenVorderachse.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReifenVorderachse.AlgoLanguageStrings")));
-            this.txtReifenVorderachse.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtReifenVorderachse.AlgoMasked = Calmeto.Mask.None;
             this.txtReifenVorderachse.AlgoPlayErrorSound = true;
             this.txtReifenVorderachse.AlgoToolTipTitle = "Verlog";
             this.txtReifenVorderachse.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1532,7 +1550,7 @@ namespace Calmeto
             this.txtDepotNrUnique.AlgoFilter = "";
             this.txtDepotNrUnique.AlgoIsInputRequired = false;
             this.txtDepotNrUnique.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDepotNrUnique.AlgoLanguageStrings")));
-            this.txtDepotNrUnique.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtDepotNrUnique.AlgoMasked = Calmeto.Mask.None;
             this.txtDepotNrUnique.AlgoPlayErrorSound = true;
             this.txtDepotNrUnique.AlgoToolTipTitle = "Verlog";
             this.txtDepotNrUnique.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1551,7 +1569,7 @@ namespace Calmeto
             this.txtCustomerDeportNr.AlgoFilter = "";
             this.txtCustomerDeportNr.AlgoIsInputRequired = false;
             this.txtCustomerDeportNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerDeportNr.AlgoLanguageStrings")));
-            this.txtCustomerDeportNr.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtCustomerDeportNr.AlgoMasked = Calmeto.Mask.None;
             this.txtCustomerDeportNr.AlgoPlayErrorSound = true;
             this.txtCustomerDeportNr.AlgoToolTipTitle = "Verlog";
             this.txtCustomerDeportNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1570,7 +1588,7 @@ namespace Calmeto
             this.txtLagerOrt.AlgoFilter = "";
             this.txtLagerOrt.AlgoIsInputRequired = false;
             this.txtLagerOrt.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtLagerOrt.AlgoLanguageStrings")));
-            this.txtLagerOrt.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtLagerOrt.AlgoMasked = Calmeto.Mask.None;
             this.txtLagerOrt.AlgoPlayErrorSound = true;
             this.txtLagerOrt.AlgoToolTipTitle = "Verlog";
             this.txtLagerOrt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1639,7 +1657,7 @@ namespace Calmeto
             this.txtCustomerZip.AlgoFilter = "";
             this.txtCustomerZip.AlgoIsInputRequired = false;
             this.txtCustomerZip.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerZip.AlgoLanguageStrings")));
-            this.txtCustomerZip.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtCustomerZip.AlgoMasked = Calmeto.Mask.None;
             this.txtCustomerZip.AlgoPlayErrorSound = true;
             this.txtCustomerZip.AlgoToolTipTitle = "Verlog";
             this.txtCustomerZip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1659,7 +1677,7 @@ namespace Calmeto
             this.txtCustomerPlace.AlgoFilter = "";
             this.txtCustomerPlace.AlgoIsInputRequired = false;
             this.txtCustomerPlace.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerPlace.AlgoLanguageStrings")));
-            this.txtCustomerPlace.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtCustomerPlace.AlgoMasked = Calmeto.Mask.None;
             this.txtCustomerPlace.AlgoPlayErrorSound = true;
             this.txtCustomerPlace.AlgoToolTipTitle = "Verlog";
             this.txtCustomerPlace.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1677,7 +1695,7 @@ namespace Calmeto
             this.txtKennzeichen.AlgoFilter = "";
             this.txtKennzeichen.AlgoIsInputRequired = false;
             this.txtKennzeichen.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtKennzeichen.AlgoLanguageStrings")));
-            this.txtKennzeichen.AlgoMasked = Calmeto.Mask.Unmasked;
+            this.txtKennzeichen.AlgoMasked = Calmeto.Mask.None;
             this.txtKennzeichen.AlgoPlayErrorSound = true;
             this.txtKennzeichen.AlgoToolTipTitle = "Verlog";
             this.txtKennzeichen.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -2420,5 +2438,150 @@ namespace Calmeto
         }
 
         #endregion
+
+        private AlgoMaskedTextBox txtReifenHinterachseWinter;
+        private AlgoMaskedTextBox txtReifenVorderachseWinter;
+        private System.Windows.Forms.Panel panel11;
+        private System.Windows.Forms.RadioButton optRadschraubenAmFahrzeugWinter;
+        private System.Windows.Forms.RadioButton optRadschaubenMitReifenEingelagertWinter;
+        private System.Windows.Forms.RadioButton optRadschraubenBeimKundenWinter;
+        private AlgoMaskedTextBox txtFelgeNrWinter;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.NumericUpDown txtFelgeGroesseWinter;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.RadioButton optStahlfelgeWinter;
+        private System.Windows.Forms.RadioButton optAluFelgeWinter;
+        private AlgoMaskedTextBox txtFelgeBezeichnungWinter;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Button cmdCreateHerstellerWinter;
+        private System.Windows.Forms.Label label16;
+        private AlgoMaskedTextBox txtReifenGroesseWinter;
+        private AlgoMaskedTextBox txtReifenProfilWinter;
+        private System.Windows.Forms.ComboBox cmbHerstellerWinter;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.RadioButton optRadschraubenAmFahrzeug;
+        private System.Windows.Forms.RadioButton optRadschaubenMitReifenEingelagert;
+        private System.Windows.Forms.RadioButton optRadschraubenBeimKunden;
+        private AlgoMaskedTextBox txtReifenAlterWinter;
+        private System.Windows.Forms.ComboBox cmbReifenartWinter;
+        private AlgoMaskedTextBox txtMobilePhoneNr;
+        private System.Windows.Forms.Label lblMobilePhoneNr;
+        private System.Windows.Forms.Button cmdDepots;
+        private System.Windows.Forms.Label lblReifenVorderachseHinterachseWinter;
+        private System.Windows.Forms.Label lblReifenVorderachseHinterachse;
+        private System.Windows.Forms.NumericUpDown txtHintenRechtsWinter;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.NumericUpDown txtVorneRechtsWinter;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.NumericUpDown txtHintenLinksWinter;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.NumericUpDown txtVorneLinksWinter;
+        private System.Windows.Forms.NumericUpDown txtAnzahlReifenRaederWinter;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.RadioButton optLoseReifenWinter;
+        private System.Windows.Forms.RadioButton optMischbereifungWinter;
+        private System.Windows.Forms.RadioButton optKomplettRaederWinter;
+        private System.Windows.Forms.RadioButton optVornGleichHintenWinter;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.RadioButton optStahlfelge;
+        private System.Windows.Forms.RadioButton optAluFelge;
+        private System.Windows.Forms.Panel panelSearchSupplierProductNr;
+        private System.Windows.Forms.RadioButton optLoseReifen;
+        private System.Windows.Forms.RadioButton optMischbereifung;
+        private System.Windows.Forms.RadioButton optKomplettRaeder;
+        private System.Windows.Forms.RadioButton optVornGleichHinten;
+        private AlgoMaskedTextBox txtNotiz;
+        private System.Windows.Forms.Button cmdCreateHersteller;
+        private System.Windows.Forms.Label lblAnzahlReifenRaeder;
+        private System.Windows.Forms.NumericUpDown txtAnzahlReifenRaeder;
+        private System.Windows.Forms.Label lblRaeder;
+        private System.Windows.Forms.Label lblHintenRechts;
+        private System.Windows.Forms.Label lblVorneRechts;
+        private System.Windows.Forms.Label lblHintenLinks;
+        private System.Windows.Forms.Label lblVorneLinks;
+        private System.Windows.Forms.Label lblProfiltiefe;
+        private System.Windows.Forms.NumericUpDown txtHintenRechts;
+        private System.Windows.Forms.NumericUpDown txtVorneRechts;
+        private System.Windows.Forms.NumericUpDown txtHintenLinks;
+        private System.Windows.Forms.NumericUpDown txtVorneLinks;
+        private System.Windows.Forms.Label lblReifenProfilGroesse;
+        private System.Windows.Forms.Label lblHersteller;
+        private System.Windows.Forms.Label lblReifen;
+        private AlgoMaskedTextBox txtReifenProfil;
+        private AlgoMaskedTextBox txtReifenGroesse;
+        private System.Windows.Forms.ComboBox cmbHersteller;
+        private System.Windows.Forms.Label lblFelgeNr;
+        private System.Windows.Forms.Label lblFelgeGroesse;
+        private System.Windows.Forms.Label lblFelgeBezeichnung;
+        private AlgoMaskedTextBox txtFelgeNr;
+        private System.Windows.Forms.NumericUpDown txtFelgeGroesse;
+        private AlgoMaskedTextBox txtFelgeBezeichnung;
+        private System.Windows.Forms.Label lblFelgen;
+        private System.Windows.Forms.Label lblNotiz;
+        private System.Windows.Forms.CheckBox chkSommerReifenEingelagert;
+        private System.Windows.Forms.CheckBox chkWinterReifenEingelagert;
+        private System.Windows.Forms.Label lblReifenAlter;
+        private AlgoMaskedTextBox txtReifenAlter;
+        private System.Windows.Forms.Label lblReifenart;
+        private System.Windows.Forms.ComboBox cmbReifenart;
+        private AlgoMaskedTextBox txtReifenHinterachse;
+        private AlgoMaskedTextBox txtReifenVorderachse;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Button cmdCustomer;
+        private AlgoMaskedTextBox txtDepotNrUnique;
+        private AlgoMaskedTextBox txtCustomerDeportNr;
+        private AlgoMaskedTextBox txtLagerOrt;
+        private System.Windows.Forms.Label lblDeportNrUnique;
+        private System.Windows.Forms.Label lblCustomerDeportNr;
+        private System.Windows.Forms.Label lblLagerOrt;
+        private System.Windows.Forms.ComboBox cmbCustomer;
+        private AlgoMaskedTextBox txtCustomerZip;
+        private AlgoMaskedTextBox txtCustomerPlace;
+        private AlgoMaskedTextBox txtKennzeichen;
+        private System.Windows.Forms.Label lblCustomer;
+        private System.Windows.Forms.Label lblCustomerPlace;
+        private System.Windows.Forms.Label lblKennzeichen;
+        private System.Windows.Forms.Label IsReifenEingelagert;
+        private System.Windows.Forms.CheckBox chkIsReifenEingelagert;
+        private System.Windows.Forms.Label lblDatumEinlagerung;
+        private System.Windows.Forms.Label lblDatumAuslagerung;
+        private System.Windows.Forms.DateTimePicker txtDatumEinlagerung;
+        private System.Windows.Forms.DateTimePicker txtDatumAuslagerung;
+        private System.Windows.Forms.ContextMenuStrip contextMenuCustomerFunctions;
+        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenNewCustomer;
+        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditCustomer;
+        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenNewCar;
+        private System.Windows.Forms.ToolStripMenuItem menuItemOpenScreenEditCar;
+        private combit.ListLabel23.ListLabel LL;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelFirst;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelKopf;
+        private AlgoPictureBox algoPictureBox2;
+        private System.Windows.Forms.Label lblScreenDescription;
+        private System.Windows.Forms.Button cmdChangeCreditNoteNr;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelBody;
+        private AlgoLayoutTable algoLayoutTableMain;
+        private System.Windows.Forms.Button cmdSearchCustomer;
+        private System.Windows.Forms.Button cmdSearchDepotNr;
+        private System.Windows.Forms.TabControl tabReifen;
+        private System.Windows.Forms.TabPage tabPageReifenRaeder;
+        private AlgoLayoutTable algoLayoutTable3;
+        private System.Windows.Forms.Panel panel16;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Panel panel15;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSteuerung;
+        private System.Windows.Forms.Button cmdClose;
+        private System.Windows.Forms.Button cmdPrint;
+        private System.Windows.Forms.Button cmdPreview;
+        private System.Windows.Forms.Button cmdSave;
     }
 }

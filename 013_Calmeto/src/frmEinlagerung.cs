@@ -691,7 +691,7 @@ namespace Calmeto
                   "Verlog",
                   MessageBoxButtons.OK, MessageBoxIcon.Information);
               
-              var e1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Changed,
+              var e1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated,
                   "Existing 'einlagerung' changed.", currentReifenEinlagerung);
               FireReifenEinlagerungChangedEvent(this, e1);
             }

@@ -350,11 +350,11 @@ namespace Calmeto
                     SetAllEinlagerungenToListView();
                     // Only New and Existing states are logged. The list is reloaded in every
                     // state.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.New)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         ClsLog.Instance.LOG_1("frmStartReifenlager::OnReifenEinlagerungChanged()::new 'einlagerung' " + reifenEinlagerung.ReifenEinlagerungNr.ToString() + " created.", ClsGlobal.MODULE_REIFENLAGER);
                     }
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Existing)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         ClsLog.Instance.LOG_1("frmStartReifenlager::OnReifenEinlagerungChanged()::existing 'einlagerung' " + reifenEinlagerung.ReifenEinlagerungNr.ToString() + " changed.", ClsGlobal.MODULE_REIFENLAGER);
                     }
@@ -876,7 +876,7 @@ namespace Calmeto
                 // ReportCreationDate is today's date without a time, and it is used only as the
                 // date on the printed report.
                 reifenlagerListReport.ReportCreationDate = DateTime.Today; //-- (Only for date in print report!) --
-                reifenlagerListReport.TextBlock = new ClsTextBlocks(Documents.Textblock);
+                reifenlagerListReport.TextBlock = new ClsTextBlocks(Documents.None);
                 reifenlagerListReport.TextBlock.ReportName = "Liste der Einlagerungen";
                 //-- Set User and Date for Printing of Reports ------------------------
                 reifenlagerListReport.ReportCreationDate = DateTime.Today;

@@ -365,7 +365,9 @@ namespace Calmeto
             try
             {
                 // Runs when the bill DLL reports back. It marks the job as billed, in the database
-                // too, and raises the job-changed event so the job table can refresh.
+                // too, and raises the job-changed event so the job table can refresh. The bill DLL
+                // reports a saved bill as DataChanged; its other events (info center) are not meant.
+                if (e.StateInfo != ClsDllEventArgs.DllEventState.DataChanged) return;
                 currentJobObject.IsBillCreated = true;
                 currentJobObject.SaveBillCreated(currentJobObject.NumberCycle.StartNr, ClsGlobal.cConfig.ConnectionString);
                 currentJobObject.SaveStatus(currentJobObject.UniqueNr, currentJobObject.JobStatus, ClsGlobal.cConfig.ConnectionString);

@@ -995,39 +995,20 @@ namespace Calmeto
         }
 
         /// <summary>
-        /// The tax option may only be changed while the job has no positions. The handler is wired
-        /// twice (designer and Init), so each run puts the box back and the second run leaves it
-        /// where the click put it.
+        /// The tax option may only be changed while the job has no positions; otherwise the box
+        /// goes back to the job's setting. The handler is wired twice (designer and Init), so the
+        /// second run finds box and job agreeing and changes nothing.
         /// </summary>
         private void chkCalculateTax_Click(object sender, EventArgs e)
         {
-            CheckBox tmpCheck = (CheckBox)sender;
-
-            if (tmpCheck.Checked)
+            if (lvJobRows.Items.Count > 0 && chkCalculateTax.Checked != currentJobObject.CalculateTaxActiv)
             {
-                if (lvJobRows.Items.Count > 0)
-                {
-                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    tmpCheck.Checked = true;
-                }
-                else
-                {
-                    tmpCheck.Checked = false;
-                    currentJobObject.CalculateTaxActiv = chkCalculateTax.Checked;
-                }
+                MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                chkCalculateTax.Checked = currentJobObject.CalculateTaxActiv;
             }
             else
             {
-                if (lvJobRows.Items.Count > 0)
-                {
-                    MessageBox.Show(ClsGlobal.cLanguage.Read("frmJobDetails_msgChangeOptionCalculateTaxNotAllowed"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    tmpCheck.Checked = false;
-                }
-                else
-                {
-                    tmpCheck.Checked = true;
-                    currentJobObject.CalculateTaxActiv = chkCalculateTax.Checked;
-                }
+                currentJobObject.CalculateTaxActiv = chkCalculateTax.Checked;
             }
 
             CalculateTmpPositionPrice();

@@ -1,5 +1,3 @@
-using Verlog_Lib.Logmanager;
-using Verlog_Lib.Version;
 
 namespace Calmeto.Reifenlager
 {

@@ -129,7 +129,7 @@ namespace Calmeto.Reifenlager
                 {
                     OleDbTransaction trans = conn.BeginTransaction();
                     string sql = "";
-                    if (kindOfTireStorage == KindOfTireStorage.All)
+                    if (kindOfTireStorage == KindOfTireStorage.Both)
                     {
                         // BETWEEN includes both ends, so records dated exactly on the start or end
                         // date are returned. Rows are sorted by number, newest first.
@@ -137,11 +137,11 @@ namespace Calmeto.Reifenlager
                     }
                     else if (kindOfTireStorage == KindOfTireStorage.Eingelagert)
                     {
-                        sql = "SELECT * FROM T_ReifenEinlagerung WHERE einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=FALSE ORDER BY reifenEinlagerungNr DESC";
+                        sql = "SELECT * FROM T_ReifenEinlagerung WHERE einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=TRUE ORDER BY reifenEinlagerungNr DESC";
                     }
                     else
                     {
-                        sql = "SELECT * FROM T_ReifenEinlagerung WHERE einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=TRUE ORDER BY reifenEinlagerungNr DESC";
+                        sql = "SELECT * FROM T_ReifenEinlagerung WHERE einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=FALSE ORDER BY reifenEinlagerungNr DESC";
                     }
 
                     OleDbCommand selSqlCmd = new OleDbCommand(sql, conn);
@@ -225,7 +225,7 @@ namespace Calmeto.Reifenlager
                 {
                     OleDbTransaction trans = conn.BeginTransaction();
                     string sql = "";
-                    if (kindOfTireStorage == KindOfTireStorage.All)
+                    if (kindOfTireStorage == KindOfTireStorage.Both)
                     {
                         // Each column is aliased to its own name so that ReadRecordShort can find
                         // it by the plain name. Rows are sorted by storage date, newest first.
@@ -233,11 +233,11 @@ namespace Calmeto.Reifenlager
                     }
                     else if (kindOfTireStorage == KindOfTireStorage.Eingelagert)
                     {
-                        sql = "SELECT T_ReifenEinlagerung.reifenEinlagerungNr AS reifenEinlagerungNr, T_ReifenEinlagerung.isReifenEingelagert AS isReifenEingelagert, T_ReifenEinlagerung.depotNr AS depotNr, T_ReifenEinlagerung.einlagerungDatum AS einlagerungDatum, T_ReifenEinlagerung.auslagerungDatum AS auslagerungDatum, T_ReifenEinlagerung.kundenname AS kundenname, T_ReifenEinlagerung.ort AS ort, T_ReifenEinlagerung.notiz AS notiz, T_ReifenEinlagerung.kennzeichen AS kennzeichen, T_ReifenEinlagerung.profilTiefeVorneLinks AS profilTiefeVorneLinks, T_ReifenEinlagerung.profilTiefeVorneRechts AS profilTiefeVorneRechts, T_ReifenEinlagerung.profilTiefeHintenLinks AS profilTiefeHintenLinks, T_ReifenEinlagerung.profilTiefeHintenRechts AS profilTiefeHintenRechts FROM T_ReifenEinlagerung WHERE T_ReifenEinlagerung.einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=FALSE ORDER BY T_ReifenEinlagerung.einlagerungDatum DESC";
+                        sql = "SELECT T_ReifenEinlagerung.reifenEinlagerungNr AS reifenEinlagerungNr, T_ReifenEinlagerung.isReifenEingelagert AS isReifenEingelagert, T_ReifenEinlagerung.depotNr AS depotNr, T_ReifenEinlagerung.einlagerungDatum AS einlagerungDatum, T_ReifenEinlagerung.auslagerungDatum AS auslagerungDatum, T_ReifenEinlagerung.kundenname AS kundenname, T_ReifenEinlagerung.ort AS ort, T_ReifenEinlagerung.notiz AS notiz, T_ReifenEinlagerung.kennzeichen AS kennzeichen, T_ReifenEinlagerung.profilTiefeVorneLinks AS profilTiefeVorneLinks, T_ReifenEinlagerung.profilTiefeVorneRechts AS profilTiefeVorneRechts, T_ReifenEinlagerung.profilTiefeHintenLinks AS profilTiefeHintenLinks, T_ReifenEinlagerung.profilTiefeHintenRechts AS profilTiefeHintenRechts FROM T_ReifenEinlagerung WHERE T_ReifenEinlagerung.einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=TRUE ORDER BY T_ReifenEinlagerung.einlagerungDatum DESC";
                     }
                     else if (kindOfTireStorage == KindOfTireStorage.Ausgelagert)
                     {
-                        sql = "SELECT T_ReifenEinlagerung.reifenEinlagerungNr AS reifenEinlagerungNr, T_ReifenEinlagerung.isReifenEingelagert AS isReifenEingelagert, T_ReifenEinlagerung.depotNr AS depotNr, T_ReifenEinlagerung.einlagerungDatum AS einlagerungDatum, T_ReifenEinlagerung.auslagerungDatum AS auslagerungDatum, T_ReifenEinlagerung.kundenname AS kundenname, T_ReifenEinlagerung.ort AS ort, T_ReifenEinlagerung.notiz AS notiz, T_ReifenEinlagerung.kennzeichen AS kennzeichen, T_ReifenEinlagerung.profilTiefeVorneLinks AS profilTiefeVorneLinks, T_ReifenEinlagerung.profilTiefeVorneRechts AS profilTiefeVorneRechts, T_ReifenEinlagerung.profilTiefeHintenLinks AS profilTiefeHintenLinks, T_ReifenEinlagerung.profilTiefeHintenRechts AS profilTiefeHintenRechts FROM T_ReifenEinlagerung WHERE T_ReifenEinlagerung.einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=TRUE ORDER BY T_ReifenEinlagerung.einlagerungDatum DESC";
+                        sql = "SELECT T_ReifenEinlagerung.reifenEinlagerungNr AS reifenEinlagerungNr, T_ReifenEinlagerung.isReifenEingelagert AS isReifenEingelagert, T_ReifenEinlagerung.depotNr AS depotNr, T_ReifenEinlagerung.einlagerungDatum AS einlagerungDatum, T_ReifenEinlagerung.auslagerungDatum AS auslagerungDatum, T_ReifenEinlagerung.kundenname AS kundenname, T_ReifenEinlagerung.ort AS ort, T_ReifenEinlagerung.notiz AS notiz, T_ReifenEinlagerung.kennzeichen AS kennzeichen, T_ReifenEinlagerung.profilTiefeVorneLinks AS profilTiefeVorneLinks, T_ReifenEinlagerung.profilTiefeVorneRechts AS profilTiefeVorneRechts, T_ReifenEinlagerung.profilTiefeHintenLinks AS profilTiefeHintenLinks, T_ReifenEinlagerung.profilTiefeHintenRechts AS profilTiefeHintenRechts FROM T_ReifenEinlagerung WHERE T_ReifenEinlagerung.einlagerungDatum BETWEEN @startDate AND @endDate AND isReifenEingelagert=FALSE ORDER BY T_ReifenEinlagerung.einlagerungDatum DESC";
                     }
                     else
                     {

@@ -3,9 +3,6 @@ using System.Data;
 using JetOleDb;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Verlog_Lib;
-using Verlog_Lib.Logmanager;
-using Verlog_Lib.Version;
 
 namespace Calmeto.Reifenlager
 {

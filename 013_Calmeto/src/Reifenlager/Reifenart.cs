@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Verlog_Lib.Logmanager;
-using Verlog_Lib.Version;
 
 namespace Calmeto.Reifenlager
 {

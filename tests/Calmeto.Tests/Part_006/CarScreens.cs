@@ -51,6 +51,55 @@ namespace Calmeto.Tests.Part_006
             return customer;
         }
 
+        /// <summary>A car of the customer stored in the database, as the car screen saves one.</summary>
+        public Car SaveCar(ClsCustomer customer, string registration, DateTime nextYearService = default(DateTime), DateTime nextPickerlDate = default(DateTime))
+        {
+            var car = new Car { Customer = customer, CarRegistrationNumber = registration, TradeName = "Golf", NextYearService = nextYearService, NextPickerlDate = nextPickerlDate };
+            car.CarNr = car.GetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
+            if (!car.Save(ClsGlobal.cConfig.ConnectionString)) throw new InvalidOperationException("car not saved");
+            return car;
+        }
+
+        /// <summary>Opens the car list as the main window's car button does: through the module's Show.</summary>
+        public frmShowAllCars OpenCarList()
+        {
+            new Verlog_m_KFZ().Show();
+            Pump(300);
+            return Open<frmShowAllCars>();
+        }
+
+        /// <summary>The list's rows (after the search filter).</summary>
+        public static List<Car> Rows(frmShowAllCars list) => Control<BrightIdeasSoftware.FastObjectListView>(list, "lvAllCars").FilteredObjects.Cast<Car>().ToList();
+
+        /// <summary>Selects the car's row in the list, as a click on it does.</summary>
+        public static void SelectCar(frmShowAllCars list, string registration)
+        {
+            var lv = Control<BrightIdeasSoftware.FastObjectListView>(list, "lvAllCars");
+            lv.SelectedIndex = Rows(list).FindIndex(c => c.CarRegistrationNumber == registration);
+            Pump();
+        }
+
+        /// <summary>Opens the details screen of the car from the list (row selected, Edit clicked).</summary>
+        public static frmCarDetails EditCar(frmShowAllCars list, string registration)
+        {
+            SelectCar(list, registration);
+            Click(list, "cmdEdit");
+            Pump(300);
+            return Open<frmCarDetails>();
+        }
+
+        /// <summary>The text of a message key in the shipped language file.</summary>
+        public static string Text(string key) => ClsGlobal.cLanguage.Read(key);
+
+        /// <summary>Runs an action and returns the report file the List &amp; Label stand-in wrote for it (null: none).</summary>
+        public static string ReportOf(Action action)
+        {
+            string before = combit.ListLabel23.ListLabel.LastOutputFile;
+            action();
+            string after = combit.ListLabel23.ListLabel.LastOutputFile;
+            return after != before ? after : null;
+        }
+
         /// <summary>Chooses the customer in a screen's customer box, as a person picks it from the list.</summary>
         public static void ChooseCustomer(ComboBox cmb, ClsCustomer customer)
         {

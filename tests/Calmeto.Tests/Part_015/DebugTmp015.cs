@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 using Xunit;
 using Xunit.Abstractions;
 namespace Calmeto.Tests.Part_015
@@ -14,18 +15,21 @@ namespace Calmeto.Tests.Part_015
         {
             using (var s = new NoteScreens())
             {
-                string logDir = Path.Combine(s.Env.Settings.Home, "logs");
-                ClsLog.Instance.UpdateInstance(logDir, 3);
-                var c = s.SaveCustomer("Huber GmbH");
-                s.SaveDeliveryNote(c, "Lieferung A", 100m);
-                new Verlog_m_DeliveryNote().Show();
-                var list = NoteScreens.Open<frmShowAllDeliveryNotes>();
-                NoteScreens.Pump(500);
-                NoteScreens.Click(list, "cmdNew");
-                var det = NoteScreens.Open<frmDeliveryNoteDetails>();
-                NoteScreens.Pump(1000);
-                o.WriteLine("nr=" + NoteScreens.Control<TextBox>(det, "txtDeliveryNoteNr").Text + " msgs=" + string.Join("|", s.Messages));
-                foreach (var f in Directory.GetFiles(logDir, "*", SearchOption.AllDirectories)) File.Copy(f, "/tmp/dbg015.log", true);
+                var textBlock = new ClsTextBlocks(Documents.Lieferschein) { Name = "Baustelle", ReportName = "Baustellenlieferschein", Subject = "", PaymentTerms = "", Footer = "" };
+                textBlock.TextBlockNr = textBlock.GetNextPrimaryKeyNumber();
+                o.WriteLine("save " + textBlock.Save() + " nr " + textBlock.TextBlockNr);
+                o.WriteLine("rows " + s.Env.Scalar("SELECT COUNT(*) FROM T_TextBlocks"));
+                var details = DeliveryNoteDetailsTests.NewNoteFromList();
+                s.OnDialog = form =>
+                {
+                    var lv = NoteScreens.Control<FastObjectListView>(form, "lvTextBlocks");
+                    NoteScreens.Until(() => lv.GetItemCount() > 0);
+                    o.WriteLine("items " + string.Join(",", lv.FilteredObjects.Cast<ClsTextBlocks>().Select(t => t.ReportName + "/" + t.KindOfDocument)));
+                    lv.SelectedObject = lv.FilteredObjects.Cast<ClsTextBlocks>().First(t => t.ReportName == "Baustellenlieferschein");
+                    NoteScreens.Click(form, "cmdChoose");
+                };
+                NoteScreens.Click(details, "cmdChooseTextBlock");
+                o.WriteLine("name " + NoteScreens.Control<TextBox>(details, "txtNameForReport").Text + " msgs " + string.Join("|", s.Messages));
             }
         }
     }

@@ -108,7 +108,14 @@ namespace Calmeto.Tests.Part_015
                 else if (form.Modal && OnDialog != null)
                 {
                     seen.Add(form);
-                    OnDialog(form);
+                    // Run outside this tick, so message boxes the dialog opens are answered too;
+                    // a dialog the test cannot handle is closed instead of hanging the test.
+                    Form dialog = form;
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        try { OnDialog(dialog); }
+                        catch (Exception e) { Messages.Add("dialog " + dialog.GetType().Name + ": " + e.Message); dialog.Close(); }
+                    }));
                 }
             }
         }
@@ -138,7 +145,12 @@ namespace Calmeto.Tests.Part_015
         /// <summary>Clicks a button of a screen and lets the screen handle what follows.</summary>
         public static void Click(object owner, string button)
         {
-            Control<Button>(owner, button).PerformClick();
+            Button b = Control<Button>(owner, button);
+            // A button on another tab page is clicked after going to that page, as a user does.
+            for (Control c = b.Parent; c != null; c = c.Parent)
+                if (c is TabPage page && page.Parent is TabControl tabs)
+                    tabs.SelectedTab = page;
+            b.PerformClick();
             Pump();
         }
 

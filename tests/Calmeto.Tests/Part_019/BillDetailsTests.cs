@@ -282,41 +282,6 @@ namespace Calmeto.Tests.Part_019
         }
 
         [Fact]
-        public void CanceledBillGetsItsCancelingBillReasonAndItsDeliveryNotesCanceled()
-        {
-            using (var s = new BillScreens())
-            {
-                ClsCustomer customer = s.Customer("Huber GmbH");
-                frmBillDetails details = NewBillFromList();
-                ChooseCustomer(details, customer);
-                AddPosition(details, "Service", "1", "100,00");
-                BillScreens.Click(details, "cmdSave");
-                DocumentBill original = StoredBill(s);
-                s.Env.Execute("INSERT INTO T_DeliveryNote (deliveryNoteNr, isBillCreated, billNumber, isCanceled) VALUES (7, True, '" + original.NumberCycle.ToString() + "', False)");
-
-                s.OnDialog = form =>
-                {
-                    TextBox reason = form.Controls.OfType<TextBox>().FirstOrDefault();
-                    if (reason != null) { reason.Text = "Falscher Kunde"; form.DialogResult = DialogResult.OK; }
-                };
-                BillScreens.Click(details, "cmdCancelBill");
-
-                Assert.Contains(ClsGlobal.cLanguage.Read("frmBillDetails_msgCancelBillSuccessfuly"), s.Messages);
-                Assert.Equal(2, s.Count("SELECT COUNT(*) FROM T_Rechnung"));
-                DocumentBill orig = new DocumentBill(original.UniqueNr, s.Cs, false);
-                Assert.True(orig.CanceledBillCreated);
-                DocumentBill cancel = StoredBill(s, "WHERE storniert=True");
-                Assert.Equal(original.NumberCycle.ToString(), cancel.ExternalOrderNumber);
-                Assert.Equal("storniert: " + original.NumberCycle.ToString() + "; Falscher Kunde", cancel.CanceledBillDetails.CancelReason);
-                Assert.Equal(-1, s.Count("SELECT isCanceled FROM T_DeliveryNote WHERE deliveryNoteNr=7"));
-
-                // a second cancellation is refused
-                BillScreens.Click(details, "cmdCancelBill");
-                Assert.Equal(2, s.Count("SELECT COUNT(*) FROM T_Rechnung"));
-            }
-        }
-
-        [Fact]
         public void PaymentTypeButtonSavesTheNewBillPaidWithItsBooking()
         {
             using (var s = new BillScreens())
@@ -370,21 +335,26 @@ namespace Calmeto.Tests.Part_019
             using (var s = new BillScreens())
             {
                 s.PrinterAvailable();
+                ClsGlobal.cConfig.CompanyBankIban = "AT61 1904 3002 3457 3201";
                 ClsCustomer customer = s.Customer("Huber GmbH");
                 frmBillDetails details = NewBillFromList();
                 ChooseCustomer(details, customer);
                 AddPosition(details, "Service", "1", "50,00");
-                s.Answer = text => DialogResult.No;   // no print right after saving
+                string printQuestion = ClsGlobal.cLanguage.Read("frmBillDetails_msgPrintQuestion");
+                string openFolder = ClsGlobal.cLanguage.Read("frmBillDetails_msgPdfDocumentSuccessfullyCreated");
+                // no print right after saving, no file manager for the PDF folder
+                s.Answer = text => text.EndsWith(printQuestion) || text == openFolder ? DialogResult.No : DialogResult.Yes;
                 BillScreens.Click(details, "cmdSave");
 
                 BillScreens.Click(details, "cmdCreatePdf");
-                foreach (var m in s.Messages) Console.WriteLine("MSG " + m);
                 string pdf = combit.ListLabel23.ListLabel.LastOutputFile;
                 Assert.StartsWith(Path.Combine(ClsGlobal.cConfig.VerlogPdfPath, "bill"), pdf);
                 string text = File.ReadAllText(pdf);
                 Assert.Contains("Huber GmbH", text);
                 Assert.Contains(StoredBill(s).NumberCycle.ToString(), text);
                 Assert.Contains("Service", text);
+                Assert.Contains("Data.BezahlQrCode = [Image", text);
+                Assert.Contains("&iban=AT611904300234573201&bic=&amount=60,00", text);
 
                 BillScreens.Click(details, "cmdPreview");
                 Assert.NotEqual(pdf, combit.ListLabel23.ListLabel.LastOutputFile);

@@ -86,7 +86,9 @@ namespace Calmeto.Tests.Part_019
                 else if (form.Modal && OnDialog != null)
                 {
                     seen.Add(form);
-                    OnDialog(form);
+                    // Posted, so the timer's tick has ended when the dialog's buttons open further
+                    // modal windows (which the timer answers in turn).
+                    form.BeginInvoke((Action)(() => OnDialog(form)));
                 }
             }
         }
@@ -121,6 +123,13 @@ namespace Calmeto.Tests.Part_019
         }
 
         public static void Pump(int ms = 100) => FormHost.Pump(ms);
+
+        /// <summary>Pumps until the condition holds (some screens load their lists on other threads).</summary>
+        public static void Until(Func<bool> condition, int timeoutMs = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition() && DateTime.Now < end) FormHost.Pump(20);
+        }
 
         public void Dispose()
         {

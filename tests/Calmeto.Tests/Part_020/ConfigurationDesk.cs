@@ -35,6 +35,8 @@ namespace Calmeto.Tests.Part_020
             Env = new LibEnvironment(false);
             ClsGlobal._tmpApplicationPath = applicationFolder ?? SettingsFolder.Bin;
             ClsGlobal.cConfig = new ClsConfiguration();
+            ClsGlobal.cConfig.NumberCyclesArray = new ClsNumberCycles().GetAllNumberCycles(ClsGlobal.cConfig.ConnectionString); // TEMP011
+            ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(ClsGlobal.cConfig.ConnectionString); // TEMP011
             // The shipped language file, as the start puts it in the settings folder.
             ClsLanguage.Instance.ResetLanguageObject();
             ClsGlobal.cLanguage = ClsLanguage.Instance;
@@ -77,6 +79,13 @@ namespace Calmeto.Tests.Part_020
             while (!(bool)Field(screen, "isScreenLoaded") && DateTime.Now < end) Pump(20);
             Pump(100);
             return screen;
+        }
+
+        /// <summary>Brings a tab of the configuration to the front, as the user clicks it (its lists select rows only then).</summary>
+        public static void ShowTab(frmConfiguration screen, string tabPage)
+        {
+            Control<TabControl>(screen, "tabControlConfiguration").SelectedTab = Control<TabPage>(screen, tabPage);
+            Pump(50);
         }
 
         /// <summary>Closes the open screens and reads settings and database again, as a new start of the program does.</summary>
@@ -123,7 +132,9 @@ namespace Calmeto.Tests.Part_020
                     seen.Add(form);
                     Action<Form> action = actions[i].Value;
                     actions.RemoveAt(i);
-                    action(form);
+                    // Run from the dialog's message loop, not inside this tick: Mono fires no tick
+                    // while one runs, and the action may open message boxes that need answering.
+                    form.BeginInvoke((MethodInvoker)(() => action(form)));
                 }
             }
         }

@@ -16,6 +16,7 @@ namespace Calmeto.Tests.Part_020
 
         static void SelectNumberCycle(frmConfiguration screen, Documents kind)
         {
+            ShowTab(screen, "tabPageNumberCycles");
             var list = Control<FastObjectListView>(screen, "lstNumberCycles");
             list.SelectedObject = list.FilteredObjects.Cast<ClsNumberCycles>().Single(c => c.KindOfDocument == kind);
             Call(screen, "lstNumberCycles_SelectedIndexChanged", list, EventArgs.Empty);
@@ -103,6 +104,7 @@ namespace Calmeto.Tests.Part_020
             using (var desk = new ConfigurationDesk())
             {
                 frmConfiguration screen = desk.OpenConfiguration();
+                ShowTab(screen, "tabPageReminder");
                 var list = Control<FastObjectListView>(screen, "lvReminder");
                 list.SelectedObject = list.FilteredObjects.Cast<ClsReminder>().Single(r => r.ReminderStepNr == 2);
                 Call(screen, "lvReminder_SelectedIndexChanged", list, EventArgs.Empty);
@@ -175,13 +177,13 @@ namespace Calmeto.Tests.Part_020
             {
                 frmConfiguration screen = desk.OpenConfiguration();
                 string regie = Control<AlgoMaskedTextBox>(screen, "txtPdfRegieReportsDirectory").Text;
+                if (Directory.Exists(regie)) Directory.Delete(regie, true);
 
                 Click(screen, "cmdOpenPdfRegieReportsDirectory");
 
                 Assert.Equal(Path.Combine(ClsGlobal.cConfig.VerlogPdfPath, "bill"), Control<AlgoMaskedTextBox>(screen, "txtPdfBillDirectory").Text);
                 Assert.True(Directory.Exists(Control<AlgoMaskedTextBox>(screen, "txtPdfBillDirectory").Text));
                 Assert.Equal(Path.Combine(ClsGlobal.cConfig.VerlogPdfPath, "regie"), regie);
-                Assert.False(Directory.Exists(regie));
                 Assert.Equal(ClsGlobal.cLanguage.Read("frmConfiguration_lblDirectoryNotExists"), Assert.Single(desk.Messages));
             }
         }

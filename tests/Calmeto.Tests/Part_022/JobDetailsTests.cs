@@ -337,5 +337,37 @@ namespace Calmeto.Tests.Part_022
                 Assert.Equal("2 Stk x Länge: 3 m", JobScreens.Control<TextBox>(details, "txtProductDescription").Text);
             }
         }
+
+        /// <summary>A click on the check box, as the mouse gives it (it toggles, then raises Click).</summary>
+        static void ClickCheckBox(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            JobScreens.Pump();
+        }
+
+        [Fact]
+        public void TaxOptionIsLockedOnceTheJobHasPositions()
+        {
+            using (var s = new JobScreens())
+            {
+                frmJobDetails details = JobScreens.NewJobFromList();
+                var job = (DocumentJob)JobScreens.Field(details, "currentJobObject");
+                var tax = JobScreens.Control<CheckBox>(details, "chkCalculateTax");
+                Assert.True(tax.Checked);
+
+                ClickCheckBox(tax);
+                Assert.False(tax.Checked);
+                Assert.False(job.CalculateTaxActiv);
+                ClickCheckBox(tax);
+                Assert.True(job.CalculateTaxActiv);
+
+                JobScreens.AddPosition(details, "Service", "1", "80,00");
+                ClickCheckBox(tax);
+
+                Assert.True(tax.Checked);
+                Assert.True(job.CalculateTaxActiv);
+                Assert.Single(s.Messages);
+            }
+        }
     }
 }

@@ -8,82 +8,55 @@ using Xunit;
 namespace Calmeto.Tests.Part_022
 {
     /// <summary>
-    /// Issue 23, part 022: a bill (bill plug-in) and a delivery note (delivery-note module) made
-    /// from a job, and the employee activity times on a job.
+    /// Issue 23, part 022: a bill made from a job in the bill plug-in (part 019), a delivery note
+    /// made from a job in the delivery-note module (part 015), and the employee activity times of
+    /// a job.
     /// </summary>
     public class JobDocumentsTests
     {
         public JobDocumentsTests() { Thread.CurrentThread.CurrentCulture = new CultureInfo("de-AT"); }
 
-        /// <summary>
-        /// Test double of the bill plug-in (part 019, "bill"): keeps the bill the job hands it and,
-        /// as the bill plug-in does once the bill is saved, reports back through DLLEvent.
-        /// </summary>
-        sealed class BillPlugIn : VerlogDLL
-        {
-            public DocumentBill Bill;
-            public bool Existing;
-            public BillPlugIn() { NameVerlogDLL = ClsGlobal.cConfig.DllNameBill; }
-            public override void ShowAlternate(object obj, bool existingObject) { Bill = (DocumentBill)obj; Existing = existingObject; }
-            public void ReportSaved() { OnDllEvent(new ClsDllEventArgs(ClsDllEventArgs.DllEventState.DataChanged, "Bill saved")); }
-        }
-
-        /// <summary>Test double of the delivery-note module (part 015): keeps the note the job hands it.</summary>
-        sealed class DeliveryNoteModule : VerlogModule
-        {
-            public DocumentDeliveryNote Note;
-            public override void ShowAlternate(object obj, bool existingObject) { Note = (DocumentDeliveryNote)obj; }
-        }
-
-        static BillPlugIn LoadBillPlugIn()
-        {
-            var plugIn = new BillPlugIn();
-            ClsGlobal.LoadedVerlogDLLs.Add(plugIn);
-            return plugIn;
-        }
+        /// <summary>The bill plug-in as the main window loads it (DLL\verlogDLL_bill.dll).</summary>
+        static void LoadBillPlugIn() => ClsGlobal.LoadedVerlogDLLs.Add(new verlogDLL_bill());
 
         /// <summary>Chooses the bill type in the bill-type dialog (radio button name) and confirms it.</summary>
-        static Action<Form> ChooseBillType(string option) => form =>
-        {
-            JobScreens.Control<RadioButton>(form, option).Checked = true;
-            JobScreens.Control<Button>(form, "cmdOk").PerformClick();
-        };
-
         static void CreateBill(JobScreens s, frmJobDetails details, string option)
         {
-            s.OnDialog = ChooseBillType(option);
+            s.OnDialog = form =>
+            {
+                JobScreens.Control<RadioButton>(form, option).Checked = true;
+                JobScreens.Control<Button>(form, "cmdOk").PerformClick();
+            };
             JobScreens.Call(details, "cmdCreateBill_Click", null, EventArgs.Empty);
-            JobScreens.Pump(500);
+            JobScreens.Until(() => JobScreens.Open<frmBillDetails>() != null, 1500);
         }
+
+        static DocumentBill PreparedBill() => (DocumentBill)JobScreens.Field(JobScreens.Open<frmBillDetails>(), "currentBillObject");
 
         [Fact]
         public void BillIsPreparedFromTheSavedJobAndTheJobMarkedBilledWhenItIsSaved()
         {
             using (var s = new JobScreens())
             {
-                BillPlugIn plugIn = LoadBillPlugIn();
+                LoadBillPlugIn();
                 ClsCustomer customer = s.SaveCustomer("Huber GmbH");
                 frmJobDetails details = JobScreens.SavedNewJob(customer);
                 string jobNr = JobScreens.Control<TextBox>(details, "txtJobNr").Text;
 
                 CreateBill(s, details, "rdoBruttoBill");
-                JobScreens.Until(() => plugIn.Bill != null, 3000);
 
-                Assert.NotNull(plugIn.Bill);
-                Assert.True(plugIn.Existing);
-                Assert.Equal(customer.CustomerNr, ((ClsCustomer)plugIn.Bill.Receiver).CustomerNr);
-                Assert.Equal(jobNr, plugIn.Bill.ExternalOrderNumber);
-                Assert.Equal("Ölwechsel", plugIn.Bill.ShortDescription);
-                Assert.True(plugIn.Bill.CalculateTaxActiv);
-                Assert.Equal(ClsGlobal.KindOfBill.BruttoBill, plugIn.Bill.KindOfBill);
-                DocumentTableRow row = Assert.Single(plugIn.Bill.DocumentPositions);
-                Assert.Equal(20.0, row.PositionTaxPercent);
-                Assert.Equal(100m, plugIn.Bill.TotalNettoAmount);
+                DocumentBill bill = PreparedBill();
+                Assert.Equal(customer.CustomerNr, ((ClsCustomer)bill.Receiver).CustomerNr);
+                Assert.Equal(jobNr, bill.ExternalOrderNumber);
+                Assert.Equal("Ölwechsel", bill.ShortDescription);
+                Assert.Equal(ClsGlobal.KindOfBill.BruttoBill, bill.KindOfBill);
+                Assert.Equal(20.0, Assert.Single(bill.DocumentPositions).PositionTaxPercent);
+                Assert.Equal(100m, bill.TotalNettoAmount);
                 Assert.False(Convert.ToBoolean(s.Env.Scalar("SELECT verrechnet FROM T_Auftrag")));
 
-                plugIn.ReportSaved();
-                JobScreens.Pump();
+                JobScreens.Click(JobScreens.Open<frmBillDetails>(), "cmdSave");
 
+                Assert.Equal(1, Convert.ToInt32(s.Env.Scalar("SELECT COUNT(*) FROM T_Rechnung")));
                 Assert.True(Convert.ToBoolean(s.Env.Scalar("SELECT verrechnet FROM T_Auftrag")));
                 Assert.Equal((int)StateTypes.Finished, Convert.ToInt32(s.Env.Scalar("SELECT status FROM T_Auftrag")));
             }
@@ -94,18 +67,18 @@ namespace Calmeto.Tests.Part_022
         {
             using (var s = new JobScreens())
             {
-                BillPlugIn plugIn = LoadBillPlugIn();
+                LoadBillPlugIn();
                 frmJobDetails details = JobScreens.SavedNewJob(s.SaveCustomer("Huber GmbH"));
 
                 CreateBill(s, details, "rdoLow19Bill");
-                Assert.Null(plugIn.Bill);
+                Assert.Null(JobScreens.Open<frmBillDetails>());
                 Assert.Contains(ClsGlobal.cLanguage.Read("frmJobDetails_msgUIDNumberNotDefined"), s.Messages);
 
                 CreateBill(s, details, "rdoNettoBill");
-                JobScreens.Until(() => plugIn.Bill != null, 3000);
-                Assert.False(plugIn.Bill.CalculateTaxActiv);
-                Assert.Equal(ClsGlobal.KindOfBill.NettoBill, plugIn.Bill.KindOfBill);
-                Assert.Equal(0.0, Assert.Single(plugIn.Bill.DocumentPositions).PositionTaxPercent);
+                DocumentBill bill = PreparedBill();
+                Assert.False(bill.CalculateTaxActiv);
+                Assert.Equal(ClsGlobal.KindOfBill.NettoBill, bill.KindOfBill);
+                Assert.Equal(0.0, Assert.Single(bill.DocumentPositions).PositionTaxPercent);
             }
         }
 
@@ -114,7 +87,7 @@ namespace Calmeto.Tests.Part_022
         {
             using (var s = new JobScreens())
             {
-                BillPlugIn plugIn = LoadBillPlugIn();
+                LoadBillPlugIn();
                 ClsCustomer customer = s.SaveCustomer("Huber GmbH");
                 frmJobDetails details = JobScreens.NewJobFromList();
                 JobScreens.ChooseCustomer(details, customer);
@@ -122,7 +95,7 @@ namespace Calmeto.Tests.Part_022
 
                 CreateBill(s, details, "rdoBruttoBill");
 
-                Assert.Null(plugIn.Bill);
+                Assert.Null(JobScreens.Open<frmBillDetails>());
                 Assert.Equal(new[] { ClsGlobal.cLanguage.Read("frmJobDetails_msgJobIsNotSaved") }, s.Messages);
             }
         }
@@ -132,12 +105,11 @@ namespace Calmeto.Tests.Part_022
         {
             using (var s = new JobScreens())
             {
-                BillPlugIn plugIn = LoadBillPlugIn();
+                LoadBillPlugIn();
                 frmJobDetails details = JobScreens.SavedNewJob(s.SaveCustomer("Huber GmbH"));
                 var job = (DocumentJob)JobScreens.Field(details, "currentJobObject");
                 // An employee starts work on the job, as the time recording books it.
-                DateTime start = DateTime.Now.AddHours(-2);
-                Assert.True(job.SaveJobStartActivityTime(job.NumberCycle.StartNr, "Huber GmbH", 7, start, "AF", false, s.ConnectionString));
+                Assert.True(job.SaveJobStartActivityTime(job.NumberCycle.StartNr, "Huber GmbH", 7, DateTime.Now.AddHours(-2), "AF", false, s.ConnectionString));
 
                 // The activities button (shown with the employees module) lists the job's times.
                 JobScreens.Call(details, "cmdEmployeeActivities_Click", null, EventArgs.Empty);
@@ -147,34 +119,37 @@ namespace Calmeto.Tests.Part_022
                 Assert.Single(JobScreens.Control<BrightIdeasSoftware.FastObjectListView>(times, "lvActivities").FilteredObjects.Cast<object>());
 
                 CreateBill(s, details, "rdoBruttoBill");
-                Assert.Null(plugIn.Bill);
+                Assert.Null(JobScreens.Open<frmBillDetails>());
                 Assert.Contains(ClsGlobal.cLanguage.Read("frmJobDetails_msgBillCanNotBeCreatedOpenActivitiesAvailable"), s.Messages);
 
                 Assert.True(job.SaveJobEndActivityTime(job.NumberCycle.StartNr, 7, DateTime.Now, s.ConnectionString));
                 CreateBill(s, details, "rdoBruttoBill");
-                JobScreens.Until(() => plugIn.Bill != null, 3000);
-                Assert.NotNull(plugIn.Bill);
+                Assert.NotNull(JobScreens.Open<frmBillDetails>());
             }
         }
 
         [Fact]
-        public void DeliveryNoteIsHandedToTheActiveDeliveryNoteModule()
+        public void DeliveryNoteIsMadeInTheActiveDeliveryNoteModule()
         {
             using (var s = new JobScreens())
             {
                 // The module as the main window keeps it once its licence check passed.
-                var module = new DeliveryNoteModule();
-                ClsGlobal.LoadedVerlogModules.Add(new ClsModule(module, ClsGlobal.cConfig.ModuleNameDeliveryNote, true, true));
+                ClsGlobal.LoadedVerlogModules.Add(new ClsModule(new Verlog_m_DeliveryNote(), ClsGlobal.cConfig.ModuleNameDeliveryNote, true, true));
                 frmJobDetails details = JobScreens.SavedNewJob(s.SaveCustomer("Huber GmbH"));
                 string jobNr = JobScreens.Control<TextBox>(details, "txtJobNr").Text;
 
                 JobScreens.Click(details, "cmdCreateDeliveryNote");
+                frmDeliveryNoteDetails noteScreen = JobScreens.Open<frmDeliveryNoteDetails>();
+                var note = (DocumentDeliveryNote)JobScreens.Field(noteScreen, "currentDeliveryNoteObject");
+                Assert.False(note.ExistingDocument);
+                Assert.Equal(jobNr, note.ReferenceDocument);
+                Assert.Equal("Huber GmbH", ((ClsCustomer)note.Receiver).CustomerName);
+                Assert.Equal("Service", Assert.Single(note.DocumentPositions).Name);
 
-                Assert.NotNull(module.Note);
-                Assert.False(module.Note.ExistingDocument);
-                Assert.Equal(jobNr, module.Note.ReferenceDocument);
-                Assert.Equal("Huber GmbH", ((ClsCustomer)module.Note.Receiver).CustomerName);
-                Assert.Equal("Service", Assert.Single(module.Note.DocumentPositions).Name);
+                JobScreens.Click(noteScreen, "cmdSave");
+
+                Assert.Equal(1, Convert.ToInt32(s.Env.Scalar("SELECT COUNT(*) FROM T_DeliveryNote")));
+                Assert.Equal(1, Convert.ToInt32(s.Env.Scalar("SELECT COUNT(*) FROM T_DeliveryNoteRows")));
             }
         }
 
@@ -184,7 +159,7 @@ namespace Calmeto.Tests.Part_022
             using (var s = new JobScreens())
             {
                 // Loaded, but its licence check refused it.
-                ClsGlobal.LoadedVerlogModules.Add(new ClsModule(new DeliveryNoteModule(), ClsGlobal.cConfig.ModuleNameDeliveryNote, false, false));
+                ClsGlobal.LoadedVerlogModules.Add(new ClsModule(new Verlog_m_DeliveryNote(), ClsGlobal.cConfig.ModuleNameDeliveryNote, false, false));
                 frmJobDetails details = JobScreens.NewJobFromList();
 
                 Assert.False(JobScreens.Control<Button>(details, "cmdCreateDeliveryNote").Enabled);

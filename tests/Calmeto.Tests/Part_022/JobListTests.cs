@@ -159,5 +159,83 @@ namespace Calmeto.Tests.Part_022
                 Assert.Null(JobScreens.Open<frmJobDetails>());
             }
         }
+
+        [Fact]
+        public void EditedJobIsSavedAndTheListShowsIt()
+        {
+            using (var s = new JobScreens())
+            {
+                s.SaveJob(s.SaveCustomer("Huber GmbH"), "Ölwechsel", 100m);
+                frmShowAllJobs list = OpenList();
+                Select(list, "Ölwechsel");
+
+                JobScreens.Click(list, "cmdEdit");
+                frmJobDetails details = JobScreens.Open<frmJobDetails>();
+                TextBox name = JobScreens.Control<TextBox>(details, "txtJobName");
+                Assert.Equal("Ölwechsel", name.Text);
+                name.Text = "Ölwechsel und Filter";
+                JobScreens.AddPosition(details, "Filter", "1", "20,00");
+                JobScreens.Click(details, "cmdSave");
+
+                Assert.Contains(ClsGlobal.cLanguage.Read("frmJobDetails_msgJobSuccessfullyChanged"), s.Messages);
+                Assert.Equal(1, Convert.ToInt32(s.Env.Scalar("SELECT COUNT(*) FROM T_Auftrag")));
+                var saved = new DocumentJob(Convert.ToInt64(s.Env.Scalar("SELECT lfdNr FROM T_Auftrag")), false);
+                Assert.Equal("Ölwechsel und Filter", saved.JobName);
+                Assert.Equal(2, saved.DocumentPositions.Count);
+                JobScreens.Until(() => Rows(list).Any(j => j.JobName == "Ölwechsel und Filter"), 3000);
+                Assert.Equal(120m, Rows(list).Single().TotalNettoAmount);
+            }
+        }
+
+        [Fact]
+        public void CopiedJobIsSavedAsANewOpenJobWithItsOwnNumber()
+        {
+            using (var s = new JobScreens())
+            {
+                DocumentJob original = s.SaveJob(s.SaveCustomer("Huber GmbH"), "Ölwechsel", 100m, status: StateTypes.InWork);
+                frmShowAllJobs list = OpenList();
+                Select(list, "Ölwechsel");
+
+                JobScreens.Click(list, "cmdCopyJob");
+                frmJobDetails details = JobScreens.Open<frmJobDetails>();
+                // The copy keeps customer and positions; name and status start anew.
+                Assert.Equal("", JobScreens.Control<TextBox>(details, "txtJobName").Text);
+                Assert.Single(JobScreens.Control<FastObjectListView>(details, "lvJobRows").FilteredObjects.Cast<object>());
+                JobScreens.Control<TextBox>(details, "txtJobName").Text = "Ölwechsel 2";
+                JobScreens.Click(details, "cmdSave");
+
+                Assert.Equal(2, Convert.ToInt32(s.Env.Scalar("SELECT COUNT(*) FROM T_Auftrag")));
+                var copy = new DocumentJob(Convert.ToInt64(s.Env.Scalar("SELECT lfdNr FROM T_Auftrag WHERE bezeichnung = 'Ölwechsel 2'")), false);
+                Assert.NotEqual(original.NumberCycle.StartNr, copy.NumberCycle.StartNr);
+                Assert.Equal(StateTypes.Open, copy.JobStatus);
+                Assert.Equal("Huber GmbH", ((ClsCustomer)copy.Receiver).CustomerName);
+                Assert.Equal(100m, copy.TotalNettoAmount);
+            }
+        }
+
+        [Fact]
+        public void ListIsPreviewedAndPrintedWithTheShownJobs()
+        {
+            using (var s = new JobScreens())
+            {
+                ClsCustomer customer = s.SaveCustomer("Huber GmbH");
+                s.SaveJob(customer, "Ölwechsel", 100m);
+                s.SaveJob(customer, "Bremsen", 250m, billed: true, status: StateTypes.Finished);
+                frmShowAllJobs list = OpenList();
+                Search(list, "optShowNotPaid");
+
+                JobScreens.Click(list, "cmdPreview");
+                string report = System.IO.File.ReadAllText(combit.ListLabel23.ListLabel.LastOutputFile);
+                Assert.Contains("Project: " + System.IO.Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, ClsGlobal.REPORT_ALL_JOBS_LIST), report);
+                Assert.Contains("Destination: Preview", report);
+                Assert.Contains(ClsGlobal.cLanguage.Read("frmShowAllJobs_msgShowNotPaidJobs"), report);
+                Assert.Contains("JobName = Ölwechsel", report);
+                Assert.DoesNotContain("JobName = Bremsen", report);
+
+                JobScreens.Click(list, "cmdPrint");
+                Assert.Contains("Destination: Normal", System.IO.File.ReadAllText(combit.ListLabel23.ListLabel.LastOutputFile));
+                Assert.Empty(s.Messages);
+            }
+        }
     }
 }

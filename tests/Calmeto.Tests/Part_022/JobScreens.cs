@@ -62,6 +62,8 @@ namespace Calmeto.Tests.Part_022
             long nr = job.DbGetNextPrimaryKeyNumber(ConnectionString);
             if (nr > 1) job.NumberCycle.StartNr = nr;
             job.TextBlock = new ClsTextBlocks(Documents.Auftrag);
+            // No vehicle data, as the job screen saves a job without the vehicle module.
+            job.CarData = null;
             job.AddPosition(new DocumentTableRow { Pos = 1, Name = name + " Arbeit", Unit = "Std", CalculateTax = true, PositionTaxPercent = 20, PositionPrice = price, PositionQuantity = 1 });
             if (!job.DbSave(ConnectionString)) throw new InvalidOperationException("job not saved");
             job.ExistingDocument = true;
@@ -152,10 +154,15 @@ namespace Calmeto.Tests.Part_022
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
-        /// <summary>Clicks a button of a screen and lets the screen handle what follows.</summary>
+        /// <summary>
+        /// Clicks a button of a screen (it must be shown and enabled, as for the user) and lets the
+        /// screen handle what follows.
+        /// </summary>
         public static void Click(object owner, string button)
         {
-            Control<Button>(owner, button).PerformClick();
+            Button b = Control<Button>(owner, button);
+            if (!b.Visible || !b.Enabled) throw new InvalidOperationException(button + " cannot be clicked (visible " + b.Visible + ", enabled " + b.Enabled + ")");
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
             Pump();
         }
 

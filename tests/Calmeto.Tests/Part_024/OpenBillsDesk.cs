@@ -158,9 +158,11 @@ namespace Calmeto.Tests.Part_024
                     string answer = answers.Count > 0 ? answers.Dequeue() : (buttons.Any(b => b.Text == "Yes") ? "Yes" : "OK");
                     buttons.First(b => b.Text == answer).PerformClick();
                 }
-                else
+                else if (OnForm != null)
                 {
-                    OnForm?.Invoke(f);
+                    // Run from the message loop, not inside this tick, so that the timer answers the
+                    // message boxes the screen opens in turn.
+                    f.BeginInvoke((Action)(() => OnForm(f)));
                 }
             }
         }

@@ -364,6 +364,25 @@ namespace Calmeto.Tests.Part_024
         }
 
         [Fact]
+        public void CashBookingWithTheRegisterNotActivatedIsBookedWithoutReceipt()
+        {
+            using (var desk = new OpenBillsDesk())
+            {
+                desk.ModuleActive(ClsGlobal.cConfig.ModuleNameCashRegister);
+                var bill = desk.Bill(desk.Customer("Huber GmbH"), 100m);
+                var booking = EditBill(ShowPlugIn(), bill);
+                Click(booking, "cmdPaymentTypeBar_Click");
+                Click(booking, "cmdSave_Click");
+
+                Assert.Equal(Read("frmBillBookings_msgSaveQuestion"), desk.Dialogs.Messages.Single());
+                Assert.Equal(1, Bookings(desk, bill));
+                Assert.Equal(0L, Convert.ToInt64(desk.Env.Scalar("SELECT COUNT(*) FROM T_RksvDep")));
+                Assert.True(desk.Stored(bill).IsPaid);
+                Assert.Equal(120m, Convert.ToDecimal(desk.Env.Scalar("SELECT speicherStand FROM T_GtSpeicherstand")));
+            }
+        }
+
+        [Fact]
         public void RetentionsAreListedPreviewedAndPrinted()
         {
             using (var desk = new OpenBillsDesk())
