@@ -162,7 +162,8 @@ namespace Calmeto
         /// </summary>
         public override string Text
         {
-            get { return richTextBox.Text; }
+            // Mono's RichTextBox gives a lone line break for an empty box.
+            get { return richTextBox.Text == "\n" ? "" : richTextBox.Text; }
             set { richTextBox.Text = value; }
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Verlog.Bricks;
 using Calmeto;
-using Verlog_Lib;
 
 namespace Calmeto
 {
@@ -84,9 +82,9 @@ namespace Calmeto
                     // The licence event is raised only when a new window is created, not when an
                     // existing one is brought forward.
                     if (IsLicenseValid)
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseValid, "License for the Module " + this.NameVerlogModule + " passed.");
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + this.NameVerlogModule + " passed.");
                     else
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseInvalid, "License for the Module " + this.NameVerlogModule + " not valid!");
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + this.NameVerlogModule + " not valid!");
                     OnModuleEvent(e);
 
                     f.Show();
@@ -183,9 +181,9 @@ namespace Calmeto
                     // raise module event:
                     ClsModuleEventArgs e;
                     if (IsLicenseValid)
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseValid, "License for the Module " + this.NameVerlogModule + " passed.");
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + this.NameVerlogModule + " passed.");
                     else
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseInvalid, "License for the Module " + this.NameVerlogModule + " not valid!");
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + this.NameVerlogModule + " not valid!");
                     OnModuleEvent(e);
 
                     // A new list window keeps its own initial WindowState. The full-screen setting

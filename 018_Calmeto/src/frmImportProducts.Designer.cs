@@ -95,7 +95,7 @@ namespace Calmeto
             this.algoGroupBox3.GroupBackColor = System.Drawing.Color.CornflowerBlue;
             this.algoGroupBox3.GroupBorderColor = System.Drawing.Color.DimGray;
             this.algoGroupBox3.GroupBorderWidth = 3;
-            this.algoGroupBox3.GroupFillType = AlgoGroupBox.FillType.SolidFill;
+            this.algoGroupBox3.GroupFillType = AlgoGroupBox.FillType.Solid;
             this.algoGroupBox3.GroupLineStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             this.algoGroupBox3.Location = new System.Drawing.Point(0, 0);
             this.algoGroupBox3.MinimumSize = new System.Drawing.Size(55, 0);

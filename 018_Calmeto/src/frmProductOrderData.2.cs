@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Verlog.Clslib.General;
 using System.Linq;
-using Verlog.Clslib.Articles;
 
 namespace Calmeto
 {

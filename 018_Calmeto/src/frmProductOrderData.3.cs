@@ -389,7 +389,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.INIT_SEARCH)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -501,7 +501,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.INIT_SEARCH)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -595,7 +595,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.INIT_SEARCH)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {
@@ -696,7 +696,7 @@ namespace Calmeto
             {
                 if (e.Object != null)
                 {
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.INIT_SEARCH)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {

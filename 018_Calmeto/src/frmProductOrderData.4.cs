@@ -1,5 +1,3 @@
-using CalmeTo;
-using CalmeTo.Lib;
 using BrightIdeasSoftware;
 using System;
 using System.Linq;
@@ -636,7 +634,7 @@ namespace Calmeto
                                             }
                                             else
                                             {
-                                                ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Changed, "Product order row is deleted", currentProductOrderObject);
+                                                ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Product order row is deleted", currentProductOrderObject);
                                                 FireProductOrderChangedEvent(this, e);
                                                 ClsLog.Instance.LOG_3("frmProductOrderDetails::DeletePosition()::The product order position is deleted.", ClsGlobal.COMPONENT_PRODUCTS);
                                             }

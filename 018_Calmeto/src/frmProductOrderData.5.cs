@@ -212,7 +212,7 @@ namespace Calmeto
                                         MessageBox.Show(ClsGlobal.cLanguage.Read("frmProductOrderData_msgProductOrderSuccessfullyChanged"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                                         // raise event to parent form
-                                        ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.UPDATE, "Existing product order changed",
+                                        ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Existing product order changed",
                                                                                      currentProductOrderObject);
                                         // The parent form is told about the change only after a
                                         // successful update; a failed or declined update raises no
@@ -272,7 +272,7 @@ namespace Calmeto
                                     // A return slip is always saved with the state new_order,
                                     // whatever state the object held before; the status label then
                                     // shows it as a return slip.
-                                    currentProductOrderObject.OrderStatus = DocumentProductOrder.ProductOrderState.new_order;
+                                    currentProductOrderObject.OrderStatus = DocumentProductOrder.ProductOrderState.None;
                                 }
 
                                 if (currentProductOrderObject.DbSave(ClsGlobal.cConfig.ConnectionString) == true)      // Neue Rechnung wird in der DB gespeichert
@@ -312,7 +312,7 @@ namespace Calmeto
                                     }
 
                                     // raise event to parent form
-                                    ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.SAVE, "New product order saved",
+                                    ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New product order saved",
                                                                                          currentProductOrderObject);
                                     FireProductOrderChangedEvent(this, e2);
                                 }
@@ -388,22 +388,22 @@ namespace Calmeto
 
             // The order state is appended to the text chosen above, so this must run after it;
             // states not listed here add nothing.
-            if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.new_order)
+            if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.None)
             {
                 if (currentProductOrderObject.IsProductRetourDoc == true)
                     lblProductOrderStatus.Text += " ( Retourenschein )";
                 else
                     lblProductOrderStatus.Text += " ( " + ClsGlobal.cLanguage.Read("frmProductOrderData_msgStatusNew") + " )";
             }
-            else if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.ordered)
+            else if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.Ordered)
             {
                 lblProductOrderStatus.Text += " ( " + ClsGlobal.cLanguage.Read("frmProductOrderData_msgStatusOrdered") + " )";
             }
-            else if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.partly_delivered)
+            else if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.PartialDelivered)
             {
                 lblProductOrderStatus.Text += " ( " + ClsGlobal.cLanguage.Read("frmProductOrderData_msgStatusPartialDelivered") + " )";
             }
-            else if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.fully_delivered)
+            else if (currentProductOrderObject.OrderStatus == DocumentProductOrder.ProductOrderState.FullDelivered)
             {
                 lblProductOrderStatus.Text += " ( " + ClsGlobal.cLanguage.Read("frmProductOrderData_msgStatusFullDelivered") + " )";
             }

@@ -187,7 +187,7 @@ namespace Calmeto
                 {
                     // Only a confirmed choice is applied. Any other state leaves both the order
                     // and the combobox unchanged.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Confirm)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         // 1. Display name in combobox
                         try
@@ -432,7 +432,7 @@ namespace Calmeto
                 if (e.Object != null)
                 {
                     ClsProduct changedProduct = (ClsProduct)e.Object;
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.New)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         // Reloading the products resets the combobox selection, so the index is
                         // saved first and put back afterwards. This relies on the reloaded list

@@ -1,6 +1,3 @@
-using Calmeto.AlgoEnums;
-using Calmeto.AlgoData;
-using Calmeto.AlgoForms;
 
 
 namespace Calmeto

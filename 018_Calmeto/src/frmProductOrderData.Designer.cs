@@ -72,9 +72,9 @@ namespace Calmeto
             this.txtPurchaseRebatte = new AlgoMaskedTextBox();
             this.cmdNewPosition = new System.Windows.Forms.Button();
             this.cmdChangePosition = new System.Windows.Forms.Button();
-            this.txtReportFooter = new AlgoRichTextBox.AlgoRichTextBox();
-            this.txtReportPaymentTerms = new AlgoRichTextBox.AlgoRichTextBox();
-            this.txtReportSubject = new AlgoRichTextBox.AlgoRichTextBox();
+            this.txtReportFooter = new AlgoRichTextBox();
+            this.txtReportPaymentTerms = new AlgoRichTextBox();
+            this.txtReportSubject = new AlgoRichTextBox();
             this.txtReportName = new AlgoMaskedTextBox();
             this.txtSupplierCountry = new AlgoMaskedTextBox();
             this.lblReportName = new System.Windows.Forms.Label();
@@ -247,7 +247,7 @@ namespace Calmeto
             this.txtSupplierDeliveryNoteNr.AlgoFilter = "";
             this.txtSupplierDeliveryNoteNr.AlgoIsInputRequired = false;
             this.txtSupplierDeliveryNoteNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierDeliveryNoteNr.AlgoLanguageStrings")));
-            this.txtSupplierDeliveryNoteNr.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtSupplierDeliveryNoteNr.AlgoMasked = Mask.None;
             this.txtSupplierDeliveryNoteNr.AlgoPlayErrorSound = true;
             this.txtSupplierDeliveryNoteNr.AlgoToolTipTitle = "Verlog";
             this.txtSupplierDeliveryNoteNr.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -277,7 +277,7 @@ namespace Calmeto
             this.txtEndBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndBruttoPrice.AlgoIsInputRequired = false;
             this.txtEndBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndBruttoPrice.AlgoLanguageStrings")));
-            this.txtEndBruttoPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtEndBruttoPrice.AlgoMasked = Mask.Decimal;
             this.txtEndBruttoPrice.AlgoPlayErrorSound = true;
             this.txtEndBruttoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndBruttoPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -324,7 +324,7 @@ namespace Calmeto
             this.txtEndNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndNettoPrice.AlgoIsInputRequired = false;
             this.txtEndNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndNettoPrice.AlgoLanguageStrings")));
-            this.txtEndNettoPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtEndNettoPrice.AlgoMasked = Mask.Decimal;
             this.txtEndNettoPrice.AlgoPlayErrorSound = true;
             this.txtEndNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndNettoPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -345,7 +345,7 @@ namespace Calmeto
             this.txtEndTaxPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtEndTaxPrice.AlgoIsInputRequired = false;
             this.txtEndTaxPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndTaxPrice.AlgoLanguageStrings")));
-            this.txtEndTaxPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtEndTaxPrice.AlgoMasked = Mask.Decimal;
             this.txtEndTaxPrice.AlgoPlayErrorSound = true;
             this.txtEndTaxPrice.AlgoToolTipTitle = "Verlog";
             this.txtEndTaxPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -397,7 +397,7 @@ namespace Calmeto
             this.txtProductOrderNr.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtProductOrderNr.AlgoIsInputRequired = false;
             this.txtProductOrderNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductOrderNr.AlgoLanguageStrings")));
-            this.txtProductOrderNr.AlgoMasked = AlgoMaskedTextBox.Mask.Integer;
+            this.txtProductOrderNr.AlgoMasked = Mask.Digit;
             this.txtProductOrderNr.AlgoPlayErrorSound = true;
             this.txtProductOrderNr.AlgoToolTipTitle = "Verlog";
             this.txtProductOrderNr.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -695,7 +695,7 @@ namespace Calmeto
             this.txtShortDescription.AlgoFilter = "";
             this.txtShortDescription.AlgoIsInputRequired = false;
             this.txtShortDescription.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtShortDescription.AlgoLanguageStrings")));
-            this.txtShortDescription.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtShortDescription.AlgoMasked = Mask.None;
             this.txtShortDescription.AlgoPlayErrorSound = true;
             this.txtShortDescription.AlgoToolTipTitle = "Verlog";
             this.txtShortDescription.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -759,7 +759,6 @@ namespace Calmeto
             this.chkCalculateTax.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.chkCalculateTax.UseVisualStyleBackColor = true;
             this.chkCalculateTax.Visible = false;
-            this.chkCalculateTax.Click += new System.EventHandler(this.chkCalculateTax_Click);
             // 
             // txtSupplierProductNr
             // 
@@ -767,7 +766,7 @@ namespace Calmeto
             this.txtSupplierProductNr.AlgoFilter = "";
             this.txtSupplierProductNr.AlgoIsInputRequired = false;
             this.txtSupplierProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierProductNr.AlgoLanguageStrings")));
-            this.txtSupplierProductNr.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtSupplierProductNr.AlgoMasked = Mask.None;
             this.txtSupplierProductNr.AlgoPlayErrorSound = true;
             this.txtSupplierProductNr.AlgoToolTipTitle = "Verlog";
             this.txtSupplierProductNr.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -854,7 +853,7 @@ namespace Calmeto
             this.txtPositionBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionBruttoPrice.AlgoIsInputRequired = false;
             this.txtPositionBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionBruttoPrice.AlgoLanguageStrings")));
-            this.txtPositionBruttoPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtPositionBruttoPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionBruttoPrice.AlgoPlayErrorSound = true;
             this.txtPositionBruttoPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionBruttoPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -873,7 +872,7 @@ namespace Calmeto
             this.txtProductDescription.AlgoFilter = "";
             this.txtProductDescription.AlgoIsInputRequired = false;
             this.txtProductDescription.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductDescription.AlgoLanguageStrings")));
-            this.txtProductDescription.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtProductDescription.AlgoMasked = Mask.None;
             this.txtProductDescription.AlgoPlayErrorSound = true;
             this.txtProductDescription.AlgoToolTipTitle = "Verlog";
             this.tableLayoutPanel3.SetColumnSpan(this.txtProductDescription, 4);
@@ -904,7 +903,7 @@ namespace Calmeto
             this.txtPositionTaxPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionTaxPrice.AlgoIsInputRequired = false;
             this.txtPositionTaxPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionTaxPrice.AlgoLanguageStrings")));
-            this.txtPositionTaxPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtPositionTaxPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionTaxPrice.AlgoPlayErrorSound = true;
             this.txtPositionTaxPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionTaxPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -955,7 +954,7 @@ namespace Calmeto
             this.txtPositionNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionNettoPrice.AlgoIsInputRequired = false;
             this.txtPositionNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionNettoPrice.AlgoLanguageStrings")));
-            this.txtPositionNettoPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtPositionNettoPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionNettoPrice.AlgoPlayErrorSound = true;
             this.txtPositionNettoPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionNettoPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -998,7 +997,7 @@ namespace Calmeto
             this.txtPositionRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionRebatte.AlgoIsInputRequired = false;
             this.txtPositionRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionRebatte.AlgoLanguageStrings")));
-            this.txtPositionRebatte.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtPositionRebatte.AlgoMasked = Mask.Decimal;
             this.txtPositionRebatte.AlgoPlayErrorSound = true;
             this.txtPositionRebatte.AlgoToolTipTitle = "Verlog";
             this.txtPositionRebatte.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1041,7 +1040,7 @@ namespace Calmeto
             this.txtPositionPrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPositionPrice.AlgoIsInputRequired = false;
             this.txtPositionPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionPrice.AlgoLanguageStrings")));
-            this.txtPositionPrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtPositionPrice.AlgoMasked = Mask.Decimal;
             this.txtPositionPrice.AlgoPlayErrorSound = true;
             this.txtPositionPrice.AlgoToolTipTitle = "Verlog";
             this.txtPositionPrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1116,7 +1115,7 @@ namespace Calmeto
             this.txtPurchaseQuantity.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPurchaseQuantity.AlgoIsInputRequired = false;
             this.txtPurchaseQuantity.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchaseQuantity.AlgoLanguageStrings")));
-            this.txtPurchaseQuantity.AlgoMasked = AlgoMaskedTextBox.Mask.Integer;
+            this.txtPurchaseQuantity.AlgoMasked = Mask.Digit;
             this.txtPurchaseQuantity.AlgoPlayErrorSound = true;
             this.txtPurchaseQuantity.AlgoToolTipTitle = "Verlog";
             this.txtPurchaseQuantity.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1160,7 +1159,7 @@ namespace Calmeto
             this.txtPurchasePrice.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPurchasePrice.AlgoIsInputRequired = false;
             this.txtPurchasePrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchasePrice.AlgoLanguageStrings")));
-            this.txtPurchasePrice.AlgoMasked = AlgoMaskedTextBox.Mask.FloatNegativ;
+            this.txtPurchasePrice.AlgoMasked = Mask.Decimal;
             this.txtPurchasePrice.AlgoPlayErrorSound = true;
             this.txtPurchasePrice.AlgoToolTipTitle = "Verlog";
             this.txtPurchasePrice.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1247,7 +1246,7 @@ namespace Calmeto
             this.txtTaxPercent.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTaxPercent.AlgoIsInputRequired = false;
             this.txtTaxPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxPercent.AlgoLanguageStrings")));
-            this.txtTaxPercent.AlgoMasked = AlgoMaskedTextBox.Mask.Float2;
+            this.txtTaxPercent.AlgoMasked = Mask.Decimal;
             this.txtTaxPercent.AlgoPlayErrorSound = true;
             this.txtTaxPercent.AlgoToolTipTitle = "Verlog";
             this.txtTaxPercent.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1266,7 +1265,7 @@ namespace Calmeto
             this.txtPurchaseRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtPurchaseRebatte.AlgoIsInputRequired = false;
             this.txtPurchaseRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchaseRebatte.AlgoLanguageStrings")));
-            this.txtPurchaseRebatte.AlgoMasked = AlgoMaskedTextBox.Mask.Float2;
+            this.txtPurchaseRebatte.AlgoMasked = Mask.Decimal;
             this.txtPurchaseRebatte.AlgoPlayErrorSound = true;
             this.txtPurchaseRebatte.AlgoToolTipTitle = "Verlog";
             this.txtPurchaseRebatte.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1479,7 +1478,7 @@ namespace Calmeto
             this.txtReportName.AlgoFilter = "";
             this.txtReportName.AlgoIsInputRequired = false;
             this.txtReportName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtReportName.AlgoLanguageStrings")));
-            this.txtReportName.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtReportName.AlgoMasked = Mask.None;
             this.txtReportName.AlgoPlayErrorSound = true;
             this.txtReportName.AlgoToolTipTitle = "Verlog";
             this.txtReportName.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1495,7 +1494,7 @@ namespace Calmeto
             this.txtSupplierCountry.AlgoFilter = "";
             this.txtSupplierCountry.AlgoIsInputRequired = false;
             this.txtSupplierCountry.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierCountry.AlgoLanguageStrings")));
-            this.txtSupplierCountry.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtSupplierCountry.AlgoMasked = Mask.None;
             this.txtSupplierCountry.AlgoPlayErrorSound = true;
             this.txtSupplierCountry.AlgoToolTipTitle = "Verlog";
             this.txtSupplierCountry.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1526,7 +1525,7 @@ namespace Calmeto
             this.txtSupplierZip.AlgoFilter = "";
             this.txtSupplierZip.AlgoIsInputRequired = false;
             this.txtSupplierZip.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierZip.AlgoLanguageStrings")));
-            this.txtSupplierZip.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtSupplierZip.AlgoMasked = Mask.None;
             this.txtSupplierZip.AlgoPlayErrorSound = true;
             this.txtSupplierZip.AlgoToolTipTitle = "Verlog";
             this.txtSupplierZip.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1556,7 +1555,7 @@ namespace Calmeto
             this.txtSupplierPlace.AlgoFilter = "";
             this.txtSupplierPlace.AlgoIsInputRequired = false;
             this.txtSupplierPlace.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierPlace.AlgoLanguageStrings")));
-            this.txtSupplierPlace.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtSupplierPlace.AlgoMasked = Mask.None;
             this.txtSupplierPlace.AlgoPlayErrorSound = true;
             this.txtSupplierPlace.AlgoToolTipTitle = "Verlog";
             this.txtSupplierPlace.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1586,7 +1585,7 @@ namespace Calmeto
             this.txtSupplierAddress.AlgoFilter = "";
             this.txtSupplierAddress.AlgoIsInputRequired = false;
             this.txtSupplierAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierAddress.AlgoLanguageStrings")));
-            this.txtSupplierAddress.AlgoMasked = AlgoMaskedTextBox.Mask.None;
+            this.txtSupplierAddress.AlgoMasked = Mask.None;
             this.txtSupplierAddress.AlgoPlayErrorSound = true;
             this.txtSupplierAddress.AlgoToolTipTitle = "Verlog";
             this.txtSupplierAddress.Anchor = System.Windows.Forms.AnchorStyles.Left;

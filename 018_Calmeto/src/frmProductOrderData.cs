@@ -110,9 +110,9 @@ namespace Calmeto
         private ContextMenuStrip contextMenuSupplierFunctions;
         private ToolStripMenuItem menuItemOpenScreenNewSupplier;
         private ToolStripMenuItem menuItemOpenScreenEditProductData;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportSubject;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportPaymentTerms;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportFooter;
+        private AlgoRichTextBox txtReportSubject;
+        private AlgoRichTextBox txtReportPaymentTerms;
+        private AlgoRichTextBox txtReportFooter;
         private Button cmdMassCalculation;
         private ComboBox cmbProductCategory;
         private Label lblProductCategory;
@@ -363,7 +363,7 @@ namespace Calmeto
                         // An existing order with its own number is worked on as a copy. Its change
                         // events are wired up before it is shown, so updates made while showing
                         // reach this screen.
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.OpenWithExistingDataAndExistingNumberCycle)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                         {
                             currentProductOrderObject = new DocumentProductOrder((DocumentProductOrder)e.Object);
                             currentProductOrderObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);
@@ -374,7 +374,7 @@ namespace Calmeto
 
                             ShowExistingProductOrder(currentProductOrderObject);
                         }
-                        else if (e.StateInfo == ClsGlobal.ObjectEventState.OpenWithNewDataAndExistingNumberCycle)
+                        else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                         {
                             currentProductOrderObject = new DocumentProductOrder();
                             currentProductOrderObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);
@@ -386,7 +386,7 @@ namespace Calmeto
                             ShowNewProductOrder(currentProductOrderObject);
                         }
                         // IMPORTANT: A new Product order should be created based on an existing product cequence, a new object has to be created!
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.OpenWithExistingDataAndNewNumberCycle)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForCopy)
                         {
                             currentProductOrderObject = new DocumentProductOrder((DocumentProductOrder)e.Object);
                             currentProductOrderObject.DocumentPositionChangedEvent += new EventHandler<DocumentChangedEventArgs>(OnDocumentPositionChanged);

@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Verlog.Reporting;
-using Verlog_Lib;
 
 namespace Calmeto
 {
@@ -194,7 +192,7 @@ namespace Calmeto
                         // The heading is left out when pre-printed forms supply it.
                         aReportList.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
                         //textBlocks
-                        aReportList.TextBlock = new ClsTextBlocks((Documents)Enum.Parse(typeof(Documents), Documents.Verlog.ToString()));
+                        aReportList.TextBlock = new ClsTextBlocks((Documents)Enum.Parse(typeof(Documents), Documents.None.ToString()));
                         aReportList.TextBlock.ReportName = "Wareneingangsliste";
                         //Add Values
                         List<GoodsReceiptReportLine> aReportListLines = GetReportList();
@@ -290,7 +288,7 @@ namespace Calmeto
                             aReportList.EndDate = txtEndDate.Value;
                             aReportList.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
                             //textBlocks
-                            aReportList.TextBlock = new ClsTextBlocks((Documents)Enum.Parse(typeof(Documents), Documents.Verlog.ToString()));
+                            aReportList.TextBlock = new ClsTextBlocks((Documents)Enum.Parse(typeof(Documents), Documents.None.ToString()));
                             aReportList.TextBlock.ReportName = "Wareneingangsliste";
                             //Add Values
                             List<GoodsReceiptReportLine> aReportListLines = GetReportList();
@@ -365,7 +363,7 @@ namespace Calmeto
                         aReportList.EndDate = txtEndDate.Value;
                         aReportList.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
                         //textBlocks
-                        aReportList.TextBlock = new ClsTextBlocks((Documents)Enum.Parse(typeof(Documents), Documents.Verlog.ToString()));
+                        aReportList.TextBlock = new ClsTextBlocks((Documents)Enum.Parse(typeof(Documents), Documents.None.ToString()));
                         aReportList.TextBlock.ReportName = "Wareneingangsliste";
                         //Add Values
                         List<GoodsReceiptReportLine> aReportListLines = GetReportList();

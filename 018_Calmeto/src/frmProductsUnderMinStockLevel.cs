@@ -264,7 +264,7 @@ namespace Calmeto
                         // The report heading is suppressed when reports go onto pre-printed paper.
                         cReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
-                        cReport.TextBlock = new ClsTextBlocks(Documents.ProductList);
+                        cReport.TextBlock = new ClsTextBlocks(Documents.Artikel);
                         cReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmProductsUnderMinStockLevel_reportName");
                         // Uses the default argument, so preview and print cover every row passing
                         // the search filter, checked or not.
@@ -393,7 +393,7 @@ namespace Calmeto
 
                             cReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
-                            cReport.TextBlock = new ClsTextBlocks(Documents.ProductList);
+                            cReport.TextBlock = new ClsTextBlocks(Documents.Artikel);
                             cReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmProductsUnderMinStockLevel_reportName");
                             List<AllProductReportLine> aReportList = GetReportList();
                             cReport.CreateReport(aReportList);
@@ -461,7 +461,7 @@ namespace Calmeto
                         // The bill type is passed boxed as object and CreateProductOrder casts it
                         // back to BillType. Any other value ends in an InvalidCastException, which
                         // its catch block reports.
-                        oThreadCreateProductOrder.Start(BillType.Order);
+                        oThreadCreateProductOrder.Start(BillType.Brutto);
                     }
                     else
                     {
@@ -520,11 +520,11 @@ namespace Calmeto
 
                     // Sets the document tax flag up front; bill types not listed keep the default.
                     // The loop below sets it again for every position with the same result.
-                    if (billType == BillType.Appointment)
+                    if (billType == BillType.Low19Bill)
                         documentProductOrder.CalculateTaxActiv = false;
-                    else if (billType == BillType.Invoice)
+                    else if (billType == BillType.Netto)
                         documentProductOrder.CalculateTaxActiv = false;
-                    else if (billType == BillType.Order)
+                    else if (billType == BillType.Brutto)
                         documentProductOrder.CalculateTaxActiv = true;
 
                     documentProductOrder.Date = DateTime.Now;
@@ -533,7 +533,7 @@ namespace Calmeto
                     documentProductOrder.IsCopyOfDocument = false;
 
                     //Setting up document heading
-                    documentProductOrder.TextBlock = new ClsTextBlocks(Documents.ProductOrder);
+                    documentProductOrder.TextBlock = new ClsTextBlocks(Documents.Bestellung);
 
                     //Erstellen der Positionen und Geben diese an die Bestellung weiter.
                     documentProductOrder.DocumentPositions = new List<DocumentTableRow>();
@@ -586,18 +586,18 @@ namespace Calmeto
                         // above 0 takes the product's own TaxPercent and 0 or below falls back to
                         // the configured TaxNormal. For example, product 12 with TaxPercent 7 gets
                         // 7, and product 0 gets TaxNormal.
-                        if (billType == BillType.Order)
+                        if (billType == BillType.Brutto)
                         {
                             documentProductOrder.CalculateTaxActiv = true;
                             cPosition.CalculateTax = true;
                         }
-                        else if (billType == BillType.Invoice)
+                        else if (billType == BillType.Netto)
                         {
                             documentProductOrder.CalculateTaxActiv = false;
                             cPosition.CalculateTax = false;
                             cPosition.PositionTaxPercent = 0.0;
                         }
-                        else if (billType == BillType.Appointment)
+                        else if (billType == BillType.Low19Bill)
                         {
                             documentProductOrder.CalculateTaxActiv = false;
                             cPosition.CalculateTax = false;
@@ -635,7 +635,7 @@ namespace Calmeto
                     // Handlers of ShowProductOrderDetails receive the new document with state New
                     // and run synchronously before the order dialog is shown. With no subscriber
                     // the document is built but not passed on.
-                    ClsObjectEventArgs cEventArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.New, "Show new product order details", documentProductOrder);
+                    ClsObjectEventArgs cEventArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show new product order details", documentProductOrder);
                     FireShowProductOrderDetailsEvent(this, cEventArgs);
                     frmProductOrderData.Show();
 
@@ -702,7 +702,7 @@ namespace Calmeto
 
                         cReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
-                        cReport.TextBlock = new ClsTextBlocks(Documents.ProductList);
+                        cReport.TextBlock = new ClsTextBlocks(Documents.Artikel);
                         cReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmProductsUnderMinStockLevel_reportName");
                         List<AllProductReportLine> aReportList = GetReportList(bExportAllLines);
                         // With selected lines chosen and nothing checked, the list is empty and

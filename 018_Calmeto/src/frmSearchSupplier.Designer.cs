@@ -140,7 +140,7 @@ namespace Calmeto
             txtSearchItem.AlgoFilter = "";
             txtSearchItem.AlgoIsInputRequired = false;
             txtSearchItem.AlgoLanguageStrings = (System.Collections.Hashtable)resources.GetObject("txtSearchItem.AlgoLanguageStrings");
-            txtSearchItem.AlgoMasked = Mask.Plain;
+            txtSearchItem.AlgoMasked = Mask.None;
             txtSearchItem.AlgoPlayErrorSound = true;
             txtSearchItem.AlgoToolTipTitle = "Verlog";
             txtSearchItem.Anchor = AnchorStyles.Left;

@@ -186,9 +186,9 @@ namespace Calmeto
 
                 ClsObjectEventArgs handledObjectArgs;
                 if (objTmpSupplier == null)
-                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ACTION, "Return choosed supplier", -1);
+                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Return choosed supplier", -1);
                 else
-                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ACTION, "Return choosed supplier", objTmpSupplier);
+                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Return choosed supplier", objTmpSupplier);
 
                 // The event is raised before Close so subscribers still see an open form. Handler
                 // exceptions are caught inside the fire method, so Close still runs.
@@ -215,7 +215,7 @@ namespace Calmeto
                 // Cancel reports the same -1 as an empty selection, so the caller cannot tell the
                 // two apart. Because cmdAbort is the form's CancelButton, pressing Escape also
                 // ends up here.
-                ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ACTION, "Return choosed supplier", -1);
+                ClsObjectEventArgs handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Return choosed supplier", -1);
                 FireChoosedSupplierDataEvent(handledObjectArgs);
                 this.Close();
             }
@@ -243,9 +243,9 @@ namespace Calmeto
 
                 ClsObjectEventArgs handledObjectArgs;
                 if (objTmpSupplier == null)
-                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ACTION, "Return choosed supplier", -1);
+                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Return choosed supplier", -1);
                 else
-                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ACTION, "Return choosed supplier", objTmpSupplier);
+                    handledObjectArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Return choosed supplier", objTmpSupplier);
 
                 FireChoosedSupplierDataEvent(handledObjectArgs);
                 this.Close();

@@ -99,7 +99,7 @@ namespace Calmeto
                 {
                     DocumentProductOrder po = (DocumentProductOrder)e.Object;
                     // Only Inserted and Updated reload the list. Every other state is just logged.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Inserted)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         SetAllProductOrdersToListView();
                         ClsLog.Instance.LOG_1("frmShowAllProductOrders::OnProductOrderChanged()::new product order " + po.NumberCycle.StartNr + " created.", ClsGlobal.COMPONENT_PRODUCTS);
@@ -321,22 +321,22 @@ namespace Calmeto
                             }
                             else
                             {
-                                if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.NochBestellen)
+                                if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.None)
                                 {
                                     orderState = orderStateNoOrder;
                                     return 0;
                                 }
-                                else if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.IstBestellt)
+                                else if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.Ordered)
                                 {
                                     orderState = orderStatePurchased;
                                     return 1;
                                 }
-                                else if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.TeillieferungEingetroffen)
+                                else if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.PartialDelivered)
                                 {
                                     orderState = orderStatePartlyDelivered;
                                     return 2;
                                 }
-                                else if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.VollieferungEingetroffen)
+                                else if ((((DocumentProductOrder)x).OrderStatus) == DocumentProductOrder.ProductOrderState.FullDelivered)
                                 {
                                     orderState = orderStateFullDelivered;
                                     return 3;
@@ -574,15 +574,15 @@ namespace Calmeto
                     {
                         // Any status other than the first three gets the fully delivered text
                         // here, even where the status icon shows none.
-                        if ((po.OrderStatus) == DocumentProductOrder.ProductOrderState.NochBestellen)
+                        if ((po.OrderStatus) == DocumentProductOrder.ProductOrderState.None)
                         {
                             e.Text = orderStateNoOrder;
                         }
-                        else if ((((DocumentProductOrder)e.Item.RowObject).OrderStatus) == DocumentProductOrder.ProductOrderState.IstBestellt)
+                        else if ((((DocumentProductOrder)e.Item.RowObject).OrderStatus) == DocumentProductOrder.ProductOrderState.Ordered)
                         {
                             e.Text = orderStatePurchased;
                         }
-                        else if ((((DocumentProductOrder)e.Item.RowObject).OrderStatus) == DocumentProductOrder.ProductOrderState.TeillieferungEingetroffen)
+                        else if ((((DocumentProductOrder)e.Item.RowObject).OrderStatus) == DocumentProductOrder.ProductOrderState.PartialDelivered)
                         {
                             e.Text = orderStatePartlyDelivered;
                         }
@@ -867,7 +867,7 @@ namespace Calmeto
                     if (productOrder.UniqueNr > 0)
                     {
                         productOrderDetails = new frmProductOrderData();
-                        ClsObjectEventArgs objectEventArgsShow = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Show, "Show product order details for editing", productOrder);
+                        ClsObjectEventArgs objectEventArgsShow = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show product order details for editing", productOrder);
                         // The order does not go to the new form directly. It only travels through
                         // ShowProductOrderDetails to whoever has subscribed.
                         FireShowProductOrderDetailsEvent(this, objectEventArgsShow);
@@ -875,7 +875,7 @@ namespace Calmeto
                     else
                     {
                         productOrderDetails = new frmProductOrderData();
-                        ClsObjectEventArgs objectEventArgsNew = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.New, "Create new product order", productOrder);
+                        ClsObjectEventArgs objectEventArgsNew = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new product order", productOrder);
                         FireShowProductOrderDetailsEvent(this, objectEventArgsNew);
                     }
 
@@ -889,12 +889,12 @@ namespace Calmeto
                     // a product order runs in edit mode
                     if (productOrder.UniqueNr > 0)
                     {
-                        ClsObjectEventArgs objectEventArgsShow = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Show, "Show product order details for editing", productOrder);
+                        ClsObjectEventArgs objectEventArgsShow = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show product order details for editing", productOrder);
                         FireShowProductOrderDetailsEvent(this, objectEventArgsShow);
                     }
                     else
                     {
-                        ClsObjectEventArgs objectEventArgsNew = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.New, "Create new product order", productOrder);
+                        ClsObjectEventArgs objectEventArgsNew = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new product order", productOrder);
                         FireShowProductOrderDetailsEvent(this, objectEventArgsNew);
                     }
 
@@ -994,7 +994,7 @@ namespace Calmeto
 
                     // Only saves, reported as Inserted or Updated, reload the list. Every other
                     // state is just logged.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Inserted)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         SetAllProductOrdersToListView();
                         ClsLog.Instance.LOG_1("frmShowAllProductOrders::OnProductOrderDataEvent()::new product order " + productOrder.UniqueNr + " saved.", ClsGlobal.COMPONENT_PRODUCTS);
@@ -1038,7 +1038,7 @@ namespace Calmeto
                     this.Cursor = Cursors.WaitCursor;
 
                     HandleAllProductOrdersReport lrf = new HandleAllProductOrdersReport(LL);
-                    string reportFileAbs = Path.Combine(ClsGlobal.cConfig.TalnoviaReportsPath, ClsGlobal.REPORT_ALL_PRODUCT_ORDERS_LIST);
+                    string reportFileAbs = Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, ClsGlobal.REPORT_ALL_PRODUCT_ORDERS_LIST);
 
                     if (File.Exists(reportFileAbs))
                     {
@@ -1053,7 +1053,7 @@ namespace Calmeto
                         lrf.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
                         // text block reader reads the defined text per lenguage per document
-                        lrf.TextBlock = new ClsTextBlocks(Documents.DokumentBestellung);
+                        lrf.TextBlock = new ClsTextBlocks(Documents.Bestellung);
                         // the screen name reads the corresponding text per language, 
                         // because the screen has no direct database connection to the text reader
                         lrf.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllProductOrders_reportName");
@@ -1114,7 +1114,7 @@ namespace Calmeto
                         this.Cursor = Cursors.WaitCursor;
 
                         HandleAllProductOrdersReport lrf = new HandleAllProductOrdersReport(LL);
-                        string reportFileAbs = Path.Combine(ClsGlobal.cConfig.TalnoviaReportsPath, ClsGlobal.REPORT_ALL_PRODUCT_ORDERS_LIST);
+                        string reportFileAbs = Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, ClsGlobal.REPORT_ALL_PRODUCT_ORDERS_LIST);
 
                         if (File.Exists(reportFileAbs))
                         {
@@ -1127,7 +1127,7 @@ namespace Calmeto
                             lrf.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
                             // text block reader reads the defined text per lenguage per document
-                            lrf.TextBlock = new ClsTextBlocks(Documents.DokumentBestellung);
+                            lrf.TextBlock = new ClsTextBlocks(Documents.Bestellung);
                             // the screen name reads the corresponding text per language, 
                             // because the screen has no direct database connection to the text reader
                             lrf.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllProductOrders_reportName");
@@ -1448,7 +1448,7 @@ namespace Calmeto
                             // SetOrderStateFlags writes these flags to the database.
                             po.IsCanceled = false;
                             po.IsClosed = true;
-                            po.OrderStatus = DocumentProductOrder.ProductOrderState.VollieferungEingetroffen;
+                            po.OrderStatus = DocumentProductOrder.ProductOrderState.FullDelivered;
                             po.SetOrderStateFlags(ClsGlobal.cConfig.ConnectionString);
 
                             // The list is reloaded so the status icon and text show the new state.
@@ -1509,7 +1509,7 @@ namespace Calmeto
                             po.IsClosed = false;
                             // A reopened order is always marked partly delivered, whatever its
                             // state was before it was closed.
-                            po.OrderStatus = DocumentProductOrder.ProductOrderState.TeillieferungEingetroffen; // bestellung gesetzt auf "teillieferung"! Lt. Auftrag eines Kunden!;
+                            po.OrderStatus = DocumentProductOrder.ProductOrderState.PartialDelivered; // bestellung gesetzt auf "teillieferung"! Lt. Auftrag eines Kunden!;
                             // Writes the reopened state to the database before the list is
                             // reloaded.
                             po.SetOrderStateFlags(ClsGlobal.cConfig.ConnectionString);
@@ -1574,7 +1574,7 @@ namespace Calmeto
                         combit.ListLabel23.LlExportTarget exportTarget = clsu.GetExportTarget(fileFormat);
                         HandleGoodsReceiptList goodsReceipt = new HandleGoodsReceiptList(LL);
 
-                        string reportFileAbs = Path.Combine(ClsGlobal.cConfig.TalnoviaReportsPath, ClsGlobal.REPORT_GOODS_RECEIPT_LIST_PRODUCT_ORDER);
+                        string reportFileAbs = Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, ClsGlobal.REPORT_GOODS_RECEIPT_LIST_PRODUCT_ORDER);
 
                         if (File.Exists(reportFileAbs))
                         {

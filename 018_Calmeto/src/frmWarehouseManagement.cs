@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Data.SqlClient;
 using System.Threading;
-using Verlog_Lib;
 
 namespace Calmeto
 {

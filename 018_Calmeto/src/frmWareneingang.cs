@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Verlog_Lib;
 
 namespace Calmeto
 {
@@ -541,14 +540,14 @@ namespace Calmeto
                                                     {
                                                         this.currentProductOrder.IsCanceled = false;
                                                         this.currentProductOrder.IsClosed = true;
-                                                        this.currentProductOrder.OrderStatus = DocumentProductOrder.ProductOrderState.ORDER_RECIVED;
+                                                        this.currentProductOrder.OrderStatus = DocumentProductOrder.ProductOrderState.FullDelivered;
                                                         this.currentProductOrder.SetOrderStateFlags(ClsGlobal.cConfig.ConnectionString);
                                                     }
                                                     else
                                                     {
                                                         this.currentProductOrder.IsCanceled = false;
                                                         this.currentProductOrder.IsClosed = false;
-                                                        this.currentProductOrder.OrderStatus = DocumentProductOrder.ProductOrderState.ORDER_PARTIAL_RECEIVED;
+                                                        this.currentProductOrder.OrderStatus = DocumentProductOrder.ProductOrderState.PartialDelivered;
                                                         this.currentProductOrder.SetOrderStateFlags(ClsGlobal.cConfig.ConnectionString);
                                                     }
 
@@ -787,7 +786,7 @@ namespace Calmeto
             this.txtSupplierDeliveryNoteNr.AlgoFilter = "";
             this.txtSupplierDeliveryNoteNr.AlgoIsInputRequired = false;
             this.txtSupplierDeliveryNoteNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierDeliveryNoteNr.AlgoLanguageStrings")));
-            this.txtSupplierDeliveryNoteNr.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtSupplierDeliveryNoteNr.AlgoMasked = Calmeto.Mask.None;
             this.txtSupplierDeliveryNoteNr.AlgoPlayErrorSound = true;
             this.txtSupplierDeliveryNoteNr.AlgoToolTipTitle = "Verlog";
             this.txtSupplierDeliveryNoteNr.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left));
@@ -805,7 +804,7 @@ namespace Calmeto
             this.txtSearchItem.AlgoFilter = "";
             this.txtSearchItem.AlgoIsInputRequired = false;
             this.txtSearchItem.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSearchItem.AlgoLanguageStrings")));
-            this.txtSearchItem.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtSearchItem.AlgoMasked = Calmeto.Mask.None;
             this.txtSearchItem.AlgoPlayErrorSound = true;
             this.txtSearchItem.AlgoToolTipTitle = "Verlog";
             this.txtSearchItem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -997,7 +996,7 @@ namespace Calmeto
             this.txtLagerbestand.AlgoFilter = "";
             this.txtLagerbestand.AlgoIsInputRequired = false;
             this.txtLagerbestand.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtLagerbestand.AlgoLanguageStrings")));
-            this.txtLagerbestand.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtLagerbestand.AlgoMasked = Calmeto.Mask.None;
             this.txtLagerbestand.AlgoPlayErrorSound = true;
             this.txtLagerbestand.AlgoToolTipTitle = "Verlog";
             this.txtLagerbestand.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left));
@@ -1016,7 +1015,7 @@ namespace Calmeto
             this.txtProductNr.AlgoFilter = "";
             this.txtProductNr.AlgoIsInputRequired = false;
             this.txtProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductNr.AlgoLanguageStrings")));
-            this.txtProductNr.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtProductNr.AlgoMasked = Calmeto.Mask.None;
             this.txtProductNr.AlgoPlayErrorSound = true;
             this.txtProductNr.AlgoToolTipTitle = "Verlog";
             this.txtProductNr.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left));
@@ -1128,7 +1127,7 @@ namespace Calmeto
             this.txtProductName.AlgoFilter = "";
             this.txtProductName.AlgoIsInputRequired = false;
             this.txtProductName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductName.AlgoLanguageStrings")));
-            this.txtProductName.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtProductName.AlgoMasked = Calmeto.Mask.None;
             this.txtProductName.AlgoPlayErrorSound = true;
             this.txtProductName.AlgoToolTipTitle = "Verlog";
             this.txtProductName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Left));
@@ -1162,7 +1161,7 @@ namespace Calmeto
             this.txtSupplierProductNr.AlgoFilter = "";
             this.txtSupplierProductNr.AlgoIsInputRequired = false;
             this.txtSupplierProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierProductNr.AlgoLanguageStrings")));
-            this.txtSupplierProductNr.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtSupplierProductNr.AlgoMasked = Calmeto.Mask.None;
             this.txtSupplierProductNr.AlgoPlayErrorSound = true;
             this.txtSupplierProductNr.AlgoToolTipTitle = "Verlog";
             this.txtSupplierProductNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1181,7 +1180,7 @@ namespace Calmeto
             this.txtProductCategory.AlgoFilter = "";
             this.txtProductCategory.AlgoIsInputRequired = false;
             this.txtProductCategory.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductCategory.AlgoLanguageStrings")));
-            this.txtProductCategory.AlgoMasked = Calmeto.AlgoMaskedTextBox.Mask.NO_MASK;
+            this.txtProductCategory.AlgoMasked = Calmeto.Mask.None;
             this.txtProductCategory.AlgoPlayErrorSound = true;
             this.txtProductCategory.AlgoToolTipTitle = "Verlog";
             this.txtProductCategory.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

@@ -1006,10 +1006,9 @@ namespace BrightIdeasSoftware
             int headerHeight = Columns.Count > 0 ? Font.Height + 10 : 0;
             emptyListLabel.SetBounds((ClientSize.Width - labelWidth) / 2,
                 Math.Max(headerHeight, (ClientSize.Height - labelHeight) / 2), labelWidth, labelHeight);
-            // Shown, then added again, so it lies above the list view's own parts.
-            Controls.Remove(emptyListLabel);
+            // Added once, then brought above the list view's own parts each time it is shown.
+            if (!Controls.Contains(emptyListLabel)) Controls.Add(emptyListLabel);
             emptyListLabel.Visible = true;
-            Controls.Add(emptyListLabel);
             emptyListLabel.BringToFront();
         }
 

@@ -98,7 +98,6 @@ namespace Calmeto.Tests.Part_006
 
                 CarScreens.Click(details, "cmdSave");
 
-                Assert.True(s.Messages.Count == 1, string.Join(" || ", s.Messages));
                 Assert.Equal(new[] { CarScreens.Text("frmCarDetails_msgRegistrationNumberNotChoosed") }, s.Messages);
                 Assert.NotEqual("", s.Messages[0]);
                 Assert.Equal(0L, Cars(s));

@@ -171,6 +171,8 @@ namespace Calmeto.Tests.Part_015
                 var textBlock = new ClsTextBlocks(Documents.Lieferschein) { Name = "Baustelle", ReportName = "Baustellenlieferschein", Subject = "", PaymentTerms = "", Footer = "" };
                 textBlock.TextBlockNr = textBlock.GetNextPrimaryKeyNumber();
                 Assert.True(textBlock.Save());
+                // the text blocks the main window reads at its start
+                ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(s.ConnectionString);
                 frmDeliveryNoteDetails details = NewNoteFromList();
                 s.OnDialog = form =>
                 {

@@ -233,6 +233,59 @@ namespace Calmeto.Tests.Part_020
             }
         }
 
+        /// <summary>A cash payment of a bill, signed as the open-bills screen books it (part 024).</summary>
+        static BillBookings CashPayment(ConfigurationDesk desk, decimal amount)
+        {
+            JetOleDb.OleDbConnection conn = ClsSqlConnection.GetConnection(desk.ConnectionString);
+            JetOleDb.OleDbTransaction trans = conn.BeginTransaction();
+            var booking = new BillBookings { AutoBillNr = 1, BookingAmount = amount, PaymentType = "Bar", BarType = BarPaymentType.Bargeld };
+            var result = new RksvResultInfo();
+            bool signed = new RksvSpecialBills().HandleRksvBookingBeleg(new DocumentBill(), booking, ClsGlobal.cConfig.CashRegisterUniqueNr, ClsGlobal.cConfig.AesKeyBase64, result, CashRegisterPaymentType.Bar, conn, trans);
+            trans.Commit();
+            conn.Close();
+            Assert.True(signed, result.Message);
+            return booking;
+        }
+
+        [Fact]
+        public void AChosenReceiptIsCheckedAtTheTaxOffice()
+        {
+            using (var desk = Desk())
+            {
+                frmConfiguration screen = Registered(desk);
+                CashPayment(desk, 12.50m);
+                BillBookings second = CashPayment(desk, 30m);
+                desk.When<frmSearchRksvReceipts>(search =>
+                {
+                    var list = Control<BrightIdeasSoftware.FastObjectListView>(search, "lvReceipts");
+                    Assert.Equal(2, list.GetItemCount());
+                    list.SelectedObject = list.FilteredObjects.Cast<BillBookings>().Single(b => b.ReceiptNr == second.ReceiptNr);
+                    Click(search, "cmdChoose");
+                });
+                LogIn(desk);
+
+                Click(screen, "cmdRegKasseCheckReceipt");
+
+                Assert.StartsWith("Der RKSV Beleg wurde erfolgreich überprüft.", desk.Messages.Last());
+            }
+        }
+
+        [Fact]
+        public void LeavingTheReceiptChoiceChecksNothing()
+        {
+            using (var desk = Desk())
+            {
+                frmConfiguration screen = Registered(desk);
+                CashPayment(desk, 12.50m);
+                desk.When<frmSearchRksvReceipts>(search => Click(search, "cmdCancel"));
+
+                Click(screen, "cmdRegKasseCheckReceipt");
+
+                Assert.Equal("Die Überprüfung des Beleges wurde abgebrochen!", desk.Messages.Last());
+                Assert.Null(Open<frmWebServiceBmf>());
+            }
+        }
+
         [Fact]
         public void TheRegistersFailureAndItsReturnToServiceAreReported()
         {

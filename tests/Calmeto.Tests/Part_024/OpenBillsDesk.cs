@@ -14,7 +14,7 @@ namespace Calmeto.Tests.Part_024
 {
     /// <summary>
     /// Test helper for part 024: a fresh database and settings folder (LibEnvironment) with the shipped
-    /// language file and blank report project files (the List &amp; Label stand-in needs a project file),
+    /// language file and blank report layouts (the List &amp; Label stand-in needs a project file),
     /// bills saved through DocumentBill, and the screens' private controls and handlers reached as the
     /// user would reach them.
     /// </summary>
@@ -36,9 +36,9 @@ namespace Calmeto.Tests.Part_024
                 ClsGlobal.cLanguage.AddLanguage(Path.Combine(SettingsFolder.Bin, "..", "010_Calmeto", "verlog_ger.xml"));
                 ClsGlobal.LoadedVerlogModules = new ArrayList();
                 ClsGlobal.LoadedVerlogDLLs = new ArrayList();
-                foreach (FieldInfo f in typeof(ClsGlobal).GetFields(BindingFlags.Public | BindingFlags.Static))
-                    if (f.Name.StartsWith("REPORT_") && f.FieldType == typeof(string))
-                        File.WriteAllText(Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, (string)f.GetValue(null)), "");
+                // The shipped blank report layouts, put in place as start.sh does.
+                foreach (string layout in Directory.GetFiles(Path.Combine(SettingsFolder.Bin, "..", "011_Calmeto", "Reports")))
+                    File.Copy(layout, Path.Combine(ClsGlobal.cConfig.VerlogReportsPath, Path.GetFileName(layout)), true);
             }
             catch
             {
