@@ -31,7 +31,7 @@ CREATE TABLE T_AesKeys (
     aesKeysNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     aesKeyName TEXT(255) COLLATE NOCASE,
     kassenIdentNr INTEGER,
-    isAesKeyInUse YESNO,
+    isAesKeyInUse YESNO DEFAULT FALSE,
     inUSeSinceDate DATE
 );
 
@@ -40,10 +40,10 @@ CREATE TABLE T_Angebot (
     angebotNr LONG,
     reportDescTextOffer TEXT(255) COLLATE NOCASE,
     datum DATE,
-    jobCreated YESNO,
-    billCreated YESNO,
-    isDeliveryNoteCreated YESNO,
-    pauschalAngebot YESNO,
+    jobCreated YESNO DEFAULT FALSE,
+    billCreated YESNO DEFAULT FALSE,
+    isDeliveryNoteCreated YESNO DEFAULT FALSE,
+    pauschalAngebot YESNO DEFAULT FALSE,
     numberCycleYear INTEGER,
     numberCycleMonth INTEGER,
     offerFirstPart TEXT(255) COLLATE NOCASE,
@@ -59,16 +59,16 @@ CREATE TABLE T_Angebot (
     land TEXT(255) COLLATE NOCASE,
     zuHanden TEXT(255) COLLATE NOCASE,
     uidNummer TEXT(255) COLLATE NOCASE,
-    keinMwStVerrechnen YESNO,
+    keinMwStVerrechnen YESNO DEFAULT FALSE,
     kopfText LONGTEXT COLLATE NOCASE,
     zahlungsbedingungText LONGTEXT COLLATE NOCASE,
     fusszeileText LONGTEXT COLLATE NOCASE,
     kindOfDocument INT,
-    prefixContainsYear YESNO,
-    prefixContainsMonth YESNO,
+    prefixContainsYear YESNO DEFAULT FALSE,
+    prefixContainsMonth YESNO DEFAULT FALSE,
     separator TEXT(5) COLLATE NOCASE,
     shortDescription TEXT(100) COLLATE NOCASE,
-    totalAmountsInvisible YESNO
+    totalAmountsInvisible YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_Angebotszeilen (
@@ -94,7 +94,7 @@ CREATE TABLE T_Angebotszeilen (
 
 CREATE TABLE T_Artikel (
     artikelNr LONG,
-    activ YESNO,
+    activ YESNO DEFAULT FALSE,
     producerArtikelNr TEXT(255) COLLATE NOCASE,
     bezeichnung TEXT(255) COLLATE NOCASE,
     artikelKategorie TEXT(255) COLLATE NOCASE,
@@ -105,34 +105,34 @@ CREATE TABLE T_Artikel (
     mwst DOUBLE,
     artikelRabatt DOUBLE,
     imagePath TEXT(255) COLLATE NOCASE,
-    useWarehouseManagement YESNO,
+    useWarehouseManagement YESNO DEFAULT FALSE,
     CONSTRAINT PrimaryKey PRIMARY KEY (artikelNr)
 );
 
 CREATE TABLE T_ArtikelKategorie (
     artikelKategorieNr LONG,
     artikelKategorie TEXT(255) COLLATE NOCASE,
-    categoryIsService YESNO,
+    categoryIsService YESNO DEFAULT FALSE,
     CONSTRAINT PrimaryKey PRIMARY KEY (artikelKategorieNr)
 );
 
 CREATE TABLE T_Auftrag (
     lfdNr INTEGER CONSTRAINT PrimaryKey PRIMARY KEY AUTOINCREMENT,
     acceptanceDate DATE,
-    verrechnet YESNO,
+    verrechnet YESNO DEFAULT FALSE,
     status INT,
     auftragNr LONG,
     reportDescJob TEXT(100) COLLATE NOCASE,
     numberCycleYear INTEGER,
     numberCycleMonth INTEGER,
     personalNr LONG,
-    calculateTax YESNO,
+    calculateTax YESNO DEFAULT FALSE,
     kundenNr LONG,
     mitarbeiterName TEXT(255) COLLATE NOCASE,
     pickUpDate DATE,
     mehrArbeitenBisEur CURRENCY,
-    mehrArbeitenDurchfuehren YESNO,
-    mehrArbeitenNachAbsprache YESNO,
+    mehrArbeitenDurchfuehren YESNO DEFAULT FALSE,
+    mehrArbeitenNachAbsprache YESNO DEFAULT FALSE,
     kundenBeschreibung LONGTEXT COLLATE NOCASE,
     result LONGTEXT COLLATE NOCASE,
     offerNr LONG,
@@ -149,8 +149,8 @@ CREATE TABLE T_Auftrag (
     land TEXT(100) COLLATE NOCASE,
     zuHanden TEXT(255) COLLATE NOCASE,
     uidNummer TEXT(50) COLLATE NOCASE,
-    prefixContainsYear YESNO,
-    prefixContainsMonth YESNO,
+    prefixContainsYear YESNO DEFAULT FALSE,
+    prefixContainsMonth YESNO DEFAULT FALSE,
     separator TEXT(5) COLLATE NOCASE,
     subject LONGTEXT COLLATE NOCASE,
     paymentTerms LONGTEXT COLLATE NOCASE,
@@ -164,7 +164,7 @@ CREATE TABLE T_AuftragAufwand (
     startZeit DATE NOT NULL,
     endZeit DATE,
     workingProcessStep TEXT(5) COLLATE NOCASE,
-    processOnlyStartDate YESNO,
+    processOnlyStartDate YESNO DEFAULT FALSE,
     customerName TEXT(100) COLLATE NOCASE,
     workingStepId INT
 );
@@ -249,7 +249,7 @@ CREATE TABLE T_CarServiceContract (
 CREATE TABLE T_CarServiceContractProductList (
     carServiceContractProductListNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     carServiceContractNr LONG NOT NULL,
-    smallService YESNO,
+    smallService YESNO DEFAULT FALSE,
     productNr LONG NOT NULL,
     quantity DOUBLE,
     lagerNr LONG
@@ -269,8 +269,8 @@ CREATE TABLE T_CashRegisterDayEndClosing (
     sumOfRebatte CURRENCY,
     sumOfCreditNotes CURRENCY,
     sumOfNullSales CURRENCY,
-    isPrinted YESNO,
-    isEmptied YESNO,
+    isPrinted YESNO DEFAULT FALSE,
+    isEmptied YESNO DEFAULT FALSE,
     kassenStandStart CURRENCY,
     umsatzBarGeld CURRENCY,
     umsatzKarten CURRENCY,
@@ -303,8 +303,8 @@ CREATE TABLE T_CashRemovalDeposit (
     amount CURRENCY,
     description TEXT(255) COLLATE NOCASE,
     summeAlleBarBelege CURRENCY,
-    isCanceled YESNO,
-    isBankRemoval YESNO
+    isCanceled YESNO DEFAULT FALSE,
+    isBankRemoval YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_CircularBills (
@@ -350,8 +350,8 @@ CREATE TABLE T_CreditNote (
     isPaid YESNO DEFAULT FALSE,
     isCopy YESNO DEFAULT FALSE,
     kassenIdentNr INTEGER,
-    isBar YESNO,
-    isTraining YESNO,
+    isBar YESNO DEFAULT FALSE,
+    isTraining YESNO DEFAULT FALSE,
     sumAllCashBills CURRENCY,
     cashBillNr LONG,
     numberCycleYear INTEGER,
@@ -527,7 +527,7 @@ CREATE TABLE T_DocumentDeliveryAddress (
 CREATE TABLE T_EmployeeWorkingContract (
     employeeWorkingContracNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     contractName TEXT(100) COLLATE NOCASE,
-    isDeleted YESNO
+    isDeleted YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_FahrzeugCabin (
@@ -602,14 +602,14 @@ CREATE TABLE T_FahrzeugMast (
 CREATE TABLE T_Felgen (
     felgenNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     reifenEinlagerungNr LONG,
-    stahlFelgen YESNO,
-    aluFelgen YESNO,
+    stahlFelgen YESNO DEFAULT FALSE,
+    aluFelgen YESNO DEFAULT FALSE,
     bezeichnung TEXT(255) COLLATE NOCASE,
     groesse DOUBLE,
-    radSchraubenBeimKunden YESNO,
-    radSchraubenEingelagert YESNO,
-    radSchraubenAmFahrzeug YESNO,
-    isSommerReifen YESNO
+    radSchraubenBeimKunden YESNO DEFAULT FALSE,
+    radSchraubenEingelagert YESNO DEFAULT FALSE,
+    radSchraubenAmFahrzeug YESNO DEFAULT FALSE,
+    isSommerReifen YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_GtSpeicherstand (
@@ -632,8 +632,8 @@ CREATE TABLE T_Holidays (
     autoNr INTEGER CONSTRAINT PrimaryKey PRIMARY KEY AUTOINCREMENT,
     holidayDate DATE,
     description TEXT(255) COLLATE NOCASE,
-    variabel YESNO,
-    isFix YESNO
+    variabel YESNO DEFAULT FALSE,
+    isFix YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_Jahresbeleg (
@@ -657,7 +657,7 @@ CREATE TABLE T_Konfiguration (
     lastDBBackupDate DATE,
     globalId TEXT(255) COLLATE NOCASE,
     globalIdClear TEXT(255) COLLATE NOCASE,
-    showQuidedConfigScreen YESNO,
+    showQuidedConfigScreen YESNO DEFAULT FALSE,
     lastHolidayUpdate DATE,
     waehrung TEXT(255) COLLATE NOCASE,
     guiLanguage TEXT(50) COLLATE NOCASE,
@@ -665,57 +665,57 @@ CREATE TABLE T_Konfiguration (
     mswt_1 DOUBLE,
     mwst_2 DOUBLE,
     standardMwSt DOUBLE,
-    faelligkeitsDatumAnzeigen YESNO,
+    faelligkeitsDatumAnzeigen YESNO DEFAULT FALSE,
     dbBackupInterval LONG,
-    activateDBBackup YESNO,
-    low_19_in_use YESNO,
-    activate_low_19 YESNO,
+    activateDBBackup YESNO DEFAULT FALSE,
+    low_19_in_use YESNO DEFAULT FALSE,
+    activate_low_19 YESNO DEFAULT FALSE,
     skontoValue DOUBLE,
     skontoZahlungsziel LONG,
-    showSkontoInBill YESNO,
-    skontoActivated YESNO,
+    showSkontoInBill YESNO DEFAULT FALSE,
+    skontoActivated YESNO DEFAULT FALSE,
     deckungshaftRuecklasProcent LONG,
-    deckungshaftRuecklasAktivieren YESNO,
+    deckungshaftRuecklasAktivieren YESNO DEFAULT FALSE,
     haftRuecklasProcent LONG,
-    haftRuecklasAktivieren YESNO,
-    haftRuecklasZurueckfordern YESNO,
+    haftRuecklasAktivieren YESNO DEFAULT FALSE,
+    haftRuecklasZurueckfordern YESNO DEFAULT FALSE,
     haftRuecklasZurueckfordernNachMonaten LONG,
     landName TEXT(255) COLLATE NOCASE,
     countOfYearlyHolidayDays LONG,
-    searchMaskShowAllProducts YESNO,
-    searchMaskShowAllCustomers YESNO,
-    smallCompanyLow YESNO,
+    searchMaskShowAllProducts YESNO DEFAULT FALSE,
+    searchMaskShowAllCustomers YESNO DEFAULT FALSE,
+    smallCompanyLow YESNO DEFAULT FALSE,
     smallCompanyLowText LONGTEXT COLLATE NOCASE,
     countOfBillPrintouts LONG,
     countOfRemaindPrintouts LONG,
-    UseOutlookForDates YESNO,
-    usePrePrintedReports YESNO,
-    BGK_aktivieren YESNO,
+    UseOutlookForDates YESNO DEFAULT FALSE,
+    usePrePrintedReports YESNO DEFAULT FALSE,
+    BGK_aktivieren YESNO DEFAULT FALSE,
     BGK_prozent DOUBLE,
-    BV_aktivieren YESNO,
+    BV_aktivieren YESNO DEFAULT FALSE,
     BV_prozent DOUBLE,
-    BSCH_aktivieren YESNO,
+    BSCH_aktivieren YESNO DEFAULT FALSE,
     BSCH_prozent DOUBLE,
-    useCustomerRebate YESNO,
-    useProductRebate YESNO,
+    useCustomerRebate YESNO DEFAULT FALSE,
+    useProductRebate YESNO DEFAULT FALSE,
     minCountOfOpenBillsForInfoCenter INT,
-    lagerAbgleichMitRechnung YESNO,
-    lagerAbgleichMitLieferschein YESNO,
+    lagerAbgleichMitRechnung YESNO DEFAULT FALSE,
+    lagerAbgleichMitLieferschein YESNO DEFAULT FALSE,
     intraCommunitySupplyText TEXT(255) COLLATE NOCASE,
     minLengthOfPause INT,
     openingTimeStart DATE,
     openingTimeEnd DATE,
-    mergeDeliveryNotePositions YESNO,
-    nettoOfferIsDefault YESNO,
+    mergeDeliveryNotePositions YESNO DEFAULT FALSE,
+    nettoOfferIsDefault YESNO DEFAULT FALSE,
     kleinMaterialSatz DOUBLE,
     cashRegisterType TEXT(15) COLLATE NOCASE,
-    trainingMode YESNO,
+    trainingMode YESNO DEFAULT FALSE,
     companyName TEXT(100) COLLATE NOCASE,
     cashBillStartNr LONG,
     languageCode TEXT(10) COLLATE NOCASE,
     dealerId TEXT(10) COLLATE NOCASE,
     alertsOnlyForThisCarTradeMark TEXT(50) COLLATE NOCASE,
-    activateMaterialAllowance YESNO,
+    activateMaterialAllowance YESNO DEFAULT FALSE,
     taxNormal SINGLE,
     taxReduced_1 SINGLE,
     taxReduced_2 SINGLE,
@@ -737,12 +737,12 @@ CREATE TABLE T_Konfiguration (
     companyBankBic TEXT(30) COLLATE NOCASE,
     companyUstId TEXT(30) COLLATE NOCASE,
     companyId TEXT(30) COLLATE NOCASE,
-    substractSkontoInPartBills YESNO,
-    lastNameFirst YESNO,
-    isDefaultCustomerInUse YESNO,
+    substractSkontoInPartBills YESNO DEFAULT FALSE,
+    lastNameFirst YESNO DEFAULT FALSE,
+    isDefaultCustomerInUse YESNO DEFAULT FALSE,
     defaultCustomerNr LONG,
-    disableMessageBoxes YESNO,
-    showTaxDetailsInReport YESNO,
+    disableMessageBoxes YESNO DEFAULT FALSE,
+    showTaxDetailsInReport YESNO DEFAULT FALSE,
     language TEXT(255) COLLATE NOCASE,
     cashRegisterJournalPath LONGTEXT COLLATE NOCASE,
     cashRegisterJournalBackupDate DATE,
@@ -776,7 +776,7 @@ CREATE TABLE T_Kunden (
     plz TEXT(255) COLLATE NOCASE,
     ort TEXT(255) COLLATE NOCASE,
     kontoNummerBuchhaltung TEXT(15) COLLATE NOCASE,
-    mergeDeliveryNotePositions YESNO,
+    mergeDeliveryNotePositions YESNO DEFAULT FALSE,
     stundensatz CURRENCY,
     stundensatzWartung CURRENCY,
     anreiseKosten CURRENCY,
@@ -796,8 +796,8 @@ CREATE TABLE T_Kunden (
     uidText TEXT(50) COLLATE NOCASE,
     kommentar LONGTEXT COLLATE NOCASE,
     geburtsdatum DATE,
-    mwStVerrechnen YESNO,
-    allowMahnung YESNO,
+    mwStVerrechnen YESNO DEFAULT FALSE,
+    allowMahnung YESNO DEFAULT FALSE,
     skonto DOUBLE,
     skontoZahlungsziel LONG,
     rabatt DOUBLE,
@@ -808,8 +808,8 @@ CREATE TABLE T_Lager (
     lagerNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     lagerName TEXT(50) COLLATE NOCASE,
     shortDescription TEXT(255) COLLATE NOCASE,
-    centralWarehouse YESNO,
-    activ YESNO
+    centralWarehouse YESNO DEFAULT FALSE,
+    activ YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_ManufactureTradeMark (
@@ -835,7 +835,7 @@ CREATE TABLE T_Monatsbeleg (
     sumOfTrainingBills CURRENCY,
     sumOfCanceledBills CURRENCY,
     sumOfRebatte CURRENCY,
-    isPrinted YESNO,
+    isPrinted YESNO DEFAULT FALSE,
     umsatzBarGeld CURRENCY,
     umsatzKarten CURRENCY,
     umsatzAndereBarZahlungsarten CURRENCY
@@ -883,14 +883,14 @@ CREATE TABLE T_PaymentTypes (
     lfdNr LONG,
     payment_type TEXT(255) COLLATE NOCASE,
     barType INTEGER,
-    useForCashTrans YESNO,
+    useForCashTrans YESNO DEFAULT FALSE,
     CONSTRAINT PrimaryKey PRIMARY KEY (lfdNr)
 );
 
 CREATE TABLE T_Personal (
     autoPersonalNr INTEGER CONSTRAINT PrimaryKey PRIMARY KEY AUTOINCREMENT,
-    isRegistered YESNO,
-    isPotential YESNO,
+    isRegistered YESNO DEFAULT FALSE,
+    isPotential YESNO DEFAULT FALSE,
     personalNr LONG,
     vorname TEXT(255) COLLATE NOCASE,
     nachname TEXT(255) COLLATE NOCASE,
@@ -923,20 +923,20 @@ CREATE TABLE T_Personal (
     bankIban TEXT(50) COLLATE NOCASE,
     bankBic TEXT(20) COLLATE NOCASE,
     involvementInPercent DOUBLE,
-    monthlyBruttoSalary YESNO,
+    monthlyBruttoSalary YESNO DEFAULT FALSE,
     salaryBruttoAmount CURRENCY,
-    isApprentice YESNO,
+    isApprentice YESNO DEFAULT FALSE,
     periodOfApprenticeShip TEXT(70) COLLATE NOCASE,
     otherAgreements TEXT(255) COLLATE NOCASE,
     notice TEXT(255) COLLATE NOCASE,
     additionalFeeNr INT,
-    arbTagMoActiv YESNO,
-    arbTagDiActiv YESNO,
-    arbTagMiActiv YESNO,
-    arbTagDoActiv YESNO,
-    arbTagFrActiv YESNO,
-    arbTagSaActiv YESNO,
-    arbTagSoActiv YESNO,
+    arbTagMoActiv YESNO DEFAULT FALSE,
+    arbTagDiActiv YESNO DEFAULT FALSE,
+    arbTagMiActiv YESNO DEFAULT FALSE,
+    arbTagDoActiv YESNO DEFAULT FALSE,
+    arbTagFrActiv YESNO DEFAULT FALSE,
+    arbTagSaActiv YESNO DEFAULT FALSE,
+    arbTagSoActiv YESNO DEFAULT FALSE,
     arbZeitMo DOUBLE,
     arbZeitDi DOUBLE,
     arbZeitMi DOUBLE,
@@ -953,7 +953,7 @@ CREATE TABLE T_PersonalKrankenstand (
     personalNr LONG,
     krankAb DATE,
     krankBis DATE,
-    arbeitsunfall YESNO
+    arbeitsunfall YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_PersonalQualifikationen (
@@ -998,20 +998,20 @@ CREATE TABLE T_ProductOrder (
     reportSubjectText LONGTEXT COLLATE NOCASE,
     reportPaymentTermsText LONGTEXT COLLATE NOCASE,
     reportFooterText LONGTEXT COLLATE NOCASE,
-    closed YESNO,
+    closed YESNO DEFAULT FALSE,
     shortDescription TEXT(100) COLLATE NOCASE,
     ownCustomerNr TEXT(20) COLLATE NOCASE,
     prefix TEXT(20) COLLATE NOCASE,
     suffix TEXT(20) COLLATE NOCASE,
-    prefixContainsYear YESNO,
-    prefixContainsMonth YESNO,
+    prefixContainsYear YESNO DEFAULT FALSE,
+    prefixContainsMonth YESNO DEFAULT FALSE,
     separator TEXT(5) COLLATE NOCASE,
     reportName TEXT(50) COLLATE NOCASE,
-    calculateTax YESNO,
+    calculateTax YESNO DEFAULT FALSE,
     numberCycleYear INTEGER,
     numberCycleMonth INTEGER,
     supplierDeliverynoteNr TEXT(50) COLLATE NOCASE,
-    isProductRetourDoc YESNO,
+    isProductRetourDoc YESNO DEFAULT FALSE,
     CONSTRAINT PrimaryKeyS PRIMARY KEY (productOrderNr)
 );
 
@@ -1032,7 +1032,7 @@ CREATE TABLE T_ProductOrderRow (
     taxPercent DOUBLE NOT NULL,
     taxPrice CURRENCY NOT NULL,
     bruttoPrice CURRENCY NOT NULL,
-    closed YESNO,
+    closed YESNO DEFAULT FALSE,
     lagerNr LONG,
     CONSTRAINT PrimaryKeyS PRIMARY KEY (productOrderRowNr)
 );
@@ -1042,39 +1042,39 @@ CREATE TABLE T_Qualifikationen (
     bezeichnung TEXT(255) COLLATE NOCASE,
     kuerzel TEXT(255) COLLATE NOCASE,
     anmerkung LONGTEXT COLLATE NOCASE,
-    isDeleted YESNO
+    isDeleted YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_Rechnung (
     autoRechnungNr INTEGER CONSTRAINT PrimaryKey PRIMARY KEY AUTOINCREMENT,
     datum DATE,
-    bezahlt YESNO,
+    bezahlt YESNO DEFAULT FALSE,
     billFirstPart TEXT(255) COLLATE NOCASE,
     rechnungNr LONG,
     kundenname TEXT(255) COLLATE NOCASE,
-    storniert YESNO,
-    canceledBillCreated YESNO,
-    trainingBill YESNO,
+    storniert YESNO DEFAULT FALSE,
+    canceledBillCreated YESNO DEFAULT FALSE,
+    trainingBill YESNO DEFAULT FALSE,
     mahnungStatus LONG,
-    allowMahnung YESNO,
+    allowMahnung YESNO DEFAULT FALSE,
     nextMahnungDatum DATE,
     skontoUsed YESNO DEFAULT FALSE,
     kundenNr LONG,
     kindOfDocument INT,
     kassenIdentNr INTEGER,
-    barBill YESNO,
+    barBill YESNO DEFAULT FALSE,
     reportDescTextBill TEXT(255) COLLATE NOCASE,
     sumAllCashBills CURRENCY,
     shortDescription TEXT(30) COLLATE NOCASE,
     suffix TEXT(20) COLLATE NOCASE,
-    prefixContainsYear YESNO,
-    prefixContainsMonth YESNO,
+    prefixContainsYear YESNO DEFAULT FALSE,
+    prefixContainsMonth YESNO DEFAULT FALSE,
     separator TEXT(5) COLLATE NOCASE,
     numberCycleYear INTEGER,
     typeOfBill INTEGER,
     numberCycleMonth INTEGER,
-    mwStVerrechnen YESNO,
-    kopie YESNO,
+    mwStVerrechnen YESNO DEFAULT FALSE,
+    kopie YESNO DEFAULT FALSE,
     traficPeriod DATE,
     anrede TEXT(255) COLLATE NOCASE,
     kontaktperson TEXT(255) COLLATE NOCASE,
@@ -1089,7 +1089,7 @@ CREATE TABLE T_Rechnung (
     kopfText LONGTEXT COLLATE NOCASE,
     zahlungsbedingungText LONGTEXT COLLATE NOCASE,
     fusszeileText LONGTEXT COLLATE NOCASE,
-    activate_low_19 YESNO,
+    activate_low_19 YESNO DEFAULT FALSE,
     low_19_text LONGTEXT COLLATE NOCASE,
     orderNr TEXT(255) COLLATE NOCASE,
     skontoProcentValue DOUBLE,
@@ -1099,8 +1099,8 @@ CREATE TABLE T_Rechnung (
     billPaymentTime DATE,
     cashBillNr LONG,
     intraCommunitySupplyText TEXT(255) COLLATE NOCASE,
-    showIntraCommunitySupplyTextInReport YESNO,
-    showLow19TextInReport YESNO,
+    showIntraCommunitySupplyTextInReport YESNO DEFAULT FALSE,
+    showLow19TextInReport YESNO DEFAULT FALSE,
     canceledBillNr TEXT(50) COLLATE NOCASE
 );
 
@@ -1122,8 +1122,8 @@ CREATE TABLE T_Rechnungsbuchungen (
     betragSatzErmaessigt_2 CURRENCY,
     betragSatzNull CURRENCY,
     betragSatzExtra CURRENCY,
-    isTraining YESNO,
-    isCanceled YESNO,
+    isTraining YESNO DEFAULT FALSE,
+    isCanceled YESNO DEFAULT FALSE,
     billDuplicateNotice TEXT(50) COLLATE NOCASE
 );
 
@@ -1202,17 +1202,17 @@ CREATE TABLE T_Reifen (
     hersteller INT,
     profil TEXT(20) COLLATE NOCASE,
     groesse TEXT(20) COLLATE NOCASE,
-    komplettRaeder YESNO,
-    mischbereifung YESNO,
-    loseReifen YESNO,
-    vorneGleichHinten YESNO,
+    komplettRaeder YESNO DEFAULT FALSE,
+    mischbereifung YESNO DEFAULT FALSE,
+    loseReifen YESNO DEFAULT FALSE,
+    vorneGleichHinten YESNO DEFAULT FALSE,
     reifenArt TEXT(20) COLLATE NOCASE,
     anzahlReifenGesamt INT,
     profilTiefeVorneLinks DOUBLE,
     profilTiefeVorneRechts DOUBLE,
     profilTiefeHintenLinks DOUBLE,
     profilTiefeHintenRechts DOUBLE,
-    isSommerReifen YESNO,
+    isSommerReifen YESNO DEFAULT FALSE,
     reifenAlter TEXT(50) COLLATE NOCASE,
     vorderachse TEXT(50) COLLATE NOCASE,
     hinterachse TEXT(50) COLLATE NOCASE
@@ -1222,13 +1222,13 @@ CREATE TABLE T_ReifenDepot (
     depotNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     customerDepotNr INT,
     lagerNr INT,
-    isFree YESNO
+    isFree YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_ReifenEinlagerung (
     reifenEinlagerungNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     depotNr INT,
-    isReifenEingelagert YESNO,
+    isReifenEingelagert YESNO DEFAULT FALSE,
     customerNr LONG,
     fahrzeugNr LONG,
     einlagerungDatum DATE,
@@ -1243,7 +1243,7 @@ CREATE TABLE T_ReifenEinlagerung (
     profilTiefeHintenRechts DOUBLE,
     reifenHerstellerName TEXT(100) COLLATE NOCASE,
     anzahlReifenGesamt INT,
-    isSommerReifenInUse YESNO
+    isSommerReifenInUse YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_ReifenHersteller (
@@ -1254,7 +1254,7 @@ CREATE TABLE T_ReifenHersteller (
 CREATE TABLE T_ReifenLager (
     reifenLagerNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     lagerName TEXT(100) COLLATE NOCASE,
-    isFix YESNO,
+    isFix YESNO DEFAULT FALSE,
     description TEXT(255) COLLATE NOCASE
 );
 
@@ -1263,8 +1263,8 @@ CREATE TABLE T_Reminder (
     autoBillNr LONG NOT NULL,
     prefix TEXT(20) COLLATE NOCASE,
     suffix TEXT(20) COLLATE NOCASE,
-    prefixContainsYear YESNO,
-    prefixContainsMonth YESNO,
+    prefixContainsYear YESNO DEFAULT FALSE,
+    prefixContainsMonth YESNO DEFAULT FALSE,
     separator TEXT(5) COLLATE NOCASE,
     reminderDate DATE NOT NULL,
     customerNr LONG,
@@ -1342,11 +1342,11 @@ CREATE TABLE T_RksvSeRegKasseAusfallZeitpunkt (
     cashRegisterAesKeyBase64 TEXT(100) COLLATE NOCASE,
     beginnAusfall DATE NOT NULL,
     endeAusfall DATE NOT NULL,
-    isSeAusfall YESNO,
-    isRegKasseAusfall YESNO,
+    isSeAusfall YESNO DEFAULT FALSE,
+    isRegKasseAusfall YESNO DEFAULT FALSE,
     ausfallBegruendung TEXT(100) COLLATE NOCASE,
-    ausfallReported YESNO,
-    inBetriebNahmeReported YESNO
+    ausfallReported YESNO DEFAULT FALSE,
+    inBetriebNahmeReported YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_Salutation (
@@ -1385,7 +1385,7 @@ CREATE TABLE T_StockTransactions (
 
 CREATE TABLE T_Supplier (
     supplierNr LONG,
-    activ YESNO,
+    activ YESNO DEFAULT FALSE,
     name TEXT(255) COLLATE NOCASE,
     kontakt_person TEXT(255) COLLATE NOCASE,
     titel TEXT(255) COLLATE NOCASE,
@@ -1414,7 +1414,7 @@ CREATE TABLE T_Tagesbeleg (
     sumOfTrainingBills CURRENCY,
     sumOfCanceledBills CURRENCY,
     sumOfRebatte CURRENCY,
-    isPrinted YESNO,
+    isPrinted YESNO DEFAULT FALSE,
     umsatzBarGeld CURRENCY,
     umsatzKarten CURRENCY,
     umsatzAndereBarZahlungsarten CURRENCY,
@@ -1456,23 +1456,23 @@ CREATE TABLE T_TeilrechnungDetails (
     skontoTaxAmount CURRENCY,
     skontoBruttoAmount CURRENCY,
     shortDescriptionOfChoosedBill TEXT(30) COLLATE NOCASE,
-    substractSkontoInPartBills YESNO
+    substractSkontoInPartBills YESNO DEFAULT FALSE
 );
 
 CREATE TABLE T_Teilrechnungen (
     lfdPartBillNr INTEGER CONSTRAINT PrimaryKeyS PRIMARY KEY AUTOINCREMENT,
     uniqueBillNr LONG NOT NULL,
-    deckungsRuecklassInUse YESNO,
+    deckungsRuecklassInUse YESNO DEFAULT FALSE,
     deckungsruecklassPercent SINGLE,
-    haftRuecklassInUse YESNO,
+    haftRuecklassInUse YESNO DEFAULT FALSE,
     haftruecklassPercent SINGLE,
-    haftRuecklasszurueckfordernInUse YESNO,
+    haftRuecklasszurueckfordernInUse YESNO DEFAULT FALSE,
     haftruecklassDurationInMonths INTEGER,
-    bauGemeinkostenInUse YESNO,
+    bauGemeinkostenInUse YESNO DEFAULT FALSE,
     baugemeinkostenPercent SINGLE,
-    bauVersicherungInUse YESNO,
+    bauVersicherungInUse YESNO DEFAULT FALSE,
     bauversicherungPercent SINGLE,
-    bauSchaedenInUse YESNO,
+    bauSchaedenInUse YESNO DEFAULT FALSE,
     bauschaedenPercent SINGLE,
     geleisteteZahlungen CURRENCY,
     haftruecklassAmountNetto CURRENCY,
@@ -1495,7 +1495,7 @@ CREATE TABLE T_Teilrechnungen (
 CREATE TABLE T_Termin (
     terminNr INTEGER CONSTRAINT PrimaryKey PRIMARY KEY AUTOINCREMENT,
     termin_start DATE,
-    closed YESNO,
+    closed YESNO DEFAULT FALSE,
     terminCycleNr LONG,
     datum DATE,
     termin_caption TEXT(255) COLLATE NOCASE,
@@ -1504,13 +1504,13 @@ CREATE TABLE T_Termin (
     customerNr LONG,
     customerName TEXT(255) COLLATE NOCASE,
     termin_text LONGTEXT COLLATE NOCASE,
-    termin_cyclic YESNO,
+    termin_cyclic YESNO DEFAULT FALSE,
     cycleStart DATE,
     cycleEnd DATE,
     serienTyp LONG,
     termin_end_date DATE,
     personalNr LONG,
-    termin_canceled YESNO,
+    termin_canceled YESNO DEFAULT FALSE,
     textColor LONG,
     backGroundColor LONG,
     borderColor LONG
@@ -1562,9 +1562,9 @@ CREATE TABLE T_WorkingProcessStep (
     absenceNr INTEGER CONSTRAINT PrimaryKey PRIMARY KEY AUTOINCREMENT,
     absenceName TEXT(50) COLLATE NOCASE,
     code TEXT(5) COLLATE NOCASE,
-    isFix YESNO,
+    isFix YESNO DEFAULT FALSE,
     workingStepId INT,
-    processOnlyStartDate YESNO
+    processOnlyStartDate YESNO DEFAULT FALSE
 );
 
 CREATE INDEX "T_Felgen_reifenEinlagerungNr_IDX" ON T_Felgen (reifenEinlagerungNr);

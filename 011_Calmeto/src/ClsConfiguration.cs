@@ -530,6 +530,7 @@ namespace Calmeto
 
                 // Überprüfe Dateinname für Textangebots-Vorlagen ()
                 _verlogTextOfferTemplateConfigFile = Path.Combine(_userApplicationDataFolder, "textOfferTemplates.ver");
+                if (!File.Exists(_verlogTextOfferTemplateConfigFile)) File.WriteAllText(_verlogTextOfferTemplateConfigFile, "");
 
                 // Überprüfe Dateipfad für Sonderartikel
                 specialProductsFile = Path.Combine(_userApplicationDataFolder, specialProductsFileName);

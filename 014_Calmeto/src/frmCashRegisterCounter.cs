@@ -139,7 +139,7 @@ namespace Calmeto
          // The old cash box store is used only when the cash register module is active and its
          // status is CashBox2016. Every other case reads the RKSV receipts.
          if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameCashRegister) &&
-             ClsGlobal.cConfig.RegKasseStatus == KasseStatus.CashBox2016)
+             ClsGlobal.cConfig.RegKasseStatus == KasseStatus.RKSV_NOT_ACTIV)
          {
             GetCurrentDataCashBox2016();
             return;
@@ -191,13 +191,13 @@ namespace Calmeto
          ClsLog.Instance.LOG_1("frmCashRegisterCounter::GetCurrentDataCashBoxRksv()::Objekt 'GtSpeicherstand' created. Next receipt-nr: " + counters.NextCashBillNr.ToString(), ClsGlobal.COMPONENT_VERLOG_LIB);
          ClsUtil uu = new ClsUtil();
 
-         decimal ds = GetRksvSpeicherStand(RksvSpeicherstandArt.Daily);
+         decimal ds = GetRksvSpeicherStand(RksvSpeicherstandArt.TagesSpeicherstand);
          ClsLog.Instance.LOG_1("frmCashRegisterCounter::GetCurrentDataCashBoxRksv()::Daily sales volume: " + ds.ToString() + " EUR",
                              ClsGlobal.COMPONENT_VERLOG_LIB);
-         decimal ms = GetRksvSpeicherStand(RksvSpeicherstandArt.Monthly);
+         decimal ms = GetRksvSpeicherStand(RksvSpeicherstandArt.MonatsSpeicherstand);
          ClsLog.Instance.LOG_1("frmCashRegisterCounter::GetCurrentDataCashBoxRksv()::Monthly sales volume: " + ms.ToString() + " EUR",
                              ClsGlobal.COMPONENT_VERLOG_LIB);
-         decimal ys = GetRksvSpeicherStand(RksvSpeicherstandArt.Yearly);
+         decimal ys = GetRksvSpeicherStand(RksvSpeicherstandArt.JahresSpeicherstand);
          ClsLog.Instance.LOG_1("frmCashRegisterCounter::GetCurrentDataCashBoxRksv()::Yearly sales volume: " + ys.ToString() + " EUR",
                              ClsGlobal.COMPONENT_VERLOG_LIB);
 
@@ -229,14 +229,14 @@ namespace Calmeto
 
          DateTime dtFrom;
          DateTime dtTo;
-         if (speicherstandArt == RksvSpeicherstandArt.Daily)
+         if (speicherstandArt == RksvSpeicherstandArt.TagesSpeicherstand)
          {
             dtFrom = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0);
             // The range ends at 23:59:59, so a receipt stamped later within that final second
             // falls outside it.
             dtTo = new DateTime(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59);
          }
-         else if (speicherstandArt == RksvSpeicherstandArt.Monthly)
+         else if (speicherstandArt == RksvSpeicherstandArt.MonatsSpeicherstand)
          {
             dtFrom = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1, 0, 0, 0);
             // This gives the real length of the current month, for example 30 for April and 29 for
@@ -353,7 +353,7 @@ namespace Calmeto
          txtGesamtKassenStand.AlgoFilter = "";
          txtGesamtKassenStand.AlgoIsInputRequired = true;
          txtGesamtKassenStand.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtGesamtKassenStand.AlgoLanguageStrings");
-         txtGesamtKassenStand.AlgoMasked = Mask.Standard;
+         txtGesamtKassenStand.AlgoMasked = Mask.None;
          txtGesamtKassenStand.AlgoPlayErrorSound = true;
          txtGesamtKassenStand.AlgoToolTipTitle = "Verlog";
          txtGesamtKassenStand.Anchor = AnchorStyles.Left | AnchorStyles.Right;
@@ -401,7 +401,7 @@ namespace Calmeto
          txtDailyCounter.AlgoFilter = "";
          txtDailyCounter.AlgoIsInputRequired = true;
          txtDailyCounter.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtDailyCounter.AlgoLanguageStrings");
-         txtDailyCounter.AlgoMasked = Mask.Standard;
+         txtDailyCounter.AlgoMasked = Mask.None;
          txtDailyCounter.AlgoPlayErrorSound = true;
          txtDailyCounter.AlgoToolTipTitle = "Verlog";
          txtDailyCounter.Anchor = AnchorStyles.Left | AnchorStyles.Right;
@@ -445,7 +445,7 @@ namespace Calmeto
          txtMonthlyCounter.AlgoFilter = "";
          txtMonthlyCounter.AlgoIsInputRequired = true;
          txtMonthlyCounter.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtMonthlyCounter.AlgoLanguageStrings");
-         txtMonthlyCounter.AlgoMasked = Mask.Standard;
+         txtMonthlyCounter.AlgoMasked = Mask.None;
          txtMonthlyCounter.AlgoPlayErrorSound = true;
          txtMonthlyCounter.AlgoToolTipTitle = "Verlog";
          txtMonthlyCounter.Anchor = AnchorStyles.Left | AnchorStyles.Right;
@@ -477,7 +477,7 @@ namespace Calmeto
          txtYearlyCounter.AlgoFilter = "";
          txtYearlyCounter.AlgoIsInputRequired = true;
          txtYearlyCounter.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtYearlyCounter.AlgoLanguageStrings");
-         txtYearlyCounter.AlgoMasked = Mask.Standard;
+         txtYearlyCounter.AlgoMasked = Mask.None;
          txtYearlyCounter.AlgoPlayErrorSound = true;
          txtYearlyCounter.AlgoToolTipTitle = "Verlog";
          txtYearlyCounter.Anchor = AnchorStyles.Left | AnchorStyles.Right;
@@ -509,7 +509,7 @@ namespace Calmeto
          txtTotalCounter.AlgoFilter = "";
          txtTotalCounter.AlgoIsInputRequired = true;
          txtTotalCounter.AlgoLanguageStrings = (Hashtable)resources.GetObject("txtTotalCounter.AlgoLanguageStrings");
-         txtTotalCounter.AlgoMasked = Mask.Standard;
+         txtTotalCounter.AlgoMasked = Mask.None;
          txtTotalCounter.AlgoPlayErrorSound = true;
          txtTotalCounter.AlgoToolTipTitle = "Verlog";
          txtTotalCounter.Anchor = AnchorStyles.Left | AnchorStyles.Right;

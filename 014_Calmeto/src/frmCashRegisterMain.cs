@@ -866,7 +866,7 @@ namespace Calmeto
 			lblTeamViewer = new global::System.Windows.Forms.Label();
 			cmdCallTeamViewer = new global::System.Windows.Forms.Button();
 			tableLayoutPanelKopf = new global::System.Windows.Forms.TableLayoutPanel();
-			algoPictureBox1 = new global::AlgoPictureBox();
+			algoPictureBox1 = new global::Calmeto.AlgoPictureBox();
 			tableLayoutPanel2 = new global::System.Windows.Forms.TableLayoutPanel();
 			tableLayoutPanelAuftragsabwicklung = new global::System.Windows.Forms.TableLayoutPanel();
 			cmdCashRegisterReports = new global::System.Windows.Forms.Button();
@@ -906,7 +906,7 @@ namespace Calmeto
 			tableLayoutPanelFirst.ColumnCount = 2;
 			tableLayoutPanelFirst.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Percent, 100f));
 			tableLayoutPanelFirst.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 210f));
-			tableLayoutPanelFirst.Controls.Add(tableLayoutPanelInfoCenter, 0, 1);
+			tableLayoutPanelFirst.Controls.Add(tableLayoutPanelInfoCenter, 1, 1);
 			tableLayoutPanelFirst.Controls.Add(tableLayoutPanelKopf, 0, 1);
 			tableLayoutPanelFirst.Controls.Add(tableLayoutPanel2, 0, 2);
 			tableLayoutPanelFirst.Dock = global::System.Windows.Forms.DockStyle.Fill;

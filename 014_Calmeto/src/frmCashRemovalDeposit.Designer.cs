@@ -532,7 +532,7 @@ namespace Calmeto
             this.txtAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtAmount.AlgoIsInputRequired = true;
             this.txtAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAmount.AlgoLanguageStrings")));
-            this.txtAmount.AlgoMasked = Mask.QuantityEUR;
+            this.txtAmount.AlgoMasked = Mask.Currency;
             this.txtAmount.AlgoPlayErrorSound = true;
             this.txtAmount.AlgoToolTipTitle = "Verlog";
             this.txtAmount.Anchor = System.Windows.Forms.AnchorStyles.Left;

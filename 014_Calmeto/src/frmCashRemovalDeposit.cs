@@ -1,5 +1,4 @@
 using BrightIdeasSoftware;
-using Verlog.Reports.CashRegister.Receipt;
 using System;
 using System.Collections.Generic;
 using JetOleDb;
@@ -236,7 +235,7 @@ namespace Calmeto
                             {
                                 return msgDeposit;
                             }
-                            else if (((CashRemovalDeposit)x).CashAction == CashRegisterAction.Removal)
+                            else if (((CashRemovalDeposit)x).CashAction == CashRegisterAction.Remove)
                             {
                                 return msgRemoval;
                             }
@@ -250,7 +249,7 @@ namespace Calmeto
                             {
                                 return "FEHLER";
                             }
-                            else if (((CashRemovalDeposit)x).CashAction == CashRegisterAction.Removal && ((CashRemovalDeposit)x).IsBankRemoval == true)
+                            else if (((CashRemovalDeposit)x).CashAction == CashRegisterAction.Remove && ((CashRemovalDeposit)x).IsBankRemoval == true)
                             {
                                 return "Bank";
                             }
@@ -363,7 +362,7 @@ namespace Calmeto
                 else
                 {
                     string text = "";
-                    if (action == CashRegisterAction.Removal)
+                    if (action == CashRegisterAction.Remove)
                     {
                         text = "Haben Sie " + string.Format("{0:N2}", clsCashRemoveOrDeposit.Amount) + " EUR aus der Kasse entnommen?";
                     }
@@ -387,7 +386,7 @@ namespace Calmeto
                             // While the register is not in operation the protected balance is
                             // neither checked nor updated; the stored Speicherstand is only copied
                             // into the entry, and the later steps still run in the transaction.
-                            if (ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.NichtInBetrieb)
+                            if (ClsGlobal.cConfig.RegKasseStatus == Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                             {
                                 // Kasse ist noch nicht Registrierung, daher auch keine Transaktion durchführen
                                 aktSpeicherstand = new GtSpeicherstand();
@@ -405,7 +404,7 @@ namespace Calmeto
                                 // A removal may never take the balance below zero, e.g. removing
                                 // 150.00 with 120.00 in the till is refused and rolled back
                                 // without changes.
-                                if (action == CashRegisterAction.Removal && clsCashRemoveOrDeposit.Amount > aktSpeicherstand.GesamtKassenStandEur)
+                                if (action == CashRegisterAction.Remove && clsCashRemoveOrDeposit.Amount > aktSpeicherstand.GesamtKassenStandEur)
                                 {
                                     MessageBox.Show("Sie möchten aus der Kasse: " + string.Format("{0:N2}", clsCashRemoveOrDeposit.Amount) + " EUR entnehmen, obwohl in der Kasse derzeit nur folgender Betrag vorhanden ist: "
                                                   + string.Format("{0:N2}", aktSpeicherstand.GesamtKassenStandEur) + " EUR. Der Vorgang wird ohne Änderungen abgebrochen!", "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -421,7 +420,7 @@ namespace Calmeto
                                 {
                                     // Removal subtracts from the balance, deposit adds to it.
                                     bool bAdd = false;
-                                    if (action == CashRegisterAction.Removal)
+                                    if (action == CashRegisterAction.Remove)
                                     {
                                         bAdd = false; // Ausgabe
                                     }
@@ -460,7 +459,7 @@ namespace Calmeto
                                     // The journal receives the new balance; failing here clears
                                     // bIsTransSuccessFull, so the balance update and the entry are
                                     // rolled back too.
-                                    if (clsDep.SaveCashRemovalDeposit(ClsEntry: clsCashRemoveOrDeposit, amount: aktSpeicherstand.GesamtKassenStandEur, dbConn: dbConn, dbTrans: dbTrans) == true)
+                                    if (clsDep.SaveCashRemovalDeposit(cashRemovalDeposit: clsCashRemoveOrDeposit, currentGesamtKassenStand: aktSpeicherstand.GesamtKassenStandEur, conn: dbConn, tranaction: dbTrans) == true)
                                     {
                                         txtAmount.Text = "";
                                         txtDescription.Text = "";
@@ -508,7 +507,7 @@ namespace Calmeto
                     else
                     {
                         string text2 = "";
-                        if (action == CashRegisterAction.Removal)
+                        if (action == CashRegisterAction.Remove)
                         {
                             text2 = "Damit Verlog-Kassenstand und der physische Kassenstand überreinstimmen, entnehmen Sie " + string.Format("{0:N2}", clsCashRemoveOrDeposit.Amount) + " EUR aus der Kasse und wiederholen Sie den Vorgang!";
                         }
@@ -555,7 +554,7 @@ namespace Calmeto
                 string text = "";
                 // The question is the reverse of the original action: cancelling a removal means
                 // the money went back into the till.
-                if (clsCashRemoveOrDeposit.CashAction == CashRegisterAction.Removal)
+                if (clsCashRemoveOrDeposit.CashAction == CashRegisterAction.Remove)
                 {
                     text = "Haben Sie " + string.Format("{0:N2}", clsCashRemoveOrDeposit.Amount) + " EUR in die Kasse eingelegt?";
                 }
@@ -589,7 +588,7 @@ namespace Calmeto
                         GtSpeicherstand aktSpeicherstand = null;
                         // A register in operation books the reversal against the protected
                         // balance; otherwise only the stored Speicherstand is copied, as in Save.
-                        if (ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.NichtInBetrieb)
+                        if (ClsGlobal.cConfig.RegKasseStatus != Calmeto.Rksv.KasseStatus.RKSV_NOT_ACTIV)
                         {
                             aktSpeicherstand = new GtSpeicherstand(ClsGlobal.cConfig.CashRegisterUniqueNr, ClsGlobal.cConfig.AesKeyBase64, dbConn, dbTrans);
                             ClsLog.Instance.LOG_1("frmCashRemovalDeposit::CancelReceipt()::Objekt 'GtSpeicherstand' created. Next receipt-nr: " + aktSpeicherstand.NextCashBillNr.ToString(), ClsGlobal.COMPONENT_VERLOG_LIB);
@@ -599,7 +598,7 @@ namespace Calmeto
                             bool bAdd = false;
                             // Reversal: cancelling a removal adds the amount back (e.g. 200.00 +
                             // 50.00 = 250.00), cancelling a deposit subtracts it.
-                            if (clsCashRemoveOrDeposit.CashAction == CashRegisterAction.Removal)
+                            if (clsCashRemoveOrDeposit.CashAction == CashRegisterAction.Remove)
                             {
                                 bAdd = true;  // Einnahme 
                             }
@@ -643,7 +642,7 @@ namespace Calmeto
 
                                 // Eintrag in DEP schreiben...
                                 WriteDep CWriteDep = new Calmeto.WriteDep();
-                                if (CWriteDep.SaveCashRemovalDeposit(ClsEntry: clsCashRemoveOrDeposit, amount: aktSpeicherstand.GesamtKassenStandEur, dbConn: dbConn, dbTrans: dbTrans) == true)
+                                if (CWriteDep.SaveCashRemovalDeposit(cashRemovalDeposit: clsCashRemoveOrDeposit, currentGesamtKassenStand: aktSpeicherstand.GesamtKassenStandEur, conn: dbConn, tranaction: dbTrans) == true)
                                 {
                                     // Controls zurücksetzen...
                                     txtAmount.Text = "";
@@ -694,7 +693,7 @@ namespace Calmeto
                     // On "No" nothing is written; the user is told which cash movement makes the
                     // till match before retrying.
                     string text2 = "";
-                    if (clsCashRemoveOrDeposit.CashAction == CashRegisterAction.Removal)
+                    if (clsCashRemoveOrDeposit.CashAction == CashRegisterAction.Remove)
                     {
                         //Nachricht: InEinlage: damit Kassenstand  stimmig wird, holen Sie den Betrag aus der Kasse herein
                         text2 = "Damit Verlog-Kassenstand und der physische Kassenstand überreinstimmen, legen Sie " + string.Format("{0:N2}", clsCashRemoveOrDeposit.Amount) + " EUR in die Kasse ein und wiederholen Sie den Vorgang!";
@@ -752,7 +751,7 @@ namespace Calmeto
             {
                 cmdRemoval.Enabled = false;
 
-                Save(CashRegisterAction.Removal);
+                Save(CashRegisterAction.Remove);
 
                 this.cmdRemoval.Enabled = true;
             }
@@ -978,7 +977,7 @@ namespace Calmeto
                         reportObj.CashAction = ClsGlobal.cLanguage.Read("frmCashRemovalDeposit_msgDeposit");
                         reportObj.Title = reportObj.CashAction;
                     }
-                    else if (cashRemovalDeposit.CashAction == CashRegisterAction.Removal)
+                    else if (cashRemovalDeposit.CashAction == CashRegisterAction.Remove)
                     {
                         reportObj.CashAction = ClsGlobal.cLanguage.Read("frmCashRemovalDeposit_msgRemoval");
                         // Bank removals get " (Bank)" appended to the title, e.g. "Entnahme

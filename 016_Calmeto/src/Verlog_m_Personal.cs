@@ -86,9 +86,9 @@ namespace Calmeto
 					// Reads the flag set by CheckLicense, so that call must come first or the
 					// stored value is used.
 					if (IsLicenseValid)
-						eventStatus = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicensePassed, "License for the Module " + NameVerlogModule + " passed.");
+						eventStatus = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed, "License for the Module " + NameVerlogModule + " passed.");
 					else
-						eventStatus = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicenseError, "License for the Module " + NameVerlogModule + " not valid!");
+						eventStatus = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced, "License for the Module " + NameVerlogModule + " not valid!");
 					// The host learns the licence result only here, when a new window is created;
 					// reactivating an existing window raises no event.
 					OnModuleEvent(eventStatus);

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AlgoAppLib;
-using AlgoControls;
 
 namespace Calmeto
 {
@@ -666,9 +664,9 @@ namespace Calmeto
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Information);
 
-                                // EVENT_OBJECT_CHANGED tells listeners that an existing record
+                                // Updated tells listeners that an existing record
                                 // changed. The employee object itself goes along as the payload.
-                                ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.EVENT_OBJECT_CHANGED,
+                                ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated,
                                                                      "Existing employee changed", (object)currentEmployeeObject);
                                 FireEmployeeChangedEvent((object)this, e);
 
@@ -708,7 +706,7 @@ namespace Calmeto
                                 else
                                 {
 
-                                    // EVENT_OBJECT_SAVED is raised only after the insert succeeds,
+                                    // Added is raised only after the insert succeeds,
                                     // which lets listeners tell a new record apart from an update.
                                     if (currentEmployeeObject.Save(ClsGlobal.cConfig.ConnectionString))
                                     {
@@ -722,7 +720,7 @@ namespace Calmeto
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Information);
 
-                                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.EVENT_OBJECT_SAVED,
+                                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added,
                                                                              "New employee saved", (object)currentEmployeeObject);
                                         FireEmployeeChangedEvent((object)this, e);
 

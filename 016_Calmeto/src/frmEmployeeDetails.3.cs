@@ -636,8 +636,8 @@ namespace Calmeto
                 // unchanged.
                 if (e.Object != null)
                 {
-                    // Only the Selected state fills the text; other states are ignored.
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.Selected)
+                    // Only the ShowForUpdate state (a chosen reason) fills the text; other states are ignored.
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                     {
                         try
                         {

@@ -1,7 +1,4 @@
-using Calmeto.Automobile;
 using Calmeto.Common;
-using Calmeto.Common.DA;
-using AlgoMaskedTextBox;
 using System;
 using System.Windows.Forms;
 

@@ -223,7 +223,7 @@ namespace Calmeto
             this.txtEmployeeNr.AlgoFilter = "";
             this.txtEmployeeNr.AlgoIsInputRequired = false;
             this.txtEmployeeNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEmployeeNr.AlgoLanguageStrings")));
-            this.txtEmployeeNr.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtEmployeeNr.AlgoMasked = Calmeto.Mask.None;
             this.txtEmployeeNr.AlgoPlayErrorSound = true;
             this.txtEmployeeNr.AlgoToolTipTitle = "Verlog";
             this.txtEmployeeNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -265,7 +265,7 @@ namespace Calmeto
             this.txtAutoEmployeeNr.AlgoFilter = "";
             this.txtAutoEmployeeNr.AlgoIsInputRequired = false;
             this.txtAutoEmployeeNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAutoEmployeeNr.AlgoLanguageStrings")));
-            this.txtAutoEmployeeNr.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtAutoEmployeeNr.AlgoMasked = Calmeto.Mask.None;
             this.txtAutoEmployeeNr.AlgoPlayErrorSound = true;
             this.txtAutoEmployeeNr.AlgoToolTipTitle = "Verlog";
             this.txtAutoEmployeeNr.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -401,7 +401,7 @@ namespace Calmeto
             this.txtLastName.AlgoFilter = "";
             this.txtLastName.AlgoIsInputRequired = false;
             this.txtLastName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtLastName.AlgoLanguageStrings")));
-            this.txtLastName.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtLastName.AlgoMasked = Calmeto.Mask.None;
             this.txtLastName.AlgoPlayErrorSound = true;
             this.txtLastName.AlgoToolTipTitle = "Verlog";
             this.txtLastName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -419,7 +419,7 @@ namespace Calmeto
             this.txtFirstName.AlgoFilter = "";
             this.txtFirstName.AlgoIsInputRequired = false;
             this.txtFirstName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtFirstName.AlgoLanguageStrings")));
-            this.txtFirstName.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtFirstName.AlgoMasked = Calmeto.Mask.None;
             this.txtFirstName.AlgoPlayErrorSound = true;
             this.txtFirstName.AlgoToolTipTitle = "Verlog";
             this.txtFirstName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -509,7 +509,7 @@ namespace Calmeto
             this.txtInsuranceNr.AlgoFilter = "";
             this.txtInsuranceNr.AlgoIsInputRequired = false;
             this.txtInsuranceNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtInsuranceNr.AlgoLanguageStrings")));
-            this.txtInsuranceNr.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtInsuranceNr.AlgoMasked = Calmeto.Mask.None;
             this.txtInsuranceNr.AlgoPlayErrorSound = true;
             this.txtInsuranceNr.AlgoToolTipTitle = "Verlog";
             this.txtInsuranceNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -538,7 +538,7 @@ namespace Calmeto
             this.txtNationality.AlgoFilter = "";
             this.txtNationality.AlgoIsInputRequired = false;
             this.txtNationality.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNationality.AlgoLanguageStrings")));
-            this.txtNationality.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtNationality.AlgoMasked = Calmeto.Mask.None;
             this.txtNationality.AlgoPlayErrorSound = true;
             this.txtNationality.AlgoToolTipTitle = "Verlog";
             this.txtNationality.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -604,7 +604,7 @@ namespace Calmeto
             this.txtPhone.AlgoFilter = "";
             this.txtPhone.AlgoIsInputRequired = false;
             this.txtPhone.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPhone.AlgoLanguageStrings")));
-            this.txtPhone.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtPhone.AlgoMasked = Calmeto.Mask.None;
             this.txtPhone.AlgoPlayErrorSound = true;
             this.txtPhone.AlgoToolTipTitle = "Verlog";
             this.txtPhone.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -623,7 +623,7 @@ namespace Calmeto
             this.txtPlace.AlgoFilter = "";
             this.txtPlace.AlgoIsInputRequired = false;
             this.txtPlace.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPlace.AlgoLanguageStrings")));
-            this.txtPlace.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtPlace.AlgoMasked = Calmeto.Mask.None;
             this.txtPlace.AlgoPlayErrorSound = true;
             this.txtPlace.AlgoToolTipTitle = "Verlog";
             this.txtPlace.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -642,7 +642,7 @@ namespace Calmeto
             this.txtZip.AlgoFilter = "";
             this.txtZip.AlgoIsInputRequired = false;
             this.txtZip.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtZip.AlgoLanguageStrings")));
-            this.txtZip.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtZip.AlgoMasked = Calmeto.Mask.None;
             this.txtZip.AlgoPlayErrorSound = true;
             this.txtZip.AlgoToolTipTitle = "Verlog";
             this.txtZip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -660,7 +660,7 @@ namespace Calmeto
             this.txtAddress.AlgoFilter = "";
             this.txtAddress.AlgoIsInputRequired = false;
             this.txtAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAddress.AlgoLanguageStrings")));
-            this.txtAddress.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtAddress.AlgoMasked = Calmeto.Mask.None;
             this.txtAddress.AlgoPlayErrorSound = true;
             this.txtAddress.AlgoToolTipTitle = "Verlog";
             this.txtAddress.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -696,7 +696,7 @@ namespace Calmeto
             this.txtRemovalReason.AlgoFilter = "";
             this.txtRemovalReason.AlgoIsInputRequired = false;
             this.txtRemovalReason.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRemovalReason.AlgoLanguageStrings")));
-            this.txtRemovalReason.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtRemovalReason.AlgoMasked = Calmeto.Mask.None;
             this.txtRemovalReason.AlgoPlayErrorSound = true;
             this.txtRemovalReason.AlgoToolTipTitle = "Verlog";
             this.txtRemovalReason.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -714,7 +714,7 @@ namespace Calmeto
             this.txtBalanceHours.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtBalanceHours.AlgoIsInputRequired = false;
             this.txtBalanceHours.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBalanceHours.AlgoLanguageStrings")));
-            this.txtBalanceHours.AlgoMasked = Bearbeitung.VerlogDll.Mask.NumericAndFloat;
+            this.txtBalanceHours.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtBalanceHours.AlgoPlayErrorSound = true;
             this.txtBalanceHours.AlgoToolTipTitle = "Verlog";
             this.txtBalanceHours.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -744,7 +744,7 @@ namespace Calmeto
             this.txtInvolvementInPercent.AlgoFilter = "";
             this.txtInvolvementInPercent.AlgoIsInputRequired = false;
             this.txtInvolvementInPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtInvolvementInPercent.AlgoLanguageStrings")));
-            this.txtInvolvementInPercent.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtInvolvementInPercent.AlgoMasked = Calmeto.Mask.None;
             this.txtInvolvementInPercent.AlgoPlayErrorSound = true;
             this.txtInvolvementInPercent.AlgoToolTipTitle = "Verlog";
             this.txtInvolvementInPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -789,7 +789,7 @@ namespace Calmeto
             this.txtWorkPermitionPeriod.AlgoFilter = "";
             this.txtWorkPermitionPeriod.AlgoIsInputRequired = false;
             this.txtWorkPermitionPeriod.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtWorkPermitionPeriod.AlgoLanguageStrings")));
-            this.txtWorkPermitionPeriod.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtWorkPermitionPeriod.AlgoMasked = Calmeto.Mask.None;
             this.txtWorkPermitionPeriod.AlgoPlayErrorSound = true;
             this.txtWorkPermitionPeriod.AlgoToolTipTitle = "Verlog";
             this.txtWorkPermitionPeriod.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -807,7 +807,7 @@ namespace Calmeto
             this.txtDepartment.AlgoFilter = "";
             this.txtDepartment.AlgoIsInputRequired = false;
             this.txtDepartment.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDepartment.AlgoLanguageStrings")));
-            this.txtDepartment.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtDepartment.AlgoMasked = Calmeto.Mask.None;
             this.txtDepartment.AlgoPlayErrorSound = true;
             this.txtDepartment.AlgoToolTipTitle = "Verlog";
             this.txtDepartment.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -873,7 +873,7 @@ namespace Calmeto
             this.txtPauseRegulation.AlgoFilter = "";
             this.txtPauseRegulation.AlgoIsInputRequired = false;
             this.txtPauseRegulation.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPauseRegulation.AlgoLanguageStrings")));
-            this.txtPauseRegulation.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtPauseRegulation.AlgoMasked = Calmeto.Mask.None;
             this.txtPauseRegulation.AlgoPlayErrorSound = true;
             this.txtPauseRegulation.AlgoToolTipTitle = "Verlog";
             this.txtPauseRegulation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -903,7 +903,7 @@ namespace Calmeto
             this.txtCountOfHolidayDays.AlgoFilter = "";
             this.txtCountOfHolidayDays.AlgoIsInputRequired = false;
             this.txtCountOfHolidayDays.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfHolidayDays.AlgoLanguageStrings")));
-            this.txtCountOfHolidayDays.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtCountOfHolidayDays.AlgoMasked = Calmeto.Mask.None;
             this.txtCountOfHolidayDays.AlgoPlayErrorSound = true;
             this.txtCountOfHolidayDays.AlgoToolTipTitle = "Verlog";
             this.txtCountOfHolidayDays.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -946,7 +946,7 @@ namespace Calmeto
             this.txtPeriodOfApprenticeShip.AlgoFilter = "";
             this.txtPeriodOfApprenticeShip.AlgoIsInputRequired = false;
             this.txtPeriodOfApprenticeShip.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPeriodOfApprenticeShip.AlgoLanguageStrings")));
-            this.txtPeriodOfApprenticeShip.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtPeriodOfApprenticeShip.AlgoMasked = Calmeto.Mask.None;
             this.txtPeriodOfApprenticeShip.AlgoPlayErrorSound = true;
             this.txtPeriodOfApprenticeShip.AlgoToolTipTitle = "Verlog";
             this.txtPeriodOfApprenticeShip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -976,7 +976,7 @@ namespace Calmeto
             this.txtSalaryBruttoAmount.AlgoFilter = "";
             this.txtSalaryBruttoAmount.AlgoIsInputRequired = false;
             this.txtSalaryBruttoAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSalaryBruttoAmount.AlgoLanguageStrings")));
-            this.txtSalaryBruttoAmount.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtSalaryBruttoAmount.AlgoMasked = Calmeto.Mask.None;
             this.txtSalaryBruttoAmount.AlgoPlayErrorSound = true;
             this.txtSalaryBruttoAmount.AlgoToolTipTitle = "Verlog";
             this.txtSalaryBruttoAmount.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1267,7 +1267,7 @@ namespace Calmeto
             this.txtWeeklyWorkingTime.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtWeeklyWorkingTime.AlgoIsInputRequired = true;
             this.txtWeeklyWorkingTime.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtWeeklyWorkingTime.AlgoLanguageStrings")));
-            this.txtWeeklyWorkingTime.AlgoMasked = Bearbeitung.VerlogDll.Mask.NumericAndFloat;
+            this.txtWeeklyWorkingTime.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtWeeklyWorkingTime.AlgoPlayErrorSound = true;
             this.txtWeeklyWorkingTime.AlgoToolTipTitle = "Verlog";
             this.txtWeeklyWorkingTime.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1408,7 +1408,7 @@ namespace Calmeto
             this.txtBankName.AlgoFilter = "";
             this.txtBankName.AlgoIsInputRequired = false;
             this.txtBankName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBankName.AlgoLanguageStrings")));
-            this.txtBankName.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtBankName.AlgoMasked = Calmeto.Mask.None;
             this.txtBankName.AlgoPlayErrorSound = true;
             this.txtBankName.AlgoToolTipTitle = "Verlog";
             this.txtBankName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1450,7 +1450,7 @@ namespace Calmeto
             this.txtBankCode.AlgoFilter = "";
             this.txtBankCode.AlgoIsInputRequired = false;
             this.txtBankCode.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBankCode.AlgoLanguageStrings")));
-            this.txtBankCode.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtBankCode.AlgoMasked = Calmeto.Mask.None;
             this.txtBankCode.AlgoPlayErrorSound = true;
             this.txtBankCode.AlgoToolTipTitle = "Verlog";
             this.txtBankCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1481,7 +1481,7 @@ namespace Calmeto
             this.txtBankAccountNr.AlgoFilter = "";
             this.txtBankAccountNr.AlgoIsInputRequired = false;
             this.txtBankAccountNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBankAccountNr.AlgoLanguageStrings")));
-            this.txtBankAccountNr.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtBankAccountNr.AlgoMasked = Calmeto.Mask.None;
             this.txtBankAccountNr.AlgoPlayErrorSound = true;
             this.txtBankAccountNr.AlgoToolTipTitle = "Verlog";
             this.txtBankAccountNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1501,7 +1501,7 @@ namespace Calmeto
             this.txtBankIban.AlgoFilter = "";
             this.txtBankIban.AlgoIsInputRequired = false;
             this.txtBankIban.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBankIban.AlgoLanguageStrings")));
-            this.txtBankIban.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtBankIban.AlgoMasked = Calmeto.Mask.None;
             this.txtBankIban.AlgoPlayErrorSound = true;
             this.txtBankIban.AlgoToolTipTitle = "Verlog";
             this.txtBankIban.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1533,7 +1533,7 @@ namespace Calmeto
             this.txtBankBic.AlgoFilter = "";
             this.txtBankBic.AlgoIsInputRequired = false;
             this.txtBankBic.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtBankBic.AlgoLanguageStrings")));
-            this.txtBankBic.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtBankBic.AlgoMasked = Calmeto.Mask.None;
             this.txtBankBic.AlgoPlayErrorSound = true;
             this.txtBankBic.AlgoToolTipTitle = "Verlog";
             this.txtBankBic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1564,7 +1564,7 @@ namespace Calmeto
             this.txtOtherAgreements.AlgoFilter = "";
             this.txtOtherAgreements.AlgoIsInputRequired = false;
             this.txtOtherAgreements.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtOtherAgreements.AlgoLanguageStrings")));
-            this.txtOtherAgreements.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtOtherAgreements.AlgoMasked = Calmeto.Mask.None;
             this.txtOtherAgreements.AlgoPlayErrorSound = true;
             this.txtOtherAgreements.AlgoToolTipTitle = "Verlog";
             this.txtOtherAgreements.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1585,7 +1585,7 @@ namespace Calmeto
             this.txtToInformByAccident.AlgoFilter = "";
             this.txtToInformByAccident.AlgoIsInputRequired = false;
             this.txtToInformByAccident.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtToInformByAccident.AlgoLanguageStrings")));
-            this.txtToInformByAccident.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtToInformByAccident.AlgoMasked = Calmeto.Mask.None;
             this.txtToInformByAccident.AlgoPlayErrorSound = true;
             this.txtToInformByAccident.AlgoToolTipTitle = "Verlog";
             this.txtToInformByAccident.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1639,7 +1639,7 @@ namespace Calmeto
             this.txtNotice.AlgoFilter = "";
             this.txtNotice.AlgoIsInputRequired = false;
             this.txtNotice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNotice.AlgoLanguageStrings")));
-            this.txtNotice.AlgoMasked = Bearbeitung.VerlogDll.Mask.Empty;
+            this.txtNotice.AlgoMasked = Calmeto.Mask.None;
             this.txtNotice.AlgoPlayErrorSound = true;
             this.txtNotice.AlgoToolTipTitle = "Verlog";
             this.txtNotice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

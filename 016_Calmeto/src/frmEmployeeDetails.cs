@@ -357,7 +357,7 @@ namespace Calmeto
                         }
 
                         // Display of entered or selected employee data.
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.SHOW)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                         {
                             // The form works on a new ClsEmployee built from the passed object
                             // instead of on the passed reference itself. The event sender's
@@ -365,7 +365,7 @@ namespace Calmeto
                             this.currentEmployeeObject = new ClsEmployee((ClsEmployee)e.Object);
                             ShowExistingEmployee(this.currentEmployeeObject);
                         }
-                        else if (e.StateInfo == ClsGlobal.ObjectEventState.NEW)
+                        else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                         {
                             this.currentEmployeeObject = new ClsEmployee();
                             // The next employee number is fetched before the record is shown, so
@@ -583,20 +583,20 @@ namespace Calmeto
                 cmbFamilyStatus.Items.Clear();
 
                 // Add unknown value for the combobox.
-                cmbFamilyStatus.Items.Add(new ClsComboBoxItem("", ClsEmployee.FamilyStatusType.UNKNOWN_FAMILY_STATUS));
+                cmbFamilyStatus.Items.Add(new ClsComboBoxItem("", ClsEmployee.FamilyStatusType.None));
                 // Add unmarried value for the combobox.
                 text = ClsGlobal.cLanguage.Read("frmEmployeeDetails_familyStatusUnmarried");
                 // The order of the items here is the order the user sees in the list.
-                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.SINGLE));
+                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.Unmarried));
                 // Add married value for the combobox.
                 text = ClsGlobal.cLanguage.Read("frmEmployeeDetails_familyStatusMarried");
-                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.MARRIED));
+                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.Married));
                 // Add widowed value for the combobox.
                 text = ClsGlobal.cLanguage.Read("frmEmployeeDetails_familyStatusWidowed");
-                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.WIDOWED));
+                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.Widowed));
                 // Add divorced value for the combobox.
                 text = ClsGlobal.cLanguage.Read("frmEmployeeDetails_familyStatusDivorced");
-                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.DIVROCED));
+                cmbFamilyStatus.Items.Add(new ClsComboBoxItem(text, ClsEmployee.FamilyStatusType.Divorced));
             }
             catch (Exception ex)
             {
@@ -618,13 +618,13 @@ namespace Calmeto
                 cmbGender.Items.Clear();
 
                 // Add unknown value for the combobox.
-                cmbGender.Items.Add(new ClsComboBoxItem("", ClsEmployee.GenderType.UNKNOWN_GENDER));
+                cmbGender.Items.Add(new ClsComboBoxItem("", ClsEmployee.GenderType.None));
                 // Add feminine value for the combobox.
                 text = ClsGlobal.cLanguage.Read("frmEmployeeDetails_genderFeminine");
-                cmbGender.Items.Add(new ClsComboBoxItem(text, ClsEmployee.GenderType.FEMININE));
+                cmbGender.Items.Add(new ClsComboBoxItem(text, ClsEmployee.GenderType.Feminine));
                 // Add masculine value for the combobox.
                 text = ClsGlobal.cLanguage.Read("frmEmployeeDetails_genderMasculine");
-                cmbGender.Items.Add(new ClsComboBoxItem(text, ClsEmployee.GenderType.MASCULINE));
+                cmbGender.Items.Add(new ClsComboBoxItem(text, ClsEmployee.GenderType.Masculine));
             }
             catch (Exception ex)
             {

@@ -1,8 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Verlog_Lib;
-using Verlog_Lib.Database;
 
 namespace Calmeto
 {
@@ -82,7 +80,7 @@ namespace Calmeto
             }
             catch (Exception ex)
             {
-                MessageBox.Show("frmEmployeeMain::SetTexts()::Error: The Load of language strings failed!" + Environment.NewLine + "See verlog.log for more details." + Environment.NewLine + ex.Message, clsTranslation.GetTranslateString("Verlog"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("frmEmployeeMain::SetTexts()::Error: The Load of language strings failed!" + Environment.NewLine + "See verlog.log for more details." + Environment.NewLine + ex.Message, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ClsLog.Instance.LOG_ERR("frmEmployeeMain::SetTexts():" + Environment.NewLine + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_EMPLOYEES);
             }
         }
@@ -158,18 +156,18 @@ namespace Calmeto
 
                 if (frm == null)
                 {
-                    // IsExisting chooses between UpdateExistingObject and CreateNewObject. The
+                    // IsExisting chooses between ShowForUpdate and ShowForNew. The
                     // same employee object travels in the event args either way.
                     if (item.IsExisting)
                     {
                         frm = new frmEmployeeDetails();
-                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.UpdateExistingObject, "Show existing employee details for editing", item);
+                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing employee details for editing", item);
                         FireShowEmployeeDetailsEvent(this, e);
                     }
                     else
                     {
                         frm = new frmEmployeeDetails();
-                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CreateNewObject, "Create new employee", item);
+                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new employee", item);
                         FireShowEmployeeDetailsEvent(this, e);
                     }
                     frm.Show();
@@ -180,12 +178,12 @@ namespace Calmeto
                     // receive the new employee without a second form being opened.
                     if (item.IsExisting)
                     {
-                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.UpdateExistingObject, "Show existing employee details for editing", item);
+                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing employee details for editing", item);
                         FireShowEmployeeDetailsEvent(this, e);
                     }
                     else
                     {
-                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.CreateNewObject, "Create new employee", item);
+                        ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new employee", item);
                         FireShowEmployeeDetailsEvent(this, e);
                     }
                     frm.Activate();

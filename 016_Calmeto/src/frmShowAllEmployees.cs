@@ -24,6 +24,8 @@ namespace Calmeto
         private bool newEmployeeIsRunning = false;
         private bool editingRuns = false;
         private bool editEmployeeIsRunning = false;
+        // Prefix of this screen's language keys (SetTexts).
+        private string strScreenId = "frmShowAllEmployees";
         
 
 
@@ -839,13 +841,13 @@ namespace Calmeto
                     item = (ClsEmployee)e.Object;
 
                     // Action based on handledObjectArgs
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.evNew)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         // Event from sender "New employee". An employee has been saved as new entry in database.
                         SetAllEmployeesToListView();
                         ClsLog.Instance.LOG_1("frmShowAllEmployees::OnEmployeeChanged()::new item " + item.WholeName + " created.", ClsGlobal.COMPONENT_EMPLOYEES);
                     }
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.evEdited)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         // Event from sender "Edited one employee". An employee has been edited.
                         SetAllEmployeesToListView();
@@ -1440,7 +1442,7 @@ namespace Calmeto
                         listReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
                         // TextBlock Properties konfigurieren
-                        listReport.TextBlock = new ClsTextBlocks(Documents.All_Employee_List);
+                        listReport.TextBlock = new ClsTextBlocks(Documents.None);
                         listReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllEmployees_reportName");
 
                         // Ausgabe erzeugen
@@ -1501,7 +1503,7 @@ namespace Calmeto
                             listReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
 
                             // Textbausteine anpassen
-                            listReport.TextBlock = new ClsTextBlocks(Documents.Print);
+                            listReport.TextBlock = new ClsTextBlocks(Documents.None);
                             listReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllEmployees_reportName");
 
                             // Ausgabe erzeugen
@@ -1648,13 +1650,13 @@ namespace Calmeto
 
                 if (frmEmpDetail == null)
                 {
-                    // IsExisting decides between an evEdit and an evNewEntry request. cmdNew
+                    // IsExisting decides between a ShowForUpdate and a ShowForNew request. cmdNew
                     // passes a freshly constructed employee and so takes the new-entry path.
                     if (item.IsExisting == true)
                     {
                         // prepare the screen to edit a employee
                         frmEmpDetail = new frmEmployeeDetails();
-                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.evEdit, "Show existing employee details for editing", item);
+                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing employee details for editing", item);
                         // The details request is raised before the new form is shown, so
                         // ShowEmployeeDetails subscribers receive it while the form is still
                         // hidden.
@@ -1664,7 +1666,7 @@ namespace Calmeto
                     {
                         // prepare the screen to edit new employee
                         frmEmpDetail = new frmEmployeeDetails();
-                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.evNewEntry, "Create new employee", item);
+                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new employee", item);
                         FireShowEmployeeDetailsEvent(this, args1);
                     }
 
@@ -1677,13 +1679,13 @@ namespace Calmeto
                     if (item.IsExisting == true)
                     {
                         // prepare the screen to edit a employee
-                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.evEdit, "Show existing employee details for editing", item);
+                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing employee details for editing", item);
                         FireShowEmployeeDetailsEvent(this, args1);
                     }
                     else
                     {
                         // prepare the screen to edit new employee
-                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.evNewEntry, "Create new employee", item);
+                        ClsObjectEventArgs args1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new employee", item);
                         FireShowEmployeeDetailsEvent(this, args1);
                     }
 

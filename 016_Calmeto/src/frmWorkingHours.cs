@@ -916,8 +916,8 @@ namespace Calmeto
                                 workingHours.Employee = employee;
                                 workingHours.Customer = new ClsCustomer();
                                 workingHours.BookingOperation = string.Empty;
-                                // The start and end of the day come from the first StartWorkingDay
-                                // and the first StopWorkingDay booking. If a booking is missing,
+                                // The start and end of the day come from the first Arbeitsbeginn
+                                // and the first Arbeitsende booking. If a booking is missing,
                                 // the value is DateTime.MinValue.
                                 workingHours.EndTime = GetWorkingDayEndTime(allJobActivityTimes);
                                 workingHours.StartTime = GetWorkingDayStartTime(allJobActivityTimes);
@@ -963,7 +963,7 @@ namespace Calmeto
         }
 
         /// <summary>
-        /// Returns the begin time of the first StartWorkingDay booking, or DateTime.MinValue if
+        /// Returns the begin time of the first Arbeitsbeginn booking, or DateTime.MinValue if
         /// there is none.
         /// </summary>
         private DateTime GetWorkingDayStartTime(List<JobActivityTimes> allJobActivityTimes)
@@ -972,7 +972,7 @@ namespace Calmeto
 
             foreach (JobActivityTimes item in allJobActivityTimes)
             {
-                if (item.WorkingStep == WorkingStepEnum.StartWorkingDay)
+                if (item.WorkingStep == WorkingStepEnum.Arbeitsbeginn)
                 {
                     result = item.BeginDateTime;
                     break;
@@ -983,7 +983,7 @@ namespace Calmeto
         }
 
         /// <summary>
-        /// Returns the begin time, not the end time, of the first StopWorkingDay booking, or
+        /// Returns the begin time, not the end time, of the first Arbeitsende booking, or
         /// DateTime.MinValue if there is none.
         /// </summary>
         private DateTime GetWorkingDayEndTime(List<JobActivityTimes> allJobActivityTimes)
@@ -992,7 +992,7 @@ namespace Calmeto
 
             foreach (JobActivityTimes item in allJobActivityTimes)
             {
-                if (item.WorkingStep == WorkingStepEnum.StopWorkingDay)
+                if (item.WorkingStep == WorkingStepEnum.Arbeitsende)
                 {
                     result = item.BeginDateTime;
                     break;
@@ -1023,47 +1023,47 @@ namespace Calmeto
             // time and breaks, which accumulate.
             foreach (JobActivityTimes item in allJobActivityTimes)
             {
-                if (item.WorkingStep == WorkingStepEnum.StartWorkingDay)
+                if (item.WorkingStep == WorkingStepEnum.Arbeitsbeginn)
                 {
                     startWorkingDayBeginDateTime = item.BeginDateTime;
                 }
-                if (item.WorkingStep == WorkingStepEnum.StopWorkingDay)
+                if (item.WorkingStep == WorkingStepEnum.Arbeitsende)
                 {
                     stopWorkingDayBeginDateTime = item.BeginDateTime;
                 }
 
-                if (item.WorkingStep == WorkingStepEnum.Finish)
+                if (item.WorkingStep == WorkingStepEnum.Pausenbeginn)
                 {
                     finishJobBeginDateTime = item.BeginDateTime;
                 }
-                if (item.WorkingStep == WorkingStepEnum.Cancel)
+                if (item.WorkingStep == WorkingStepEnum.Pausenende)
                 {
                     cancelJobBeginDateTime = item.BeginDateTime;
                 }
-                // Productive time adds up the Duration of every ContinueAfterInterruption booking,
+                // Productive time adds up the Duration of every Auftrag booking,
                 // so with three such bookings of 20 minutes each it reaches 1:00.
-                if (item.WorkingStep == WorkingStepEnum.ContinueAfterInterruption)
+                if (item.WorkingStep == WorkingStepEnum.Auftrag)
                 {
                     productiveHours += item.Duration;
                 }
 
-                if (item.WorkingStep == WorkingStepEnum.JobStart)
+                if (item.WorkingStep == WorkingStepEnum.Zeitausgleich)
                 {
                     startJobBegin = item.BeginDateTime;
                     startJobEnd = item.EndDateTime;
                 }
-                if (item.WorkingStep == WorkingStepEnum.JobInterruption)
+                if (item.WorkingStep == WorkingStepEnum.Arztbesuch)
                 {
                     startJobInterruptionBegin = item.BeginDateTime;
                     continueJobAfterInterruptionBeginDateTime = item.EndDateTime;
                 }
 
-                // A Finish followed later by a Cancel counts the gap between them as break time.
-                // Both markers are then reset, so the next Finish/Cancel pair forms a new break.
-                // For example, Finish 12:00 and Cancel 12:30 add 0:30 to breakTime.
+                // A Pausenbeginn followed later by a Pausenende counts the gap between them as break time.
+                // Both markers are then reset, so the next Pausenbeginn/Pausenende pair forms a new break.
+                // For example, Pausenbeginn 12:00 and Pausenende 12:30 add 0:30 to breakTime.
                 if (finishJobBeginDateTime != DateTime.MinValue && cancelJobBeginDateTime != DateTime.MinValue) // Die Arbeit wurde sowohl fertiggestellt, als auch abgebrochen
                 {
-                    // If the Cancel comes before the Finish, both markers stay set and no break is
+                    // If the Pausenende comes before the Pausenbeginn, both markers stay set and no break is
                     // added for that pair.
                     if (finishJobBeginDateTime < cancelJobBeginDateTime)
                     {
@@ -1104,7 +1104,7 @@ namespace Calmeto
                 workedHours = workedHours + (this.GetDateWithoutSeconds(continueJobAfterInterruptionBeginDateTime) - this.GetDateWithoutSeconds(startWorkingDayBeginDateTime));
             }
 
-            // Where a JobStart booking carries both a begin and an end, its span is added on top
+            // Where a Zeitausgleich booking carries both a begin and an end, its span is added on top
             // of the day frame.
             if (startJobBegin > DateTime.MinValue && startJobEnd > DateTime.MinValue)
             {
@@ -1270,7 +1270,7 @@ namespace Calmeto
                 // The month name follows CurrentCulture.
                 handleVehicleWorkingHoursListReport.MonthName = beginDate.ToString("MMMM", CultureInfo.CurrentCulture);
                 handleVehicleWorkingHoursListReport.Year = beginDate.Year;
-                handleVehicleWorkingHoursListReport.TextBlock = new ClsTextBlocks(Documents.KFZ_Stundenleiste);
+                handleVehicleWorkingHoursListReport.TextBlock = new ClsTextBlocks(Documents.None);
                 handleVehicleWorkingHoursListReport.TextBlock.Name = "Stundenliste";
                 handleVehicleWorkingHoursListReport.TextBlock.NameKindOfDocument = "Stundenliste";
                 handleVehicleWorkingHoursListReport.TextBlock.ReportName = "Stundenliste";
@@ -1360,15 +1360,15 @@ namespace Calmeto
                         // the actual sum still adds every entry.
                         if (result[i].DayInMonth == entry.StartTime.Day)
                         {
-                            if (entry.BookingOperation.Equals(this.GetWorkingProcessStepCode(WorkingStepEnum.VacationEntry, allWorkingProcessStepEntries)))
+                            if (entry.BookingOperation.Equals(this.GetWorkingProcessStepCode(WorkingStepEnum.Urlaub, allWorkingProcessStepEntries)))
                             {
                                 result[i].BookingDescription = result[i].BookingDescription + " Urlaub";
                             }
-                            else if (entry.BookingOperation.Equals(this.GetWorkingProcessStepCode(WorkingStepEnum.IllnessEntry, allWorkingProcessStepEntries)))
+                            else if (entry.BookingOperation.Equals(this.GetWorkingProcessStepCode(WorkingStepEnum.Krankenstand, allWorkingProcessStepEntries)))
                             {
                                 result[i].BookingDescription = result[i].BookingDescription + " Krankenstand";
                             }
-                            else if (entry.BookingOperation.Equals(this.GetWorkingProcessStepCode(WorkingStepEnum.JobStart, allWorkingProcessStepEntries)))
+                            else if (entry.BookingOperation.Equals(this.GetWorkingProcessStepCode(WorkingStepEnum.Zeitausgleich, allWorkingProcessStepEntries)))
                             {
                                 result[i].BookingDescription = result[i].BookingDescription + " Zeitausgleich";
                             }

@@ -422,7 +422,7 @@ namespace Calmeto
                 }
 
                 // Any language other than DE is reported as EN.
-                if (ReportLanguage == ReportLanguages.DE)
+                if (ReportLanguage == ReportLanguages.Deutsch)
                 {
                     listLabel.Variables.Add("Data.CustomerReportLanguage", "DE");
                 }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using JetOleDb;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Verlog_Lib;
 namespace Calmeto
 {
     /// <summary>

@@ -95,10 +95,10 @@ namespace Calmeto
 
                     ClsModuleEventArgs e;
                     if (IsLicenseValid == true)
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.MSG_INFORMATION,
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.LicencePassed,
                             "License for the Module " + NameVerlogModule + " passed.");
                     else
-                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.MSG_ERROR,
+                        e = new ClsModuleEventArgs(ClsModuleEventArgs.ModuleEventState.NotLicenced,
                             "License for the Module " + NameVerlogModule + " not valid!");
 
                     OnModuleEvent(e);

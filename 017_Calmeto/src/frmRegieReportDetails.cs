@@ -142,7 +142,7 @@ namespace Calmeto
                     // in the constructor.
                     if (e.Object != null)
                     {
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.SHOW_EXISTING_OBJ)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                         {
 							// The form now edits the caller's object in place, not a copy, so
 							// unsaved edits also show in the caller's instance.
@@ -150,7 +150,7 @@ namespace Calmeto
 							currentRegieReportObject.IsExisting = true;
 							ShowExistingRegieReport(currentRegieReportObject);
 						}
-                        else if (e.StateInfo == ClsGlobal.ObjectEventState.SHOW_NEW_OBJ)
+                        else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                         {
                             // The object sent with SHOW_NEW_OBJ is not used; a fresh report is
                             // always started.
@@ -647,13 +647,13 @@ namespace Calmeto
 								"Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // Subscribers are told only after a successful save; on failure no
                             // event is raised.
-                            FireRegieReportChangedEvent(this, new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OBJ_UPDATED, "Object updated", 
+                            FireRegieReportChangedEvent(this, new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Object updated", 
                                 currentRegieReportObject));
                         }else
                         {
                             MessageBox.Show("Neuer Regiebericht wurde erfolgreich gespeichert.", 
 								"Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            FireRegieReportChangedEvent(this, new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OBJ_CREATED, "Object created", 
+                            FireRegieReportChangedEvent(this, new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "Object created", 
                                 currentRegieReportObject));
                         }
 
@@ -1139,7 +1139,7 @@ namespace Calmeto
 	    {
 		    try
 		    {
-			    regieReport.TextBlock = new ClsTextBlocks(Documents.REGIE_DOCUMENTS);
+			    regieReport.TextBlock = new ClsTextBlocks(Documents.None);
                 regieReport.AbsReportFile = reportFile;
 			    // The report date is the day of output, not the creation date of the report.
 			    regieReport.ReportCreationDate = DateTime.Today;
@@ -1156,11 +1156,11 @@ namespace Calmeto
                 // gives English.
                 if (ClsGlobal.cConfig.Language.ToLower().Equals("deutsch") || ClsGlobal.cConfig.Language.ToLower().Equals("german"))
                 {
-                    regieReport.ReportLanguage = ReportLanguages.German;
+                    regieReport.ReportLanguage = ReportLanguages.Deutsch;
                 }
                 else
                 {
-                    regieReport.ReportLanguage = ReportLanguages.English;
+                    regieReport.ReportLanguage = ReportLanguages.Englisch;
                 }
 			    regieReport.RegieReportNr = currentRegieReportObject.RegieReportNr;
 			    regieReport.ReportName = currentRegieReportObject.ReportName;

@@ -25,7 +25,7 @@ namespace Calmeto
         private System.ComponentModel.IContainer components;
       
         /// <summary>
-        /// This event is raised with SHOW_INFORMATIONS for an existing report, or NEW_TO_CREATE for
+        /// This event is raised with ShowForUpdate for an existing report, or ShowForNew for
         /// a new one. It carries the report to open in the detail form.
         /// </summary>
         public event EventHandler<ClsObjectEventArgs> ShowRegieDetails;
@@ -107,12 +107,12 @@ namespace Calmeto
                 if (e.Object != null)
                 {
                     RegieReport regieReport = (RegieReport)e.Object;
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.CREATED)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         SetAllRegiesToListView();
                         ClsLog.Instance.LOG_1("frmShowAllRegies::OnRegieChanged()::new item " + regieReport.RegieReportNr + " created.", ClsGlobal.MODULE_REGIE);
                     }
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.CHANGED)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         SetAllRegiesToListView();
                         ClsLog.Instance.LOG_1("frmShowAllRegies::OnRegieChanged()::existing item " + regieReport.RegieReportNr + " changed.", ClsGlobal.MODULE_REGIE);
@@ -455,13 +455,13 @@ namespace Calmeto
                         // reaches the detail screen only through ShowRegieDetails subscribers, and
                         // not through this reference.
                         RegieDetailsFrameReference = new frmRegieReport();
-                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.SHOW_INFORMATIONS, "Show existing regie details for editing", item);
+                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing regie details for editing", item);
                         this.FireShowRegieDetailsEvent(this, args);
                     }
                     else
                     {
                         RegieDetailsFrameReference = new frmRegieReport();
-                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.NEW_TO_CREATE, "Create new regie", item);
+                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new regie", item);
                         this.FireShowRegieDetailsEvent(this, args);
                     }
 
@@ -475,12 +475,12 @@ namespace Calmeto
                 {
                     if (item.RegieReportNr > 0) // edit
                     {
-                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.SHOW_INFORMATIONS, "Show existing regie details for editing", item);
+                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing regie details for editing", item);
                         this.FireShowRegieDetailsEvent(this, args);
                     }
                     else // new
                     {
-                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.NEW_TO_CREATE, "Create new regie", item);
+                        ClsObjectEventArgs args = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new regie", item);
                         this.FireShowRegieDetailsEvent(this, args);
                     }
 

@@ -76,7 +76,7 @@ namespace Calmeto
             this.tableLayoutPanelFirst.ColumnCount = 2;
             this.tableLayoutPanelFirst.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelFirst.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 210F));
-            this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanelInfoCenter, 0, 1);
+            this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanelInfoCenter, 1, 1);
             this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanelKopf, 0, 1);
             this.tableLayoutPanelFirst.Controls.Add(this.tableLayoutPanel2, 0, 2);
             this.tableLayoutPanelFirst.Dock = System.Windows.Forms.DockStyle.Fill;

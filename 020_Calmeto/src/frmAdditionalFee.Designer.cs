@@ -192,6 +192,7 @@ namespace Calmeto
             this.cmbDay.Font = new System.Drawing.Font("Arial", 9.75F);
             this.cmbDay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDay.Size = new System.Drawing.Size(150, 24);
+            this.cmbDay.MinimumSize = new System.Drawing.Size(150, 24);
             this.cmbDay.Name = "cmbDay";
             this.cmbDay.TabIndex = 3;
             // 
@@ -214,6 +215,7 @@ namespace Calmeto
             this.txtPercentValue.Font = new System.Drawing.Font("Arial", 9.75F);
             this.txtPercentValue.Size = new System.Drawing.Size(80, 22);
             this.txtPercentValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPercentValue.MinimumSize = new System.Drawing.Size(80, 22);
             this.txtPercentValue.Name = "txtPercentValue";
             this.txtPercentValue.TabIndex = 4;
             // 
@@ -308,7 +310,7 @@ namespace Calmeto
             this.cmdAddRow.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
             this.cmdAddRow.Name = "cmdAddRow";
             this.cmdAddRow.TabIndex = 52;
-            this.cmdAddRow.Text = "Zuschlag hinzufügen";
+            this.cmdAddRow.Text = "Hinzufügen";
             this.cmdAddRow.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.cmdAddRow.UseVisualStyleBackColor = false;
             this.cmdAddRow.Click += new System.EventHandler(this.cmdAddRow_Click);
@@ -325,7 +327,7 @@ namespace Calmeto
             this.cmdDeleteRow.Margin = new System.Windows.Forms.Padding(10, 3, 10, 3);
             this.cmdDeleteRow.Name = "cmdDeleteRow";
             this.cmdDeleteRow.TabIndex = 53;
-            this.cmdDeleteRow.Text = "Zuschlag löschen";
+            this.cmdDeleteRow.Text = "Entfernen";
             this.cmdDeleteRow.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.cmdDeleteRow.UseVisualStyleBackColor = false;
             this.cmdDeleteRow.Click += new System.EventHandler(this.cmdDeleteRow_Click);

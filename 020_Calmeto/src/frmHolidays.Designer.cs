@@ -155,6 +155,7 @@ namespace Calmeto
             this.dtpHolidayDate.Font = new System.Drawing.Font("Arial", 9.75F);
             this.dtpHolidayDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpHolidayDate.Size = new System.Drawing.Size(120, 22);
+            this.dtpHolidayDate.MinimumSize = new System.Drawing.Size(120, 22);
             this.dtpHolidayDate.Name = "dtpHolidayDate";
             this.dtpHolidayDate.TabIndex = 2;
             // 

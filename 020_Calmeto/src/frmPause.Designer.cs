@@ -163,6 +163,7 @@ namespace Calmeto
             this.dtpPauseStart.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpPauseStart.ShowUpDown = true;
             this.dtpPauseStart.Size = new System.Drawing.Size(80, 22);
+            this.dtpPauseStart.MinimumSize = new System.Drawing.Size(80, 22);
             this.dtpPauseStart.Name = "dtpPauseStart";
             this.dtpPauseStart.TabIndex = 2;
             // 
@@ -184,6 +185,7 @@ namespace Calmeto
             this.dtpPauseEnd.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpPauseEnd.ShowUpDown = true;
             this.dtpPauseEnd.Size = new System.Drawing.Size(80, 22);
+            this.dtpPauseEnd.MinimumSize = new System.Drawing.Size(80, 22);
             this.dtpPauseEnd.Name = "dtpPauseEnd";
             this.dtpPauseEnd.TabIndex = 3;
             // 

@@ -126,6 +126,7 @@ namespace Calmeto
             this.dtpStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpStartDate.Size = new System.Drawing.Size(120, 22);
             this.dtpStartDate.ValueChanged += new System.EventHandler(this.dtpDate_ValueChanged);
+            this.dtpStartDate.MinimumSize = new System.Drawing.Size(120, 22);
             this.dtpStartDate.Name = "dtpStartDate";
             this.dtpStartDate.TabIndex = 1;
             // 
@@ -146,6 +147,7 @@ namespace Calmeto
             this.dtpEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpEndDate.Size = new System.Drawing.Size(120, 22);
             this.dtpEndDate.ValueChanged += new System.EventHandler(this.dtpDate_ValueChanged);
+            this.dtpEndDate.MinimumSize = new System.Drawing.Size(120, 22);
             this.dtpEndDate.Name = "dtpEndDate";
             this.dtpEndDate.TabIndex = 2;
             // 

@@ -266,7 +266,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs e = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Start, "Verlog DLL Offer initialized...");
+                ClsDllEventArgs e = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok, "Verlog DLL Offer initialized...");
                 base.OnDllEvent(e);
             }
             catch (Exception exp)

@@ -1,15 +1,11 @@
 using BrightIdeasSoftware;
 using combit.ListLabel23;
-using Verlog.BusinessTransaction.DocumentTableAccess;
-using Verlog.BusinessTransaction.UseCases;
-using Verlog.Common;
-using Verlog.Logger;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using VerlogDLLOffer.Properties;
+using Calmeto.Properties;
 
 namespace Calmeto
 {

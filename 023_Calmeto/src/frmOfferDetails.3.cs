@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Verlog;
-using Verlog.Structs;
-using Calmeto.classes.consignment_warehouse;
 using BrightIdeasSoftware;
 
 namespace Calmeto
@@ -83,13 +80,13 @@ namespace Calmeto
                 found = false;
                 for (int e = 0; e < cmbCustomer.Items.Count && !found; e++)
                 {
-                    // Each combo box customer is copied before comparing, so Equals runs on a copy
+                    // Each combo box customer is copied before comparing, so Equal runs on a copy
                     // and not on the item stored in the list.
                     ClsCustomer customer = new ClsCustomer((ClsCustomer)((ClsComboBoxItem)cmbCustomer.Items[e]).Tag);
                     // A customer number of zero or less never matches. Besides equal numbers,
-                    // Equals must also hold, so a stored customer whose data differs from the list
+                    // Equal must also hold, so a stored customer whose data differs from the list
                     // entry is shown as text only.
-                    if (customer.CustomerNr > 0 && customerFromDB.CustomerNr > 0 && customer.CustomerNr == customerFromDB.CustomerNr && customer.Equals(customerFromDB))
+                    if (customer.CustomerNr > 0 && customerFromDB.CustomerNr > 0 && customer.CustomerNr == customerFromDB.CustomerNr && customer.Equal(customerFromDB))
                     {
                         cmbCustomer.SelectedIndex = e;
                         // Due to performance reasons the ShortDelivery-Address is not loadet in the ComboBox. Because this, the ShortDelivery-Address must be copied from the object given by the dataBase to a new Object from the ComboBox-Item.

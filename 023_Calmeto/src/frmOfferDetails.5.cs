@@ -38,7 +38,7 @@ namespace Calmeto
 								// it the bill is refused before any bill object is built, so
 								// nothing is opened or saved.
 								BillType billType = (BillType)objBillType;
-								if (billType == BillType.WITH_LOW19 && !(((ClsCustomer)currentOfferObject.Receiver).UIDNumber.Length > 0))
+								if (billType == BillType.Low19Bill && !(((ClsCustomer)currentOfferObject.Receiver).UIDNumber.Length > 0))
 								{
 									ClsLog.Instance.LOG_ERR("frmOfferDetails::CreateBill()::The choosed bill is with low 19 and the customer has no defined the UIDNumber! Action can not be processed!", ClsGlobal.COMPONENT_OFFER);
 									MessageBox.Show(ClsGlobal.cLanguage.Read("frmOfferDetails_msgUIDNumberNotDefined"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -106,8 +106,8 @@ namespace Calmeto
 										// The bill-level flags and KindOfBill are set again on
 										// every row with the same values; only the row fields
 										// differ per iteration. When the small-company rule is in
-										// use, every bill type falls back to BILL_STANDARD.
-										if (billType == BillType.WITH_MWST)
+										// use, every bill type falls back to SmallCompany.
+										if (billType == BillType.Brutto)
 										{
 											documentBill.CalculateTaxActiv = true;
 											documentTableRow.CalculateTax = true;
@@ -115,14 +115,14 @@ namespace Calmeto
 											((ClsCustomer)documentBill.Receiver).CalculateTax = true;
 											if (ClsGlobal.cConfig.IsSmallCompanyLowInUse)
 											{
-												documentBill.KindOfBill = ClsGlobal.KindOfBill.BILL_STANDARD;
+												documentBill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;
 											}
 											else
 											{
-												documentBill.KindOfBill = ClsGlobal.KindOfBill.BILL_INVOICE;
+												documentBill.KindOfBill = ClsGlobal.KindOfBill.BruttoBill;
 											}
 										}
-										else if (billType == BillType.WITH_LOW19)
+										else if (billType == BillType.Low19Bill)
 										{
 											// Reverse charge: no tax on any row, the low-19 text
 											// is printed instead of the intra-community supply
@@ -138,14 +138,14 @@ namespace Calmeto
 											((ClsCustomer)documentBill.Receiver).UIDText = ((ClsCustomer)documentBill.Receiver).GetUidTextOfCustomers(((ClsCustomer)documentBill.Receiver).CustomerNr, ClsGlobal.cConfig.ConnectionString, true);
 											if (ClsGlobal.cConfig.IsSmallCompanyLowInUse)
 											{
-												documentBill.KindOfBill = ClsGlobal.KindOfBill.BILL_STANDARD;
+												documentBill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;
 											}
 											else
 											{
-												documentBill.KindOfBill = ClsGlobal.KindOfBill.BILL_NETTO;
+												documentBill.KindOfBill = ClsGlobal.KindOfBill.Low19Bill;
 											}
 										}
-										else if (billType == BillType.WITHOUT_TAX_AND_LOW19)
+										else if (billType == BillType.Netto)
 										{
 											documentBill.CalculateTaxActiv = false;
 											documentTableRow.CalculateTax = false;
@@ -154,11 +154,11 @@ namespace Calmeto
 											((ClsCustomer)documentBill.Receiver).CalculateTax = false;
 											if (ClsGlobal.cConfig.IsSmallCompanyLowInUse)
 											{
-												documentBill.KindOfBill = ClsGlobal.KindOfBill.BILL_STANDARD;
+												documentBill.KindOfBill = ClsGlobal.KindOfBill.SmallCompany;
 											}
 											else
 											{
-												documentBill.KindOfBill = ClsGlobal.KindOfBill.BILL_CASH;
+												documentBill.KindOfBill = ClsGlobal.KindOfBill.NettoBill;
 											}
 										}
 										// Only taxed rows get a rate. A row that keeps its own
@@ -294,7 +294,7 @@ namespace Calmeto
 				{
 					currentOfferObject.IsBillCreated = true;
 				}
-				ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OBJECT_CHANGED, "Bill created on the base of the offer. Table with all offer have to be updated", currentOfferObject);
+				ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Bill created on the base of the offer. Table with all offer have to be updated", currentOfferObject);
 				FireOfferChangedEvent(this, e2);
 			}
 			catch (Exception ex2)
@@ -379,7 +379,7 @@ namespace Calmeto
 										}
 										ClsLog.Instance.LOG_1("frmOfferDetails::Save()::Existing offer with offer-nr: " + currentOfferObject.NumberCycle.ToString() + " successfully changed.", ClsGlobal.COMPONENT_OFFER);
 										MessageBox.Show(ClsGlobal.cLanguage.Read("frmOfferDetails_msgOfferSuccessfullyChanged"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-										ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OBJECT_CHANGED, "Existing table offer changed", currentOfferObject);
+										ClsObjectEventArgs e = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Existing table offer changed", currentOfferObject);
 										FireOfferChangedEvent(this, e);
 									}
 									else
@@ -438,7 +438,7 @@ namespace Calmeto
 											text += ClsGlobal.cLanguage.Read("frmOfferDetails_msgPrinterNotAvailable");
 											MessageBox.Show(text, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 										}
-										ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OBJECT_NEW, "New table offer saved", currentOfferObject);
+										ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New table offer saved", currentOfferObject);
 										FireOfferChangedEvent(this, e2);
 									}
 									else

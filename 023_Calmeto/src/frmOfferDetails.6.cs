@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 
-using Verlog.rdlc.PackingList;
 
 namespace Calmeto
 {
@@ -27,7 +26,6 @@ namespace Calmeto
         /// </summary>
         private delegate void CreateBillDelegate(Object objBillType);
         private delegate void CreateDeliveryNoteDelegate(Object objBillType);
-        private delegate void CreateJobDelegate(Object objBillType);
         private delegate void UseDeliveryAddressDelegate();
         #endregion
     }

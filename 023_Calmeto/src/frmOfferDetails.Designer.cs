@@ -2,7 +2,6 @@ namespace Calmeto
 {
     public partial class frmOfferDetails : AlgoForm
 	{
-		private System.ComponentModel.IContainer components;
 
 		private void InitializeComponent()
 		{
@@ -97,8 +96,8 @@ namespace Calmeto
 			this.lblEndNettoPrice = new System.Windows.Forms.Label();
 			this.tpOfferAddresses = new System.Windows.Forms.TabPage();
 			this.algoLayoutTable4 = new Calmeto.AlgoLayoutTable(this.components);
-			this.txtReportFooterText = new AlgoRichTextBox.AlgoRichTextBox();
-			this.txtReportPaymentTerms = new AlgoRichTextBox.AlgoRichTextBox();
+			this.txtReportFooterText = new AlgoRichTextBox();
+			this.txtReportPaymentTerms = new AlgoRichTextBox();
 			this.txtNameForReport = new Calmeto.AlgoMaskedTextBox();
 			this.lblNameForReport = new System.Windows.Forms.Label();
 			this.txtUidNr = new Calmeto.AlgoMaskedTextBox();
@@ -111,7 +110,7 @@ namespace Calmeto
 			this.lblCustomerAddress = new System.Windows.Forms.Label();
 			this.lblChooseOtherTextBlock = new System.Windows.Forms.Label();
 			this.cmdChooseTextBlock = new System.Windows.Forms.Button();
-			this.txtReportSubjectText = new AlgoRichTextBox.AlgoRichTextBox();
+			this.txtReportSubjectText = new AlgoRichTextBox();
 			this.lblCountry = new System.Windows.Forms.Label();
 			this.txtCustomerCountry = new Calmeto.AlgoMaskedTextBox();
 			this.lblZuHanden = new System.Windows.Forms.Label();
@@ -482,7 +481,7 @@ namespace Calmeto
 			this.txtProductDescription.AlgoFilter = "";
 			this.txtProductDescription.AlgoIsInputRequired = false;
 			this.txtProductDescription.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductDescription.AlgoLanguageStrings")));
-			this.txtProductDescription.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtProductDescription.AlgoMasked = Calmeto.Mask.None;
 			this.txtProductDescription.AlgoPlayErrorSound = true;
 			this.txtProductDescription.AlgoToolTipTitle = "Verlog";
 			this.algoLayoutTable3.SetColumnSpan(this.txtProductDescription, 4);
@@ -520,7 +519,7 @@ namespace Calmeto
 			this.txtPurchasePrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPurchasePrice.AlgoIsInputRequired = false;
 			this.txtPurchasePrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPurchasePrice.AlgoLanguageStrings")));
-			this.txtPurchasePrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPurchasePrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPurchasePrice.AlgoPlayErrorSound = true;
 			this.txtPurchasePrice.AlgoToolTipTitle = "Verlog";
 			this.txtPurchasePrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -563,7 +562,7 @@ namespace Calmeto
 			this.txtPositionTaxPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPositionTaxPrice.AlgoIsInputRequired = false;
 			this.txtPositionTaxPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionTaxPrice.AlgoLanguageStrings")));
-			this.txtPositionTaxPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPositionTaxPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPositionTaxPrice.AlgoPlayErrorSound = true;
 			this.txtPositionTaxPrice.AlgoToolTipTitle = "Verlog";
 			this.txtPositionTaxPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -594,7 +593,7 @@ namespace Calmeto
 			this.txtPositionNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPositionNettoPrice.AlgoIsInputRequired = false;
 			this.txtPositionNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionNettoPrice.AlgoLanguageStrings")));
-			this.txtPositionNettoPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPositionNettoPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPositionNettoPrice.AlgoPlayErrorSound = true;
 			this.txtPositionNettoPrice.AlgoToolTipTitle = "Verlog";
 			this.txtPositionNettoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -613,7 +612,7 @@ namespace Calmeto
 			this.txtSupplierProductNr.AlgoFilter = "";
 			this.txtSupplierProductNr.AlgoIsInputRequired = false;
 			this.txtSupplierProductNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtSupplierProductNr.AlgoLanguageStrings")));
-			this.txtSupplierProductNr.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtSupplierProductNr.AlgoMasked = Calmeto.Mask.None;
 			this.txtSupplierProductNr.AlgoPlayErrorSound = true;
 			this.txtSupplierProductNr.AlgoToolTipTitle = "Verlog";
 			this.txtSupplierProductNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -632,7 +631,7 @@ namespace Calmeto
 			this.txtPositionRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPositionRebatte.AlgoIsInputRequired = false;
 			this.txtPositionRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionRebatte.AlgoLanguageStrings")));
-			this.txtPositionRebatte.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPositionRebatte.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPositionRebatte.AlgoPlayErrorSound = true;
 			this.txtPositionRebatte.AlgoToolTipTitle = "Verlog";
 			this.txtPositionRebatte.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -651,7 +650,7 @@ namespace Calmeto
 			this.txtProductGroupName.AlgoFilter = "";
 			this.txtProductGroupName.AlgoIsInputRequired = false;
 			this.txtProductGroupName.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtProductGroupName.AlgoLanguageStrings")));
-			this.txtProductGroupName.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtProductGroupName.AlgoMasked = Calmeto.Mask.None;
 			this.txtProductGroupName.AlgoPlayErrorSound = true;
 			this.txtProductGroupName.AlgoToolTipTitle = "Verlog";
 			this.txtProductGroupName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -669,7 +668,7 @@ namespace Calmeto
 			this.txtPositionPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPositionPrice.AlgoIsInputRequired = false;
 			this.txtPositionPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionPrice.AlgoLanguageStrings")));
-			this.txtPositionPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPositionPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPositionPrice.AlgoPlayErrorSound = true;
 			this.txtPositionPrice.AlgoToolTipTitle = "Verlog";
 			this.txtPositionPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -763,7 +762,7 @@ namespace Calmeto
 			this.txtQuantity.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtQuantity.AlgoIsInputRequired = false;
 			this.txtQuantity.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtQuantity.AlgoLanguageStrings")));
-			this.txtQuantity.AlgoMasked = Calmeto.Mask.DoubleQuantity;
+			this.txtQuantity.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtQuantity.AlgoPlayErrorSound = true;
 			this.txtQuantity.AlgoToolTipTitle = "Verlog";
 			this.txtQuantity.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -795,7 +794,7 @@ namespace Calmeto
 			this.txtPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPrice.AlgoIsInputRequired = false;
 			this.txtPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPrice.AlgoLanguageStrings")));
-			this.txtPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPrice.AlgoPlayErrorSound = true;
 			this.txtPrice.AlgoToolTipTitle = "Verlog";
 			this.txtPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -826,7 +825,7 @@ namespace Calmeto
 			this.txtPositionBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtPositionBruttoPrice.AlgoIsInputRequired = false;
 			this.txtPositionBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtPositionBruttoPrice.AlgoLanguageStrings")));
-			this.txtPositionBruttoPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtPositionBruttoPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtPositionBruttoPrice.AlgoPlayErrorSound = true;
 			this.txtPositionBruttoPrice.AlgoToolTipTitle = "Verlog";
 			this.txtPositionBruttoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -845,7 +844,7 @@ namespace Calmeto
 			this.txtRebatte.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtRebatte.AlgoIsInputRequired = false;
 			this.txtRebatte.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtRebatte.AlgoLanguageStrings")));
-			this.txtRebatte.AlgoMasked = Calmeto.Mask.DoubleRate;
+			this.txtRebatte.AlgoMasked = Calmeto.Mask.Percent;
 			this.txtRebatte.AlgoPlayErrorSound = true;
 			this.txtRebatte.AlgoToolTipTitle = "Verlog";
 			this.txtRebatte.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -900,7 +899,7 @@ namespace Calmeto
 			this.txtTaxPercent.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtTaxPercent.AlgoIsInputRequired = false;
 			this.txtTaxPercent.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTaxPercent.AlgoLanguageStrings")));
-			this.txtTaxPercent.AlgoMasked = Calmeto.Mask.DoubleRate;
+			this.txtTaxPercent.AlgoMasked = Calmeto.Mask.Percent;
 			this.txtTaxPercent.AlgoPlayErrorSound = true;
 			this.txtTaxPercent.AlgoToolTipTitle = "Verlog";
 			this.txtTaxPercent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1027,7 +1026,7 @@ namespace Calmeto
 			this.txtShortDescription.AlgoFilter = "";
 			this.txtShortDescription.AlgoIsInputRequired = false;
 			this.txtShortDescription.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtShortDescription.AlgoLanguageStrings")));
-			this.txtShortDescription.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtShortDescription.AlgoMasked = Calmeto.Mask.None;
 			this.txtShortDescription.AlgoPlayErrorSound = true;
 			this.txtShortDescription.AlgoToolTipTitle = "Verlog";
 			this.txtShortDescription.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1273,7 +1272,7 @@ namespace Calmeto
 			this.txtOfferNr.AlgoFilter = "";
 			this.txtOfferNr.AlgoIsInputRequired = false;
 			this.txtOfferNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtOfferNr.AlgoLanguageStrings")));
-			this.txtOfferNr.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtOfferNr.AlgoMasked = Calmeto.Mask.None;
 			this.txtOfferNr.AlgoPlayErrorSound = true;
 			this.txtOfferNr.AlgoToolTipTitle = "Verlog";
 			this.txtOfferNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1314,7 +1313,7 @@ namespace Calmeto
 			this.txtAutoOfferNr.AlgoFilter = "";
 			this.txtAutoOfferNr.AlgoIsInputRequired = false;
 			this.txtAutoOfferNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtAutoOfferNr.AlgoLanguageStrings")));
-			this.txtAutoOfferNr.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtAutoOfferNr.AlgoMasked = Calmeto.Mask.None;
 			this.txtAutoOfferNr.AlgoPlayErrorSound = true;
 			this.txtAutoOfferNr.AlgoToolTipTitle = "Verlog";
 			this.txtAutoOfferNr.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1451,7 +1450,7 @@ namespace Calmeto
 			this.txtCountOfPrintouts.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtCountOfPrintouts.AlgoIsInputRequired = false;
 			this.txtCountOfPrintouts.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCountOfPrintouts.AlgoLanguageStrings")));
-			this.txtCountOfPrintouts.AlgoMasked = Calmeto.Mask.DoubleQuantity;
+			this.txtCountOfPrintouts.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtCountOfPrintouts.AlgoPlayErrorSound = true;
 			this.txtCountOfPrintouts.AlgoToolTipTitle = "Verlog";
 			this.txtCountOfPrintouts.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1523,7 +1522,7 @@ namespace Calmeto
 			this.txtEndBruttoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtEndBruttoPrice.AlgoIsInputRequired = false;
 			this.txtEndBruttoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndBruttoPrice.AlgoLanguageStrings")));
-			this.txtEndBruttoPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtEndBruttoPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtEndBruttoPrice.AlgoPlayErrorSound = true;
 			this.txtEndBruttoPrice.AlgoToolTipTitle = "Verlog";
 			this.txtEndBruttoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1544,7 +1543,7 @@ namespace Calmeto
 			this.txtEndTaxPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtEndTaxPrice.AlgoIsInputRequired = false;
 			this.txtEndTaxPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndTaxPrice.AlgoLanguageStrings")));
-			this.txtEndTaxPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtEndTaxPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtEndTaxPrice.AlgoPlayErrorSound = true;
 			this.txtEndTaxPrice.AlgoToolTipTitle = "Verlog";
 			this.txtEndTaxPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1577,7 +1576,7 @@ namespace Calmeto
 			this.txtEndNettoPrice.AlgoFilter = "[-?0-9\\,\\.]$";
 			this.txtEndNettoPrice.AlgoIsInputRequired = false;
 			this.txtEndNettoPrice.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtEndNettoPrice.AlgoLanguageStrings")));
-			this.txtEndNettoPrice.AlgoMasked = Calmeto.Mask.DoubleNumber;
+			this.txtEndNettoPrice.AlgoMasked = Calmeto.Mask.Decimal;
 			this.txtEndNettoPrice.AlgoPlayErrorSound = true;
 			this.txtEndNettoPrice.AlgoToolTipTitle = "Verlog";
 			this.txtEndNettoPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1798,7 +1797,7 @@ namespace Calmeto
 			this.txtNameForReport.AlgoFilter = "";
 			this.txtNameForReport.AlgoIsInputRequired = false;
 			this.txtNameForReport.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtNameForReport.AlgoLanguageStrings")));
-			this.txtNameForReport.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtNameForReport.AlgoMasked = Calmeto.Mask.None;
 			this.txtNameForReport.AlgoPlayErrorSound = true;
 			this.txtNameForReport.AlgoToolTipTitle = "Verlog";
 			this.txtNameForReport.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1828,7 +1827,7 @@ namespace Calmeto
 			this.txtUidNr.AlgoFilter = "";
 			this.txtUidNr.AlgoIsInputRequired = false;
 			this.txtUidNr.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtUidNr.AlgoLanguageStrings")));
-			this.txtUidNr.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtUidNr.AlgoMasked = Calmeto.Mask.None;
 			this.txtUidNr.AlgoPlayErrorSound = true;
 			this.txtUidNr.AlgoToolTipTitle = "Verlog";
 			this.txtUidNr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -1845,7 +1844,7 @@ namespace Calmeto
 			this.txtCustomerZip.AlgoFilter = "";
 			this.txtCustomerZip.AlgoIsInputRequired = false;
 			this.txtCustomerZip.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerZip.AlgoLanguageStrings")));
-			this.txtCustomerZip.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtCustomerZip.AlgoMasked = Calmeto.Mask.None;
 			this.txtCustomerZip.AlgoPlayErrorSound = true;
 			this.txtCustomerZip.AlgoToolTipTitle = "Verlog";
 			this.txtCustomerZip.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1863,7 +1862,7 @@ namespace Calmeto
 			this.txtCustomerPlace.AlgoFilter = "";
 			this.txtCustomerPlace.AlgoIsInputRequired = false;
 			this.txtCustomerPlace.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerPlace.AlgoLanguageStrings")));
-			this.txtCustomerPlace.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtCustomerPlace.AlgoMasked = Calmeto.Mask.None;
 			this.txtCustomerPlace.AlgoPlayErrorSound = true;
 			this.txtCustomerPlace.AlgoToolTipTitle = "Verlog";
 			this.txtCustomerPlace.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -1881,7 +1880,7 @@ namespace Calmeto
 			this.txtCustomerAddress.AlgoFilter = "";
 			this.txtCustomerAddress.AlgoIsInputRequired = false;
 			this.txtCustomerAddress.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerAddress.AlgoLanguageStrings")));
-			this.txtCustomerAddress.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtCustomerAddress.AlgoMasked = Calmeto.Mask.None;
 			this.txtCustomerAddress.AlgoPlayErrorSound = true;
 			this.txtCustomerAddress.AlgoToolTipTitle = "Verlog";
 			this.txtCustomerAddress.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -2042,7 +2041,7 @@ namespace Calmeto
 			this.txtCustomerCountry.AlgoFilter = "";
 			this.txtCustomerCountry.AlgoIsInputRequired = false;
 			this.txtCustomerCountry.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtCustomerCountry.AlgoLanguageStrings")));
-			this.txtCustomerCountry.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtCustomerCountry.AlgoMasked = Calmeto.Mask.None;
 			this.txtCustomerCountry.AlgoPlayErrorSound = true;
 			this.txtCustomerCountry.AlgoToolTipTitle = "Verlog";
 			this.txtCustomerCountry.Anchor = System.Windows.Forms.AnchorStyles.Left;
@@ -2072,7 +2071,7 @@ namespace Calmeto
 			this.txtZuHanden.AlgoFilter = "";
 			this.txtZuHanden.AlgoIsInputRequired = false;
 			this.txtZuHanden.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtZuHanden.AlgoLanguageStrings")));
-			this.txtZuHanden.AlgoMasked = Calmeto.Mask.NoMask;
+			this.txtZuHanden.AlgoMasked = Calmeto.Mask.None;
 			this.txtZuHanden.AlgoPlayErrorSound = true;
 			this.txtZuHanden.AlgoToolTipTitle = "Verlog";
 			this.txtZuHanden.Dock = System.Windows.Forms.DockStyle.Fill;

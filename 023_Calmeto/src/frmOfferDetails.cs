@@ -1,10 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AlgoControlLibrary;
-using Offer.CustomControls;
-using Offer.CustomTabPages;
-using Calmeto.ControlData;
 using BrightIdeasSoftware;
 using combit.ListLabel23;
 
@@ -140,9 +136,9 @@ namespace Calmeto
         private AlgoMaskedTextBox txtPurchasePrice;
         private System.Windows.Forms.Label lblSupplierProductNr;
         private AlgoMaskedTextBox txtSupplierProductNr;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportSubjectText;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportPaymentTerms;
-        private AlgoRichTextBox.AlgoRichTextBox txtReportFooterText;
+        private AlgoRichTextBox txtReportSubjectText;
+        private AlgoRichTextBox txtReportPaymentTerms;
+        private AlgoRichTextBox txtReportFooterText;
         private AlgoMaskedTextBox txtShortDescription;
         private System.Windows.Forms.Label lblShortDescription;
         private System.Windows.Forms.Button cmdCreateDeliveryNote;
@@ -512,7 +508,7 @@ namespace Calmeto
                             if (!_formLoaded)
                                 LoadContensOfComboBoxes();
 
-                            if (e.StateInfo == ClsGlobal.ObjectEventState.eViewObject)
+                            if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                             {
                                 // The copy constructor is used, so edits work on a separate
                                 // DocumentTableOffer rather than the instance in the list's event
@@ -532,7 +528,7 @@ namespace Calmeto
                                 currentOfferObject.ExistingDocument         = true;
                                 ShowExistingOffer(currentOfferObject);
                             }
-                            else if (e.StateInfo == ClsGlobal.ObjectEventState.eNewObject)
+                            else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                             {
                                 currentOfferObject = new DocumentTableOffer();
                                 if (ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ))
@@ -555,7 +551,7 @@ namespace Calmeto
 
                             // This is a separate if, not an else-if. That is harmless because
                             // StateInfo holds only one value, so at most one branch runs.
-                            if (e.StateInfo == ClsGlobal.ObjectEventState.eCopyFromObject)
+                            if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForCopy)
                             {
                                 // A copy clears employee, external order number, short description
                                 // and the created-bill and created-job flags. It is dated today
@@ -587,7 +583,7 @@ namespace Calmeto
                                 // A copy gets a fresh offer number cycle starting at the next
                                 // primary key from the database. Keeping the source's number would
                                 // duplicate it.
-                                currentOfferObject.NumberCycle          = new ClsNumberCycles(Documents.Offer);
+                                currentOfferObject.NumberCycle          = new ClsNumberCycles(Documents.Angebot);
                                 currentOfferObject.NumberCycle.StartNr  = currentOfferObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
                                 // -1 marks that no unique number has been assigned yet. It is
                                 // never positive, so positive-number checks skip it.

@@ -228,8 +228,8 @@ namespace Calmeto
                     // The stopwatch times GetAllOffers and is reset once that time is logged.
                     stopwatcher.Start();
                     List<DocumentTableOffer> allOffers = null;
-                    OfferStatus offerStatus = OfferStatus.All;
-                    // The product search always queries with OfferStatus.All; the status radio
+                    OfferStatus offerStatus = OfferStatus.None;
+                    // The product search always queries with OfferStatus.None; the status radio
                     // buttons apply only outside this mode.
                     if (this.optSearchProductNr.Checked)
                     {
@@ -242,8 +242,8 @@ namespace Calmeto
                     }
                     else
                     {
-                        if (optShowStatusPaid.Checked) offerStatus = OfferStatus.Paid;
-                        else if (optShowStatusOpen.Checked) offerStatus = OfferStatus.Open;
+                        if (optShowStatusPaid.Checked) offerStatus = OfferStatus.BillCreated;
+                        else if (optShowStatusOpen.Checked) offerStatus = OfferStatus.WithoutAction;
                         else if (optShowStatusJobCreated.Checked) offerStatus = OfferStatus.JobCreated;
                         else if (optShowStatusDeliveryNoteCreated.Checked) offerStatus = OfferStatus.DeliveryNoteCreated;
                         allOffers = dtOffer.GetAllOffers(ClsGlobal.cConfig.ConnectionString, offerStatus, startDateTime, endDateTime, false, -1);
@@ -759,8 +759,8 @@ namespace Calmeto
         {
             // Shows a standard offer in frmOfferDetails and keeps at most one such form open; an
             // open one is reused and brought to the front. The state sent with ShowOfferDetails is
-            // OfferNumberCopy when copyOffer is true. Otherwise it is OfferNumberEdit when
-            // offer.UniqueNr is above 0, and OfferNumberCreate for 0 or below.
+            // ShowForCopy when copyOffer is true. Otherwise it is ShowForUpdate when
+            // offer.UniqueNr is above 0, and ShowForNew for 0 or below.
             try
             {
                 frmOfferDetails frmOfferDet = null;
@@ -779,7 +779,7 @@ namespace Calmeto
                     if (copyOffer)
                     {
                         frmOfferDet = new frmOfferDetails(false);
-                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCopy, "Show copy of a offer", offer);
+                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a offer", offer);
                         FireShowOfferDetailsEvent(this, hoa);
                     }
                     else
@@ -787,13 +787,13 @@ namespace Calmeto
                         if (offer.UniqueNr > 0)
                         {
                             frmOfferDet = new frmOfferDetails(false);
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberEdit, "Show existing offer details for editing", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing offer details for editing", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                         else
                         {
                             frmOfferDet = new frmOfferDetails(false);
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCreate, "Create new offer", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new offer", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                     }
@@ -808,7 +808,7 @@ namespace Calmeto
                     if (copyOffer)
                     {
                         frmOfferDet = new frmOfferDetails(false);
-                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCopy, "Show copy of a offer", offer);
+                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a offer", offer);
                         FireShowOfferDetailsEvent(this, hoa);
                     }
                     else
@@ -817,12 +817,12 @@ namespace Calmeto
                         // only handlers that subscribed since the last fire.
                         if (offer.UniqueNr > 0)
                         {
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberEdit, "Show existing offer details for editing", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing offer details for editing", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                         else
                         {
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCreate, "Create new offer", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new offer", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                     }
@@ -861,7 +861,7 @@ namespace Calmeto
                     if (copyOffer)
                     {
                         frmOfferDet = new frmTextOffer(false);
-                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCopy, "Show copy of a offer", offer);
+                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a offer", offer);
                         FireShowOfferDetailsEvent(this, hoa);
                     }
                     else
@@ -869,13 +869,13 @@ namespace Calmeto
                         if (offer.UniqueNr > 0)
                         {
                             frmOfferDet = new frmTextOffer(false);
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberEdit, "Show existing text offer", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing text offer", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                         else
                         {
                             frmOfferDet = new frmTextOffer(false);
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCreate, "Create new text offer", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new text offer", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                     }
@@ -895,19 +895,19 @@ namespace Calmeto
                     if (copyOffer)
                     {
                         frmOfferDet = new frmTextOffer(false);
-                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCopy, "Show copy of a offer", offer);
+                        ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForCopy, "Show copy of a offer", offer);
                         FireShowOfferDetailsEvent(this, hoa);
                     }
                     else
                     {
                         if (offer.UniqueNr > 0)
                         {
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberEdit, "Show existing text offer", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Show existing text offer", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                         else
                         {
-                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.OfferNumberCreate, "Create new text offer", offer);
+                            ClsObjectEventArgs hoa = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Create new text offer", offer);
                             FireShowOfferDetailsEvent(this, hoa);
                         }
                     }
@@ -1125,21 +1125,21 @@ namespace Calmeto
         {
             try
             {
-                // The list is reloaded only for OfferNumberNew and OfferNumberExisting; any other
+                // The list is reloaded only for Added and Updated; any other
                 // state is only logged.
                 if (e.Object != null)
                 {
                     // The event object must be a DocumentTableOffer; any other type throws and is
                     // reported by the catch block.
                     DocumentTableOffer tempItem = (DocumentTableOffer)e.Object;
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.OfferNumberNew)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         // A full reload puts the query's range totals back into the total boxes,
                         // replacing any sums from the live search.
                         SetAllOffersToListView();
                         ClsLog.Instance.LOG_1("frmShowAllOffers::OnOfferChanged()::new offer " + tempItem.NumberCycle.StartNr + " saved.", ClsGlobal.COMPONENT_OFFER);
                     }
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.OfferNumberExisting)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                         SetAllOffersToListView();
                         ClsLog.Instance.LOG_1("frmShowAllOffers::OnOfferChanged()::existing offer " + tempItem.NumberCycle.StartNr + " changed.", ClsGlobal.COMPONENT_OFFER);
@@ -1359,7 +1359,7 @@ namespace Calmeto
                         report.Preview = true;
                         report.ReportCreationDate = DateTime.Today;
                         report.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                        report.TextBlock = new ClsTextBlocks(Documents.Offers);
+                        report.TextBlock = new ClsTextBlocks(Documents.Angebotsliste);
                         report.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllOffers_reportName");
                         // StartDate and EndDate are the raw picker values with their time of day,
                         // not the whole-day bounds used by the query.
@@ -1411,7 +1411,7 @@ namespace Calmeto
                         report.Preview = false;
                         report.ReportCreationDate = DateTime.Today;
                         report.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                        report.TextBlock = new ClsTextBlocks(Documents.Offers);
+                        report.TextBlock = new ClsTextBlocks(Documents.Angebotsliste);
                         report.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllOffers_reportName");
                         report.StartDate = txtStartDate.Value;
                         report.EndDate = txtEndDate.Value;
@@ -1749,11 +1749,11 @@ namespace Calmeto
                             selOffer = new DocumentTableOffer(selOffer.UniqueNr, ClsGlobal.IsModulActivated(ClsGlobal.cConfig.ModuleNameKFZ));
                             // do not copy, if the delivery note is created
                             selOffer.IsDeliveryNoteCreated = false;
-                            // The copy gets the footer of the OfferCopy text block in place of the
+                            // The copy gets the footer of the offer text block in place of the
                             // original footer; the rest of the text block stays as loaded.
-                            ClsTextBlocks txtBlock = new ClsTextBlocks(Documents.OfferCopy);
+                            ClsTextBlocks txtBlock = new ClsTextBlocks(Documents.Angebot);
                             selOffer.TextBlock.Footer = txtBlock.Footer;
-                            // copyOffer true makes the details screens send OfferNumberCopy.
+                            // copyOffer true makes the details screens send ShowForCopy.
                             if (selOffer.IsTextOffer)
                                 ShowScreenTextOffer(selOffer, true);
                             else
@@ -2049,7 +2049,7 @@ namespace Calmeto
             this.txtTotalBruttoAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTotalBruttoAmount.AlgoIsInputRequired = false;
             this.txtTotalBruttoAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalBruttoAmount.AlgoLanguageStrings")));
-            this.txtTotalBruttoAmount.AlgoMasked = Calmeto.Mask.Numeric;
+            this.txtTotalBruttoAmount.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtTotalBruttoAmount.AlgoPlayErrorSound = true;
             this.txtTotalBruttoAmount.AlgoToolTipTitle = "Verlog";
             this.txtTotalBruttoAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2094,7 +2094,7 @@ namespace Calmeto
             this.txtTotalNettoAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTotalNettoAmount.AlgoIsInputRequired = false;
             this.txtTotalNettoAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalNettoAmount.AlgoLanguageStrings")));
-            this.txtTotalNettoAmount.AlgoMasked = Calmeto.Mask.Numeric;
+            this.txtTotalNettoAmount.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtTotalNettoAmount.AlgoPlayErrorSound = true;
             this.txtTotalNettoAmount.AlgoToolTipTitle = "Verlog";
             this.txtTotalNettoAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
@@ -2115,7 +2115,7 @@ namespace Calmeto
             this.txtTotalTaxAmount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtTotalTaxAmount.AlgoIsInputRequired = false;
             this.txtTotalTaxAmount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtTotalTaxAmount.AlgoLanguageStrings")));
-            this.txtTotalTaxAmount.AlgoMasked = Calmeto.Mask.Numeric;
+            this.txtTotalTaxAmount.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtTotalTaxAmount.AlgoPlayErrorSound = true;
             this.txtTotalTaxAmount.AlgoToolTipTitle = "Verlog";
             this.txtTotalTaxAmount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));

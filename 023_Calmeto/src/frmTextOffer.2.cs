@@ -1,4 +1,3 @@
-using AlgoRichTextBox;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -24,7 +23,7 @@ namespace Calmeto
             {
                // Only a newly chosen number cycle is checked here. Notifications with any other
                // state leave the offer's number unchanged.
-               if (e.StateInfo == ClsGlobal.ObjectEventState.newItem)
+               if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                {
                   // Any failure inside the cast or the database check is swallowed. The user then
                   // sees no message and the previous number stays in place.
@@ -318,7 +317,7 @@ namespace Calmeto
                                  ClsGlobal.COMPONENT_OFFER);
                               System.Windows.Forms.MessageBox.Show(ClsGlobal.cLanguage.Read("frmOfferDetails_msgOfferSuccessfullyChanged"), "Verlog",
                                  System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                              ClsObjectEventArgs e1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.existingItem,
+                              ClsObjectEventArgs e1 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated,
                                  "Existing offer changed", this.currentOfferObject);
                               FireOfferChangedEvent(this, e1);
                            }
@@ -378,9 +377,9 @@ namespace Calmeto
                                  System.Windows.Forms.MessageBox.Show(message, "Verlog",
                                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                               }
-                              // The newItem state tells listeners that a row was inserted. The
-                              // update branch sends existingItem for the same offer object.
-                              ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.newItem,
+                              // The Added state tells listeners that a row was inserted. The
+                              // update branch sends Updated for the same offer object.
+                              ClsObjectEventArgs e2 = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added,
                                  "New table offer saved", this.currentOfferObject);
                               FireOfferChangedEvent(this, e2);
                            }
@@ -752,6 +751,522 @@ namespace Calmeto
       #endregion
 
       #endregion
+      #endregion
+
+      #region Filling the screen
+
+      /// <summary>
+      /// Shows a new text offer: number, date and texts of the offer, no employee, customer,
+      /// template or text chosen yet.
+      /// </summary>
+      private void ShowNewOffer(DocumentTableOffer docOffer)
+      {
+         try
+         {
+            _formLoaded = true;
+            if (docOffer.UniqueNr > 0)
+               this.txtAutoOfferNr.Text = docOffer.UniqueNr.ToString();
+            if (docOffer.NumberCycle.StartNr > 0)
+            {
+               this.txtOfferNr.Text = docOffer.NumberCycle.ToString();
+               this.txtOfferNr.Tag = docOffer.NumberCycle;
+            }
+            this.txtDate.Value = docOffer.Date;
+            if (this.cmbEmployee.Items.Count > 0) this.cmbEmployee.SelectedIndex = 0;
+            if (this.cmbCustomer.Items.Count > 0) this.cmbCustomer.SelectedIndex = 0;
+            if (this.cmbChooseTextOfferTemplate.Items.Count > 0) this.cmbChooseTextOfferTemplate.SelectedIndex = 0;
+            this.chkUseDeliveryAddress.Checked = false;
+            this.txtShortDescription.Text = docOffer.ShortDescription;
+            this.artbText.Rtf = docOffer.TextOfferContent;
+            this.txtNameForReport.Text = docOffer.TextBlock.ReportName;
+            this.txtReportSubjectText.Text = docOffer.TextBlock.Subject;
+            this.txtReportPaymentTerms.Text = docOffer.TextBlock.PaymentTerms;
+            this.txtReportFooterText.Text = docOffer.TextBlock.Footer;
+            this._useCustomerRebatte = docOffer.UseCustomerRebatte;
+            this._useProductRebatte = docOffer.UseProductRebatte;
+            _formLoaded = false;
+         }
+         catch (Exception ex)
+         {
+            _formLoaded = false;
+            System.Windows.Forms.MessageBox.Show("frmTextOffer::ShowNewOffer()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog",
+               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            ClsLog.Instance.LOG_ERR("frmTextOffer::ShowNewOffer():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      /// <summary>
+      /// Shows a stored text offer (or the copy of one): as a new offer, plus its employee,
+      /// customer and text. Employee and customer are found in the combo boxes by number; one
+      /// missing there is shown as text.
+      /// </summary>
+      private void ShowExistingOffer(DocumentTableOffer docOffer)
+      {
+         try
+         {
+            ShowNewOffer(docOffer);
+            _formLoaded = true;
+            bool found = false;
+            for (int i = 0; i < this.cmbEmployee.Items.Count && !found; i++)
+            {
+               if (((ClsEmployee)((ClsComboBoxItem)this.cmbEmployee.Items[i]).Tag).EmployeeNr == docOffer.Employee.EmployeeNr)
+               {
+                  this.cmbEmployee.SelectedIndex = i;
+                  found = true;
+               }
+            }
+            if (!found)
+               this.cmbEmployee.Text = docOffer.Employee.WholeName;
+
+            ClsCustomer customerFromDB = (ClsCustomer)docOffer.Receiver;
+            SetValuesToCustomerFields(customerFromDB);
+            found = false;
+            for (int i = 0; i < this.cmbCustomer.Items.Count && !found; i++)
+            {
+               ClsCustomer customer = (ClsCustomer)((ClsComboBoxItem)this.cmbCustomer.Items[i]).Tag;
+               if (customer.CustomerNr > 0 && customer.CustomerNr == customerFromDB.CustomerNr)
+               {
+                  this.cmbCustomer.SelectedIndex = i;
+                  found = true;
+               }
+            }
+            if (!found)
+               this.cmbCustomer.Text = customerFromDB.CustomerName;
+            this.chkUseDeliveryAddress.Checked = !docOffer.UseCustomerBillAddress;
+            _formLoaded = false;
+         }
+         catch (Exception ex)
+         {
+            _formLoaded = false;
+            System.Windows.Forms.MessageBox.Show("frmTextOffer::ShowExistingOffer()::Error is occured!\nSee verlog.log for more details.\n" + ex.Message, "Verlog",
+               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            ClsLog.Instance.LOG_ERR("frmTextOffer::ShowExistingOffer():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void SetValuesToCustomerFields(ClsCustomer customer)
+      {
+         this.txtCustomerAddress.Text = customer.Address;
+         this.txtCustomerPlace.Text = customer.Place;
+         this.txtCustomerZip.Text = customer.Zip;
+         this.txtCustomerCountry.Text = customer.Country;
+         this.txtZuHanden.Text = customer.ZuHanden;
+         this.txtUidNr.Text = customer.UIDNumber;
+      }
+
+      private void OnDocumentNumberCycleChanged(object sender, DocumentNumberCycleChangedEventArgs e)
+      {
+         this.txtOfferNr.Text = e.NumberCycle.ToString();
+         this.txtOfferNr.Tag = e.NumberCycle;
+      }
+
+      /// <summary>
+      /// A new receiver is selected in the combo box (found by number) and shown in the address
+      /// fields.
+      /// </summary>
+      private void OnDocumentCustomerChanged(object sender, DocumentCustomerChangedEventArgs e)
+      {
+         try
+         {
+            for (int i = 0; i < this.cmbCustomer.Items.Count; i++)
+            {
+               if (((ClsCustomer)((ClsComboBoxItem)this.cmbCustomer.Items[i]).Tag).CustomerNr == e.Customer.CustomerNr)
+               {
+                  if (this.cmbCustomer.SelectedIndex != i) this.cmbCustomer.SelectedIndex = i;
+                  break;
+               }
+            }
+            SetValuesToCustomerFields(e.Customer);
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::OnDocumentCustomerChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      /// <summary>
+      /// The chosen text block is shown in the report fields, which write it into the offer's text
+      /// block.
+      /// </summary>
+      private void OnDocumentTextBlockChanged(object sender, DocumentTextBlockChangedEventArgs e)
+      {
+         this.txtNameForReport.Text = e.TextBlock.ReportName;
+         this.txtReportSubjectText.Text = e.TextBlock.Subject;
+         this.txtReportPaymentTerms.Text = e.TextBlock.PaymentTerms;
+         this.txtReportFooterText.Text = e.TextBlock.Footer;
+      }
+
+      #endregion
+
+      #region Handlers of the screen controls
+
+      private void cmbCustomer_SelectedIndexChanged(object sender, EventArgs e)
+      {
+         try
+         {
+            // Only a choice of the user changes the offer; filling the form sets _formLoaded.
+            if (!_formLoaded && this.cmbCustomer.SelectedIndex >= 0)
+            {
+               ClsCustomer cust = (ClsCustomer)((ClsComboBoxItem)this.cmbCustomer.Items[this.cmbCustomer.SelectedIndex]).Tag;
+               cust = new ClsCustomer(cust.CustomerNr, "");
+               cust.GetListOfDeliveryAddresses(cust.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+               this.currentOfferObject.Receiver = cust;
+            }
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmbCustomer_SelectedIndexChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void cmbCustomer_TextChanged(object sender, EventArgs e)
+      {
+         ((ClsCustomer)this.currentOfferObject.Receiver).CustomerName = this.cmbCustomer.Text;
+      }
+
+      private void txtShortDescription_TextChanged(object sender, EventArgs e)
+      {
+         this.currentOfferObject.ShortDescription = this.txtShortDescription.Text;
+      }
+
+      /// <summary>
+      /// A chosen template fills the offer text and becomes the template that saving and deleting
+      /// work on; the empty first entry chooses none and keeps the text.
+      /// </summary>
+      private void cmbChooseTextOfferTemplate_SelectedIndexChanged(object sender, EventArgs e)
+      {
+         try
+         {
+            TextOfferTemplate template = (TextOfferTemplate)((ClsComboBoxItem)this.cmbChooseTextOfferTemplate.Items[this.cmbChooseTextOfferTemplate.SelectedIndex]).Tag;
+            if (template.TemplatePath != null && template.TemplatePath.Length > 0)
+            {
+               this.offerTemplate = template;
+               if (File.Exists(template.TemplatePath))
+                  this.artbText.LoadFile(template.TemplatePath);
+            }
+            else
+            {
+               this.offerTemplate = null;
+            }
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmbChooseTextOfferTemplate_SelectedIndexChanged():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      /// <summary>
+      /// Opens the chosen template in the template editor; a saved change loads the templates and
+      /// the text again.
+      /// </summary>
+      private void cmdEditTemplate_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            if (this.offerTemplate != null)
+            {
+               frmTextTemplate screen = new frmTextTemplate(this.offerTemplate);
+               screen.Owner = this;
+               screen.TextTemplateChanged += new EventHandler<EventArgs>(OnTextTemplateChanged);
+               screen.Show();
+            }
+            else
+            {
+               System.Windows.Forms.MessageBox.Show(ClsGlobal.cLanguage.Read("frmOfferDetails_msgTemplateNotChoosed"), "Verlog",
+                  System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            }
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmdEditTemplate_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void OnTextTemplateChanged(object sender, EventArgs e)
+      {
+         string templateName = this.offerTemplate.TemplateName;
+         LoadOfferTemplatesToComboBox();
+         this.cmbChooseTextOfferTemplate.SelectedIndex = Math.Max(0, this.cmbChooseTextOfferTemplate.FindStringExact(templateName));
+      }
+
+      private void cmdChangeOfferNr_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            frmChangeNumberCycleNr screen = new frmChangeNumberCycleNr((ClsNumberCycles)this.txtOfferNr.Tag, "frmOfferDetails_");
+            screen.NumberCycleChanged += new EventHandler<ClsObjectEventArgs>(OnNumberCycleChanged);
+            screen.Owner = this;
+            screen.ShowDialog();
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmdChangeOfferNr_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void cmdChooseTextBlock_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            frmSearchTextBlock screen = new frmSearchTextBlock();
+            screen.Owner = this;
+            screen.ChoosedTextBlock += new EventHandler<ClsObjectEventArgs>(SetSearchedTextBlock);
+            screen.ShowDialog();
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmdChooseTextBlock_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      /// <summary>
+      /// A cancel hands over -1 instead of a text block and changes nothing.
+      /// </summary>
+      private void SetSearchedTextBlock(object sender, ClsObjectEventArgs e)
+      {
+         if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate && e.Object is ClsTextBlocks)
+            this.currentOfferObject.TextBlock = new ClsTextBlocks((ClsTextBlocks)e.Object);
+      }
+
+      private void cmdCustomer_Click(object sender, EventArgs e)
+      {
+         Button button = (Button)sender;
+         this.contextMenuCustomerFunctions.Show(button.PointToScreen(new System.Drawing.Point(0, button.Height)));
+      }
+
+      private void cmdSearchCustomer_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            frmSearchCustomer screen = new frmSearchCustomer();
+            screen.Owner = this;
+            screen.ChoosedCustomer += new EventHandler<ClsObjectEventArgs>(SetSearchedCustomerToComboBox);
+            screen.Show();
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmdSearchCustomer_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void SetSearchedCustomerToComboBox(object sender, ClsObjectEventArgs e)
+      {
+         try
+         {
+            if (e.Object is ClsCustomer && e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
+            {
+               ClsCustomer cust = new ClsCustomer(((ClsCustomer)e.Object).CustomerNr, "");
+               cust.GetListOfDeliveryAddresses(cust.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+               this.currentOfferObject.Receiver = cust;
+            }
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::SetSearchedCustomerToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void cmdSearchEmployee_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            frmSearchEmployees screen = new frmSearchEmployees();
+            screen.Owner = this;
+            screen.ChoosedEmployee += new EventHandler<ClsObjectEventArgs>(SetSearchedEmployeeToComboBox);
+            screen.ShowDialog();
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmdSearchEmployee_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void SetSearchedEmployeeToComboBox(object sender, ClsObjectEventArgs e)
+      {
+         try
+         {
+            if (e.Object is ClsEmployee && e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
+            {
+               ClsEmployee empl = (ClsEmployee)e.Object;
+               this.currentOfferObject.Employee = empl;
+               for (int i = 0; i < this.cmbEmployee.Items.Count; i++)
+               {
+                  if (((ClsEmployee)((ClsComboBoxItem)this.cmbEmployee.Items[i]).Tag).EmployeeNr == empl.EmployeeNr)
+                  {
+                     this.cmbEmployee.SelectedIndex = i;
+                     break;
+                  }
+               }
+            }
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::SetSearchedEmployeeToComboBox():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void chkUseDeliveryAddress_CheckedChanged(object sender, EventArgs e)
+      {
+         if (this._formLoaded == false)
+            SetUseDeliveryAddress();
+      }
+
+      private void cmdSearchChoosedDeliveryAddress_Click(object sender, EventArgs e)
+      {
+         if (this._formLoaded == false)
+            SetUseDeliveryAddress();
+      }
+
+      /// <summary>
+      /// Loads the delivery addresses of the receiver and takes one while the box is checked: none
+      /// unchecks the box again, one is taken as it is, several are offered for choice.
+      /// </summary>
+      private void SetUseDeliveryAddress()
+      {
+         try
+         {
+            if (this.InvokeRequired)
+            {
+               this.Invoke(new UseDeliveryAddressDelegate(SetUseDeliveryAddress));
+               return;
+            }
+            ClsCustomer receiver = (ClsCustomer)this.currentOfferObject.Receiver;
+            if (this.chkUseDeliveryAddress.Checked)
+            {
+               if (receiver.CustomerNr > 0)
+                  receiver.ListOfDeliveryAddresses = new CustomerDeliveryAddress().GetAllCustomerDeliveryAddresses(receiver.CustomerNr, ClsGlobal.cConfig.ConnectionString);
+               if (receiver.CustomerNr <= 0 || receiver.ListOfDeliveryAddresses.Count == 0)
+               {
+                  System.Windows.Forms.MessageBox.Show(ClsGlobal.cLanguage.Read("frmOfferDetails_msgDeliveryAddressDataNotAvailable"), "Verlog",
+                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                  this.chkUseDeliveryAddress.Checked = false;
+               }
+               else if (receiver.ListOfDeliveryAddresses.Count == 1)
+               {
+                  receiver.DeliveryAddress = receiver.ListOfDeliveryAddresses[0];
+               }
+               else
+               {
+                  using (frmSearchDeliveryAddress screen = new frmSearchDeliveryAddress(receiver.ListOfDeliveryAddresses))
+                  {
+                     if (screen.ShowDialog(this) == DialogResult.OK)
+                        receiver.DeliveryAddress = screen.DeliveryAddress;
+                  }
+               }
+            }
+            else
+            {
+               receiver.DeliveryAddress = new CustomerDeliveryAddress();
+            }
+            // UseCustomerBillAddress is always the opposite of the checkbox.
+            this.currentOfferObject.UseCustomerBillAddress = !this.chkUseDeliveryAddress.Checked;
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::SetUseDeliveryAddress():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void cmdShowChoosedDeliveryAddress_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            ClsCustomer receiver = (ClsCustomer)this.currentOfferObject.Receiver;
+            if (this.chkUseDeliveryAddress.Checked && receiver.DeliveryAddress.Address.Length > 0)
+            {
+               using (frmEditCustomerDeliveryAddress screen = new frmEditCustomerDeliveryAddress(receiver.DeliveryAddress))
+               {
+                  if (screen.ShowDialog(this) == DialogResult.OK)
+                     receiver.DeliveryAddress = screen.DeliveryAddress;
+               }
+            }
+            else
+            {
+               System.Windows.Forms.MessageBox.Show(ClsGlobal.cLanguage.Read("frmOfferDetails_msgDeliveryAddressNotChoosed"), "Verlog",
+                  System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+            }
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::cmdShowChoosedDeliveryAddress_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      private void menuItemOpenScreenNewCustomer_Click(object sender, EventArgs e)
+      {
+         try
+         {
+            frmCustomerData screen = new frmCustomerData();
+            screen.Owner = this;
+            screen.CustomerDataChanged += new EventHandler<ClsObjectEventArgs>(OnCustomerDataChanged);
+            screen.Show();
+         }
+         catch (Exception ex)
+         {
+            ClsLog.Instance.LOG_ERR("frmTextOffer::menuItemOpenScreenNewCustomer_Click():\n" + ClsGlobal.ExpToString(ex), ClsGlobal.COMPONENT_OFFER);
+         }
+      }
+
+      /// <summary>
+      /// Opens the customer screen for the given customer; a saved customer comes back through
+      /// OnCustomerDataChanged.
+      /// </summary>
+      private void ShowScreenCustomerData(ClsCustomer customer)
+      {
+         frmCustomerData screen = new frmCustomerData(customer);
+         screen.Owner = this;
+         screen.CustomerDataChanged += new EventHandler<ClsObjectEventArgs>(OnCustomerDataChanged);
+         screen.Show();
+      }
+
+      /// <summary>
+      /// The saved customer is put in the customer list (added or loaded again) and becomes the
+      /// receiver; the customer screen is closed.
+      /// </summary>
+      private void OnCustomerDataChanged(object sender, ClsObjectEventArgs e)
+      {
+         if (e.StateInfo == ClsGlobal.ObjectEventState.Added || e.StateInfo == ClsGlobal.ObjectEventState.Updated)
+         {
+            ((Form)sender).Close();
+            ClsCustomer cust = (ClsCustomer)e.Object;
+            if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
+               this.cmbCustomer.Items.Add(new ClsComboBoxItem(cust.ToString(), cust));
+            else
+               LoadCustomersToComboBox();
+            this.currentOfferObject.Receiver = new ClsCustomer(cust);
+         }
+      }
+
+      /// <summary>
+      /// Edits the customer data of this offer only; they are saved with the offer, not in the
+      /// customer list.
+      /// </summary>
+      private void menuItemOpenScreenCustomerEditor_Click(object sender, EventArgs e)
+      {
+         ClsCustomer customer = (ClsCustomer)this.currentOfferObject.Receiver;
+         using (frmTextEditorCustomer editor = new frmTextEditorCustomer())
+         {
+            editor.CustomerName = customer.CustomerName;
+            editor.Address = customer.Address;
+            editor.Zip = customer.Zip;
+            editor.Place = customer.Place;
+            editor.Country = customer.Country;
+            editor.UidNr = customer.UIDNumber;
+            editor.ZuHanden = customer.ZuHanden;
+            if (editor.ShowDialog(this) == DialogResult.OK)
+            {
+               // The fields write their text into the receiver themselves.
+               this.cmbCustomer.Text = editor.CustomerName;
+               this.txtCustomerAddress.Text = editor.Address;
+               this.txtCustomerZip.Text = editor.Zip;
+               this.txtCustomerPlace.Text = editor.Place;
+               this.txtCustomerCountry.Text = editor.Country;
+               this.txtUidNr.Text = editor.UidNr;
+               this.txtZuHanden.Text = editor.ZuHanden;
+            }
+         }
+      }
+
       #endregion
    }
 }

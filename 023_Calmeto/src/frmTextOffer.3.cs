@@ -4,14 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Drawing;
 using JetOleDb;
-using Verlog_DLL;
-using Verlog_MailDLL;
-using Verlog_DocumentSearchDLL;
-using Verlog_PrintDLL;
-using delRollover = Calmeto.AlgoCommon.AlgoButtonsSteuerungCS.delRollover;
-using delRolloverClosed = Calmeto.AlgoCommon.AlgoButtonsSteuerungCS.delRolloverClosed;
-using Calmeto.AlgoDatabase;
-using Calmeto.AlgoCommon;
 using Microsoft.VisualBasic;
 using System.Collections.Generic;
 
@@ -24,15 +16,9 @@ namespace Calmeto
 
         #region Other Declare
 
-        clsTextOffer VerlogOffer = new clsTextOffer();
         private string VerlogErrorMessage;
 
-        frmResultSet mResultSetForm;
-        frmDocumentQuery mDocumentQueryForm;
-        AlgoComboBox cmbCustomer_AlgoComboBox;
 
-        AlgoMDI mAlgoMDI;
-        clsLL mvarLL;
         #endregion
 
 
@@ -81,7 +67,7 @@ namespace Calmeto
             this.txtCountOfPrintouts = new AlgoMaskedTextBox();
             this.cmbCustomer = new System.Windows.Forms.ComboBox();
             this.lblCountOfPrintouts = new System.Windows.Forms.Label();
-            this.artbText = new AlgoRichTextBox.AlgoRichTextBox();
+            this.artbText = new AlgoRichTextBox();
             this.txtAutoOfferNr = new AlgoMaskedTextBox();
             this.lblCustomer = new System.Windows.Forms.Label();
             this.lblEmployee = new System.Windows.Forms.Label();

@@ -1,5 +1,3 @@
-using AlgoMaskedTextBox_DLL;
-using Libraries;
 using System.Windows.Forms;
 using Calmeto.Properties;
 
@@ -11,9 +9,7 @@ namespace Calmeto
 		/// Parameterless delegates that Control.Invoke accepts for running methods on the UI
 		/// thread.
 		/// </summary>
-		private delegate void LoadContensOfComboBoxesDelegate();
 
-		private delegate void SetTextsAlgoMaskedBoxDelegate();
 
 		private delegate void SetTextsDelegate();
 

@@ -87,7 +87,7 @@ namespace Calmeto
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem menuItemOpenScreenCustomerEditor;
         private ToolStripSeparator toolStripSeparatorFahrzeuge;
-        private AlgoRichTextBox.AlgoRichTextBox artbText;
+        private AlgoRichTextBox artbText;
         private Button cmdEditTemplate;
         private Label lblEditTemplate;
         private AlgoMaskedTextBox txtShortDescription;
@@ -201,7 +201,7 @@ namespace Calmeto
                     this.currentOfferObject = new DocumentTableOffer();
 
                     // initialize the ClsTextBlocks object with the initial content
-                    this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.TextOffer);
+                    this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.AngebotTextuell);
 
                     // event subscriptions
                     this.currentOfferObject.DocumentNumberCycleChangedEvent += this.OnDocumentNumberCycleChanged;
@@ -219,7 +219,7 @@ namespace Calmeto
                     this.currentOfferObject = new DocumentTableOffer();
 
                     // initialize the ClsTextBlocks object with the initial content
-                    this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.TextOffer);
+                    this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.AngebotTextuell);
 
                     this.ShowNewOffer(this.currentOfferObject);
                 }
@@ -255,7 +255,7 @@ namespace Calmeto
                         if (!_formLoaded)
                             LoadContensOfComboBoxes();
 
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.wasDoubleClicked)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                         {
                             // make a copy for internal use of the received table offer object
                             this.currentOfferObject = new DocumentTableOffer((DocumentTableOffer)e.Object);
@@ -271,12 +271,12 @@ namespace Calmeto
                             // prepare the data for view in the screen
                             this.ShowExistingOffer(this.currentOfferObject);
                         }
-                        else if (e.StateInfo == ClsGlobal.ObjectEventState.NewOfferFromSearch)
+                        else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                         {
                             this.currentOfferObject = new DocumentTableOffer();
 
                             // initialize the ClsTextBlocks object with the initial content
-                            this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.Offer);
+                            this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.Angebot);
 
                             // event subscriptions
                             this.currentOfferObject.DocumentNumberCycleChangedEvent += OnDocumentNumberCycleChanged;
@@ -289,7 +289,7 @@ namespace Calmeto
                             // prepare the data for view in the screen
                             this.ShowNewOffer(this.currentOfferObject);
                         }
-                        else if (e.StateInfo == ClsGlobal.ObjectEventState.CopyThisOffer)
+                        else if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForCopy)
                         {
                             // A copy keeps the customer, addresses and texts of the source offer.
                             // The fields below reset everything that ties it to the source
@@ -297,7 +297,7 @@ namespace Calmeto
                             this.currentOfferObject = new DocumentTableOffer((DocumentTableOffer)e.Object);
 
                             // initialize the ClsTextBlocks object with the initial content
-                            this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.TextOffer);
+                            this.currentOfferObject.TextBlock = new ClsTextBlocks(Documents.AngebotTextuell);
 
                             // event subscriptions
                             this.currentOfferObject.DocumentNumberCycleChangedEvent += OnDocumentNumberCycleChanged;
@@ -320,7 +320,7 @@ namespace Calmeto
                             this.currentOfferObject.IsCopyOfDocument = false;
 
                             // number cycle
-                            this.currentOfferObject.NumberCycle = new ClsNumberCycles(Documents.Offer);
+                            this.currentOfferObject.NumberCycle = new ClsNumberCycles(Documents.Angebot);
                             this.currentOfferObject.NumberCycle.StartNr = this.currentOfferObject.DbGetNextPrimaryKeyNumber(ClsGlobal.cConfig.ConnectionString);
 
                             // uniq number

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Windows;
 using System.IO;
 
 using combit.ListLabel23;
@@ -138,9 +137,9 @@ namespace Calmeto
                     // The file name and folder are split out of pdfFileName, so the caller must
                     // pass a full path; with a bare name, GetDirectoryName returns an empty string
                     // as the default path.
-                    listLabel.ExportOptions.Add(LlExportOption.BaseFilename, Path.GetFileName(pdfFileName));
+                    listLabel.ExportOptions.Add(LlExportOption.ExportFile, Path.GetFileName(pdfFileName));
                     listLabel.ExportOptions.Add(LlExportOption.Exporter, exporterName);
-                    listLabel.ExportOptions.Add(LlExportOption.DefaultPath, Path.GetDirectoryName(pdfFileName));
+                    listLabel.ExportOptions.Add(LlExportOption.ExportPath, Path.GetDirectoryName(pdfFileName));
                     listLabel.ExportOptions.Add(LlExportOption.ShowAfterExport, "1");
                     // A count of zero stops List & Label numbering the file name, so the export
                     // writes to exactly the given name and overwrites any existing file.

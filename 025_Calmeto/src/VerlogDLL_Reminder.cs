@@ -23,7 +23,7 @@ namespace Calmeto
         }
 
         /// <summary>
-        /// The Initialized event is raised when the control loads, not in the constructor.
+        /// The Ok (initialized) event is raised when the control loads, not in the constructor.
         /// </summary>
         private void verlogDLL_Reminder_Load(object sender, EventArgs e)
         {
@@ -49,7 +49,7 @@ namespace Calmeto
                     reminders = new frmShowAllReminders();
                     // The handler is attached only when the window is created, so a reused window
                     // never gets a second subscription. Each change it reports is passed to the
-                    // host as an InfoCenterUpdate.
+                    // host as a RefreshInfoCenter.
                     reminders.UpdateInfoCenter += new EventHandler<EventArgs>(this.OnUpdateInfoCenter);
                     reminders.Show();
                 }
@@ -82,7 +82,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs e = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Initialized, "Verlog DLL Reminder initialized...");
+                ClsDllEventArgs e = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok, "Verlog DLL Reminder initialized...");
                 base.OnDllEvent(e);
             }
             catch(Exception ex)
@@ -95,7 +95,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs ea = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.InfoCenterUpdate, "The reminders changed. The InfoCenter in main menu has to be updated");
+                ClsDllEventArgs ea = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.RefreshInfoCenter, "The reminders changed. The InfoCenter in main menu has to be updated");
                 base.OnDllEvent(ea);
             }
             catch(Exception ex)

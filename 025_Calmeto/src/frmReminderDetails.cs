@@ -67,7 +67,7 @@ namespace Calmeto
         private AlgoMaskedTextBox txtBillPaymentTime;
         private System.Windows.Forms.Label lblBillPaymentTime;
         /// <summary>
-        /// Raised with INSERTED for a new reminder or UPDATED for an edited one, each time with the
+        /// Raised with Added for a new reminder or Updated for an edited one, each time with the
         /// reminder object as payload.
         /// </summary>
         public event EventHandler<ClsObjectEventArgs> ReminderChanged;
@@ -162,7 +162,7 @@ namespace Calmeto
 
                         // Any other StateInfo leaves the form empty, and because the flag above is
                         // already set, no later event can fill it.
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.NEW_REMINDER_DOCUMENT)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForNew)
                         {
                             // currentReminderObject must be assigned before ShowNewReminder runs.
                             // Setting control values there fires handlers that write into it.
@@ -204,7 +204,7 @@ namespace Calmeto
                             LoadContensOfComboBoxes();
 
                         // Any other StateInfo leaves the form empty and still blocks later events.
-                        if (e.StateInfo == ClsGlobal.ObjectEventState.EXISTING_DOCUMENT_REMIND)
+                        if (e.StateInfo == ClsGlobal.ObjectEventState.ShowForUpdate)
                         {
                             // Assigned before ShowExistingReminder for the same reason: the
                             // value-changed handlers fired while filling the controls dereference
@@ -986,7 +986,7 @@ namespace Calmeto
                                     currentReminderObject.NextReminderDate = txtNextReminderDate.Value;
                                     ClsLog.Instance.LOG_1("frmReminderDetails::Save()::Existing reminder with reminder-nr: " + currentReminderObject.NumberCycle.ToString() + " successfully changed.", ClsGlobal.COMPONENT_REMINDER);
                                     MessageBox.Show(ClsGlobal.cLanguage.Read("frmReminderDetails_msgReminderSuccessfullyChanged"), "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                    ClsObjectEventArgs objArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.UPDATED, "Existing reminder changed", currentReminderObject);
+                                    ClsObjectEventArgs objArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Updated, "Existing reminder changed", currentReminderObject);
                                     FireReminderChanged(objArgs);
                                 }
                                 else
@@ -1053,9 +1053,9 @@ namespace Calmeto
                                             MessageBox.Show(msgText, "Verlog", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         }
 
-                                        // INSERTED and UPDATED are raised only after both the
+                                        // Added and Updated are raised only after both the
                                         // reminder and the bill have been written.
-                                        ClsObjectEventArgs objArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.INSERTED, "New reminder saved", currentReminderObject);
+                                        ClsObjectEventArgs objArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.Added, "New reminder saved", currentReminderObject);
                                         FireReminderChanged(objArgs);
                                     }
                                     else
@@ -1245,7 +1245,7 @@ namespace Calmeto
                 // terms come from ReminderTextBlock. The footer handler keeps both footers in
                 // step.
                 reminderReport.TextBlock.Footer = this.currentReminderObject.TextBlock.Footer;
-                reminderReport.TextBlock.KindOfDocument = Documents.Reminder;
+                reminderReport.TextBlock.KindOfDocument = Documents.Mahnung;
                 reminderReport.TextBlock.Name = this.currentReminderObject.ReminderTextBlock.Name;
                 reminderReport.TextBlock.NameKindOfDocument = this.currentReminderObject.ReminderTextBlock.Name;
                 reminderReport.TextBlock.PaymentTerms = this.currentReminderObject.ReminderTextBlock.PaymentTerms;

@@ -1,4 +1,3 @@
-using AlgoMaskedTextBoxNm;
 
 namespace Calmeto
 {
@@ -308,6 +307,7 @@ namespace Calmeto
             this.lvOutstandingBills.View = System.Windows.Forms.View.Details;
             this.lvOutstandingBills.VirtualMode = true;
             this.lvOutstandingBills.DoubleClick += new System.EventHandler(this.lvOutstandingBills_DoubleClick);
+            this.lvOutstandingBills.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lvOutstandingBills_KeyDown);
             // 
             // colRowNr
             // 

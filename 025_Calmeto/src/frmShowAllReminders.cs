@@ -1,4 +1,3 @@
-using AlgoMaskedTextBoxNm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -99,7 +98,7 @@ namespace Calmeto
                 {
                     DocumentReminder docReminder = (DocumentReminder)e.Object;
 
-                    if (e.StateInfo == ClsGlobal.ObjectEventState.ObjectCreated)
+                    if (e.StateInfo == ClsGlobal.ObjectEventState.Added)
                     {
                         SetAllExistingRemindersToListView();
                         SetAllOutstandingBillsToListView();
@@ -109,7 +108,7 @@ namespace Calmeto
                         ClsLog.Instance.LOG_1("frmShowAllReminders::OnReminderChanged()::New reminder. The InfoCenter has to be updated!", 
                             ClsGlobal.COMPONENT_REMINDER);
                     }
-                    else if (e.StateInfo == ClsGlobal.ObjectEventState.ObjectChanged)
+                    else if (e.StateInfo == ClsGlobal.ObjectEventState.Updated)
                     {
                             SetAllExistingRemindersToListView();
                             ClsLog.Instance.LOG_1("frmShowAllReminders::OnReminderChanged()::existing reminder " + docReminder.NumberCycle.StartNr.ToString() +
@@ -182,7 +181,7 @@ namespace Calmeto
                         this.colReminderBillNr.AspectGetter = delegate (object x) { return ((DocumentReminder)x).DocumentPositions[0].ReceiptNr; };
                         this.colReminderReminderStep.AspectGetter = delegate (object x) { return ((DocumentReminder)x).ReminderTextBlock.Name; };
                         this.colReminderDate.AspectGetter = delegate (object x) { return ((DocumentReminder)x).Date; };
-                        this.colReminderCustomer.AspectGetter = delegate (object x) { return ((DocumentReminder)x).Receiver.CustomerName; };
+                        this.colReminderCustomer.AspectGetter = delegate (object x) { return ((ClsCustomer)((DocumentReminder)x).Receiver).CustomerName; };
                         this.colReminderAmount.AspectGetter = delegate (object x) { return ((DocumentReminder)x).TotalReceiptsAmount; };
                         this.colReminderExpences.AspectGetter = delegate (object x) { return ((DocumentReminder)x).TotalReminderExpencesAmount; };
                         this.colReminderTotalAmount.AspectGetter = delegate (object x) { return ((DocumentReminder)x).TotalDocumentAmount; };
@@ -265,7 +264,7 @@ namespace Calmeto
                         this.colBillNr.AspectGetter = delegate (object x) { return ((DocumentBill)x).NumberCycle.ToString(); };
                         this.colBillDate.AspectGetter = delegate (object x) { return ((DocumentBill)x).Date; };
                         this.colTermOfPayment.AspectGetter = delegate (object x) { return ((DocumentBill)x).BillPaymentTime; };
-                        this.colCustomer.AspectGetter = delegate (object x) { return ((DocumentBill)x).Receiver.CustomerName; };
+                        this.colCustomer.AspectGetter = delegate (object x) { return ((ClsCustomer)((DocumentBill)x).Receiver).CustomerName; };
                         this.colNetto.AspectGetter = delegate (object x) { return ((DocumentBill)x).TotalNettoAmount; };
                         this.colUst.AspectGetter = delegate (object x) { return ((DocumentBill)x).TotalTaxAmount; };
                         this.colBrutto.AspectGetter = delegate (object x) { return ((DocumentBill)x).TotalBruttoAmount; };
@@ -354,7 +353,7 @@ namespace Calmeto
                         this.colBillNrExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).NumberCycle.ToString(); };
                         this.colBillDateExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).Date; };
                         this.colTermOfPaymentExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).BillPaymentTime; };
-                        this.colCustomerExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).Receiver.CustomerName; };
+                        this.colCustomerExpired.AspectGetter = delegate (object x) { return ((ClsCustomer)((DocumentBill)x).Receiver).CustomerName; };
                         this.colNettoExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).TotalNettoAmount; };
                         this.colUstExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).TotalTaxAmount; };
                         this.colBruttoExpired.AspectGetter = delegate (object x) { return ((DocumentBill)x).TotalBruttoAmount; };
@@ -756,7 +755,7 @@ namespace Calmeto
                         cReport.Preview = true;
                         cReport.ReportCreationDate = DateTime.Today;
                         cReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                        cReport.TextBlock = new ClsTextBlocks(Documents.Default);
+                        cReport.TextBlock = new ClsTextBlocks(Documents.None);
                         cReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllReminders_reportName");
                         cReport.EmployeeCode = "";
                         cReport.EmployeeFirstName = "";
@@ -820,7 +819,7 @@ namespace Calmeto
                             cReport.Preview = false;
                             cReport.ReportCreationDate = DateTime.Today;
                             cReport.ShowReportHeading = !ClsGlobal.cConfig.UsePrePrintedReports;
-                            cReport.TextBlock = new ClsTextBlocks(Documents.Default);
+                            cReport.TextBlock = new ClsTextBlocks(Documents.None);
                             cReport.TextBlock.ReportName = ClsGlobal.cLanguage.Read("frmShowAllReminders_reportName");
                             cReport.EmployeeCode = "";
                             cReport.EmployeeFirstName = "";
@@ -881,7 +880,7 @@ namespace Calmeto
         private void lvOutstandingBills_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
-                ShowScreenReminderDetails(new DocumentBill());
+                lvOutstandingBills_DoubleClick(sender, e);
         }
 
         /// <summary>
@@ -980,7 +979,7 @@ namespace Calmeto
                     //new form object is generated with default constructor
                     dlg = new frmReminderDetails();
 
-                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ModulCreateNewObject, "Contains the bill object for new reminder", docBill);
+                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Contains the bill object for new reminder", docBill);
                     FireShowNewBillReminderDetails(cArgs);
                     
                     dlg.ReminderChanged += OnReminderChanged;
@@ -988,7 +987,7 @@ namespace Calmeto
                 }
                 else
                 {
-                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ModulCreateNewObject, "Contains the bill object for new reminder", docBill);
+                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForNew, "Contains the bill object for new reminder", docBill);
                     FireShowNewBillReminderDetails(cArgs);
                     dlg.Activate();
                     dlg.BringToFront();
@@ -1021,7 +1020,7 @@ namespace Calmeto
                     //new form object is generated with default constructor
                     dlg = new frmReminderDetails();
 
-                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ModulEditObject, "Contains the existing reminder object for editing", docReminder);
+                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Contains the existing reminder object for editing", docReminder);
                     FireShowExistingReminderDetails(cArgs);
 
                     dlg.ReminderChanged += OnReminderChanged;
@@ -1029,7 +1028,7 @@ namespace Calmeto
                 }
                 else
                 {
-                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ModulEditObject, "Contains the existing reminder object for editing", docReminder);
+                    ClsObjectEventArgs cArgs = new ClsObjectEventArgs(ClsGlobal.ObjectEventState.ShowForUpdate, "Contains the existing reminder object for editing", docReminder);
                     FireShowExistingReminderDetails(cArgs);
                     dlg.Activate();
                     dlg.BringToFront();
@@ -1108,8 +1107,8 @@ namespace Calmeto
                     //now fill the line
                     cLine               = new AllRemindersReportLine();
                     cLine.BruttoAmount  = item.TotalDocumentAmount;
-                    cLine.CustomerNr    = item.Receiver.CustomerNr;
-                    cLine.CustomerName  = item.Receiver.CustomerName;
+                    cLine.CustomerNr    = ((ClsCustomer)item.Receiver).CustomerNr;
+                    cLine.CustomerName  = ((ClsCustomer)item.Receiver).CustomerName;
                     cLine.DocumentDate  = item.Date;
                     cLine.DocumentNumber= item.NumberCycle.ToString();
                     cLine.NettoAmount   = item.TotalReceiptsAmount;

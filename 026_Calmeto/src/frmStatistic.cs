@@ -882,7 +882,7 @@ namespace Calmeto {
                     else if (this.optMonthly.Checked == true)
                         enTimeview = ClsGlobal.TimeView.Monthly;
                     else if (this.optQuarterly.Checked == true)
-                        enTimeview = ClsGlobal.TimeView.Quarterly;
+                        enTimeview = ClsGlobal.TimeView.Quartarly;
                     else
                         enTimeview = ClsGlobal.TimeView.Yearly;
                     // Built with the same time view and range that GetBusinessVolumen receives
@@ -1381,7 +1381,7 @@ namespace Calmeto {
         /// </summary>
         private void SetBusinessVolumenReportData(HandleBusinessVolumenReport handleBusinessVolumenReport, String reportFile) {
             try {
-                handleBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Offer);
+                handleBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Angebot);
                 handleBusinessVolumenReport.NumberCycle = new ClsNumberCycles();
                 handleBusinessVolumenReport.AbsReportFile = reportFile;
                 handleBusinessVolumenReport.ReportCreationDate = DateTime.Today;
@@ -1436,7 +1436,7 @@ namespace Calmeto {
         /// </summary>
         private void SetCustomerBusinessVolumenReportData(HandleCustomerBusinessVolumenReport handleCustomerBusinessVolumenReport, decimal totalTopCustomerBusinessVolumen, String reportFile) {
             try {
-                handleCustomerBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Offer);
+                handleCustomerBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Angebot);
                 handleCustomerBusinessVolumenReport.NumberCycle = new ClsNumberCycles();
                 handleCustomerBusinessVolumenReport.AbsReportFile = reportFile;
                 handleCustomerBusinessVolumenReport.ReportCreationDate = DateTime.Today;
@@ -1458,7 +1458,7 @@ namespace Calmeto {
 
         private void SetProductBusinessVolumenReportData(HandleProductBusinessVolumenReport handleProductBusinessVolumenReport, decimal totalTopProductBusinessVolumen, String reportFile) {
             try {
-                handleProductBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Offer);
+                handleProductBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Angebot);
                 handleProductBusinessVolumenReport.NumberCycle = new ClsNumberCycles();
                 handleProductBusinessVolumenReport.AbsReportFile = reportFile;
                 handleProductBusinessVolumenReport.ReportCreationDate = DateTime.Today;
@@ -1482,7 +1482,7 @@ namespace Calmeto {
 
         private void SetProductCategoryBusinessVolumenReportData(HandleProductCategoryBusinessVolumenReport handleProductCategoryBusinessVolumenReport, decimal totalTopProductCategoryBusinessVolumen, String reportFile) {
             try {
-                handleProductCategoryBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Offer);
+                handleProductCategoryBusinessVolumenReport.TextBlock = new ClsTextBlocks(Documents.Angebot);
                 handleProductCategoryBusinessVolumenReport.NumberCycle = new ClsNumberCycles();
                 handleProductCategoryBusinessVolumenReport.AbsReportFile = reportFile;
                 handleProductCategoryBusinessVolumenReport.ReportCreationDate = DateTime.Today;
@@ -1801,7 +1801,7 @@ namespace Calmeto {
             this.txtDataCount.AlgoFilter = "[-?0-9\\,\\.]$";
             this.txtDataCount.AlgoIsInputRequired = true;
             this.txtDataCount.AlgoLanguageStrings = ((System.Collections.Hashtable)(resources.GetObject("txtDataCount.AlgoLanguageStrings")));
-            this.txtDataCount.AlgoMasked = Calmeto.Mask.Numeric;
+            this.txtDataCount.AlgoMasked = Calmeto.Mask.Decimal;
             this.txtDataCount.AlgoPlayErrorSound = true;
             this.txtDataCount.AlgoToolTipTitle = "Verlog";
             this.txtDataCount.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;

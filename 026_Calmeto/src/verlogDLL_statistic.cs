@@ -104,7 +104,7 @@ namespace Calmeto
         {
             try
             {
-                ClsDllEventArgs e = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.ON_INFO_MESSAGE, "Verlog DLL Statistic initialized...");
+                ClsDllEventArgs e = new ClsDllEventArgs(ClsDllEventArgs.DllEventState.Ok, "Verlog DLL Statistic initialized...");
                 base.OnDllEvent(e);
             }
             catch (Exception ex)

@@ -597,6 +597,9 @@ namespace JetOleDb
                 tail = RemoveWords(tail, "NOT NULL");   // Jet adds NOT NULL columns to filled tables; SQLite only with a default
             string sqliteType = type + size;
             if (TextTypes.Contains(type)) sqliteType += " COLLATE NOCASE";
+            // a Jet Yes/No column holds no Null: unset it reads No
+            if ((type == "YESNO" || type == "BIT" || type == "LOGICAL") && tail.IndexOf("DEFAULT", StringComparison.OrdinalIgnoreCase) < 0)
+                tail = (tail + " DEFAULT 0").Trim();
             return name + " " + sqliteType + (tail.Length > 0 ? " " + tail : "");
         }
 

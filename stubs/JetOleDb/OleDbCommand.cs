@@ -79,12 +79,20 @@ namespace JetOleDb
                 var values = new object[plan.ParameterCount];
                 for (int i = 0; i < values.Length; i++)
                     values[i] = JetValue.ToDb(parameters[i].Value, parameters[i].oleDbType, parameters[i].dbType);
+                OleDbTransaction host = conn.Host(!plan.IsQuery);
+                if (host != null)
+                {
+                    conn = host.Connection;
+                    trans = host;
+                }
                 if (plan.IsDml)
                     foreach (var step in plan.Steps)
                         if (step.Sql != null && step.Table == null) DatesAsDates(conn, trans == null ? null : trans.Sqlite, step.Sql, values);
                 try
                 {
-                    return Execute(conn, trans == null ? null : trans.Sqlite, plan, values, wantReader, ref affected);
+                    var reader = Execute(conn, trans == null ? null : trans.Sqlite, plan, values, wantReader, ref affected);
+                    if (trans != null && !plan.IsQuery) trans.written = true;
+                    return reader;
                 }
                 catch (SqliteException e)
                 {

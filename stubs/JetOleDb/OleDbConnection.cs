@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using Mono.Data.Sqlite;
 
 namespace JetOleDb
@@ -64,6 +66,35 @@ namespace JetOleDb
             using (var cmd = new SqliteCommand(sql, connection)) return cmd.ExecuteScalar();
         }
 
+        /// <summary>The transactions pending on the connections of this process.</summary>
+        internal static readonly List<OleDbTransaction> pending = new List<OleDbTransaction>();
+
+        /// <summary>The pending transaction whose physical connection runs this connection's commands.</summary>
+        internal OleDbTransaction host;
+
+        /// <summary>
+        /// Jet locks pages, so while one connection of the program holds a pending transaction
+        /// another connection may still write other rows (ClsProduct.ProcessProductOrder saves the
+        /// stock transaction record that way, Car.Save a job's new car in a transaction of its own).
+        /// SQLite locks the whole file for the writer: a connection of the same thread that writes
+        /// without a transaction, or begins one (attach), while a pending transaction on the same
+        /// file has written runs all its commands inside that transaction instead, its own
+        /// transaction being a savepoint in it. This ends with its own or the pending transaction.
+        /// </summary>
+        internal OleDbTransaction Host(bool attach)
+        {
+            if (host != null && !host.IsOpen) host = null;
+            if (host == null && attach && transaction == null)
+            {
+                string path = Path.GetFullPath(DataSource);
+                int thread = Thread.CurrentThread.ManagedThreadId;
+                lock (pending)
+                    host = pending.FirstOrDefault(t => t.IsOpen && t.written && t.thread == thread && t.Connection != this && t.Connection.State == ConnectionState.Open
+                                                       && Path.GetFullPath(t.Connection.DataSource) == path);
+            }
+            return host;
+        }
+
         public OleDbTransaction BeginTransaction()
         {
             if (State != ConnectionState.Open) throw new InvalidOperationException("BeginTransaction requires an open and available Connection.");
@@ -71,7 +102,9 @@ namespace JetOleDb
             try
             {
                 // deferred: a second connection may still read and write until this one writes
-                transaction = new OleDbTransaction(this, sqlite.BeginTransaction(true));
+                OleDbTransaction outer = Host(true);
+                transaction = outer != null ? new OleDbTransaction(this, outer) : new OleDbTransaction(this, sqlite.BeginTransaction(true));
+                if (outer == null) lock (pending) pending.Add(transaction);
             }
             catch (SqliteException e)
             {
@@ -117,6 +150,7 @@ namespace JetOleDb
         {
             foreach (var reader in readers.ToArray()) reader.Close();
             if (transaction != null) transaction.Rollback();
+            host = null;
             if (sqlite != null)
             {
                 sqlite.Dispose();

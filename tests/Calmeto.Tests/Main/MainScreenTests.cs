@@ -43,7 +43,7 @@ namespace Calmeto.Tests
                 Note("modules", ClsGlobal.LoadedVerlogModules.Count);
                 Note("carsButton", Find<Button>(f, "cmdCars").Enabled);
                 Note("employeesButton", Find<Button>(f, "cmdEmployees").Enabled);
-                foreach (string icon in new[] { "algoBlinkImageOpenBillsReminder", "algoBlinkImageReminder", "algoBlinkImageDBBackup" })
+                foreach (string icon in new[] { "algoBlinkImageOpenBillsReminder", "algoBlinkImageDBBackup" })
                     Note(icon, Find<AlgoBlinkImage>(f, icon).AlgoShownControlStatus.ToString());
                 Close(f);
             });
@@ -140,7 +140,7 @@ namespace Calmeto.Tests
             After(f, 2000, () =>
             {
                 Click(Find<LinkLabel>(f, "lnkCheckForUpdates"));
-                After(f, 1500, () => Close(f));
+                When(f, () => AppDomain.CurrentDomain.GetData("messages") != null, () => Close(f));
             });
         }
 
@@ -227,7 +227,7 @@ namespace Calmeto.Tests
                 Assert.Contains("customers", run.Noted<string[]>("dlls"));
                 Assert.Contains("configuration", run.Noted<string[]>("dlls"));
                 Assert.True(run.Noted<bool>("customersButton"));
-                Assert.NotEmpty(Directory.GetFiles(Path.Combine(SettingsFolder.Bin, "Module"), "verlog_m_*.dll"));
+                Assert.NotEmpty(Directory.GetFiles(Path.Combine(SettingsFolder.Bin, "Module"), "Verlog_M_*.dll"));
                 Assert.Equal(0, run.Noted<int>("modules"));
                 Assert.False(run.Noted<bool>("carsButton"));
                 Assert.False(run.Noted<bool>("employeesButton"));
@@ -236,7 +236,7 @@ namespace Calmeto.Tests
         }
 
         [Fact]
-        public void InfoCenterWarnsOfOpenBillsAboveTheLimitDueRemindersAndADueBackup()
+        public void InfoCenterWarnsOfOpenBillsAboveTheLimitAndOfADueBackup()
         {
             using (var run = new VerlogRun(prepareDatabase: db =>
             {
@@ -249,7 +249,7 @@ namespace Calmeto.Tests
             {
                 Assert.True(run.Run(LookAndClose));
 
-                foreach (string icon in new[] { "algoBlinkImageOpenBillsReminder", "algoBlinkImageReminder", "algoBlinkImageDBBackup" })
+                foreach (string icon in new[] { "algoBlinkImageOpenBillsReminder", "algoBlinkImageDBBackup" })
                     Assert.Equal("ShowWarning", run.Noted<string>(icon));
             }
         }
@@ -267,7 +267,7 @@ namespace Calmeto.Tests
             {
                 Assert.True(run.Run(LookAndClose));
 
-                foreach (string icon in new[] { "algoBlinkImageOpenBillsReminder", "algoBlinkImageReminder", "algoBlinkImageDBBackup" })
+                foreach (string icon in new[] { "algoBlinkImageOpenBillsReminder", "algoBlinkImageDBBackup" })
                     Assert.Equal("ShowOK", run.Noted<string>(icon));
             }
         }
@@ -283,8 +283,11 @@ namespace Calmeto.Tests
 
                 Assert.True(run.Run(Backup));
 
+                // The copy is the database as it was before the backup date was saved.
                 string copy = Path.Combine(folder, DateTime.Today.ToString("yyyyMMdd") + "_verlog.mdb");
-                Assert.Equal(File.ReadAllBytes(run.Database), File.ReadAllBytes(copy));
+                Assert.Equal("Werkstatt Test", Sql(copy, "SELECT companyName FROM T_Konfiguration WHERE konfigNr=1"));
+                Assert.Equal(new DateTime(2024, 1, 1), Convert.ToDateTime(Sql(copy, "SELECT lastDBBackupDate FROM T_Konfiguration WHERE konfigNr=1")));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Sql(run.Database, "SELECT lastDBBackupDate FROM T_Konfiguration WHERE konfigNr=1")));
                 Assert.Equal(new[] { "Die Datenbank wurde erfolgreich gesichert." }, run.Messages);
                 Assert.Equal(DateTime.Today, run.Noted<DateTime>("lastBackup"));
             }

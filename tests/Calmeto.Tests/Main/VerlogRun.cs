@@ -72,6 +72,7 @@ namespace Calmeto.Tests
                 {
                     _domain.DoCallBack(InVerlog.Install);
                     _domain.ExecuteAssembly(Path.Combine(SettingsFolder.Bin, "Verlog.exe"));
+                        _domain.DoCallBack(InVerlog.Forget);
                 }
                 catch (Exception e) { failure = e; }
             });
@@ -99,15 +100,17 @@ namespace Calmeto.Tests
         {
             static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
 
+            static readonly HashSet<Form> seen = new HashSet<Form>();
+
             public static void Install()
             {
                 AppDomain d = AppDomain.CurrentDomain;
                 string[] script = ((string)d.GetData("script"))?.Split('|');
                 MethodInfo step = script == null ? null : Type.GetType(script[0]).GetMethod(script[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                 var messages = new List<string>();
-                var seen = new HashSet<Form>();
-                var watcher = new System.Windows.Forms.Timer { Interval = 50 };
-                watcher.Tick += (s, e) =>
+                System.Windows.Forms.Timer watcher = null;
+                EventHandler tick = null;
+                tick = (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
@@ -120,11 +123,42 @@ namespace Calmeto.Tests
                             f.BeginInvoke(new Action(first.PerformClick));
                         }
                         else if (step != null && f.GetType().Name != "frmSplashScreen")
-                            step.Invoke(null, new object[] { f });
+                        {
+                            // Handed on through the form's queue, so the watcher goes on while the script waits in a dialog.
+                            Form form = f;
+                            form.BeginInvoke(new Action(() => step.Invoke(null, new object[] { form })));
+                        }
                     }
                     if (DateTime.Now > (DateTime)d.GetData("end")) { d.SetData("timedOut", true); watcher.Stop(); End(); }
                 };
-                watcher.Start();
+                // Started once the program handles its first messages, so that nothing of the window
+                // system is set up before the program's own start (visual styles) has run.
+                Thread user = Thread.CurrentThread;
+                EventHandler start = null;
+                start = (s, e) =>
+                {
+                    if (Thread.CurrentThread != user) return;
+                    Application.Idle -= start;
+                    watcher = new System.Windows.Forms.Timer { Interval = 50 };
+                    watcher.Tick += tick;
+                    watcher.Start();
+                };
+                Application.Idle += start;
+            }
+
+            /// <summary>After the program ended: the windows it left undisposed (its dialogs) are disposed.</summary>
+            public static void Forget()
+            {
+                foreach (Form f in seen.Where(f => !f.IsDisposed))
+                    try { f.Dispose(); } catch (Exception) { }
+            }
+
+            /// <summary>Runs the action on the form's thread once the condition holds (checked every 200 ms).</summary>
+            public static void When(Form f, Func<bool> condition, Action action)
+            {
+                var t = new System.Windows.Forms.Timer { Interval = 200 };
+                t.Tick += (s, e) => { if (!condition()) return; t.Dispose(); action(); };
+                f.BeginInvoke(new Action(t.Start));
             }
 
             /// <summary>Runs the action on the form's thread after ms milliseconds (time for the form's own start threads).</summary>

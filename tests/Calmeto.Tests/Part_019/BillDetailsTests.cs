@@ -304,6 +304,29 @@ namespace Calmeto.Tests.Part_019
         }
 
         [Fact]
+        public void CashBillOfTheCashRegisterWithoutRksvGetsItsCashBillNumberAndJournalEntry()
+        {
+            using (var s = new BillScreens())
+            {
+                s.ModuleActive(ClsGlobal.cConfig.ModuleNameCashRegister);
+                ClsCustomer customer = s.Customer("Huber GmbH");
+                frmBillDetails details = NewBillFromList();
+                ChooseCustomer(details, customer);
+                AddPosition(details, "Service", "1", "50,00");
+
+                BillScreens.Click(details, "cmdPaymentTypeBar");
+
+                DocumentBill saved = StoredBill(s);
+                Assert.True(saved.IsPaid);
+                Assert.True(saved.IsBar);
+                Assert.True(saved.CashBillNr > 0);
+                Assert.Equal(60m, saved.SumAllCashBills);
+                Assert.Single(new BillBookings().GetAllBookings(saved.UniqueNr, s.Cs));
+                Assert.Equal(1, s.Count("SELECT COUNT(*) FROM T_Dep WHERE dokumentNr='" + saved.NumberCycle.ToString() + "'"));
+            }
+        }
+
+        [Fact]
         public void PaymentTypeButtonBooksTheOpenAmountOfAStoredBill()
         {
             using (var s = new BillScreens())

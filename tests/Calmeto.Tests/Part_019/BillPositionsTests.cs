@@ -93,6 +93,8 @@ namespace Calmeto.Tests.Part_019
                 var block = new ClsTextBlocks(Documents.Rechnung) { Name = "Rechnung Bau", ReportName = "Schlussrechnung Bau", Subject = "", PaymentTerms = "", Footer = "", StandardForThisDocument = false };
                 block.TextBlockNr = block.GetNextPrimaryKeyNumber();
                 Assert.True(block.Save());
+                // the text blocks as the main window reads them at start
+                ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(s.Cs);
                 ClsCustomer customer = s.Customer("Huber GmbH");
                 frmBillDetails details = BillDetailsTests.NewBillFromList();
                 BillDetailsTests.ChooseCustomer(details, customer);

@@ -88,7 +88,12 @@ namespace Calmeto.Tests.Part_019
                     seen.Add(form);
                     // Posted, so the timer's tick has ended when the dialog's buttons open further
                     // modal windows (which the timer answers in turn).
-                    form.BeginInvoke((Action)(() => OnDialog(form)));
+                    // A handler that fails closes the dialog, so the test goes on (and fails) instead of waiting.
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        try { OnDialog(form); }
+                        catch (Exception e) { Messages.Add("Dialog handler failed: " + e.Message); form.Close(); }
+                    }));
                 }
             }
         }

@@ -86,6 +86,7 @@ namespace Calmeto.Tests.Part_019
                 job.NumberCycle = new ClsNumberCycles(Documents.Auftrag);
                 job.TextBlock = new ClsTextBlocks(Documents.Auftrag);
                 job.AddPosition(new DocumentTableRow { Pos = 1, Name = "Arbeit", Unit = "Std", CalculateTax = true, PositionTaxPercent = 20, PositionPrice = 50m, PositionQuantity = 2 });
+                job.CarData = null;     // no car: DbSave would store a blank car on a second connection (see SaveDeliveryNote)
                 Assert.True(job.DbSave(s.Cs));
                 job.ExistingDocument = true;
 
@@ -203,6 +204,10 @@ namespace Calmeto.Tests.Part_019
             if (nr > 1) note.NumberCycle.StartNr = nr;
             note.TextBlock = new ClsTextBlocks(Documents.Lieferschein);
             note.AddPosition(new DocumentTableRow { Pos = 1, Name = "Service", Unit = "Std", CalculateTax = true, PositionTaxPercent = 20, PositionPrice = 40m, PositionQuantity = 1 });
+            // No car: DbSave stores a blank car on a second connection while its own transaction is
+            // pending; over SQLite that write is refused and Car.Save leaves its connection and
+            // transaction open, which then takes the later writes of the screens.
+            note.CarData = null;
             Assert.True(note.DbSave(s.Cs));
             return note.NumberCycle.StartNr;
         }

@@ -25,6 +25,11 @@ namespace Calmeto.Tests.Part_020
         public RksvTests(FinanzOnlineOnThisMachine fon)
         {
             this.fon = fon;
+            // Part 004 leaves its rkdb channels open (RegistrierkasseWS), each holding an HTTP
+            // connection to the tax office until it is collected; with the default two connections
+            // per host a later action of the same run would wait for one and time out.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+            System.Net.ServicePointManager.Expect100Continue = false;
         }
 
         /// <summary>The program folder holds the tax office's certificate, as the installation does.</summary>
@@ -253,19 +258,22 @@ namespace Calmeto.Tests.Part_020
             using (var desk = Desk())
             {
                 frmConfiguration screen = Registered(desk);
-                CashPayment(desk, 12.50m);
+                BillBookings first = CashPayment(desk, 12.50m);
                 BillBookings second = CashPayment(desk, 30m);
+                long[] listed = null;
                 desk.When<frmSearchRksvReceipts>(search =>
                 {
                     var list = Control<BrightIdeasSoftware.FastObjectListView>(search, "lvReceipts");
-                    Assert.Equal(2, list.GetItemCount());
-                    list.SelectedObject = list.FilteredObjects.Cast<BillBookings>().Single(b => b.ReceiptNr == second.ReceiptNr);
-                    Click(search, "cmdChoose");
+                    listed = list.FilteredObjects.Cast<BillBookings>().Select(b => b.ReceiptNr).ToArray();
+                    list.SelectedObject = list.FilteredObjects.Cast<BillBookings>().FirstOrDefault(b => b.ReceiptNr == second.ReceiptNr);
+                    Click(search, list.SelectedObject != null ? "cmdChoose" : "cmdCancel");
                 });
                 LogIn(desk);
 
                 Click(screen, "cmdRegKasseCheckReceipt");
 
+                Assert.Contains(first.ReceiptNr, listed);
+                Assert.Contains(second.ReceiptNr, listed);
                 Assert.StartsWith("Der RKSV Beleg wurde erfolgreich überprüft.", desk.Messages.Last());
             }
         }

@@ -29,6 +29,12 @@ namespace Calmeto.Tests.Part_021
             NoteScreens.Pump();
         }
 
+        static void Cancel(frmShowAllCreditNotes list)
+        {
+            NoteScreens.Call(list, "cmdCancelCreditNote_Click", null, EventArgs.Empty);
+            NoteScreens.Pump();
+        }
+
         static string[] References(frmShowAllCreditNotes list) => Rows(list).Select(c => c.ReferenceText).OrderBy(r => r).ToArray();
 
         [Fact]
@@ -112,13 +118,14 @@ namespace Calmeto.Tests.Part_021
                 s.SaveCreditNote(s.SaveCustomer("Huber GmbH"), "Retoure", 100m);
                 frmShowAllCreditNotes list = OpenList();
 
+                // the designer keeps the cancel button hidden: its handler is called as the button would
                 Select(list, "Retoure");
-                NoteScreens.Click(list, "cmdCancel");
+                Cancel(list);
                 Assert.True(Convert.ToBoolean(s.Env.Scalar("SELECT isCanceled FROM T_CreditNote")));
                 Assert.True(Rows(list).Single().IsCanceled);
 
                 Select(list, "Retoure");
-                NoteScreens.Click(list, "cmdCancel");
+                Cancel(list);
                 Select(list, "Retoure");
                 NoteScreens.Menu(list, "menuItemGutschriftAufErledigtSetzen");
 

@@ -177,6 +177,9 @@ namespace Calmeto.Tests.Part_022
 
         public void Dispose()
         {
+            // The screens fill their lists and texts from threads started in Load, which hand the
+            // work back to the screen; that is let finish before the screens go.
+            Pump(300);
             timer.Stop();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             timer.Dispose();

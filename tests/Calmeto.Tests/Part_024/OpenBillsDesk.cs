@@ -62,13 +62,13 @@ namespace Calmeto.Tests.Part_024
             return customer;
         }
 
-        /// <summary>A bill of one position at 20 % tax, saved as the bill screen saves it (each with the next free number).</summary>
+        /// <summary>A bill of one position at 20 % tax, numbered and saved as the bill screen does it.</summary>
         public DocumentBill Bill(ClsCustomer customer, decimal netto, Action<DocumentBill> more = null)
         {
             var bill = new DocumentBill { Receiver = customer, Date = DateTime.Today, CalculateTaxActiv = true };
             bill.NumberCycle = new ClsNumberCycles(Documents.Rechnung);
-            while (bill.DbExist(bill.NumberCycle.StartNr.ToString(), Cs))
-                bill.NumberCycle.StartNr++;
+            long nextNr = bill.DbGetNextPrimaryKeyNumber(Cs);
+            if (nextNr > 1) bill.NumberCycle.StartNr = nextNr;
             bill.TextBlock = new ClsTextBlocks(Documents.Rechnung);
             var row = new DocumentTableRow { Name = "Service", CalculateTax = true, PositionTaxPercent = 20 };
             row.PositionPrice = netto;
