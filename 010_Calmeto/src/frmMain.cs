@@ -13,13 +13,13 @@ namespace Calmeto
 
         public frmMain()
         {
+            InitializeComponent();
+
             // The splash form runs its own message loop, so it is shown from its own thread.
             Thread splashThread = new Thread(new ThreadStart(ClsSplashScreen.ShowSplashScreen));
             splashThread.IsBackground = true;
             splashThread.SetApartmentState(ApartmentState.STA);
             splashThread.Start();
-
-            InitializeComponent();
 
             // The splash stays at least until this timer has fired once.
             splashScreenTimer = new System.Windows.Forms.Timer(components);
@@ -60,13 +60,16 @@ namespace Calmeto
                     cashRegisterTimer.Start();
                 }
 
-                while (!bSplashScreenTimerOccured)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
             }
+            while (!bSplashScreenTimerOccured)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            // The splash has ended before the main window draws: Mono's text drawing must not run on
+            // two window threads at once.
             ClsSplashScreen.CloseSplashScreen();
+            splashThread.Join();
         }
 
         private void frmMain_Load(

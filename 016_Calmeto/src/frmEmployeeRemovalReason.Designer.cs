@@ -124,7 +124,7 @@ namespace Calmeto
             this.lblShortDescription.ForeColor = System.Drawing.Color.Black;
             this.lblShortDescription.Name = "lblShortDescription";
             this.lblShortDescription.TabIndex = 102;
-            this.lblShortDescription.Text = "Beschreibung";
+            this.lblShortDescription.Text = "Kurzbezeichnung";
             // 
             // txtShortDescription
             // 
@@ -172,7 +172,7 @@ namespace Calmeto
             // 
             this.colShortDescription.IsEditable = false;
             this.colShortDescription.Tag = "colShortDescription";
-            this.colShortDescription.Text = "Beschreibung";
+            this.colShortDescription.Text = "Kurzbezeichnung";
             this.colShortDescription.Width = 200;
             // 
             // tableLayoutPanel5

@@ -6,7 +6,7 @@ using BrightIdeasSoftware;
 namespace Calmeto
 {
     /// <summary>
-    /// Edits the removal reasons of T_PersonalRemovalReason (reason and its description): new,
+    /// Edits the removal reasons of T_PersonalRemovalReason (reason and its short description): new,
     /// change, delete. The employee screen opens it modally and picks a reason afterwards through
     /// frmChooseRemovalReason.
     /// </summary>

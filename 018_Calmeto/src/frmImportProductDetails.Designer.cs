@@ -96,6 +96,8 @@ namespace Calmeto
             this.tableLayoutPanelHeader.Controls.Add(this.picSupplierLogo, 1, 0);
             this.tableLayoutPanelHeader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelHeader.Name = "tableLayoutPanelHeader";
+            this.tableLayoutPanelHeader.Location = new System.Drawing.Point(3, 3);
+            this.tableLayoutPanelHeader.Size = new System.Drawing.Size(848, 64);
             this.tableLayoutPanelHeader.RowCount = 1;
             this.tableLayoutPanelHeader.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelHeader.TabIndex = 0;
@@ -133,6 +135,8 @@ namespace Calmeto
             this.tableLayoutPanelFile.Controls.Add(this.cmbPriceColumn, 1, 2);
             this.tableLayoutPanelFile.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelFile.Name = "tableLayoutPanelFile";
+            this.tableLayoutPanelFile.Location = new System.Drawing.Point(3, 73);
+            this.tableLayoutPanelFile.Size = new System.Drawing.Size(848, 94);
             this.tableLayoutPanelFile.RowCount = 3;
             this.tableLayoutPanelFile.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33F));
             this.tableLayoutPanelFile.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 33F));
@@ -299,6 +303,8 @@ namespace Calmeto
             this.tableLayoutPanelStatus.Controls.Add(this.lblCountOfProducts, 1, 0);
             this.tableLayoutPanelStatus.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelStatus.Name = "tableLayoutPanelStatus";
+            this.tableLayoutPanelStatus.Location = new System.Drawing.Point(3, 613);
+            this.tableLayoutPanelStatus.Size = new System.Drawing.Size(848, 24);
             this.tableLayoutPanelStatus.RowCount = 1;
             this.tableLayoutPanelStatus.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelStatus.TabIndex = 3;
@@ -331,6 +337,8 @@ namespace Calmeto
             this.flowLayoutPanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowLayoutPanelButtons.Name = "flowLayoutPanelButtons";
+            this.flowLayoutPanelButtons.Location = new System.Drawing.Point(857, 73);
+            this.flowLayoutPanelButtons.Size = new System.Drawing.Size(164, 564);
             this.tableLayoutPanelMain.SetRowSpan(this.flowLayoutPanelButtons, 3);
             this.flowLayoutPanelButtons.TabIndex = 4;
             // 

@@ -110,6 +110,8 @@ namespace Calmeto
             this.tableLayoutPanelFilter.Controls.Add(this.txtSearchItem, 1, 1);
             this.tableLayoutPanelFilter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelFilter.Name = "tableLayoutPanelFilter";
+            this.tableLayoutPanelFilter.Location = new System.Drawing.Point(3, 53);
+            this.tableLayoutPanelFilter.Size = new System.Drawing.Size(848, 64);
             this.tableLayoutPanelFilter.RowCount = 2;
             this.tableLayoutPanelFilter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.tableLayoutPanelFilter.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
@@ -286,6 +288,8 @@ namespace Calmeto
             this.tableLayoutPanelStatus.Controls.Add(this.lblTotalWarehouseValue, 1, 0);
             this.tableLayoutPanelStatus.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanelStatus.Name = "tableLayoutPanelStatus";
+            this.tableLayoutPanelStatus.Location = new System.Drawing.Point(3, 573);
+            this.tableLayoutPanelStatus.Size = new System.Drawing.Size(848, 24);
             this.tableLayoutPanelStatus.RowCount = 1;
             this.tableLayoutPanelStatus.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelStatus.TabIndex = 3;
@@ -317,6 +321,8 @@ namespace Calmeto
             this.flowLayoutPanelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanelButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowLayoutPanelButtons.Name = "flowLayoutPanelButtons";
+            this.flowLayoutPanelButtons.Location = new System.Drawing.Point(857, 53);
+            this.flowLayoutPanelButtons.Size = new System.Drawing.Size(164, 544);
             this.tableLayoutPanelMain.SetRowSpan(this.flowLayoutPanelButtons, 3);
             this.flowLayoutPanelButtons.TabIndex = 4;
             // 

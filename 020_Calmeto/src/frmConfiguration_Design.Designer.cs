@@ -594,6 +594,7 @@ namespace Calmeto
             this.txtMinLengthOfPause.Size = new System.Drawing.Size(59, 22);
             this.txtMinLengthOfPause.TabIndex = 3;
             this.txtMinLengthOfPause.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.txtMinLengthOfPause.Enter += new System.EventHandler(this.txtMinLengthOfPause_Enter);
             // 
             // lblDefineQualifications
             // 

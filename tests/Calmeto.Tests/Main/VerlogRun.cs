@@ -92,6 +92,10 @@ namespace Calmeto.Tests
         public void Dispose()
         {
             if (_domain != null) try { AppDomain.Unload(_domain); } catch (CannotUnloadAppDomainException) { }
+            // The ended program's drawing objects are finalized now, not while the next one draws
+            // (Mono's drawing library is not safe for use from two threads at once).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             _settings.Dispose();
         }
 
@@ -102,53 +106,57 @@ namespace Calmeto.Tests
 
             static readonly HashSet<Form> seen = new HashSet<Form>();
 
+            static volatile bool ended;
+
             public static void Install()
             {
                 AppDomain d = AppDomain.CurrentDomain;
                 string[] script = ((string)d.GetData("script"))?.Split('|');
                 MethodInfo step = script == null ? null : Type.GetType(script[0]).GetMethod(script[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                 var messages = new List<string>();
-                System.Windows.Forms.Timer watcher = null;
-                EventHandler tick = null;
-                tick = (s, e) =>
+                // The watcher is a thread of its own that touches the window system only after the
+                // program's start has set it up (visual styles); it acts on a form through the form's queue.
+                var watcher = new Thread(() =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    Thread.Sleep(500);
+                    while (!ended)
                     {
-                        if (!seen.Add(f)) continue;
-                        if (f.GetType() == MessageBoxForm)
+                        Thread.Sleep(50);
+                        List<Form> forms;
+                        try { forms = Application.OpenForms.Cast<Form>().ToList(); }
+                        catch (InvalidOperationException) { continue; }
+                        foreach (Form f in forms)
                         {
-                            messages.Add((string)MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            d.SetData("messages", messages.ToArray());
-                            Button first = ((Button[])MessageBoxForm.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).First(b => b != null);
-                            f.BeginInvoke(new Action(first.PerformClick));
+                            if (!f.IsHandleCreated || !seen.Add(f)) continue;
+                            if (f.GetType() == MessageBoxForm)
+                            {
+                                messages.Add((string)MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                                d.SetData("messages", messages.ToArray());
+                                Button first = ((Button[])MessageBoxForm.GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).First(b => b != null);
+                                f.BeginInvoke(new Action(first.PerformClick));
+                            }
+                            else if (step != null && f.GetType().Name != "frmSplashScreen")
+                            {
+                                Form form = f;
+                                form.BeginInvoke(new Action(() => step.Invoke(null, new object[] { form })));
+                            }
                         }
-                        else if (step != null && f.GetType().Name != "frmSplashScreen")
+                        if (DateTime.Now > (DateTime)d.GetData("end"))
                         {
-                            // Handed on through the form's queue, so the watcher goes on while the script waits in a dialog.
-                            Form form = f;
-                            form.BeginInvoke(new Action(() => step.Invoke(null, new object[] { form })));
+                            d.SetData("timedOut", true);
+                            foreach (Form f in forms.Where(f => f.GetType().Name != "frmSplashScreen"))
+                                f.BeginInvoke(new Action(f.Dispose));
+                            break;
                         }
                     }
-                    if (DateTime.Now > (DateTime)d.GetData("end")) { d.SetData("timedOut", true); watcher.Stop(); End(); }
-                };
-                // Started once the program handles its first messages, so that nothing of the window
-                // system is set up before the program's own start (visual styles) has run.
-                Thread user = Thread.CurrentThread;
-                EventHandler start = null;
-                start = (s, e) =>
-                {
-                    if (Thread.CurrentThread != user) return;
-                    Application.Idle -= start;
-                    watcher = new System.Windows.Forms.Timer { Interval = 50 };
-                    watcher.Tick += tick;
-                    watcher.Start();
-                };
-                Application.Idle += start;
+                }) { IsBackground = true };
+                watcher.Start();
             }
 
             /// <summary>After the program ended: the windows it left undisposed (its dialogs) are disposed.</summary>
             public static void Forget()
             {
+                ended = true;
                 foreach (Form f in seen.Where(f => !f.IsDisposed))
                     try { f.Dispose(); } catch (Exception) { }
             }

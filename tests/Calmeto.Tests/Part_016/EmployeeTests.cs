@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using S = Calmeto.Tests.Part_016.PersonalScreens;
@@ -16,6 +18,8 @@ namespace Calmeto.Tests.Part_016
     /// </summary>
     public class EmployeeTests
     {
+        public EmployeeTests() { Thread.CurrentThread.CurrentCulture = new CultureInfo("de-AT"); }
+
         static object Column(PersonalScreens s, string column, long employeeNr) =>
             s.Env.Scalar("SELECT " + column + " FROM T_Personal WHERE personalNr=@nr", new JetOleDb.OleDbParameter("@nr", employeeNr));
 
@@ -87,7 +91,7 @@ namespace Calmeto.Tests.Part_016
                 S.Control<Control>(details, "txtAddress").Text = "Ringstraße 5";
                 S.Control<DateTimePicker>(details, "txtFirstEntry").Value = new DateTime(2020, 3, 1);
                 S.Control<CheckBox>(details, "chkArbTagSamstag").Checked = true;
-                S.Control<Control>(details, "txtArbZeitSamstag").Text = "4";
+                S.Control<Control>(details, "txtArbZeitSamstag").Text = "04.00";
                 S.Control<Control>(details, "txtCountOfHolidayDays").Text = "30";
                 S.Choose<EmployeeWorkingContract>(S.Control<ComboBox>(details, "cmbColectiveContract"), c => c.Name == "KV Metallgewerbe");
                 S.Choose<AdditionalFee>(S.Control<ComboBox>(details, "cmbAdditionalFees"), f => f.Name == "Sonntagszuschlag");

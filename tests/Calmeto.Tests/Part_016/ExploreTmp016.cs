@@ -30,6 +30,11 @@ namespace Calmeto.Tests.Part_016
                 list.Close();
                 var det = s.OpenFromMenu<frmEmployeeDetails>("cmdNewEmployee");
                 Shot("016_details");
+                foreach (var f in typeof(frmEmployeeDetails).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.FieldType == typeof(TabControl)))
+                {
+                    var tc = (TabControl)f.GetValue(det);
+                    for (int i = 1; i < tc.TabPages.Count; i++) { tc.SelectedIndex = i; Shot("016_details_tab" + i); }
+                }
                 det.Close();
                 var vac = s.OpenFromMenu<frmVacation>("cmdVacation");
                 Shot("016_vacation");

@@ -59,7 +59,7 @@ namespace Calmeto.Tests.Part_016
 
         /// <summary>
         /// An employee stored in the database as the details screen saves a new one: next number,
-        /// Monday to Friday at 8 hours, 25 days of leave.
+        /// Monday to Friday at 8 hours, 25 days of leave; returned as read back (with its database key).
         /// </summary>
         public ClsEmployee SaveEmployee(string lastName, string firstName, double holidayDays = 25)
         {
@@ -69,7 +69,7 @@ namespace Calmeto.Tests.Part_016
             employee.ArbZeitMo = employee.ArbZeitDi = employee.ArbZeitMi = employee.ArbZeitDo = employee.ArbZeitFr = 8;
             employee.AutoEmployeeNr = -1;
             if (!employee.Save(ClsGlobal.cConfig.ConnectionString)) throw new InvalidOperationException("employee not saved");
-            return employee;
+            return Stored(employee.EmployeeNr);
         }
 
         /// <summary>The stored employee with the number, as the program reads it back.</summary>

@@ -196,6 +196,32 @@ namespace Calmeto.Tests.Part_018
         }
 
         [Fact]
+        public void SupplierChosenInTheSearchDialogBecomesTheOrdersSupplier()
+        {
+            using (var s = new WarehouseScreens())
+            {
+                s.SaveSupplier("Teile Huber");
+                Supplier berger = s.SaveSupplier("Autoteile Berger");
+                ClsProduct filter = s.SaveProduct("Ölfilter", 12.50m);
+                frmProductOrderData order = WarehouseScreens.OpenNewOrder();
+                s.OnDialog = dialog =>
+                {
+                    Ctl<TextBox>(dialog, "txtSearchItem").Text = "Berger";
+                    Pump(600);
+                    WarehouseScreens.SelectRow<Supplier>(Ctl<ObjectListView>(dialog, "lvSuppliers"), x => true);
+                    Click(dialog, "cmdChooseSupplier");
+                };
+                Click(order, "cmdSearchSupplier");
+
+                Assert.Equal("Autoteile Berger", Ctl<ComboBox>(order, "cmbSupplier").Text);
+                Assert.Equal("Linz", Ctl<TextBox>(order, "txtSupplierPlace").Text);
+                WarehouseScreens.AddPosition(order, filter, 1);
+                Click(order, "cmdSave");
+                Assert.Equal(berger.SupplierNr, Convert.ToInt64(s.Env.Scalar("SELECT supplierNr FROM T_ProductOrder")));
+            }
+        }
+
+        [Fact]
         public void ProductOrderWithoutPositionsOrWithoutSupplierIsNotSaved()
         {
             using (var s = new WarehouseScreens())

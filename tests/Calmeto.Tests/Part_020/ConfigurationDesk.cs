@@ -35,8 +35,6 @@ namespace Calmeto.Tests.Part_020
             Env = new LibEnvironment(false);
             ClsGlobal._tmpApplicationPath = applicationFolder ?? SettingsFolder.Bin;
             ClsGlobal.cConfig = new ClsConfiguration();
-            ClsGlobal.cConfig.NumberCyclesArray = new ClsNumberCycles().GetAllNumberCycles(ClsGlobal.cConfig.ConnectionString); // TEMP011
-            ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(ClsGlobal.cConfig.ConnectionString); // TEMP011
             // The shipped language file, as the start puts it in the settings folder.
             ClsLanguage.Instance.ResetLanguageObject();
             ClsGlobal.cLanguage = ClsLanguage.Instance;

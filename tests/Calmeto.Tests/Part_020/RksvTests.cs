@@ -16,7 +16,7 @@ namespace Calmeto.Tests.Part_020
     /// on this machine, and printing the register's data. The register tab belongs to the licensed
     /// cash register module, so its buttons are clicked on the screen behind that check.
     /// </summary>
-    public class RksvTests : IClassFixture<FinanzOnlineOnThisMachine>
+    public class RksvTests : IClassFixture<FinanzOnlineOnThisMachine>, IDisposable
     {
         readonly FinanzOnlineOnThisMachine fon;
         // Each test is a participant of its own at the tax office, so what one registers does not meet another.
@@ -25,11 +25,18 @@ namespace Calmeto.Tests.Part_020
         public RksvTests(FinanzOnlineOnThisMachine fon)
         {
             this.fon = fon;
-            // Part 004 leaves its rkdb channels open (RegistrierkasseWS), each holding an HTTP
-            // connection to the tax office until it is collected; with the default two connections
-            // per host a later action of the same run would wait for one and time out.
-            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
-            System.Net.ServicePointManager.Expect100Continue = false;
+            // Part 004 calls the tax office synchronously on the screen's thread. Under Mono the
+            // HTTP stack then posts its continuations to that thread's WinForms synchronization
+            // context, which is blocked waiting: now and then a call hangs until its 60 s timeout
+            // (reported to the lead as a part-004 fault). The tests run the screens without that
+            // context so that they check the configuration's own rules.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+        }
+
+        public void Dispose()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         /// <summary>The program folder holds the tax office's certificate, as the installation does.</summary>

@@ -124,10 +124,16 @@ namespace Calmeto.Tests.Part_023
                 Assert.Contains("Destination: Normal", LastReport());
 
                 s.Screens.Answer = text => DialogResult.No;
+                // The text offer layout names its file and recipient with ExportFilename and
+                // ExportRecipient (011 HandleTextOfferReport), which the stand-in writes down as given.
                 JobScreens.Click(screen, "cmdCreatePdf");
-                Assert.Equal(Path.Combine(ClsGlobal.cConfig.VerlogPdfPath, "offer"), Path.GetDirectoryName(ListLabel.LastOutputFile));
+                Assert.Contains("Destination: Export", LastReport());
+                Assert.Contains("ExportPath = " + Path.Combine(ClsGlobal.cConfig.VerlogPdfPath, "offer"), LastReport());
+                Assert.Contains("ExportFilename = ", LastReport());
+                Assert.Contains(ClsGlobal.cLanguage.Read("frmOfferDetails_msgPdfDocumentSuccessfullyCreated"), s.Messages);
                 JobScreens.Click(screen, "cmdSendMail");
-                Assert.Contains("MailTo = office@huber.at", LastReport());
+                Assert.Contains("ExportMail = 1", LastReport());
+                Assert.Contains("ExportRecipient = office@huber.at", LastReport());
             }
         }
 

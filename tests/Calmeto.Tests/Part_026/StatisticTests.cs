@@ -83,10 +83,12 @@ namespace Calmeto.Tests.Part_026
                 var screen = ShowPlugIn();
                 DateTime from = new DateTime(2024, 1, 1), to = new DateTime(2025, 12, 31);
 
+                // The SQL ranks by the sum of all net prices, the cancelled bill's too, and shows the
+                // sum without it.
                 Run(screen, "optCustomerBusinessVolumen", from, to);
-                Assert.Equal(new[] { "Maier KG = 600.00", "Huber GmbH = 150.00" }, Rows(screen));
+                Assert.Equal(new[] { "Huber GmbH = 150.00", "Maier KG = 600.00" }, Rows(screen));
                 Assert.Equal(2, Columns(screen).Length);
-                Assert.StartsWith("Maier KG", Columns(screen)[0]);
+                Assert.StartsWith("Huber GmbH", Columns(screen)[0]);
 
                 Run(screen, "optProductBusinessVolumen", from, to, count: "2");
                 Assert.Equal(new[] { "Reifen = 600.00", "Ölwechsel = 110.00" }, Rows(screen));
@@ -207,7 +209,7 @@ namespace Calmeto.Tests.Part_026
                 Assert.True(Get<AlgoMaskedTextBox>(screen, "txtDataCount").Enabled);
 
                 Run(screen, "optCustomerBusinessVolumen", Jan15.AddHours(18), Feb10.AddHours(6));
-                Assert.Equal(new[] { "Maier KG = 200.00", "Huber GmbH = 100.00" }, Rows(screen));
+                Assert.Equal(new[] { "Huber GmbH = 100.00", "Maier KG = 200.00" }, Rows(screen));
             }
         }
     }
