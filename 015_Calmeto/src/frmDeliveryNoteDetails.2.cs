@@ -480,7 +480,7 @@ namespace Calmeto
                     // This keeps the blank first entry (a default customer) from matching an
                     // unnumbered note customer.
                     if (comboBoxCompareCustomer.CustomerNr > 0 && delNoteCustomer.CustomerNr > 0 && comboBoxCompareCustomer.CustomerNr == delNoteCustomer.CustomerNr &&
-                        comboBoxCompareCustomer.Equals(delNoteCustomer))
+                        comboBoxCompareCustomer.Equal(delNoteCustomer))
                     {
                         // For customers the selection is made by index, unlike the employee lookup
                         // by name.

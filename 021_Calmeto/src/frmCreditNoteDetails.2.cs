@@ -385,7 +385,7 @@ namespace Calmeto
                     if (objCustomer.CustomerNr > 0 &&
                         cCustomer.CustomerNr > 0 &&
                         objCustomer.CustomerNr == cCustomer.CustomerNr &&
-                        objCustomer.Equals(cCustomer))
+                        objCustomer.Equal(cCustomer))
                     {
                         cmbCustomer.SelectedIndex = i;
                         blnFound = true;

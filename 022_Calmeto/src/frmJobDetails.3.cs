@@ -89,11 +89,11 @@ namespace Calmeto
                     // the item held by the combo box.
                     ClsCustomer customer = new ClsCustomer(((ClsCustomer)((ClsComboBoxItem)this.cmbCustomer.Items[i]).Tag));
   
-                    // A match needs both numbers above zero, equal numbers and Equals true; a
+                    // A match needs both numbers above zero, equal numbers and Equal true; a
                     // customer with number zero or less never matches a list entry and falls
                     // through to the free-text branch below.
                     if (customer.CustomerNr > 0 && jobCustomer.CustomerNr > 0 && 
-                        customer.CustomerNr == jobCustomer.CustomerNr && customer.Equals(jobCustomer))
+                        customer.CustomerNr == jobCustomer.CustomerNr && customer.Equal(jobCustomer))
                     {
                         // Only the delivery address and its flag are copied onto the customer
                         // stored in the list item, so other customer data in the list is left as

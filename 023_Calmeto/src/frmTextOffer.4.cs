@@ -9,8 +9,6 @@ namespace Calmeto
 		/// Parameterless delegates that Control.Invoke accepts for running methods on the UI
 		/// thread.
 		/// </summary>
-
-
 		private delegate void SetTextsDelegate();
 
 		private delegate void UseDeliveryAddressDelegate();

@@ -114,6 +114,11 @@ namespace Calmeto.Tests
                 string[] script = ((string)d.GetData("script"))?.Split('|');
                 MethodInfo step = script == null ? null : Type.GetType(script[0]).GetMethod(script[1], BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
                 var messages = new List<string>();
+                // Mono's link labels now and then paint before their link areas are measured inside the
+                // test runner (ArgumentNullException "region" from LinkLabelPainter; the program started
+                // alone has not shown it): noted, and the program goes on as after an error the user closes.
+                var windowErrors = new List<string>();
+                Application.ThreadException += (s, e) => { windowErrors.Add(e.Exception.Message); d.SetData("windowErrors", windowErrors.ToArray()); };
                 // The watcher is a thread of its own that touches the window system only after the
                 // program's start has set it up (visual styles); it acts on a form through the form's queue.
                 var watcher = new Thread(() =>

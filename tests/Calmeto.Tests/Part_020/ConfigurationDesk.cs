@@ -34,7 +34,7 @@ namespace Calmeto.Tests.Part_020
         {
             Env = new LibEnvironment(false);
             ClsGlobal._tmpApplicationPath = applicationFolder ?? SettingsFolder.Bin;
-            ClsGlobal.cConfig = new ClsConfiguration();
+            ReadConfiguration();
             // The shipped language file, as the start puts it in the settings folder.
             ClsLanguage.Instance.ResetLanguageObject();
             ClsGlobal.cLanguage = ClsLanguage.Instance;
@@ -90,7 +90,16 @@ namespace Calmeto.Tests.Part_020
         public void Restart()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            ReadConfiguration();
+        }
+
+        /// <summary>Reads settings and database as the program's start does (010 frmMain), including
+        /// the number cycles and text blocks the configuration shows and checks.</summary>
+        static void ReadConfiguration()
+        {
             ClsGlobal.cConfig = new ClsConfiguration();
+            ClsGlobal.cConfig.NumberCyclesArray = new ClsNumberCycles().GetAllNumberCycles(ClsGlobal.cConfig.ConnectionString);
+            ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(ClsGlobal.cConfig.ConnectionString);
         }
 
         /// <summary>The screen of the given type that is open, or null.</summary>

@@ -12,13 +12,6 @@ namespace Calmeto.Tests.Part_020
     /// <summary>020 configuration: number cycles, text blocks, reminder steps, folders, database backup and compression, network mode.</summary>
     public class DocumentSettingsTests
     {
-        /// <summary>
-        /// The configuration shows and checks the number cycles and text blocks of
-        /// ClsGlobal.cConfig.NumberCyclesArray / TextBlocksArray, which Verlog_Lib's ClsConfiguration
-        /// does not read from the database yet (a part-011 gap, reported).
-        /// </summary>
-        const string ListsNotRead = "waits for part 011: ClsConfiguration does not read the number cycles and text blocks";
-
         static OleDbParameter P(string name, object value) => new OleDbParameter(name, value);
 
         static void SelectNumberCycle(frmConfiguration screen, Documents kind)
@@ -29,7 +22,7 @@ namespace Calmeto.Tests.Part_020
             Call(screen, "lstNumberCycles_SelectedIndexChanged", list, EventArgs.Empty);
         }
 
-        [Fact(Skip = ListsNotRead)]
+        [Fact]
         public void TheNumberCycleOfADocumentKindIsChanged()
         {
             using (var desk = new ConfigurationDesk())
@@ -47,7 +40,7 @@ namespace Calmeto.Tests.Part_020
             }
         }
 
-        [Fact(Skip = ListsNotRead)]
+        [Fact]
         public void AStartNumberBelowTheNextFreeNumberIsRefused()
         {
             using (var desk = new ConfigurationDesk())
@@ -103,7 +96,7 @@ namespace Calmeto.Tests.Part_020
             }
         }
 
-        [Fact(Skip = ListsNotRead)]
+        [Fact]
         public void ASecondDefaultTextBlockOfAKindIsRefused()
         {
             using (var desk = new ConfigurationDesk())

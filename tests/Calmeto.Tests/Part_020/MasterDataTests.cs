@@ -44,7 +44,7 @@ namespace Calmeto.Tests.Part_020
             }
         }
 
-        [Fact(Skip = "waits for part 011: frmPaymentMethods.resx holds a picture where its text box takes its message texts (InvalidCastException on opening)")]
+        [Fact]
         public void ANewPaymentTypeIsStored()
         {
             using (var desk = new ConfigurationDesk())

@@ -179,6 +179,8 @@ namespace Calmeto.Tests.Part_023
         {
             using (var s = new OfferScreens())
             {
+                // The main window reads the text blocks at its start (010 frmMain).
+                ClsGlobal.cConfig.TextBlocksArray = new ClsTextBlocks().GetAllTextBlocks(s.Screens.ConnectionString);
                 frmOfferDetails details = OfferScreens.NewStandardOffer();
                 s.Screens.OnDialog = form =>
                 {
