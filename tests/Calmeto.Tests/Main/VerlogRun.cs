@@ -72,7 +72,7 @@ namespace Calmeto.Tests
                 {
                     _domain.DoCallBack(InVerlog.Install);
                     _domain.ExecuteAssembly(Path.Combine(SettingsFolder.Bin, "Verlog.exe"));
-                        _domain.DoCallBack(InVerlog.Forget);
+                    _domain.DoCallBack(InVerlog.Forget);
                 }
                 catch (Exception e) { failure = e; }
             });
