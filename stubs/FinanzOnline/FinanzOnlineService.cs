@@ -204,6 +204,8 @@ namespace FinanzOnline
         {
             byte[] bytes = new UTF8Encoding(false).GetBytes(text);
             response.ContentType = contentType;
+            // Each answer ends its connection: a client's kept connection would outlive a stopped listener.
+            response.KeepAlive = false;
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
             response.OutputStream.Close();

@@ -192,6 +192,25 @@ namespace Calmeto.Tests
         }
 
         [Fact]
+        public void SecondStartBesideAFirstInAnotherProcessOnlySaysThatVerlogIsRunning()
+        {
+            // The first start's process, here one that holds the program's instance lock on its file.
+            string lockFile = Path.Combine(Path.GetTempPath(), "1985fa31-0254-4cb9-862c-e5eb311dddb9.lock");
+            var holder = new System.Diagnostics.ProcessStartInfo("python3", "-c \"import fcntl,sys,time; f=open(sys.argv[1],'a'); fcntl.lockf(f,fcntl.LOCK_EX,1,0); print(1,flush=True); time.sleep(60)\" " + lockFile)
+            { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var first = System.Diagnostics.Process.Start(holder))
+            using (var run = new VerlogRun(prepareDatabase: CompanyIs))
+            {
+                first.StandardOutput.ReadLine();
+                try { Assert.True(run.Run(NoteMainAndEnd)); }
+                finally { first.Kill(); }
+
+                Assert.Equal(new[] { "Verlog is running already. Only one instance of Verlog is allowed!" }, run.Messages);
+                Assert.Null(run.Noted<object>("main"));
+            }
+        }
+
+        [Fact]
         public void MissingDatabaseEndsTheStartWithItsMessage()
         {
             using (var run = new VerlogRun(withDatabase: false))

@@ -44,7 +44,7 @@ namespace Calmeto.Tests.Part_020
             }
         }
 
-        [Fact(Skip = "the payment-type dialog stays open under the test harness after the save; not yet found why")]
+        [Fact]
         public void ANewPaymentTypeIsStored()
         {
             using (var desk = new ConfigurationDesk())
@@ -56,7 +56,7 @@ namespace Calmeto.Tests.Part_020
                     Control<TextBox>(payments, "txtPaymentMethodNr").Text = "0";
                     Control<AlgoMaskedTextBox>(payments, "txtPaymentMethod").Text = "Klarna";
                     var barType = Control<ComboBox>(payments, "cmbBarPaymentType");
-                    barType.SelectedIndex = barType.Items.Cast<ClsComboBoxItem>().ToList().FindIndex(i => (BarPaymentType)i.Tag == BarPaymentType.Karten);
+                    barType.SelectedIndex = barType.Items.Cast<ClsComboBoxItem>().ToList().FindIndex(i => BarPaymentType.Karten.Equals(i.Tag));
                     Click(payments, "cmdSave");
                     payments.Close();
                 });

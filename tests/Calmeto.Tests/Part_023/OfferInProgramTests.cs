@@ -51,7 +51,7 @@ namespace Calmeto.Tests.Part_023
             }
         }
 
-        [Fact(Skip = "passes alone; in the whole suite the started program does not open the offers list within its 60 s; not yet found why")]
+        [Fact]
         public void OffersButtonOpensTheListAndNewOfferButtonANewOffer()
         {
             using (var run = new VerlogRun(prepareDatabase: CompanyIs))
