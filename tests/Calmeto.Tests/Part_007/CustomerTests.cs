@@ -148,7 +148,7 @@ namespace Calmeto.Tests.Part_007
                 Type(data, "txtRebatte", "5");
                 Click(data, "cmdSave_Click");
 
-                Assert.Equal(Text("frmCustomerData_msgNewCustomerSaveSuccessfully"), s.Dialogs.Messages.Single());
+                Assert.Equal(new[] { Text("frmCustomerData_msgNewCustomerSaveSuccessfully") }, s.Dialogs.Messages);
                 var saved = new ClsCustomer(1, "");
                 Assert.Equal("Huber GmbH", saved.CustomerName);
                 Assert.Equal("Firma", saved.Salutation);

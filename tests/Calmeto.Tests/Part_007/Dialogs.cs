@@ -33,6 +33,8 @@ namespace Calmeto.Tests.Part_007
 
         public Dialogs()
         {
+            // Forms that were open before this test began are not this test's.
+            _seen.UnionWith(Application.OpenForms.Cast<Form>());
             _timer.Tick += delegate { Look(); };
             _timer.Start();
         }
