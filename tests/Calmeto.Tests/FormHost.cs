@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -27,6 +29,26 @@ namespace Calmeto.Tests
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             do { Application.DoEvents(); Thread.Sleep(5); } while (DateTime.Now < end);
+        }
+
+        /// <summary>A field of a screen (the program's screens keep their controls in private fields).</summary>
+        public static object Field(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method of a screen, as its button or event would.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(owner, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         /// <summary>The colour the screen shows at point (x, y) of the control's client area.</summary>

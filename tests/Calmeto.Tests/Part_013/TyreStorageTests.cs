@@ -35,14 +35,8 @@ namespace Calmeto.Tests.Part_013
         {
             using (var s = new TyreScreens())
             {
-                // As the main window loads it: from bin/Module, the public class whose direct base is VerlogModule.
-                Assembly assembly = Assembly.LoadFile(Path.Combine(SettingsFolder.Bin, "Module", "Verlog_M_CarTyreWarehouse.dll"));
-                Type type = assembly.GetTypes().Single(t => t.IsClass && t.IsPublic && t.BaseType.Name == "VerlogModule");
-                Assert.Equal("Verlog_m_CarTyreWarehouse", type.Name);
-                var module = (VerlogModule)Activator.CreateInstance(type);
-                module.ApplicationPath = ClsGlobal.cConfig.ApplicationPath;
                 var events = new List<ClsModuleEventArgs>();
-                module.ModuleEvent += (o, e) => events.Add(e);
+                VerlogModule module = ModuleFile.Load("Verlog_M_CarTyreWarehouse.dll", "Verlog_m_CarTyreWarehouse", events);
 
                 module.CheckLicense();
                 Assert.False(module.IsLicenseValid);

@@ -117,26 +117,12 @@ namespace Calmeto.Tests.Part_017
         }
 
         /// <summary>A field of a form (the program's screens keep their controls in private fields).</summary>
-        public static object Field(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
+        public static object Field(object owner, string name) => FormHost.Field(owner, name);
 
         public static T Control<T>(object owner, string name) where T : class => (T)Field(owner, name);
 
         /// <summary>Calls a private method of a screen, as its button or event would.</summary>
-        public static object Call(object owner, string name, params object[] args)
-        {
-            MethodInfo m = owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(x => x.Name == name && x.GetParameters().Length == args.Length);
-            try { return m.Invoke(owner, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
+        public static object Call(object owner, string name, params object[] args) => FormHost.Call(owner, name, args);
 
         /// <summary>Clicks a button of a screen and lets the screen handle what follows.</summary>
         public static void Click(object owner, string button)
