@@ -20,7 +20,8 @@ namespace Calmeto.Tests.Part_014
     /// checks recompute what the receipt carries: the card's signature, the chain to the previous
     /// receipt and the encrypted turnover counter.
     /// </summary>
-    public class RksvReceiptTests : IClassFixture<FinanzOnlineOnThisMachine>
+    [Collection(FinanzOnlineOnThisMachine.Collection)]
+    public class RksvReceiptTests
     {
         readonly FinanzOnlineOnThisMachine fon;
 

@@ -16,7 +16,8 @@ namespace Calmeto.Tests.Part_020
     /// on this machine, and printing the register's data. The register tab belongs to the licensed
     /// cash register module, so its buttons are clicked on the screen behind that check.
     /// </summary>
-    public class RksvTests : IClassFixture<FinanzOnlineOnThisMachine>, IDisposable
+    [Collection(FinanzOnlineOnThisMachine.Collection)]
+    public class RksvTests : IDisposable
     {
         readonly FinanzOnlineOnThisMachine fon;
         // Each test is a participant of its own at the tax office, so what one registers does not meet another.

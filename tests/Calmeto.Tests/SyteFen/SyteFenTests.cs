@@ -18,6 +18,10 @@ namespace Calmeto.Tests
     /// </summary>
     public sealed class FinanzOnlineOnThisMachine : IDisposable
     {
+        /// <summary>The test classes that call the tax office share one service, started once: with one per class,
+        /// a call in 014 now and then timed out after the listener was stopped and started again on the port.</summary>
+        public const string Collection = "FinanzOnline";
+
         readonly string _oldCardDir = Environment.GetEnvironmentVariable(RKWrapper.CardDirectoryVariable);
         readonly FinanzOnlineService _service;
 
@@ -42,8 +46,12 @@ namespace Calmeto.Tests
         }
     }
 
+    [CollectionDefinition(FinanzOnlineOnThisMachine.Collection)]
+    public class FinanzOnlineCollection : ICollectionFixture<FinanzOnlineOnThisMachine> { }
+
     /// <summary>004 SyteFen: registering with the tax office through the WebService facade, as the configuration screens call it.</summary>
-    public class SyteFenTests : IClassFixture<FinanzOnlineOnThisMachine>
+    [Collection(FinanzOnlineOnThisMachine.Collection)]
+    public class SyteFenTests
     {
         readonly FinanzOnlineOnThisMachine _fon;
         // Each test is a participant of its own, so what one registers does not meet another.
