@@ -18,6 +18,18 @@ namespace Calmeto
         }
 
         /// <summary>
+        /// Mono raises Load while it still creates a visible window, before the form knows its thread:
+        /// the threads that Load starts then see no InvokeRequired and touch the controls themselves.
+        /// The window is made before it is shown, so Load's threads go through Invoke.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && !IsHandleCreated && !IsDisposed)
+                CreateHandle();
+            base.SetVisibleCore(value);
+        }
+
+        /// <summary>
         /// Sets the texts of all controls from the language file, under the keys
         /// "&lt;form name&gt;_&lt;control name&gt;". Forms override it to set their own texts.
         /// </summary>

@@ -187,10 +187,10 @@ namespace Calmeto
         {
             try
             {
-                if (this.InvokeRequired)
+                if (this.InvokeRequired || !this.IsHandleCreated)
                 {
-                    // Mono reports InvokeRequired before the window exists, where Invoke throws; the form's
-                    // Load shows the customer again once the window is there.
+                    // Before the window exists (the constructor's call) nothing is shown here, from this
+                    // thread: the form's Load shows the customer again once the window is there.
                     if (this.IsHandleCreated)
                         this.Invoke(new LoadCustomerDocumentsDelegate(SetCustomerDocuments));
                 }
