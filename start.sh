@@ -4,6 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# No sound card: the error beep goes to the stand-in device (stubs/Sound/asound.conf).
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$PWD/stubs/Sound/asound.conf"
 # Mono's SpecialFolder.ApplicationData, where the program reads verlog.exe.config and verlog_ger.xml.
 settings="${XDG_CONFIG_HOME:-$HOME/.config}/VerlogNet"
 run() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a "$@"; fi; }
