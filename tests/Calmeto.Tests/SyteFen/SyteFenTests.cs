@@ -18,8 +18,7 @@ namespace Calmeto.Tests
     /// </summary>
     public sealed class FinanzOnlineOnThisMachine : IDisposable
     {
-        /// <summary>The test classes that call the tax office share one service, started once: with one per class,
-        /// a call in 014 now and then timed out after the listener was stopped and started again on the port.</summary>
+        /// <summary>The test classes that call the tax office share one service, started once for them all.</summary>
         public const string Collection = "FinanzOnline";
 
         readonly string _oldCardDir = Environment.GetEnvironmentVariable(RKWrapper.CardDirectoryVariable);
